@@ -1,0 +1,6 @@
+namespace MELNEMEX.EDNMS.VOL
+{
+    public class EmendLogVOL
+    {
+    }
+}

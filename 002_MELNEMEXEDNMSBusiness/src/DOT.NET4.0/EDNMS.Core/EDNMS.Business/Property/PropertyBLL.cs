@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.VOL;
+using Microsoft.Office.Interop.Visio;
+using System.Data.SqlClient;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using MELNEMEX.EDNMS.DAL;
+using XYMap;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+
+namespace MELNEMEX.EDNMS.Business
+{
+    public class PropertyBLL
+    {
+        private PropertyVOL vol = null;
+        private DeviceTableDAL deviceTable = null;
+        private StencilDAL groupDAL = null;
+        private StencilVOL stencilVOL = null;
+
+        public PropertyBLL()
+        {
+            vol = new PropertyVOL();
+            deviceTable = new DeviceTableDAL();
+            groupDAL = new StencilDAL();
+            stencilVOL = new StencilVOL();
+        }
+
+        /// <summary>
+        /// GetPropertyFieldTypes
+        /// </summary>
+        /// <returns></returns>
+        public List<string> GetPropertyFieldTypes()
+        {
+            List<string> types = new List<string>();
+            types.AddRange(new string[] { 
+                "String", 
+                "Number", 
+                "Fixed List", 
+                "Variable List", 
+                "Longitude", 
+                "Latitude",
+                "Boolean" });
+            return types;
+        }
+
+        /// <summary>
+        /// 获取模具属性列表
+        /// </summary>
+        /// <param name="shape"></param>
+        /// <returns></returns>
+        public List<StencilPropertyInfo> GetPropertyCollection(Shape shape)
+        {
+            return vol.GetPropertyCollection(shape);
+        }
+
+        public StencilPropertyInfo GetProperty(Shape shape, string propertyName)
+        {
+            return vol.GetProperty(shape, propertyName);
+        }
+
+        /// <summary>
+        /// 新增模具属性
+        /// </summary>
+        /// <param name="stencilDisplayName"></param>
+        /// <param name="propertyInfo"></param>
+        public string AddProperty(Microsoft.Office.Interop.Visio.Application visApp, string stencilDisplayName, string groupName, string stencilFileName, StencilPropertyInfo propertyInfo, string stencileFilePath)
+        {
+            string ret = string.Empty;
+            try
+            {
+                Shape stencilShape = visApp.Documents[stencilFileName].Masters[stencilDisplayName].Shapes[1];
+                List<StencilPropertyInfo> properyCollection = vol.GetPropertyCollection(stencilShape);//获取模板属性列表
+
+                bool result = false;
+
+                result = vol.Insert(stencilShape, propertyInfo);
+
+                if (!result)
+                {
+                    ret = stencilDisplayName + "：新增属性失败";
+                    LogTextHelper.Info(ret);
+                }
+                else
+                {
+                    visApp.Documents[stencilFileName].Save();
+                    deviceTable.AddProperties(stencilDisplayName, properyCollection, propertyInfo);
+                    visApp.Documents[stencilFileName].Close();
+
+                    groupDAL.UploadStencils(groupName, stencileFilePath);
+                    visApp.Documents.OpenEx(stencileFilePath, (short)(VisOpenSaveArgs.visOpenDocked | VisOpenSaveArgs.visOpenRW));
+                    ret = stencilDisplayName + "：新增属性成功";
+                }
+            }
+            catch (Exception ex)
+            {
+                ret = "添加属性发生错误，具体错误是：" + ex.Message;
+                LogTextHelper.Error(ret, ex);
+            }
+            return ret;
+        }
+        /// <summary>
+        /// 修改模具属性
+        /// </summary>
+        /// <param name="stencilDisplayName"></param>
+        /// <param name="propertyInfo"></param>
+        public string ModifyProperty(Microsoft.Office.Interop.Visio.Application visApp, string stencilDisplayName, string groupName, string stencilFileName, StencilPropertyInfo propertyInfo, string stencileFilePath)
+        {
+            string ret = string.Empty;
+            try
+            {
+                Shape stencilShape = visApp.Documents[stencilFileName].Masters[stencilDisplayName].Shapes[1];
+                List<StencilPropertyInfo> properyCollection = vol.GetPropertyCollection(stencilShape);//获取模板属性列表
+
+                bool result = false;
+
+                result = vol.Update(stencilShape, propertyInfo);
+
+                if (!result)
+                {
+                    ret = stencilDisplayName + "：修改属性失败";
+                    LogTextHelper.Info(ret);
+                }
+                else
+                {
+                    visApp.Documents[stencilFileName].Save();
+                    deviceTable.UpdatePropeties(stencilDisplayName, properyCollection, propertyInfo);
+                    visApp.Documents[stencilFileName].Close();
+
+                    groupDAL.UploadStencils(groupName, stencileFilePath);
+                    visApp.Documents.OpenEx(stencileFilePath, (short)(VisOpenSaveArgs.visOpenDocked | VisOpenSaveArgs.visOpenRW));
+                    ret = stencilDisplayName + "：修改属性成功";
+                }
+            }
+            catch (Exception ex)
+            {
+                ret = "修改属性发生错误，具体错误是：" + ex.Message;
+                LogTextHelper.Error(ret, ex);
+            }
+            return ret;
+        }
+    }
+}

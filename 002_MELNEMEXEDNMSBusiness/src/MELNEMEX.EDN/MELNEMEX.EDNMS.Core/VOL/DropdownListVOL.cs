@@ -1,0 +1,13 @@
+namespace MELNEMEX.EDNMS.VOL
+{
+    public class DropdownListVOL
+    {
+        public DropdownListVOL()
+        {
+
+
+        }
+    }
+
+
+}

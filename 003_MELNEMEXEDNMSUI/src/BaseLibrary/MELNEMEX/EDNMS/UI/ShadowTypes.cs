@@ -1,0 +1,10 @@
+using System;
+
+using System.Windows.Forms;
+
+namespace MELNEMEX.EDNMS.UI
+{
+    public delegate bool QueryCancelEventHandler(object sender, EventArgs e);
+
+    public delegate void VisioEventHandler(object sender, EventArgs e);
+}

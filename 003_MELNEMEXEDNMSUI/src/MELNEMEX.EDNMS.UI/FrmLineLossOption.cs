@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
+using MELNEMEX.Framework.Commons;
+using Application = System.Windows.Forms.Application;
+using MessageBox = System.Windows.Forms.MessageBox;
+using ListViewItem = System.Windows.Forms.ListViewItem;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.Core;
+using MELNEMEX.EDNMS.Visio;
+using MELNEMEX.Pager.Entity;
+using ListView = System.Windows.Forms.ListView;
+using MELNEMEX.Framework.ControlUtil;
+namespace MELNEMEX.EDNMS.UI
+{
+    /// <summary>
+    /// 线损参数配置表。
+    /// </summary>
+    public partial class FrmLineLossOption : BaseForm
+    {
+        private void btnCalculate_Click(object sender, EventArgs e)
+        {
+            ma63xq4D9y = CMelnemexZk0ftG();
+            if (!(ma63xq4D9y || T4p3s9Tk0I))
+            {
+                MessageUtil.ShowTips("请选择配电线!");
+                return;
+            }
+            if (!vI13KiWRSL)
+            {
+                MessageUtil.ShowTips("请先初始化当前配电线的信息!");
+                return;
+            }
+            if (!T4p3s9Tk0I)
+            {
+                MessageUtil.ShowTips("请先设置线损参数!");
+                return;
+            }
+            if (!(Xpi3G0TXXj || IsPJDL))
+            {
+                MessageUtil.ShowTips("当前配电线不支持线损计算!");
+                return;
+            }
+            if (!ma63xq4D9y)
+            {
+                MessageUtil.ShowTips("暂未找到当前导线对应的地埋资料，请确认之后在试!");
+                return;
+            }
+
+            string visioName = (string)Visioview.GetVisioName(Portal.gc.gVisioImage);
+            string history = string.Empty;
+
+            decimal p1, p2, p3;
+            List<decimal> loss;
+            if (IsPJDL)
+            {
+                p1 = H0m4g7cEHv.Text.TrimToDecimal();
+                p2 = mny4KXNWeV.Text.TrimToDecimal();
+                p3 = Vea4ncLSFE.Text.TrimToDecimal();
+                decimal length = Iel4volffA.Text.TrimToDecimal();
+                decimal maxLength = qWn4miKaUl.Text.TrimToDecimal();
+                decimal powerFactor = QQ94FvkbBZ.Text.TrimToDecimal();
+
+                Csc3HpcMaO.SavePJDLParameter(visioName, p1, p2, p3, maxLength, length, powerFactor);
+
+                history += "选择配电线:" + Portal.gc.gVisioImage.ToString();
+                history += string.Format("P1:{0}, P2:{1},P3:{2},最大线损:{3},导线长度:{4},功率因素倒小电力:{5}", p2, p3, p1, length, maxLength, powerFactor);
+                LogTextHelper.Info(history);
+
+                loss = Vim3RujqEg.GetLineLoss_PJDL(p1, p2, p3, length, maxLength, powerFactor);
+            }
+            else
+            {
+                p1 = B6Q4iShmYY.Text.TrimToDecimal();
+                p2 = d8C4ME691L.Text.TrimToDecimal();
+                p3 = AhJ4aYeiU9.Text.TrimToDecimal();
+                decimal jfg = Csc3HpcMaO.GetJFGCount(p1, visioName);
+
+                Csc3HpcMaO.SaveJFGParameter(visioName, p1, p2, p3);
+
+                history += "选择配电线:" + Portal.gc.gVisioImage.ToString();
+                history += string.Format("P1:{0}, P2:{1},P3:{2},JFG总数:{3}", p2, p3, p1, jfg);
+                LogTextHelper.Info(history);
+
+                loss = Vim3RujqEg.GetLineLoss_JFG(p1, jfg);
+            }
+
+            int cnt = 0;
+            foreach (decimal decLoss in loss)
+            {
+                if (decLoss == 0)
+                    continue;
+                cnt++;
+            }
+            if (cnt >= 2)
+            {
+                MessageUtil.ShowWarning("当前未匹配单条导线数据!");
+                return;
+            }
+            if (cnt == 0)
+            {
+                MessageUtil.ShowWarning("请设置P1参数");
+                return;
+            }
+
+            foreach (decimal decLoss in loss)
+            {
+                if (decLoss == 0)
+                    continue;
+                decimal rate = decimal.Multiply(decLoss, p2);
+                history = string.Format("最优传输距离:{0} KM\n线损:{1}", decimal.Round(decLoss, 4), rate);
+                LogTextHelper.Info(history);
+
+                FrmLineLossResult frmLineLossResult = new FrmLineLossResult();
+                frmLineLossResult.lblLoss.Text = decimal.Round(decLoss, 4).ToString();
+                frmLineLossResult.lblRate.Text = rate.ToString("#.####");
+                frmLineLossResult.lblVisioName.Text = Portal.gc.gVisioImage.ToString();
+                frmLineLossResult.CalculateType = IsPJDL ? Constant.PJDLCalculateType : Constant.JFGCalculateType;
+                frmLineLossResult.ShowDialog();
+                break;
+            }
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {            
+            CloseForm();
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            TFycl3wGb8();
+        }
+
+        private void BindEvent(object sender,EventArgs e)
+        {
+            if (xd63TG7Vcl.Items.Count > 0)
+            {
+                if (MessageUtil.ShowYesNoAndTips("是否显示列表中的全部有效导线信息？") == DialogResult.Yes)
+                {
+                    foreach (var item in xd63TG7Vcl.Items)
+                    {
+                        ListViewItem vi = (ListViewItem)item;
+                        pm33Al4Mgt.setVisioEnable(vi.Tag.ToString());
+                    }
+                    TFycl3wGb8();
+                }
+            }
+        }
+
+        private void btnSet_Click(object sender, EventArgs e)
+        {
+            FillGridLine();
+        }
+
+        private void btnUpdateData_Click(object sender, EventArgs e)
+        {
+            RhLc8MKClY();
+        }
+
+        private void btnHistory_Click(object sender, EventArgs e)
+        {
+            WmxcJqhBT5();
+        }
+    }
+}

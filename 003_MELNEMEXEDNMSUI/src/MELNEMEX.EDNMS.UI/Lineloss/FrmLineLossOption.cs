@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.Common;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.Define;
+
+namespace MELNEMEX.EDNMS.UI
+{
+    /// <summary>
+    /// 线损参数界面
+    /// </summary>
+    public partial class FrmLineLossOption : BaseForm
+    {
+        #region 各种事件
+        /// <summary>
+        /// 绘制变压器参数所需要的信息
+        /// </summary>
+        private void FillGridTransformer()
+        {
+            List<TransformerInfo> __list = Csc3HpcMaO.GetAffectedFormer();
+            vI13KiWRSL = true;
+            yJn4Z8eXc6.Items.Clear();
+            foreach (TransformerInfo info in __list)
+            {
+                ListViewItem item = new ListViewItem(info.Type);
+                item.SubItems.Add(info.Capacity.ToString());
+                item.SubItems.Add(info.Length_Number.ToString());
+                yJn4Z8eXc6.Items.Add(item);
+                if (info.Capacity == 0 || info.Length_Number == 0)
+                {
+                    vI13KiWRSL = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 绘制导线型号的电阻信息
+        /// </summary>
+        public void FillGridLine()
+        {
+            List<LineInfo> __list = Csc3HpcMaO.GetAffectedLine();
+            T4p3s9Tk0I = true;
+            WYP4zW81e3.Items.Clear();
+            foreach (LineInfo info in __list)
+            {
+                ListViewItem item = new ListViewItem(info.ElectricLineType);
+                item.SubItems.Add(info.R_length.ToString());
+                WYP4zW81e3.Items.Add(item);
+                if (info.R_length == 0)
+                {
+                    T4p3s9Tk0I = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 绘制24小时电量参数所需要的信息
+        /// </summary>
+        private void FillGridDegree()
+        {
+            string __visioFile = Portal.gc.gVisioImage as string;
+            var __list = Csc3HpcMaO.GetElectDegree(__visioFile);
+            y6J4N8sIOL.Items.Clear();
+            this.Xpi3G0TXXj = true;
+            for (int __index = 1; __index <= 24; __index++)
+            {
+                ListViewItem __lvi = new ListViewItem(__index.ToString());
+                foreach (DegreeParameterInfo info in __list)
+                {
+                    if (!(__index.ToString() == info.ID.ToString()))
+                    {
+                        continue;
+                    }
+
+                    __lvi.SubItems.Add(info.High.ToString());
+                    __lvi.SubItems.Add(info.Low.ToString());
+                    if (info.High == 0 || info.Low == 0)
+                    {
+                        this.Xpi3G0TXXj = false;
+                    }
+                }
+                this.y6J4N8sIOL.Items.Add(__lvi);
+            }
+        }
+
+        /// <summary>
+        /// 绘制变量参数所需要的信息
+        /// </summary>
+        private void FillVarParameter()
+        {
+            string __visisFile = (string)Portal.gc.gVisioImage;
+            var __varParameter = (VarParameterInfo)Csc3HpcMaO.GetVarID(__visisFile);
+            if (__varParameter != null)
+            {
+                this.d8C4ME691L.Text = __varParameter.QLimit.ToString();
+                this.AhJ4aYeiU9.Text = __varParameter.ALimit.ToString();
+                this.B6Q4iShmYY.Text = __varParameter.K.ToString();
+                this.mny4KXNWeV.Text = __varParameter.QLimit.ToString();
+                this.Vea4ncLSFE.Text = __varParameter.ALimit.ToString();
+                this.H0m4g7cEHv.Text = __varParameter.K.ToString();
+                this.QQ94FvkbBZ.Text = __varParameter.I1_V1.ToString();
+                this.qWn4miKaUl.Text = __varParameter.I2_I1.ToString();
+                this.Iel4volffA.Text = __varParameter.X1_X0.ToString();
+            }
+            if (this.B6Q4iShmYY.Text.Trim() != "" && this.H0m4g7cEHv.Text.Trim() != "")
+            {
+                return;
+            }
+            this.B6Q4iShmYY.Text = "0";
+            this.H0m4g7cEHv.Text = "0";
+        }
+
+        /// <summary>
+        /// 检查save按钮的文本框输入的合法性
+        /// </summary>
+        private bool CheckInput()
+        {
+            if (!IsPJDL)
+            {
+                if (this.d8C4ME691L.Text.Trim() != "" && this.AhJ4aYeiU9.Text.Trim() != "" && this.B6Q4iShmYY.Text.Trim() != "")
+                {
+                    return true;
+                }
+                return false;
+            }
+            if (this.mny4KXNWeV.Text.Trim() != "" && this.Vea4ncLSFE.Text.Trim() != "" && this.H0m4g7cEHv.Text.Trim() != ""
+                && this.QQ94FvkbBZ.Text.Trim() != "" && this.qWn4miKaUl.Text.Trim() != "" && this.Iel4volffA.Text.Trim() != "")
+            {
+                return true;
+            }
+            return false;
+        }
+
+
+        /// <summary>
+        /// 显示线损计算历史的资料
+        /// </summary>
+        private void FillGridHistory()
+        {
+            string __VisioName = (string)Portal.gc.gVisioImage;
+            hpB3YWXokN.Text = PublicBase.GetFileNameFromPageName(__VisioName);
+            if (string.IsNullOrEmpty(__VisioName))
+            {
+                return;
+            }
+            List<LossHistoryInfo> __lossHistoryInfoList = pm33Al4Mgt.GetAllByVisio(__VisioName);
+            xd63TG7Vcl.Items.Clear();
+            foreach (LossHistoryInfo __info in __lossHistoryInfoList)
+            {
+                ListViewItem __lvi = new ListViewItem(__info.CreateDate.ToString());
+                __lvi.Tag = __info.ID;
+                __lvi.SubItems.Add(Math.Round(__info.LossRate, 4).ToString());
+                __lvi.SubItems.Add(__info.Name);
+                __lvi.SubItems.Add(__info.FileName);
+                __lvi.SubItems.Add(__info.Description);
+                xd63TG7Vcl.Items.Add(__lvi);
+            }
+        }
+        #endregion
+
+
+
+        #region 有关处理界面的事件
+        private void FrmLineLossOption_Load(object sender, EventArgs e)
+        {
+            FillGridTransformer();
+            FillGridLine();
+            FillGridDegree();
+            FillVarParameter();
+            FillGridHistory();
+            if (!IsPJDL)
+            {
+                this.Text = "Tag2 " + this.Text;
+                ofH4knMZSx.TabPages.Remove(z8x4Lg6bRN);
+            }
+            else
+            {
+                this.Text = "Tag3 " + this.Text;
+                ofH4knMZSx.TabPages.Remove(Llg47IPuXB);
+            }
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,335 @@
+using System;
+using System.Windows.Forms;
+
+namespace MELNEMEX.EDNMS.UI
+{
+    public partial class MainForm : Form
+    {
+        private void ViewRulers_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1041);
+            bool isChecked = IntToBool(VisWindow.ShowRulers);
+            X6mYgq74Qq.Checked = isChecked;
+            QJCDFKyQJv.Checked = isChecked;
+        }
+
+        private void ViewGrid_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1042);
+            bool isChecked = IntToBool(VisWindow.ShowGrid);
+            aj8YoO2HMy.Checked = isChecked;
+            Y79Dv9Cng2.Checked = isChecked;
+        }
+
+        private void ViewPageBreaks_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1509);
+            bool isChecked = IntToBool(VisWindow.ShowPageBreaks);
+            aaYYnOmcoH.Checked = isChecked;
+            oLxDmxeGSb.Checked = isChecked;
+        }
+
+        private void ToggleCommand1669_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1669);
+            HnfYKRDqHb.Checked = !HnfYKRDqHb.Checked;
+            WVrDshvmge.Checked = !WVrDshvmge.Checked;
+        }
+
+        private void ToggleCommand1653_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1653);
+            qVpYsY1rod.Checked = !qVpYsY1rod.Checked;
+            xJDDGeKorx.Checked = !xJDDGeKorx.Checked;
+        }
+
+        private void ToggleCommand1658_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1658);
+            pL5YGcQjZU.Checked = !pL5YGcQjZU.Checked;
+            kHVDxtHjvJ.Checked = !kHVDxtHjvJ.Checked;
+        }
+
+        private void ToggleCommand1670_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1670);
+            i6oYxlVQpR.Checked = !i6oYxlVQpR.Checked;
+            YjmDH60p5F.Checked = !YjmDH60p5F.Checked;
+        }
+
+        private void menuImageManage_Click(object e, EventArgs n)
+        {
+            btnImageManage_Click(null, null);
+        }
+
+        private void menuSubstation_Click(object e, EventArgs n)
+        {
+            btnSubstation_Click(null, null);
+        }
+
+        private void Command1405_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1405);
+        }
+
+        private void Command1406_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1406);
+        }
+
+        private void Command1741_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1741);
+        }
+
+        private void Command1133_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1133);
+        }
+
+        private void Command1134_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1134);
+        }
+
+        private void Command1135_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1135);
+        }
+
+        private void Command1422_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1422);
+        }
+
+        private void Command1414_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1414);
+        }
+
+        private void Command1413_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1413);
+        }
+
+        private void Command1095_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1095);
+        }
+
+        private void Command1096_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1096);
+        }
+
+        private void Command1131_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1131);
+        }
+
+        private void Command1132_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1132);
+        }
+
+        private void Command1136_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1136);
+        }
+
+        private void Command1407_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1407);
+        }
+
+        private void Command1408_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1408);
+        }
+
+        private void Command1409_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1409);
+        }
+
+        private void Command1128_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1128);
+        }
+
+        private void Command1633_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1633);
+        }
+
+        private void Command1093_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1093);
+        }
+
+        private void Command1094_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1094);
+        }
+
+        private void Command1067_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1067);
+        }
+
+        private void Command1065_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1065);
+        }
+
+        private void Command1066_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1066);
+        }
+
+        private void btnImageManage_Click(object e, EventArgs n)
+        {
+            if (!jFudnSc6QK.IsHidden)
+            {
+                jFudnSc6QK.Activate();
+                return;
+            }
+            jFudnSc6QK.Show(dDqTfCjeUl);
+        }
+
+        private void btnSubstation_Click(object e, EventArgs n)
+        {
+            if (!kaFdKUo5Gt.IsHidden)
+            {
+                kaFdKUo5Gt.Activate();
+                return;
+            }
+            kaFdKUo5Gt.Show(dDqTfCjeUl);
+        }
+
+        private void SaveImage_Click(object e, EventArgs n)
+        {
+            SaveVisioImage();
+        }
+
+        private void PageSetup_Click(object e, EventArgs n)
+        {
+            PageSetupDialog pageSetupDialog = new PageSetupDialog();
+            pageSetupDialog.Document = PrintDocument;
+            pageSetupDialog.PageSettings.Margins = System.Drawing.Printing.PrinterUnitConvert.Convert(pageSetupDialog.PageSettings.Margins, System.Drawing.Printing.PrinterUnit.ThousandthsOfAnInch, System.Drawing.Printing.PrinterUnit.HundredthsOfAMillimeter);
+            if (pageSetupDialog.ShowDialog() != DialogResult.OK)
+            {
+                pageSetupDialog.PageSettings.Margins = System.Drawing.Printing.PrinterUnitConvert.Convert(pageSetupDialog.PageSettings.Margins, System.Drawing.Printing.PrinterUnit.HundredthsOfAMillimeter, System.Drawing.Printing.PrinterUnit.ThousandthsOfAnInch);
+            }
+        }
+
+        private void Print_Click(object e, EventArgs n)
+        {
+            Microsoft.Office.Interop.Visio.Page page = (Microsoft.Office.Interop.Visio.Page)VisDocument.Pages.get_ItemU("PAGE_NAME");
+            FrmPrint frmPrint = new FrmPrint();
+            frmPrint.VisPage = page;
+            frmPrint.Show();
+        }
+
+        private void Command1020_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1020);
+        }
+
+        private void Command1021_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1021);
+        }
+
+        private void Command1022_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1022);
+        }
+
+        private void Command1023_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1023);
+        }
+
+        private void Command1271_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1271);
+        }
+
+        private void Command1017_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1017);
+        }
+
+        private void Command1018_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1018);
+        }
+
+        private void Command1907_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1907);
+        }
+
+        private void Command1907Menu_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1907);
+        }
+
+        private void Command1908_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1908);
+        }
+
+        private void Command1909_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1909);
+        }
+
+        private void NoAction1_Click(object e, EventArgs n)
+        {
+        }
+
+        private void NoAction2_Click(object e, EventArgs n)
+        {
+        }
+
+        private void NoAction3_Click(object e, EventArgs n)
+        {
+        }
+
+        private void Command1227_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1227);
+        }
+
+        private void Command1227Menu_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1227);
+        }
+
+        private void Command1451_Click(object e, EventArgs n)
+        {
+            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1451);
+        }
+
+        private void cmbScale_SelectedIndexChanged(object e, EventArgs n)
+        {
+            SetZoomScale(JVdpqNue1R.Text);
+        }
+
+        private void cmbScale_KeyDown(object e, KeyEventArgs n)
+        {
+            if (n.KeyCode == Keys.Return)
+            {
+                SetZoomScale(JVdpqNue1R.Text);
+            }
+        }
+
+        private void ScaleMenuItem_Click(object e, EventArgs n)
+        {
+            ToolStripMenuItem menuItem = (ToolStripMenuItem)e;
+            SetZoomScale(menuItem.Text);
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.Framework.ControlUtil;
+
+namespace MELNEMEX.EDNMS.UI
+
+{
+    /// <summary>
+    /// 线损结果显示界面 
+    /// </summary>
+    public partial class FrmLineLossOption : BaseForm
+    {
+        #region 数据导出Excel
+
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            System.Windows.Forms.SaveFileDialog saveXls = new System.Windows.Forms.SaveFileDialog();
+            saveXls.Filter = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52538);
+            System.IO.FileInfo targetXls;
+            if (saveXls.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                if (string.IsNullOrEmpty(saveXls.FileName))
+                {
+                    MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52610));
+                    return;
+                }
+                HXh3FMlTvT = saveXls.FileName;
+                pXt35KcdpH = new List<DataView>();
+                pXt35KcdpH.Add((DataView)xd63TG7Vcl.Tag);
+                targetXls = new System.IO.FileInfo(saveXls.FileName);
+                if (targetXls.Name != QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52580))
+                {
+                    MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52592));
+                    return;
+                }
+                oy033XxPQW.Enabled = false;
+                aTr3jSNCMb.Visible = true;
+                BackgroundWorker _exportWorker = new BackgroundWorker();
+                _exportWorker.DoWork += new DoWorkEventHandler(OnExport);
+                _exportWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnExportComplete);
+                _exportWorker.RunWorkerAsync(saveXls.FileName);
+            }
+        }
+
+        private void OnExport(object sender, DoWorkEventArgs e)
+        {
+            DataTable dt = (DataTable)pXt35KcdpH[0].Table;
+            string strError = "";
+            AsposeExcelTools.DataTableToExcel2(dt, (string)e.Argument, out strError);
+        }
+
+        private void OnExportComplete(object sender, RunWorkerCompletedEventArgs e)
+        {
+            oy033XxPQW.Enabled = true;
+            aTr3jSNCMb.Visible = false;
+            if (MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52640), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+            {
+                System.Diagnostics.Process.Start(HXh3FMlTvT);
+            }
+        }
+        #endregion
+    }
+}

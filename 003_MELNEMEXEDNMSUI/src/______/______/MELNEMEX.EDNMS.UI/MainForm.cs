@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Visio;
+using WeifenLuo.WinFormsUI.Docking;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.UI.UIHelper;
+using MELNEMEX.Framework.Commons;
+using AxMicrosoft.Office.Interop.VisOcx;
+
+namespace MELNEMEX.EDNMS.UI
+{
+    /// <summary>
+    /// MainForm is the MDI parent.
+    /// </summary>
+    public partial class MainForm : Form
+    {
+        #region Variables
+        /// <summary>
+        /// 访问Visio的应用实例，包含多种访问Visio的方法
+        /// </summary>
+        [System.CLSCompliant(false)]
+        public Microsoft.Office.Interop.Visio.Application VisApplication
+        {
+            get
+            {
+                return (Microsoft.Office.Interop.Visio.Application)this.Ieddo8tn4q.ctrlDrawing.Document.Application;
+            }
+        }
+
+        /// <summary>
+        /// 访问当前打开的drawing文件的活动窗口
+        /// </summary>
+        [System.CLSCompliant(false)]
+        public Microsoft.Office.Interop.Visio.Window VisWindow
+        {
+            get { return (Microsoft.Office.Interop.Visio.Window)this.Ieddo8tn4q.ctrlDrawing.Document.Application.ActiveWindow; }
+        }
+
+        /// <summary>
+
+        /// 访问当前打开的drawing对象
+
+        /// </summary>
+        [System.CLSCompliant(false)]
+        public Microsoft.Office.Interop.Visio.Document VisDocument
+        {
+            get
+            {
+                return (Microsoft.Office.Interop.Visio.Document)this.Ieddo8tn4q.ctrlDrawing.Document.Application.ActiveDocument;
+            }
+        }
+        /// <summary>
+        /// 当前正在编辑的控件对象
+        /// </summary>
+        [System.CLSCompliant(false)]
+        public AxDrawingControl CtrlDrawing
+        {
+            get { return this.Ieddo8tn4q.ctrlDrawing; }
+        }
+        #endregion
+        #region constructor
+        public MainForm()
+        {
+            this.oJ8YLabNGS = new List<string>(new string[]
+            {
+                "门",
+                "窗",
+                "椅",
+                "桌",
+                "凳",
+                "柜",
+                "架",
+                "床垫",
+                "底盘",
+                "窗帘布",
+                "铲车",
+                "叉车",
+                "平板车",
+                "起重机",
+                "发电机",
+                "蓄电池",
+                "充电器",
+                "放电器",
+                "烽火通信设备",
+                "JHDC-7",
+                "电力载波机",
+                "变压器",
+                "电抗器",
+                "接地变",
+                "资料柜",
+                "维护工具柜",
+                "材料柜",
+                "五金柜",
+                "仪器柜",
+                "电用具柜",
+                "保护柜",
+                "馈线柜",
+                "保护元件柜",
+                "集控柜",
+                "配线柜",
+                "总机柜"
+            });
+            this.sjVY7fQnRC = null;
+            this.Ieddo8tn4q = new VisioForm();
+            this.jFudnSc6QK = new FrmImageManage();
+            this.kaFdKUo5Gt = new FrmSubstation();
+            MtbdsbIWg6 = new VisioImageBLL();
+            FUxdGKIvUt = new StencilBLL();
+            EJndxmbyPq = new SubstationBLL();
+            FBwdHCfnaT = new AssetsConfigBLL();
+            S9GdRkJbum = new ApproveBLL();
+            gILdAxrM8d = new PowerCutBLL();
+            YFtd5XRgUI = new LineLossBLL();
+            Lv6dFUJHUQ = new PowerUserBLL();
+            aHwdvKcMhd = new DropdownListBLL();
+            NkddmSdOTb = new EmendLogBLL();
+            aYjd2qaVLf = new MELNEMEX.Framework.Commons.AppConfig();
+            rKcd6iTGbC = string.Empty;
+            aSDdEPx8Qg = string.Empty;
+            this.PrintDocument = new PrintDocument();
+
+            LmiNBOo2u();
+            this.dDqTfCjeUl.DocumentStyle = DocumentStyle.DockingWindow;
+            this.Ieddo8tn4q.Show(this.dDqTfCjeUl);
+            this.kaFdKUo5Gt.Show(this.dDqTfCjeUl);
+            this.jFudnSc6QK.Show(this.dDqTfCjeUl);
+
+            Splasher.Status = "Loading document...";
+            System.Threading.Thread.Sleep(100);
+            CreateNewDocument(string.Empty);
+            Splasher.Status = "Loading completed.";
+            System.Threading.Thread.Sleep(100);
+            Splasher.Close();
+        }
+
+        #endregion
+        #region Method
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            MELNEMEX.Framework.Commons.AppConfig config = new MELNEMEX.Framework.Commons.AppConfig();
+            Portal.gc.gAppMsgboxTitle = config.AppMsgboxTitle;
+            Portal.gc.gAppUnit = config.AppUnit;
+
+            Portal.gc.gShapes = FBwdHCfnaT.GetSumConfig();
+
+            cGghpBEEQA();
+            X0sZPYdfS();
+            CreateNewTemplateItem();
+            OTKhesKl6D();
+            dGbQ3NhKI();
+            UpdateMasterMenuItems();
+            Portal.gc.MainDialog.CtrlDrawing.Focus();
+
+            this.CtrlDrawing.SelectionChanged += new AxMicrosoft.Office.Interop.VisOcx.EVisOcx_SelectionChangedEventHandler(this.ctrlDrawing_SelectionChanged);
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            bool cancelExit = !(MessageEx.ShowConfirmYesNoCancelMsg("SysMsg_ToExitApplication") == DialogResult.Yes);
+
+            if (cancelExit)
+            {
+                e.Cancel = true;
+            }
+            else
+            {
+                Rw5hDF32Pj(false);
+            }
+        }
+
+        private void ctrlDrawing_SelectionChanged(object sender, AxMicrosoft.Office.Interop.VisOcx.EVisOcx_SelectionChangedEvent e) {
+            V2JhYXHRQ6();
+            string customName = this.aSDdEPx8Qg;
+            bool p_noShape;
+            if (customName == Portal.gc.gBlackLineLabName || customName == Portal.gc.gBlackFrameLabName) {
+                p_noShape = VisWindow.Selection.Count <= 0;
+                if (!p_noShape) {
+                    this.MtbdsbIWg6.SaveSelectedShapes(Portal.gc.gLoginUser.ID, VisWindow);
+                    uB4tNoG7Bv(this.aSDdEPx8Qg == Portal.gc.gBlack_SwitchLabName);
+                    FrmSearchResult frm = new FrmSearchResult();
+                    frm.ShowDialog();
+                }
+            }
+
+            p_noShape = VisWindow.Selection.Count <= 0;
+            if (p_noShape) {
+                return;
+            }
+
+            Microsoft.Office.Interop.Visio.Shape shape = (Microsoft.Office.Interop.Visio.Shape)VisWindow.Selection[1];
+            aHwdvKcMhd.ReloadLblTypeByLineTypeID(shape);
+
+            customName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "Prop.Label.Prompt");
+
+            switch (customName) {
+                case "Type01":
+                case "Type02":
+                case "Type03":
+                case "Type04":
+                case "Type05":
+                case "Type06":
+                case "Type07":
+                case "Type08":
+                case "Type09":
+                case "Type10":
+                    string labelVoltage = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "Prop.LabelVoltage");
+                    string menuText = labelVoltage == "0" ? "StateB" : "StateA";
+                    menuText = (string)VisioLibrary.VisioUtility.StringToFormulaForString("Menu" + menuText);
+                    shape.get_CellsSRC((short)VisSectionIndices.visSectionAction, 0, (short)VisCellIndices.visActionMenu).FormulaU = menuText;
+                    break;
+            }
+        }
+
+        public void CreateNewDocument(string templateID) {
+            this.FUxdGKIvUt.OpenStencilDirectory(this.VisApplication);
+            bool keepCurrent = Portal.gc.gIsLocked || string.IsNullOrEmpty(Portal.gc.gVisioImage.ID);
+            if (!keepCurrent) {
+                MtbdsbIWg6.DeleteVisioDocument(Portal.gc.gVisioImage.ID);
+            }
+            Portal.gc.gVisioImage = MtbdsbIWg6.CreateVisioDocument(templateID, Portal.gc.gVisioTemplateFilePath, Portal.gc.gStencileFileBasePath, Portal.gc.gOverwriteStencilFile);
+            Portal.gc.gVisioImage.Creator = Portal.gc.gLoginUser.Name;
+            this.RefreshVisioMembers();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,244 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+
+using Microsoft.Office.Interop.Visio;
+using Microsoft.Office.Core;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.Security;
+
+using MELNEMEX.Framework.Commons;
+
+
+namespace MELNEMEX.EDNMS.UI
+{
+    public partial class MainForm : Form
+    {
+        #region 停电相关事件
+
+        private void SelectShape_Click(object e, EventArgs n)
+        {
+            Microsoft.Office.Core.CommandBars bars = (Microsoft.Office.Core.CommandBars)VisApplication.CommandBars;
+            foreach (Microsoft.Office.Core.CommandBarControl control in bars["Standard"].Controls)
+            {
+                var button = control as Microsoft.Office.Core.CommandBarButton;
+                if (button != null)
+                {
+                    button.Reset();
+                }
+            }
+
+            System.Text.StringBuilder builder = new StringBuilder();
+            foreach (Microsoft.Office.Core.CommandBar bar in bars)
+            {
+                builder.AppendLine("Name:" + bar.Name);
+                foreach (Microsoft.Office.Core.CommandBarControl control in bar.Controls)
+                {
+                    var button = control as Microsoft.Office.Core.CommandBarButton;
+                    if (button != null)
+                    {
+                        builder.AppendLine("  " + button.Caption);
+                    }
+                }
+            }
+        }
+
+        private void Btn_Switch(object sender, EventArgs e)
+        {
+            SwitchPowerCut();
+        }
+
+        private void SwitchPowerCut()
+        {
+            if (!CanSelectLine(VisWindow))
+            {
+                MessageBox.Show("请先选中有效线路。");
+                return;
+            }
+
+            Cell cell = VisDocument.Pages[1].PageSheet.CellsU["User.PowerCutState"];
+            int state = cell.ResultInt[(short)VisUnitCodes.visNumber, 0];
+            if (state >= 2)
+            {
+                Lock(VisApplication, false);
+                cell.FormulaU = "0";
+                FrmPowerCutReport report = new FrmPowerCutReport();
+                report.StartPowerCutTime = Portal.gc.gStartPowerCutTime;
+                report.EndPowerCutTime = Portal.gc.gEndPowerCutTime;
+                report.ShowDialog();
+                Portal.gc.gCutDateTime.Clear();
+                Portal.gc.gSwithOperation.Clear();
+                gILdAxrM8d.ResetPowerCutData();
+                Lock(VisApplication, true);
+            }
+            else
+            {
+                FrmInputTime frm = new FrmInputTime();
+                if (state == 1)
+                {
+                    frm.IsResumePower = true;
+                }
+                if (frm.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+
+                Lock(VisApplication, false);
+                if (state == 0)
+                {
+                    cell.FormulaU = "1";
+                    Portal.gc.gCutDateTime.Clear();
+                    Portal.gc.gSwithOperation.Clear();
+                    gILdAxrM8d.ResetPowerCutData();
+                    Portal.gc.gCutDateTime.Add(frm.InputTime);
+                    if (gILdAxrM8d.InitLineLossTreeView(VisApplication, null))
+                    {
+                        gILdAxrM8d.SavePowerCutData();
+                    }
+                }
+                else if (state == 1)
+                {
+                    cell.FormulaU = "2";
+                }
+                Lock(VisApplication, true);
+
+                if (frm.IsResumePower)
+                {
+                    Portal.gc.gEndPowerCutTime = frm.InputTime;
+                    if (gILdAxrM8d.InitLineLossTreeView(VisApplication, null))
+                    {
+                        gILdAxrM8d.SavePowerCutData();
+                    }
+                }
+                else
+                {
+                    Portal.gc.gStartPowerCutTime = frm.InputTime;
+                }
+            }
+
+            if (state == 1)
+            {
+                sGjTZV7HZN.Text = "停电报告";
+            }
+            else if (state == 0)
+            {
+                sGjTZV7HZN.Text = "恢复送电";
+            }
+            else
+            {
+                sGjTZV7HZN.Text = "停电";
+            }
+        }
+
+        private void PrintAll_Click(object e, EventArgs n)
+        {
+            PrintAll frm = new PrintAll();
+            frm.Show();
+        }
+
+        private void Exit_Click(object e, EventArgs n)
+        {
+            System.Windows.Forms.Application.Exit();
+        }
+
+        private void ChangePassword_Click(object e, EventArgs n)
+        {
+            FrmPassword dlg = new FrmPassword();
+            dlg.ShowDialog();
+        }
+
+        private void LineLossManage_Click(object e, EventArgs n)
+        {
+            if (!CanSelectLine(VisWindow))
+            {
+                MessageBox.Show("编辑前，请选中有效线损线路。");
+            }
+            else if (!Portal.gc.gIsLocked)
+            {
+                try
+                {
+                    bool obValue = gILdAxrM8d.InitLineLossTreeView(VisApplication, null);
+                    if (!obValue)
+                    {
+                        MessageDialog.ShowErrorMessage("初始化数据失败.");
+                    }
+                    else if (YFtd5XRgUI.LoadLineLossData(VisApplication))
+                    {
+                        FrmLineLossOption opt = new FrmLineLossOption();
+                        opt.IsPJDL = false;
+                        opt.Show();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MELNEMEX.Framework.ControlUtil.MessageDialog.ShowErrorMessage(ex);
+                    MessageDialog.ShowErrorMessage(ex.Message);
+                }
+            }
+            else
+            {
+                MessageBox.Show("当前线路已锁定，请解锁后再操作。");
+            }
+        }
+
+        private void 同期线损计算ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!CanSelectLine(VisWindow))
+            {
+                MessageBox.Show("编辑前，请选中有效线损线路。");
+            }
+            else if (!Portal.gc.gIsLocked)
+            {
+                try
+                {
+                    bool obValue = gILdAxrM8d.InitLineLossTreeView(VisApplication, null);
+                    if (!obValue)
+                    {
+                        MessageDialog.ShowErrorMessage("初始化数据失败.");
+                    }
+                    else if (YFtd5XRgUI.LoadLineLossData(VisApplication))
+                    {
+                        FrmLineLossOption opt = new FrmLineLossOption();
+                        opt.IsPJDL = true;
+                        opt.Show();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MELNEMEX.Framework.ControlUtil.MessageDialog.ShowErrorMessage(ex);
+                    MessageDialog.ShowErrorMessage(ex.Message);
+                }
+            }
+            else
+            {
+                MessageBox.Show("当前线路已锁定，请解锁后再操作。");
+            }
+        }
+
+        private void LineManage_Click(object e, EventArgs n)
+        {
+            FrmLineManager frm = new FrmLineManager();
+            frm.ShowDialog();
+        }
+
+        private void FormerManage_Click(object e, EventArgs n)
+        {
+            FrmFormerManager frm = new FrmFormerManager();
+            frm.ShowDialog();
+        }
+
+        private void LineLossHistory_Click(object e, EventArgs n)
+        {
+            FrmLineLossHistory opt = new FrmLineLossHistory();
+            opt.Show();
+        }
+
+        private void btnLineLossAnalysisFever_Click(object e, EventArgs n)
+        {
+            Options(Portal.gc);
+        }
+
+        #endregion 停电相关事件
+    }
+}

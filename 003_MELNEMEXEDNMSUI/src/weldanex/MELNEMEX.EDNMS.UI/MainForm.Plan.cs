@@ -1,0 +1,190 @@
+using System;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.Commons;
+using Microsoft.Office.Interop.Visio;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.Enum;
+
+namespace MELNEMEX.EDNMS.UI
+{
+    /// <summary>
+    /// 二次设备检修步骤
+    /// </summary>
+    public partial class MainForm 
+    {
+        private const string CommandPowerUser = "PowerUser";
+        private const string CommandPlanStep = "PlanStep";
+        private const string CommandPowerCut = "PowerCut";
+        private const string CommandOperationList = "OperationList";
+        private const string CommandShapeStatus = "ShapeStatus";
+        private const string CommandSameTower = "SameTower";
+
+        private void MarketCommand_Click(object e, EventArgs n)
+        {
+            Application app = VisApplication;
+            Shape clickShape = (Shape)e;
+            MarketEventArgs evt = n as MarketEventArgs;
+            string url = (string)evt.Id;
+            string command = string.Empty;
+            string devicename = string.Empty;
+            string deviceid = string.Empty;
+            string devType = string.Empty;
+            string[] temp = url.Split(new char[] { '/' });
+            foreach (string part in temp)
+            {
+                switch (part)
+                {
+                    case CommandPowerUser:
+                    case CommandPlanStep:
+                    case CommandPowerCut:
+                    case CommandOperationList:
+                    case CommandShapeStatus:
+                    case CommandSameTower:
+                        command = part;
+                        break;
+                }
+                if (command != string.Empty)
+                    break;
+            }
+
+            Window win = app.ActiveWindow;
+            Shape sh;
+            bool completed;
+            switch (command)
+            {
+                case CommandPowerUser:
+                    if (win.Selection.Count != 1)
+                        return;
+                    sh = win.Selection[1];
+                    devicename = (string)sh.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
+                    deviceid = (string)sh.get_Cells(DMSProperties.DeviceID).ResultStr[VisUnitCodes.visUnitsString];
+                    devType = (string)sh.get_Cells(DMSProperties.DeviceType).ResultStr[VisUnitCodes.visUnitsString];
+                    if (string.IsNullOrEmpty(devicename))
+                    {
+                        MessageDxUtil.ShowWarning("设备名称不能为空！");
+                        return;
+                    }
+                    FrmPowerUser frmUser = new FrmPowerUser();
+                    frmUser.DeviceID = deviceid;
+                    frmUser.DeviceName = devicename;
+                    frmUser.DeviceType = devType;
+                    frmUser.ShowDialog();
+                    return;
+
+                case CommandPlanStep:
+                    if (win.Selection.Count < 1)
+                        return;
+                    app.ShowChanges = false;
+                    sh = win.Selection[1];
+                    Cell modeCell = app.ActiveDocument.Pages[1].PageSheet.get_Cells(DMSProperties.PowerPlanType);
+                    int mode = Convert.ToInt32(CommonUtil.ObjToStr(modeCell.ResultIU));
+                    completed = false;
+                    if (mode < 1)
+                    {
+                        completed = gILdAxrM8d.IsProcessCompleted(app, sh);
+                    }
+                    else
+                    {
+                        FrmInputTime frm = new FrmInputTime();
+                        frm.Text = "输入时间";
+                        frm.lblPrompt.Text = "请输入操作时间：";
+                        if (mode == 2)
+                        {
+                            frm.IsResumePower = true;
+                        }
+                        if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                        {
+                            PowerPlanStepInfo item = new PowerPlanStepInfo();
+                            item.MeterReadingEntrance = frm.Datetime;
+                            item.DeviceName = (string)clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
+                            item.flowNameEntrance = (string)clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
+                            item.StepName = (string)clickShape.get_Cells(DMSProperties.DeviceAlias).ResultStr[VisUnitCodes.visUnitsString];
+                            item.Operation = (string)clickShape.get_Cells(DMSProperties.SwitchStatus).ResultStr[VisUnitCodes.visUnitsString] == "1" ? "合" : "分";
+                            Portal.gc.gSwithOperation.Add(item);
+                            completed = gILdAxrM8d.IsProcessCompleted(app, sh);
+                        }
+                    }
+                    app.ShowChanges = true;
+                    if (!completed)
+                    {
+                        MessageDxUtil.ShowTips("操作未完成！");
+                    }
+                    return;
+
+                case CommandPowerCut:
+                    if (EdmsHelper.IsPlanWindow(VisWindow))
+                    {
+                        app.ShowChanges = false;
+                        completed = gILdAxrM8d.IsProcessCompleted(app, null);
+                        app.ShowChanges = true;
+                        if (!completed)
+                        {
+                            MessageDxUtil.ShowTips("操作未完成！");
+                        }
+                        return;
+                    }
+                    MessageDxUtil.ShowTips("当前窗口不支持此操作！");
+                    return;
+
+                case CommandOperationList:
+                    RefreshOperationList();
+                    return;
+
+                case CommandShapeStatus:
+                    if (win.Selection.Count != 1)
+                        return;
+                    sh = win.Selection[1];
+                    EdmsHelper.SetShapeStatus(sh, 7);
+                    return;
+
+                case CommandSameTower:
+                    if (app.ActiveWindow.Selection.Count < 1)
+                        return;
+                    sh = app.ActiveWindow.Selection[1];
+                    string towerName = (string)sh.get_Cells(DMSProperties.TowerName).ResultStr[VisUnitCodes.visUnitsString];
+                    if (string.IsNullOrEmpty(towerName))
+                    {
+                        MessageDxUtil.ShowWarning("未设置杆塔信息！");
+                        return;
+                    }
+                    FrmSameTower frmModel = new FrmSameTower();
+                    frmModel.ShapeGUID = (string)sh.get_Cells(MarketProperties.ShapeGUID).ResultStr[VisUnitCodes.visUnitsString];
+                    frmModel.ShapeDeviceType = (string)sh.get_Cells(DMSProperties.DeviceType).ResultStr[VisUnitCodes.visUnitsString];
+                    frmModel.ShowDialog();
+                    break;
+
+                default:
+                    return;
+            }
+        }
+
+        private void ShapeOperationLog_Click(object e, EventArgs n)
+        {
+            Shape clickShape = (Shape)e;
+            string shapeID = string.Empty;
+            string value = string.Empty;
+            shapeID = (string)clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
+            value = (string)clickShape.get_Cells(DMSProperties.ExtensionProperty).ResultStr[VisUnitCodes.visUnitsString];
+            if (!IsShapeLogEnabled(shapeID))
+                return;
+
+            ShapeLogInfo shapelog = new ShapeLogInfo();
+            shapelog.ShapeID = shapeID;
+            shapelog.Type = EdmsHelper.GetOperationType(clickShape);
+            shapelog.Name = CommonUtil.ObjToStr(clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString]);
+            if (string.IsNullOrEmpty(clickShape.Text))
+            {
+                var type = EdmsHelper.GetOperationType(clickShape);
+                ShapeLogInfo result = Portal.gc.gOperationLog.Find(t => t.ShapeID == shapeID && t.Type == type);
+                if (result != null)
+                {
+                    value = result.Value;
+                }
+            }
+            shapelog.Value = value;
+            shapelog.Status = ShapeStatus.HalfPressed;
+            Portal.gc.gOperationLog.Add(shapelog);
+        }
+    }
+}
