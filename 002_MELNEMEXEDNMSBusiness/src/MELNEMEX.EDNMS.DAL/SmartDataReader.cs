@@ -35,7 +35,7 @@ namespace MELNEMEX.EDNMS.DAL
         public int GetInt32(string column)
         {
             int columnIndex = this.internalDataReader.GetOrdinal(column);
-            int result = this.internalDataReader.IsDBNull(columnIndex) ? 0 : (int)this.internalDataReader[column];
+            int result = this.internalDataReader.IsDBNull(columnIndex) ? 0 : Convert.ToInt32(this.internalDataReader[column]);
             return result;
         }
 

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Framework.Commons.UI;
 
 namespace MELNEMEX.EDNMS.Entity
 {
