@@ -16,6 +16,7 @@ namespace Microsoft.Office.Interop.Visio
         private readonly ApplicationSettings settings = new ApplicationSettings();
         private Microsoft.Office.Core.CommandBars commandBars;
         private int untitled;
+        private bool showChanges = true;
         internal readonly AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl control;
 
         public Application() : this(null)
@@ -35,6 +36,17 @@ namespace Microsoft.Office.Interop.Visio
         public Document ActiveDocument { get { return window.Document; } }
         public Page ActivePage { get { return window.Page as Page; } }
         public ApplicationSettings Settings { get { return settings; } }
+
+        /// <summary>False holds the drawing window's repainting back until it is set true again.</summary>
+        public bool ShowChanges
+        {
+            get { return showChanges; }
+            set
+            {
+                showChanges = value;
+                Changed();
+            }
+        }
 
         /// <summary>The command bars (Microsoft.Office.Core.CommandBars): "Standard" and "View".</summary>
         public object CommandBars
@@ -75,7 +87,7 @@ namespace Microsoft.Office.Interop.Visio
         /// <summary>The drawing changed: the control repaints.</summary>
         internal void Changed()
         {
-            if (control != null) control.Invalidate();
+            if (control != null && showChanges) control.Invalidate();
         }
 
         private static short Toggle(short flag)
