@@ -116,8 +116,8 @@ namespace Microsoft.Office.Interop.Visio
         private Document doc;
         private Page page;
         private readonly List<Shape> selected = new List<Shape>();
-        private double zoom = 1;
-        internal double lastZoom = 1;
+        private double zoom = -1;   // -1: the whole page fits the window, as Visio shows a drawing it opens
+        internal double lastZoom = -1;
 
         internal Window(Application app)
         {
@@ -196,14 +196,14 @@ namespace Microsoft.Office.Interop.Visio
         public short ShowConnectPoints { get { return connectPoints; } set { connectPoints = value; app.Changed(); } }
         public short ShowPageBreaks { get { return pageBreaks; } set { pageBreaks = value; app.Changed(); } }
 
-        /// <summary>The zoom factor (1 = 100%); -1 fits the page in the window.</summary>
+        /// <summary>The zoom factor (1 = 100%); -1 fits the whole page in the window.</summary>
         public double Zoom
         {
-            get { return zoom; }
+            get { return zoom < 0 ? FitZoom(false) : zoom; }
             set
             {
                 lastZoom = zoom;
-                zoom = value < 0 ? FitZoom(false) : value;
+                zoom = value < 0 ? -1 : value;
                 app.Changed();
             }
         }
@@ -245,8 +245,8 @@ namespace Microsoft.Office.Interop.Visio
         internal double FitZoom(bool widthOnly)
         {
             if (page == null || app.control == null) return 1;
-            double zx = (app.control.ClientSize.Width - 2 * AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl.PageMargin) / (page.Width * Render.Dpi);
-            double zy = (app.control.ClientSize.Height - 2 * AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl.PageMargin) / (page.Height * Render.Dpi);
+            System.Drawing.Size room = app.control.PageRoom;
+            double zx = room.Width / (page.Width * Render.Dpi), zy = room.Height / (page.Height * Render.Dpi);
             double fit = widthOnly ? zx : Math.Min(zx, zy);
             return fit > 0 ? fit : 1;
         }

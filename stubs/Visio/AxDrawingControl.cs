@@ -25,7 +25,7 @@ namespace AxMicrosoft.Office.Interop.VisOcx
 
     public delegate void EVisOcx_SelectionChangedEventHandler(object sender, EVisOcx_SelectionChangedEvent e);
 
-    public class AxDrawingControl : Control, ISupportInitialize
+    public class AxDrawingControl : ScrollableControl, ISupportInitialize
     {
         internal const int PageMargin = 24;
         private const int RulerSize = 16;
@@ -36,6 +36,7 @@ namespace AxMicrosoft.Office.Interop.VisOcx
         public AxDrawingControl()
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
+            AutoScroll = true;
             app = new Microsoft.Office.Interop.Visio.Application(this);
             app.Documents.Add("");
         }
@@ -99,7 +100,9 @@ namespace AxMicrosoft.Office.Interop.VisOcx
             Page page = w.Page as Page;
             if (page == null) return;
             Render.View v = PageView(page);
-            Render.Draw(g, page, v, null, w.IsSelected, false, w.ShowGrid != 0);
+            Size needed = new Size((int)(v.Left - AutoScrollPosition.X + page.Width * v.Scale) + PageMargin, (int)(v.Top - AutoScrollPosition.Y + page.Height * v.Scale) + PageMargin);
+            if (AutoScrollMinSize != needed) AutoScrollMinSize = needed;
+            Render.Draw(g, page, v, null, w.IsSelected, false, w.ShowGrid != 0, 7);
             if (w.ShowPageBreaks != 0)
             {
                 PointF tl = v.Map(0, page.Height), br = v.Map(page.Width, 0);
@@ -138,10 +141,24 @@ namespace AxMicrosoft.Office.Interop.VisOcx
             if (handler != null) handler(this, new EVisOcx_SelectionChangedEvent(app.ActiveWindow));
         }
 
+        /// <summary>The room the page has in the control (pixels).</summary>
+        internal Size PageRoom
+        {
+            get { return new Size(ClientSize.Width - PageOffset - PageMargin, ClientSize.Height - PageOffset - PageMargin); }
+        }
+
+        private int PageOffset
+        {
+            get { return PageMargin + (app.ActiveWindow.ShowRulers != 0 ? RulerSize : 0); }
+        }
+
         private Render.View PageView(Page page)
         {
-            int offset = PageMargin + (app.ActiveWindow.ShowRulers != 0 ? RulerSize : 0);
-            return new Render.View { Scale = Render.Dpi * app.ActiveWindow.Zoom, Left = offset, Top = offset, PageHeight = page.Height };
+            int offset = PageOffset;
+            return new Render.View
+            {
+                Scale = Render.Dpi * app.ActiveWindow.Zoom, Left = offset + AutoScrollPosition.X, Top = offset + AutoScrollPosition.Y, PageHeight = page.Height,
+            };
         }
 
         private void DrawRulers(Graphics g, Page page, Render.View v)

@@ -77,7 +77,8 @@ namespace Microsoft.Office.Interop.Visio
             if (app.ActiveWindow.Document == this) app.ActiveWindow.Show(null);
         }
 
-        /// <summary>Prints the pages of a range through System.Drawing.Printing.</summary>
+        /// <summary>Prints the pages of a range through System.Drawing.Printing (printed to a file where no printer is
+        /// installed, the file gets them as a PDF).</summary>
         public void PrintOut(VisPrintOutRange PrintRange, int FromPage = 1, int ToPage = -1, bool ScaleCurrentViewToPaper = false,
             string PrinterName = "", bool PrintToFile = false, string OutputFilename = "", int Copies = 1, bool Collate = false, bool ColorAsBlack = false)
         {

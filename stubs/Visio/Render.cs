@@ -63,7 +63,7 @@ namespace Microsoft.Office.Interop.Visio
         }
 
         /// <summary>Draws the page (white sheet, optional grid) and its shapes, or only some top-level shapes.</summary>
-        internal static void Draw(Graphics g, Page page, View v, ICollection<Shape> only, Func<Shape, bool> selected, bool black, bool grid)
+        internal static void Draw(Graphics g, Page page, View v, ICollection<Shape> only, Func<Shape, bool> selected, bool black, bool grid, float minTextPixels = 1)
         {
             g.SmoothingMode = SmoothingMode.AntiAlias;
             PointF tl = v.Map(0, page.Height), br = v.Map(page.Width, 0);
@@ -77,10 +77,10 @@ namespace Microsoft.Office.Interop.Visio
                 }
             }
             foreach (Shape s in page.Shapes.items)
-                if (only == null || only.Contains(s)) DrawShape(g, s, v, 0, 0, selected, black);
+                if (only == null || only.Contains(s)) DrawShape(g, s, v, 0, 0, selected, black, minTextPixels);
         }
 
-        private static void DrawShape(Graphics g, Shape s, View v, double ox, double oy, Func<Shape, bool> selected, bool black)
+        private static void DrawShape(Graphics g, Shape s, View v, double ox, double oy, Func<Shape, bool> selected, bool black, float minTextPixels)
         {
             float penWidth = (float)Math.Max(1, v.Scale / Dpi);
             Color line = black ? Color.Black : ColorOf(s.FormulaOf("LineColor"), Color.Black);
@@ -103,11 +103,11 @@ namespace Microsoft.Office.Interop.Visio
                         g.FillRectangle(fill, r);
                 if (!noLine && s.Shapes.Count == 0)
                     using (Pen pen = new Pen(line, penWidth)) g.DrawRectangle(pen, r.X, r.Y, r.Width, r.Height);
-                foreach (Shape child in s.Shapes.items) DrawShape(g, child, v, ox + box.X, oy + box.Y, selected, black);
+                foreach (Shape child in s.Shapes.items) DrawShape(g, child, v, ox + box.X, oy + box.Y, selected, black, minTextPixels);
             }
             if (s.Text.Length > 0)
             {
-                using (Font font = new Font(FontFamily.GenericSansSerif, (float)Math.Max(1, 8.0 / 72 * v.Scale), GraphicsUnit.Pixel))
+                using (Font font = new Font(FontFamily.GenericSansSerif, (float)Math.Max(minTextPixels, 8.0 / 72 * v.Scale), GraphicsUnit.Pixel))
                 using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
                                 {
                     RectangleF textBox = r.Height < font.Height ? RectangleF.Inflate(r, 0, font.Height) : r;
@@ -151,6 +151,7 @@ namespace Microsoft.Office.Interop.Visio
             }
             int w = Math.Max(1, (int)Math.Ceiling(area.Width * Dpi)), h = Math.Max(1, (int)Math.Ceiling(area.Height * Dpi));
             Bitmap bmp = new Bitmap(w, h);
+            bmp.SetResolution((float)Dpi, (float)Dpi);
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 g.Clear(Color.White);
@@ -238,6 +239,12 @@ namespace Microsoft.Office.Interop.Visio
         internal static void Print(Document doc, List<Page> pages, bool selectionOnly, string printer, bool toFile, string file, int copies, bool collate, bool black)
         {
             if (pages.Count == 0) return;
+            if (toFile && PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                // No printer to render for: the file gets the pages as a PDF, as a PDF printer would write them.
+                WritePdf(DrawingFile.LocalPath(file), pages, selectionOnly, black);
+                return;
+            }
             using (PrintDocument pd = new PrintDocument())
             {
                 pd.DocumentName = doc.Name;

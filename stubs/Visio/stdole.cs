@@ -23,7 +23,12 @@ namespace stdole
         }
 
         public Image Image { get { return image; } }
-        public int Width { get { return (int)(image.Width * 2540L / (long)image.HorizontalResolution); } }
-        public int Height { get { return (int)(image.Height * 2540L / (long)image.VerticalResolution); } }
+        public int Width { get { return Himetric(image.Width, image.HorizontalResolution); } }
+        public int Height { get { return Himetric(image.Height, image.VerticalResolution); } }
+
+        private static int Himetric(int pixels, float dpi)
+        {
+            return (int)(pixels * 2540.0 / (dpi > 0 ? dpi : 96));
+        }
     }
 }
