@@ -124,7 +124,6 @@ namespace Microsoft.Office.Interop.Visio
             this.app = app;
         }
 
-        public Application Application { get { return app; } }
         public Document Document { get { return doc; } }
 
         /// <summary>The page shown (a Page); a Page or a page name may be assigned.</summary>
@@ -269,7 +268,6 @@ namespace Microsoft.Office.Interop.Visio
             items = shapes.ToList();
         }
 
-        public Application Application { get { return window.Application; } }
         public int Count { get { return items.Count; } }
 
         /// <summary>A selected shape by 1-based index.</summary>

@@ -209,9 +209,7 @@ namespace Microsoft.Office.Interop.Visio
         }
 
         public Shape Shape { get { return shape; } }
-        public short Section { get { return section; } }
-        public short Row { get { return (short)Live(); } }
-        public short Column { get { return column; } }
+        internal short Row { get { return (short)Live(); } }
         public string Name { get { return CellNames.NameOf(section, Row, row.Name, column); } }
 
         public string Formula

@@ -29,17 +29,15 @@ namespace Microsoft.Office.Interop.Visio
             this.name = name;
             pages = new Pages(this);
             masters = new Masters(this);
-            eventList = new EventList(this);
+            eventList = new EventList();
         }
 
         public Application Application { get { return app; } }
         /// <summary>The file name (without folder); "DrawingN" until saved.</summary>
         public string Name { get { return name; } }
         public string FullName { get { return fullName; } }
-        public string Path { get { return fullName.Length == 0 ? "" : System.IO.Path.GetDirectoryName(fullName) + System.IO.Path.DirectorySeparatorChar; } }
         public Pages Pages { get { return pages; } }
         public Masters Masters { get { return masters; } }
-        public bool ReadOnly { get { return readOnly; } }
         public EventList EventList { get { return eventList; } }
 
         public bool Saved
@@ -139,7 +137,6 @@ namespace Microsoft.Office.Interop.Visio
             this.app = app;
         }
 
-        public Application Application { get { return app; } }
         public int Count { get { return items.Count; } }
 
         /// <summary>A document by 1-based index, by name or by full name.</summary>
@@ -247,7 +244,6 @@ namespace Microsoft.Office.Interop.Visio
             this.doc = doc;
         }
 
-        public Document Document { get { return doc; } }
         public int Count { get { return items.Count; } }
 
         /// <summary>A master by 1-based index or by name.</summary>
@@ -262,11 +258,6 @@ namespace Microsoft.Office.Interop.Visio
                 if (found == null) throw new ArgumentException("No master " + NameOrIndex + " in " + doc.Name + ".");
                 return found;
             }
-        }
-
-        public Master get_ItemU(object NameUOrIndex)
-        {
-            return this[NameUOrIndex];
         }
 
         /// <summary>Makes a new master (named Master.N) from a copy of a shape, or from a master's shapes, placed at (xPos, yPos).</summary>
@@ -312,21 +303,12 @@ namespace Microsoft.Office.Interop.Visio
     }
 
     /// <summary>Microsoft Visio EventList of a document. The stand-in fires no events through it: it holds none.</summary>
-    public class EventList : IEnumerable
+    public class EventList
     {
-        private readonly Document doc;
-
-        internal EventList(Document doc)
+        internal EventList()
         {
-            this.doc = doc;
         }
 
-        public Document Document { get { return doc; } }
         public int Count { get { return 0; } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return Enumerable.Empty<object>().GetEnumerator();
-        }
     }
 }

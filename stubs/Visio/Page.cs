@@ -29,14 +29,11 @@ namespace Microsoft.Office.Interop.Visio
         }
 
         public Document Document { get { return doc; } }
-        public Application Application { get { return doc.Application; } }
-        public int ID { get { return id; } }
-        public short Index { get { return (short)(doc.Pages.items.IndexOf(this) + 1); } }
+        internal int ID { get { return id; } }
         public string Name { get { return name; } set { name = value ?? ""; doc.Touch(); } }
         public string NameU { get { return name; } set { Name = value; } }
         public Shapes Shapes { get { return sheet.Shapes; } }
         public Shape PageSheet { get { return sheet; } }
-        public Connects Connects { get { return new Connects(connects); } }
 
         /// <summary>A picture of the page's shapes.</summary>
         public stdole.IPictureDisp Picture { get { return new stdole.StdPicture(Render.PageImage(this, null)); } }
@@ -165,7 +162,6 @@ namespace Microsoft.Office.Interop.Visio
             this.doc = doc;
         }
 
-        public Document Document { get { return doc; } }
         public int Count { get { return items.Count; } }
 
         /// <summary>A page by 1-based index or by name.</summary>

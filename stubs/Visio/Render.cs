@@ -181,7 +181,7 @@ namespace Microsoft.Office.Interop.Visio
         private static ICollection<Shape> SelectedOn(Page page, bool selectionOnly)
         {
             if (!selectionOnly) return null;
-            Window w = page.Application.ActiveWindow;
+            Window w = page.Document.Application.ActiveWindow;
             return page.Shapes.items.Where(w.IsSelected).ToList();
         }
 

@@ -50,11 +50,7 @@ namespace Microsoft.Office.Interop.Visio
         public Master Master { get { return master; } }
         /// <summary>The sub-shapes of a group; of a page's sheet, the page's shapes.</summary>
         public Shapes Shapes { get { return shapes; } }
-        /// <summary>The group or sheet holding the shape; null for a sheet.</summary>
-        public Shape Parent { get { return parent; } }
         public Page ContainingPage { get { return host as Page; } }
-        public Document Document { get { return host.Document; } }
-        public Application Application { get { return host.Document == null ? null : host.Document.Application; } }
 
         /// <summary>Connections in which this shape is glued to another (it is the FromSheet).</summary>
         public Connects Connects { get { return new Connects(ConnectsWhere(c => c.FromSheet == this)); } }
@@ -78,7 +74,6 @@ namespace Microsoft.Office.Interop.Visio
 
         public IndexedProperty<string> UniqueID { get { return new IndexedProperty<string>(f => get_UniqueID(Convert.ToInt16(f))); } }
 
-        public IndexedProperty<Cell> Cells { get { return new IndexedProperty<Cell>(n => get_Cells((string)n)); } }
         public IndexedProperty<Cell> CellsU { get { return new IndexedProperty<Cell>(n => get_CellsU((string)n)); } }
 
         public Cell get_Cells(string localeSpecificCellName)
@@ -178,8 +173,7 @@ namespace Microsoft.Office.Interop.Visio
             Page page = ContainingPage;
             List<Shape> gone = Flatten(this).ToList();
             if (page != null) page.Unglue(gone);
-            Application app = Application;
-            if (app != null) app.ActiveWindow.Forget(gone);
+            if (host.Document != null) host.Document.Application.ActiveWindow.Forget(gone);
             parent.shapes.items.Remove(this);
             Touch();
         }
@@ -306,18 +300,6 @@ namespace Microsoft.Office.Interop.Visio
             }
         }
 
-        public Shape get_ItemU(object NameUOrIndex)
-        {
-            return this[NameUOrIndex];
-        }
-
-        public Shape get_ItemFromID(int nID)
-        {
-            Shape found = items.SelectMany(Shape.Flatten).FirstOrDefault(s => s.ID == nID);
-            if (found == null) throw new ArgumentException("No shape with ID " + nID + ".");
-            return found;
-        }
-
         public IEnumerator GetEnumerator()
         {
             return items.ToList().GetEnumerator();
@@ -340,9 +322,6 @@ namespace Microsoft.Office.Interop.Visio
 
         public Shape FromSheet { get { return from; } }
         public Shape ToSheet { get { return to; } }
-        public Cell FromCell { get { return from.get_CellsSRC(fromCell[0], fromCell[1], fromCell[2]); } }
-        public Cell ToCell { get { return to.get_CellsSRC(toCell[0], toCell[1], toCell[2]); } }
-        public Document Document { get { return from.Document; } }
     }
 
     /// <summary>Microsoft Visio Connects collection.</summary>
@@ -356,9 +335,6 @@ namespace Microsoft.Office.Interop.Visio
         }
 
         public int Count { get { return items.Count; } }
-
-        /// <summary>A connection by 1-based index.</summary>
-        public Connect this[short Index] { get { return items[Index - 1]; } }
 
         public IEnumerator GetEnumerator()
         {
