@@ -207,7 +207,7 @@ namespace Microsoft.Office.Interop.Visio
             }
         }
 
-        public int WindowHandle32 { get { return app.control == null ? 0 : app.control.Handle.ToInt32(); } }
+        public int WindowHandle32 { get { return app.control == null ? 0 : unchecked((int)app.control.Handle.ToInt64()); } }
 
         public void Activate()
         {

@@ -227,7 +227,7 @@ namespace Microsoft.Office.Interop.Visio
         public Shapes Shapes { get { return sheet.Shapes; } }
         internal Shape Sheet { get { return sheet; } }
 
-        public int NextShapeId()
+        int IShapeHost.NextShapeId()
         {
             return nextShapeId++;
         }

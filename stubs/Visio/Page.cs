@@ -53,13 +53,15 @@ namespace Microsoft.Office.Interop.Visio
             if (fromMaster != null)
             {
                 Master local = doc.Masters.Local(fromMaster);
+                if (local.Shapes.Count == 0) throw new ArgumentException("The master " + local.NameU + " has no shapes.");
                 if (local.Shapes.Count == 1)
                 {
                     dropped = local.Shapes.items[0].CopyTo(this, sheet);
                 }
                 else
                 {
-                    dropped = new Shape(this, sheet, NextShapeId(), local.NameU);
+                    // A master of several shapes drops as a group of copies of them (a Box's Bottom is its top edge).
+                    dropped = new Shape(this, sheet, nextShapeId++, local.NameU);
                     sheet.Shapes.items.Add(dropped);
                     foreach (Shape s in local.Shapes.items) s.CopyTo(this, dropped);
                     dropped.RowAt(1, 1, true).Formulas[2] = Formulas.Of(local.Shapes.items.Max(s => Render.Box(s).Right));
@@ -77,6 +79,13 @@ namespace Microsoft.Office.Interop.Visio
             {
                 throw new ArgumentException("Only a Master or a Shape can be dropped.");
             }
+            double dx = xPos - dropped.Number("PinX", 0), dy = yPos - dropped.Number("PinY", 0);
+            foreach (string end in new[] { "Begin", "End" })
+                if (dropped.FormulaOf(end + "X").Length > 0)
+                {
+                    dropped.SetFormula(end + "X", Formulas.Of(dropped.Number(end + "X", 0) + dx));
+                    dropped.SetFormula(end + "Y", Formulas.Of(dropped.Number(end + "Y", 0) + dy));
+                }
             dropped.SetFormula("PinX", Formulas.Of(xPos));
             dropped.SetFormula("PinY", Formulas.Of(yPos));
             return dropped;
@@ -110,7 +119,7 @@ namespace Microsoft.Office.Interop.Visio
 
         Document IShapeHost.Document { get { return doc; } }
 
-        public int NextShapeId()
+        int IShapeHost.NextShapeId()
         {
             return nextShapeId++;
         }
@@ -137,7 +146,7 @@ namespace Microsoft.Office.Interop.Visio
 
         private Shape NewShape()
         {
-            Shape shape = new Shape(this, sheet, NextShapeId());
+            Shape shape = new Shape(this, sheet, nextShapeId++);
             sheet.Shapes.items.Add(shape);
             doc.Touch();
             return shape;

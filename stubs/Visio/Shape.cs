@@ -35,7 +35,7 @@ namespace Microsoft.Office.Interop.Visio
             this.parent = parent;
             this.id = id;
             this.name = name ?? "Sheet." + id;
-            shapes = new Shapes(this);
+            shapes = new Shapes();
         }
 
         public int ID { get { return id; } }
@@ -276,12 +276,10 @@ namespace Microsoft.Office.Interop.Visio
     /// <summary>Microsoft Visio Shapes collection: the shapes of a page, a master or a group.</summary>
     public class Shapes : IVShapes
     {
-        internal readonly Shape owner;
         internal readonly List<Shape> items = new List<Shape>();
 
-        internal Shapes(Shape owner)
+        internal Shapes()
         {
-            this.owner = owner;
         }
 
         public int Count { get { return items.Count; } }
