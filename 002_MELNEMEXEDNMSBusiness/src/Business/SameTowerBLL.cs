@@ -28,7 +28,7 @@ namespace MELNEMEX.EDNMS.Business
         public List<SameTowerInfo> FindGroupTowers(string shapeGUID, string deviceType)
         {
             List<SameTowerInfo> groupTowers= new List<SameTowerInfo>();
-            string sql = string.Format("Select * from t_ED_DeviceTable where DeviceType='{0}'", (deviceType ?? string.Empty).Replace("'", "''"));
+            string sql = string.Format("DeviceType='{0}'", (deviceType ?? string.Empty).Replace("'", "''"));
             DeviceTableInfo towerTable = dalDeviceTable.GetDeviceTable(sql);
             
             if (towerTable != null)
@@ -50,7 +50,7 @@ namespace MELNEMEX.EDNMS.Business
         public List<SameTowerInfo> FindOtherTower(string shapeGUID, string deviceType,string visioID)
         {
             List<SameTowerInfo> groupTowers = new List<SameTowerInfo>();
-            string sql = string.Format("Select * from t_ED_DeviceTable where DeviceType='{0}'", (deviceType ?? string.Empty).Replace("'", "''"));
+            string sql = string.Format("DeviceType='{0}'", (deviceType ?? string.Empty).Replace("'", "''"));
             DeviceTableInfo towerTable = dalDeviceTable.GetDeviceTable(sql);
 
             if (towerTable != null)

@@ -99,7 +99,7 @@ namespace MELNEMEX.EDNMS.DAL
         public bool DeleteFieldValue(string fieldValueId)
         {
             bool result = false;
-            string sql = @"DELETE dbo.EDMDrpFieldValue WHERE ID=@fieldValueId";
+            string sql = @"DELETE FROM dbo.EDMDrpFieldValue WHERE ID=@fieldValueId";
 
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
@@ -158,7 +158,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             db.AddInParameter(dbCommand, "@deviceType", DbType.String, deviceType);
             db.AddInParameter(dbCommand, "@fieldName", DbType.String, fieldName);
-            int count = (int)db.ExecuteScalar(dbCommand);
+            int count = Convert.ToInt32(db.ExecuteScalar(dbCommand));
             result = count > 0;
             return result;
         }

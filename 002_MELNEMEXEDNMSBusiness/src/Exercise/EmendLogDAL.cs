@@ -75,7 +75,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             Database database = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand;
-            string strSql = @"";
+            string strSql = @"INSERT INTO EmendLog(GUID,ShapeName,OperationType,Operator,LogDate,VisioID,TableName,EquipmentType) VALUES(@GUID,@ShapeName,@OperationType,@Operator,@LogDate,@VisioID,@TableName,@EquipmentType)";
 
             dbCommand = database.GetSqlStringCommand(strSql);
             CreateInParameter(database, dbCommand, entity);
@@ -96,7 +96,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             Database database = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand;
-            string strSql = @"";
+            string strSql = @"UPDATE EmendLog SET ShapeName=@ShapeName,OperationType=@OperationType,Operator=@Operator,LogDate=@LogDate,VisioID=@VisioID,TableName=@TableName,EquipmentType=@EquipmentType WHERE GUID=@GUID";
 
             dbCommand = database.GetSqlStringCommand(strSql);
             CreateInParameter(database, dbCommand, entity);
@@ -117,7 +117,7 @@ namespace MELNEMEX.EDNMS.DAL
         public bool DeleteByID(int ID)
         {
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = @"";
+            string strSql = @"DELETE FROM EmendLog WHERE ID=@ID";
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
 
             database.AddInParameter(dbCommand, "ID", DbType.Int32, ID);
@@ -135,7 +135,7 @@ namespace MELNEMEX.EDNMS.DAL
         public bool ExistByID(int ID)
         {
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = @"";
+            string strSql = @"SELECT COUNT(*) FROM EmendLog WHERE ID=@ID";
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             database.AddOutParameter(dbCommand, "count", DbType.Int32, 4);
             database.AddInParameter(dbCommand, "ID", DbType.Int32, ID);
@@ -155,7 +155,7 @@ namespace MELNEMEX.EDNMS.DAL
         public bool ExistByCondition(string condition)
         {
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = string.Format(@"", condition);
+            string strSql = string.Format(@"SELECT COUNT(*) FROM EmendLog WHERE {0}", condition);
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             int count = Convert.ToInt32(database.ExecuteScalar(dbCommand).ToString());
             if (count > 0)
@@ -174,7 +174,7 @@ namespace MELNEMEX.EDNMS.DAL
         public bool ExistByCondition(string condition, DbTransaction transaction)
         {
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = string.Format(@"", condition);
+            string strSql = string.Format(@"SELECT COUNT(*) FROM EmendLog WHERE {0}", condition);
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             return Convert.ToInt32(database.ExecuteScalar(dbCommand, transaction)) > 0;
         }
@@ -188,7 +188,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             EmendLogInfo entity = null;
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = @"";
+            string strSql = @"SELECT * FROM EmendLog WHERE ID=@ID";
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             database.AddInParameter(dbCommand, "ID", DbType.Int32, ID);
             using (IDataReader dr = database.ExecuteReader(dbCommand))
@@ -209,7 +209,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             EmendLogInfo entity = null;
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = @"";
+            string strSql = @"SELECT * FROM EmendLog WHERE GUID=@GUID";
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             database.AddInParameter(dbCommand, "GUID", DbType.String, GUID);
             using (IDataReader dr = database.ExecuteReader(dbCommand))
@@ -236,7 +236,7 @@ namespace MELNEMEX.EDNMS.DAL
                 Database database = DatabaseFactory.CreateDatabase();
                 string strSql;
                 DbCommand dbCommand;
-                strSql = string.Format(@"", condition);
+                strSql = string.Format(@"DELETE FROM EmendLog WHERE {0}", condition);
                 dbCommand = database.GetSqlStringCommand(strSql);
                 database.ExecuteNonQuery(dbCommand);
                 blResult = true;
@@ -257,7 +257,7 @@ namespace MELNEMEX.EDNMS.DAL
             List<EmendLogInfo> listEntity = new List<EmendLogInfo>();
             EmendLogInfo entity = null;
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = string.Format(@"", condition);
+            string strSql = string.Format(@"SELECT * FROM EmendLog WHERE {0}", condition);
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             using (IDataReader dr = database.ExecuteReader(dbCommand))
             {
@@ -277,7 +277,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             List<EmendLogInfo> listEntity = new List<EmendLogInfo>();
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = @"";
+            string strSql = @"SELECT * FROM EmendLog";
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             EmendLogInfo entity = null;
             using (IDataReader dr = database.ExecuteReader(dbCommand))
@@ -299,7 +299,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// </summary>
         public bool DeleteEmendLog(string visioID)
         {
-            string condition = string.Format(@"", EscapeSqlValue(visioID));
+            string condition = string.Format(@"VisioID='{0}'", EscapeSqlValue(visioID));
             return DeleteByCondition(condition);
         }
 
@@ -310,7 +310,7 @@ namespace MELNEMEX.EDNMS.DAL
         public bool DeleteEmendLog(string visioID, DbTransaction transaction)
         {
             Database database = DatabaseFactory.CreateDatabase();
-            string strSql = string.Format(@"", EscapeSqlValue(visioID));
+            string strSql = string.Format(@"DELETE FROM EmendLog WHERE VisioID='{0}'", EscapeSqlValue(visioID));
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
             database.ExecuteNonQuery(dbCommand, transaction);
             return true;
@@ -320,7 +320,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// </summary>
         public bool CheckDeleteEmendLogExist(string visioID)
         {
-            string condition = string.Format(@"", EscapeSqlValue(visioID));
+            string condition = string.Format(@"VisioID='{0}' AND OperationType='删除'", EscapeSqlValue(visioID));
             return ExistByCondition(condition);
         }
         #endregion
@@ -333,7 +333,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             string condition;
 
-            condition = string.Format(@"", EscapeSqlValue(visioID));
+            condition = string.Format(@"VisioID='{0}' AND OperationType='删除'", EscapeSqlValue(visioID));
             return FindByCondition(condition);
         }
         /// <summary>
@@ -343,7 +343,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             string condition;
 
-            condition = string.Format(@"", EscapeSqlValue(visioID));
+            condition = string.Format(@"VisioID='{0}' AND OperationType<>'删除'", EscapeSqlValue(visioID));
             return FindByCondition(condition);
         }
 

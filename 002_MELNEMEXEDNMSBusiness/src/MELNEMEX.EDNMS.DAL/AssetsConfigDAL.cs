@@ -20,7 +20,7 @@ namespace MELNEMEX.EDNMS.DAL
             int index = 0;
             foreach (string item in configList)
             {
-                sql += string.Format(@" INSERT INTO T_SUM_CONFIG (MEMBER,PARENT) VALUES (@Member{0},'1')", index);
+                sql += string.Format(@"; INSERT INTO T_SUM_CONFIG (MEMBER,PARENT) VALUES (@Member{0},'1')", index);
                 index++;
             }
 

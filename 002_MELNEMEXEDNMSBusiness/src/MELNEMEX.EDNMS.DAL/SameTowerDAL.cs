@@ -65,15 +65,15 @@ namespace MELNEMEX.EDNMS.DAL
             Database db = DatabaseFactory.CreateDatabase();
             if (!string.IsNullOrEmpty(groupID))
             {
-                strSql = string.Format(@"select distinct t.SHAPE_GUID, t.TOWER_NAME from {0} t,ednms_visio_table e
+                strSql = string.Format(@"select distinct t.SHAPE_GUID, t.TOWER_NAME, t.VISIO_ID from {0} t,ednms_visio_table e
     where t.GROUPID={1}
     and t.VISIO_ID=e.GUID
     and t.SHAPE_GUID<>{2}
-    and e.IS_DISPLAY='1' and e.IS_TEMP='0'", strTableName, db.BuildParameterName("VisioID"), db.BuildParameterName("ShapeGUID"));
+    and e.IS_DISPLAY='1' and e.IS_TEMP='0'", strTableName, db.BuildParameterName("GroupID"), db.BuildParameterName("ShapeGUID"));
             }
             else
             {
-                strSql = string.Format(@"select distinct t.SHAPE_GUID, t.TOWER_NAME from {0} t,ednms_visio_table e
+                strSql = string.Format(@"select distinct t.SHAPE_GUID, t.TOWER_NAME, t.VISIO_ID from {0} t,ednms_visio_table e
     where t.VISIO_ID={1}
     and t.VISIO_ID=e.GUID
     and t.SHAPE_GUID<>{2}
@@ -82,6 +82,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             DbCommand dbCommand = db.GetSqlStringCommand(strSql);
             db.AddInParameter(dbCommand, "VisioID", DbType.String, visioID);
+            db.AddInParameter(dbCommand, "GroupID", DbType.String, groupID);
             db.AddInParameter(dbCommand, "ShapeGUID", DbType.String, shapeGUID);
             SameTowerInfo towerInfo = null;
             using (IDataReader dr = db.ExecuteReader(dbCommand))
@@ -91,7 +92,7 @@ namespace MELNEMEX.EDNMS.DAL
                     towerInfo = new SameTowerInfo();
                     towerInfo.ShapeGUID = dr["SHAPE_GUID"].ToString();
                     towerInfo.TowerName = dr["TOWER_NAME"].ToString();
-                    towerInfo.VisioID = visioID;
+                    towerInfo.VisioID = dr["VISIO_ID"].ToString();
                     towerList.Add(towerInfo);
                 }
             }
@@ -102,7 +103,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             Database db = DatabaseFactory.CreateDatabase();
             string strSql = string.Format(@"insert into ednms_same_tower(GUID,SHAPE_GUID,GROUPID,DEVICETYPE) 
-    values(sys_guid(),{0},{1},{2})", db.BuildParameterName("ShapeGuid"), db.BuildParameterName("GroupID"), db.BuildParameterName("DTableId"));
+    values(uuid(),{0},{1},{2})", db.BuildParameterName("ShapeGuid"), db.BuildParameterName("GroupID"), db.BuildParameterName("DTableId"));
             DbCommand dbCommand = db.GetSqlStringCommand(strSql);
             db.AddInParameter(dbCommand, "ShapeGuid", DbType.String, shapeGuid);
             db.AddInParameter(dbCommand, "GroupID", DbType.String, groupID);
@@ -134,7 +135,7 @@ namespace MELNEMEX.EDNMS.DAL
             try
             {
                 Database db = DatabaseFactory.CreateDatabase();
-                string strSql = string.Format(@"delete from ednms_same_tower t where t.shape_guid={0}", db.BuildParameterName("ShapeGuid"));
+                string strSql = string.Format(@"delete t from ednms_same_tower t where t.shape_guid={0}", db.BuildParameterName("ShapeGuid"));
 
                 DbCommand dbCommand = db.GetSqlStringCommand(strSql);
                 db.AddInParameter(dbCommand, "ShapeGuid", DbType.String, shapeGuid);
@@ -158,7 +159,7 @@ namespace MELNEMEX.EDNMS.DAL
             try
             {
                 Database db = DatabaseFactory.CreateDatabase();
-                string strSql = string.Format(@"delete from ednms_same_tower t where t.shape_guid={0}", db.BuildParameterName("ShapeGuid"));
+                string strSql = string.Format(@"delete t from ednms_same_tower t where t.shape_guid={0}", db.BuildParameterName("ShapeGuid"));
 
                 DbCommand dbCommand = db.GetSqlStringCommand(strSql);
                 db.AddInParameter(dbCommand, "ShapeGuid", DbType.String, shapeGuid);

@@ -82,7 +82,7 @@ namespace MELNEMEX.EDNMS.DAL
 		public bool  ExistByID(string ID)
 		{
 			Database db = DatabaseFactory.CreateDatabase();
-			string sql = "SELECT @Count = COUNT(*) FROM EDNMS_VarParameter WHERE [ID]=@ID";
+			string sql = "SELECT COUNT(*) FROM EDNMS_VarParameter WHERE [ID]=@ID";
 			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
 			db.AddOutParameter(objCommand, "@Count", System.Data.DbType.Int32, 4);
 			db.AddInParameter(objCommand, "@ID", System.Data.DbType.String, ID);

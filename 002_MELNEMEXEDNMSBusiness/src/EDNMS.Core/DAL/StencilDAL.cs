@@ -95,7 +95,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             List<StencilInfo> stencilList = new List<StencilInfo>();
             Database db = DatabaseFactory.CreateDatabase();
-            string sqlCommand = @"SELECT * FROM dbo.TD_Stencils where templateid like '%'+@tempID+'%'";
+            string sqlCommand = @"SELECT * FROM dbo.TD_Stencils where templateid like '%'||@tempID||'%'";
             DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
             db.AddInParameter(dbCommand, "@tempID", DbType.String, templateID);
             StencilInfo stencil = null;
@@ -238,7 +238,7 @@ namespace MELNEMEX.EDNMS.DAL
             string sqlCommand;
             if (stencil == null)
             {
-                sqlCommand = string.Empty;
+                sqlCommand = @"INSERT INTO [dbo].[TD_Stencils]([StencilsGuid],[StencilsName],[StencilsData],[DISPLAYNAME]) VALUES(@StencilsGuid, @StencilsName, @StencilsData, @DISPLAYNAME)";
             }
             else
             {
@@ -257,6 +257,8 @@ namespace MELNEMEX.EDNMS.DAL
                 }
                 db.AddInParameter(dbCommand, "@StencilsGuid", DbType.String, Guid.NewGuid().ToString());
                 db.AddInParameter(dbCommand, "@StencilsData", DbType.Binary, bytesOfFile);
+                db.AddInParameter(dbCommand, "@StencilsName", DbType.String, System.IO.Path.GetFileName(stencileFilePath));
+                db.AddInParameter(dbCommand, "@DISPLAYNAME", DbType.String, stencilDisplayName);
                 db.ExecuteNonQuery(dbCommand);
             }
         }

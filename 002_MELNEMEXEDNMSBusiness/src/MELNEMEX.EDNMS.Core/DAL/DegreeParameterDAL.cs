@@ -99,7 +99,7 @@ namespace MELNEMEX.EDNMS.DAL
             bool flag;
             Database db = DatabaseFactory.CreateDatabase();
             string sql = "UPDATE [DegreeParameter] SET [VisioID] = @VisioID,[LogTime] = @LogTime,[ElectDegree] = @ElectDegree,[NoElectDegree] = @NoElectDegree " +
-                         "WHERE  VisioID = @VisioID";
+                         "WHERE  VisioID = @VisioID AND LogTime = @LogTime";
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             AddInParameter(db, dbCommand, entity);
 
@@ -124,7 +124,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             bool flag;
             Database db = DatabaseFactory.CreateDatabase();
-            string sql = "DELETE [DegreeParameter] " +
+            string sql = "DELETE FROM [DegreeParameter] " +
                           "WHERE  VisioID = @VisioID";
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             db.AddInParameter(dbCommand, "@VisioID", DbType.String, VisioID);
@@ -152,7 +152,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             db.AddOutParameter(dbCommand, "CNT", DbType.Int32, 4);
             db.AddInParameter(dbCommand, "@VisioID", DbType.String, VisioID);
-            db.AddInParameter(dbCommand, "@LogTime", DbType.String, Hour);
+            db.AddInParameter(dbCommand, "@LogTime", DbType.Int32, Hour);
             db.ExecuteNonQuery(dbCommand);
             int count = int.Parse(db.GetParameterValue(dbCommand, "CNT").ToString());
             if (count > 0)
@@ -181,7 +181,7 @@ namespace MELNEMEX.EDNMS.DAL
                           "WHERE  VisioID = @VisioID and LogTime=@LogTime";
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             db.AddInParameter(dbCommand, "@VisioID", DbType.String, VisioID);
-            db.AddInParameter(dbCommand, "@LogTime", DbType.String, Hour);
+            db.AddInParameter(dbCommand, "@LogTime", DbType.Int32, Hour);
             using (IDataReader dr = db.ExecuteReader(dbCommand))
             {
                 if (dr.Read())
@@ -205,7 +205,7 @@ namespace MELNEMEX.EDNMS.DAL
             if (condition != null && condition != string.Empty)
             {
                 Database db = DatabaseFactory.CreateDatabase();
-                string sql = String.Format("DELETE [DegreeParameter] WHERE {0}", condition);
+                string sql = String.Format("DELETE FROM [DegreeParameter] WHERE {0}", condition);
 
                 DbCommand dbCommand = db.GetSqlStringCommand(sql);
 

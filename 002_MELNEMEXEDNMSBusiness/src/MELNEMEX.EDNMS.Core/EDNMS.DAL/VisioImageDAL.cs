@@ -337,7 +337,7 @@ namespace MELNEMEX.EDNMS.DAL
             database = (Database)DatabaseFactory.CreateDatabase();
             sqlSelect = "Get_BusinessProcess_OrgStation_VisioID";
 
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = (DbCommand)database.GetStoredProcCommand(sqlSelect);
             dataTable = (DataTable)database.ExecuteDataSet(dcmd).Tables[0];
 
             return dataTable;
@@ -695,7 +695,7 @@ namespace MELNEMEX.EDNMS.DAL
             retVal = false;
             database = (Database)DatabaseFactory.CreateDatabase();
             sqlCommand = "ReleaseVisioImage";
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
+            dcmd = (DbCommand)database.GetStoredProcCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioID);
             retVal = database.ExecuteNonQuery(dcmd, transaction) > 0;
             result = retVal;

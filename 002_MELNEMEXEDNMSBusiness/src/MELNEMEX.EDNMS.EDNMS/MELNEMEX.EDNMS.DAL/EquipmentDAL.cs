@@ -73,7 +73,7 @@ namespace MELNEMEX.EDNMS.DAL
             List<DeviceTableInfo> lstDeviceTableInfo = deviceTableDAL.GetDeviceTables();
             foreach (DeviceTableInfo info in lstDeviceTableInfo)
             {
-                delDeviceCmdSql += String.Format(@"delete from {0} where VisioID=@VisioID ", info.TableName);
+                delDeviceCmdSql += String.Format(@"delete from {0} where VisioID=@VisioID; ", info.TableName);
             }
 
             Database db = DatabaseFactory.CreateDatabase();

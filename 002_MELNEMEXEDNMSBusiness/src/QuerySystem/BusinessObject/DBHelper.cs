@@ -1,7 +1,7 @@
 using System.Data.Common;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data;
-using System.Data.SqlClient;
+using MySqlConnector;
 using MELNEMEX.Framework.Commons;
 
 namespace MELNEMEX.EDNMS.Business
@@ -29,7 +29,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             bool result = false;
             DbConnection conn;
-            using (conn = new SqlConnection(connectionString))
+            using (conn = new MySqlConnection(connectionString))
             {
                 conn.Open();
                 if (conn.State == ConnectionState.Open)

@@ -22,6 +22,20 @@ namespace MELNEMEX.EDNMS.Entity
             ApproveDate = DateTime.Now;
 		}
 
+		#region Column Names
+
+		public const string __ID = "ID";
+		public const string __VisioID = "VISID_ID";
+		public const string __ApproveType = "APPROVER_TYPE";
+		public const string __Approver = "APPROVER";
+		public const string __IsPass = "IS_PASS";
+		public const string __Notes = "NOTES";
+		public const string __ApproveDate = "APPROVE_DATE";
+		public const string __Group = "GROUP_FLAG";
+		public const string __VisioName = "VISIO_NAME";
+
+		#endregion
+
 		#region Private Members
 
 		private int _ID;

@@ -56,7 +56,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             string strSql = string.Empty;
 
-            strSql = "UPDATE MELNEMEX_APPROVE_PROCESS SET APPROVE_STATUS=@ApproveStatus WHERE VISID_ID=@VisioID";
+            strSql = "UPDATE VisioImageInfo SET ApproveStatus=@ApproveStatus WHERE VisioID=@VisioID";
 
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand cmd = db.GetSqlStringCommand(strSql);
@@ -88,13 +88,13 @@ namespace MELNEMEX.EDNMS.DAL
                               APPROVE_DATE,
                               GROUP_FLAG
                              )VALUES(  
-                              @effectiveOn,      
-                              @approverType,       
-                              @approver,      
-                              @isPass,    
-                              @notes,       
-                              @approveDate,
-                              @groupFlag  
+                              @VISID_ID,      
+                              @APPROVER_TYPE,       
+                              @APPROVER,      
+                              @IS_PASS,    
+                              @NOTES,       
+                              @APPROVE_DATE,
+                              @GROUP_FLAG  
                      )";
 
 
@@ -122,7 +122,7 @@ namespace MELNEMEX.EDNMS.DAL
                                    APPROVE_DATE,
                                    CreateDate,
                                    GROUP_FLAG,
-                                   VISIO_NAME
+                                   (SELECT VisioName FROM VisioImageInfo WHERE VisioID=VISID_ID) AS VISIO_NAME
                                    FROM MELNEMEX_APPROVE_PROCESS WHERE VISID_ID=@VisioID Order by ID DESC";
             List<ApproveProcessInfo> approveInfos = new List<ApproveProcessInfo>();
             ApproveProcessInfo approveInfo = null;
@@ -295,7 +295,7 @@ namespace MELNEMEX.EDNMS.DAL
             WHERE VISID_ID=@VisioID AND APPROVER_TYPE='{0}'", (int)ApproveType.提交);
 
             bool result = CheckStatus(strSql, visioID);
-            return !result;
+            return result;
         }
 
 

@@ -128,7 +128,7 @@ namespace MELNEMEX.EDNMS.DAL
 		public bool ExistByID(string Model)
 		{
 			Database database = DatabaseFactory.CreateDatabase();
-			string strSqlCommand = "SELECT @Count=COUNT(*) FROM T_FA_TRANSFORMER WHERE Model=@Model";
+			string strSqlCommand = "SELECT COUNT(*) FROM T_FA_TRANSFORMER WHERE Model=@Model";
 			DbCommand dbCommand = database.GetSqlStringCommand(strSqlCommand);
 			
 			database.AddOutParameter(dbCommand, "Count", DbType.Int32, 4);
@@ -276,7 +276,7 @@ namespace MELNEMEX.EDNMS.DAL
             string proName = "proc_Graph_TransformerStatistic";
             List<TransformerInfo> entityList = new List<TransformerInfo>();
             Database database = DatabaseFactory.CreateDatabase();
-            DbCommand dbCommand = database.GetSqlStringCommand(proName);
+            DbCommand dbCommand = database.GetStoredProcCommand(proName);
             database.AddInParameter(dbCommand, "@loginIP", DbType.String, loginIP);
             TransformerInfo entity = null;
 

@@ -49,6 +49,25 @@ namespace MELNEMEX.EDNMS.DAL
         }
 
         /// <summary>
+        /// Column type of a property on MariaDB. PropTypeDBString names the SQL Server alias types
+        /// DBString, DBNumber, Bool, Date and Currency, which MariaDB lacks; the values are the shapes' cell texts.
+        /// </summary>
+        private static string SqlType(string propTypeDBString)
+        {
+            switch (propTypeDBString)
+            {
+                case "DBString":
+                case "DBNumber":
+                case "Bool":
+                case "Date":
+                case "Currency":
+                    return "nvarchar(255)";
+                default:
+                    return propTypeDBString;
+            }
+        }
+
+        /// <summary>
         /// 增加属性
         /// </summary>
         /// <param name="deviceType">设备类型</param>
@@ -155,8 +174,8 @@ namespace MELNEMEX.EDNMS.DAL
 
             DbCommand updateCommand = dataBase.GetStoredProcCommand("sp_DeleteDeviceProperty");
 
-            dataBase.AddInParameter(updateCommand, "@tableName", DbType.String);
-            dataBase.AddInParameter(updateCommand, "@name", DbType.String);
+            dataBase.AddInParameter(updateCommand, "@tableName", DbType.String, deviceTableInfo.TableName);
+            dataBase.AddInParameter(updateCommand, "@name", DbType.String, propName);
 
             dataBase.ExecuteNonQuery(picCommand, transaction);
 
@@ -260,18 +279,18 @@ namespace MELNEMEX.EDNMS.DAL
         {
             bool result = false;
 
-            string tableSql = string.Format("create table {0}( [ID] char(36) default('0') primary key,", tableInfo.TableName);
+            string tableSql = string.Format("create table {0}( [ID] char(36) default('0') primary key,[VisioID] varchar(36),[VisioName] nvarchar(255),", tableInfo.TableName);
             string sql = string.Empty;
 
             foreach (StencilPropertyInfo item in properties)
             {
                 if (item.Name.Equals("name", StringComparison.OrdinalIgnoreCase))
                 {
-                    tableSql += string.Format("[{0}] {1},", item.Name, item.PropTypeDBString);
+                    tableSql += string.Format("[{0}] {1},", item.Name, SqlType(item.PropTypeDBString));
                 }
                 else
                 {
-                    tableSql += string.Format("[{0}] {1} default(''),", item.Name, item.PropTypeDBString);
+                    tableSql += string.Format("[{0}] {1} default(''),", item.Name, SqlType(item.PropTypeDBString));
                 }
                 sql = sql + string.Format("insert into p_DevicePropertyDes values ('{0}','{1}','{2}',{3},{4});",
                                           System.Guid.NewGuid().ToString("D"),
@@ -335,11 +354,11 @@ namespace MELNEMEX.EDNMS.DAL
             {
                 if (InsertKey.Count > 0)
                 {
-                    tableSql = string.Format("alter table [{0}] ADD ", tableInfo.TableName);
+                    tableSql = string.Format("alter table [{0}] ", tableInfo.TableName);
 
                     foreach (StencilPropertyInfo item in InsertKey)
                     {
-                        tableSql = tableSql + string.Format("[{0}] {1} default(''),", item.Name, item.PropTypeDBString);
+                        tableSql = tableSql + string.Format("ADD [{0}] {1} default(''),", item.Name, SqlType(item.PropTypeDBString));
                         sql = sql + string.Format("insert into p_DevicePropertyDes values ('{0}','{1}','{2}',{3},{4});",
                                                   System.Guid.NewGuid().ToString("D"),
                                                   tableInfo.TableId,
@@ -352,11 +371,11 @@ namespace MELNEMEX.EDNMS.DAL
 
                 if (UpdateKey.Count > 0)
                 {
-                    alterSql = string.Format("alter table [{0}] alter column ", tableInfo.TableName);
+                    alterSql = string.Format("alter table [{0}] ", tableInfo.TableName);
 
                     foreach (StencilPropertyInfo item in UpdateKey)
                     {
-                        alterSql = alterSql + string.Format("[{0}] {1},", item.Name, item.PropTypeDBString);
+                        alterSql = alterSql + string.Format("modify [{0}] {1} default(''),", item.Name, SqlType(item.PropTypeDBString));
                         updateSql = updateSql + string.Format("update p_DevicePropertyDes set ValueType={0},InVisible={1} where TableId='{2}' and PropertyName='{3}';",
                                                               item.PropTypeDBInteger,
                                                               item.InVisible ? 1 : 0,
@@ -532,14 +551,14 @@ namespace MELNEMEX.EDNMS.DAL
             Microsoft.Practices.EnterpriseLibrary.Data.Database dataBase = DatabaseFactory.CreateDatabase();
             DbCommand maxIdCommand = dataBase.GetSqlStringCommand(sql);
 
-            int maxId = (int)dataBase.ExecuteScalar(maxIdCommand);
+            int maxId = Convert.ToInt32(dataBase.ExecuteScalar(maxIdCommand));
             int tableID = maxId + 1;
 
             while (true)
             {
                 sql = string.Format("Select count(*) from p_DeviceTable where TableName='Template{0}'", tableID);
                 DbCommand existCommand = dataBase.GetSqlStringCommand(sql);
-                int count = (int)dataBase.ExecuteScalar(existCommand);
+                int count = Convert.ToInt32(dataBase.ExecuteScalar(existCommand));
                 if (count == 0)
                 {
                     break;

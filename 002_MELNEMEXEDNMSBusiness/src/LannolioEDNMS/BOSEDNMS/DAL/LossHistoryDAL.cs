@@ -248,7 +248,6 @@ namespace MELNEMEX.EDNMS.DAL
             DataTable dt = null;
             sqlCmd = string.Format(@"SELECT * FROM ED_LossHistory", new object[0]);
             sqlCmd = string.Concat(sqlCmd, condition);
-            sqlCmd = string.Concat(sqlCmd, @"SELECT * FROM ED_LossHistory");
             db = DatabaseFactory.CreateDatabase();
             dc = db.GetSqlStringCommand(sqlCmd);
             dt = db.ExecuteDataSet(dc).Tables[0];

@@ -75,7 +75,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             db.AddInParameter(dbCommand, "DEVICEID", DbType.String, shapeGuid);
             var obj = db.ExecuteScalar(dbCommand);
-            var result = (int)obj;
+            var result = Convert.ToInt32(obj);
             return result > 0;
         }
 
@@ -176,7 +176,7 @@ namespace MELNEMEX.EDNMS.DAL
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand = db.GetSqlStringCommand(sSql);
             db.AddInParameter(dbCommand, "DEVICEID", DbType.String, deviceID);
-            int result = (int)db.ExecuteScalar(dbCommand);
+            int result = Convert.ToInt32(db.ExecuteScalar(dbCommand));
             return result > 0;
         }
 
@@ -191,7 +191,7 @@ namespace MELNEMEX.EDNMS.DAL
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand = db.GetSqlStringCommand(sSql);
             db.AddInParameter(dbCommand, "ID", DbType.String, userID);
-            int result = (int)db.ExecuteScalar(dbCommand);
+            int result = Convert.ToInt32(db.ExecuteScalar(dbCommand));
             return result > 0;
         }
 

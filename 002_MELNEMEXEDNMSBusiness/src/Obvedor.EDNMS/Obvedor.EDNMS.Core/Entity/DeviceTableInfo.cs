@@ -29,5 +29,9 @@ namespace MELNEMEX.EDNMS.Entity
             get { return deviceName; }
             set { deviceName = value; }
         }
+        /// <summary>
+        /// 设备符号点表 (the table of the devices' symbol points, column VisioID)
+        /// </summary>
+        public static readonly DeviceTableInfo StDeviceSymbolPoint = new DeviceTableInfo { TableName = "p_DeviceSymbolPoint", DeviceName = "DeviceSymbolPoint" };
     }
 }

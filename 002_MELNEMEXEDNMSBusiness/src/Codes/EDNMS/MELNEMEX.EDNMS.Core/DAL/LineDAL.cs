@@ -51,7 +51,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{			
             Database db = DatabaseFactory.CreateDatabase();
             string sqlCommand = "INSERT_LINE";      
-            DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+            DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
 			
 			SetEntityInSertDB(db, dbCommand, entity);
 					
@@ -69,7 +69,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{     
 			Database db = DatabaseFactory.CreateDatabase();
             string sqlCommand = "UPDATE_LINE";
-			DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+			DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
             SetEntityInSertDB(db, dbCommand, entity);
             db.ExecuteNonQuery (dbCommand);
             return true;	         
@@ -86,7 +86,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{		
 			Database db = DatabaseFactory.CreateDatabase();
 			string sqlCommand = "DELETE_LINE";
-			DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+			DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
             db.AddInParameter(dbCommand, "Model", DbType.String, Model);
 			
 			db.ExecuteNonQuery(dbCommand);			
@@ -104,7 +104,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{
 			Database db = DatabaseFactory.CreateDatabase();
 			string sqlCommand = "EXIST_LINE";      
-			DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+			DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
             bool bReturn;
             bool tempResistance;
 			db.AddOutParameter(dbCommand,"Fcnt",DbType.Int32,4);
@@ -132,7 +132,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{
 			Database db = DatabaseFactory.CreateDatabase();
 			string sqlCommand= "SELECT_LINE";      
-			DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+			DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
             LineInfo entity = null;
 			
 			db.AddInParameter(dbCommand, "Model", DbType.String, Model);
@@ -166,7 +166,7 @@ namespace MELNEMEX.EDNMS.DAL
 
 			Database db = DatabaseFactory.CreateDatabase();
 			
-			string sqlCommand= string.Format("DELETE_LINE_COMMON", condition);
+			string sqlCommand= string.Format("DELETE FROM Line WHERE {0}", condition);
 			DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
 			
             db.ExecuteNonQuery(dbCommand);		
@@ -188,7 +188,7 @@ namespace MELNEMEX.EDNMS.DAL
             List<LineInfo> entitys = new List<LineInfo>();
             LineInfo entity = null;
             Database db = DatabaseFactory.CreateDatabase();
-            string sqlCommand = string.Format("FIND_LINE_COMMON", condition);
+            string sqlCommand = string.Format("SELECT * FROM Line WHERE {0}", condition);
             DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
             using (IDataReader dataReader = db.ExecuteReader(dbCommand))
             {
@@ -214,7 +214,7 @@ namespace MELNEMEX.EDNMS.DAL
 			List<LineInfo> entitys = new List<LineInfo>();		
 			Database db = DatabaseFactory.CreateDatabase();
             string sqlCommand = "SELECT_LINE_ALL";      
-            DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+            DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
                       
             LineInfo entity = null;            
             using (IDataReader dataReader = db.ExecuteReader(dbCommand))
@@ -239,7 +239,7 @@ namespace MELNEMEX.EDNMS.DAL
             List<LineInfo> entitys = new List<LineInfo>();
             Database db = DatabaseFactory.CreateDatabase();
             string sqlCommand = "GET_AFFECED_LINE";
-            DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
+            DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
             db.AddInParameter(dbCommand, "LOGIN_IP", DbType.String, loginIP);
 
             LineInfo entity = null;

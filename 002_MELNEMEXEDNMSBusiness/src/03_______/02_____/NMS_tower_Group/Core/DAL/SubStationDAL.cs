@@ -43,7 +43,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dbCmd = null;
 
             bool opResult = true;
-            sqlCmd = "cux_pkg_nms_mygis.cux_prc_substation_ins";
+            sqlCmd = "insert into cux_nms_substation(StationID, StationName) values(@p_StationID, @p_StationName)";
             db = DatabaseFactory.CreateDatabase();
             dbCmd = db.GetSqlStringCommand(sqlCmd);
             AddParameters(db, dbCmd, entity);
@@ -67,7 +67,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             bool opResult = true;
             db = DatabaseFactory.CreateDatabase();
-            sqlCmd = "cux_pkg_nms_mygis.cux_prc_substation_upd";
+            sqlCmd = "update cux_nms_substation set StationName = @p_StationName where StationID = @p_StationID";
             dbCmd = db.GetSqlStringCommand(sqlCmd);
             AddParameters(db, dbCmd, entity);
             db.ExecuteNonQuery(dbCmd);
@@ -90,7 +90,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dbCmd = null;
 
             bool opResult = true;
-            sqlCmd = "delete from cux_nms_substation where StationID = :p_StationID ";
+            sqlCmd = "delete from cux_nms_substation where StationID = @p_StationID ";
 
 
             db = DatabaseFactory.CreateDatabase();
@@ -119,7 +119,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             bool opResult = true;
             db = DatabaseFactory.CreateDatabase();
-            sqlCmd = "delete from cux_nms_substation where StationID = :p_StationID ";
+            sqlCmd = "delete from cux_nms_substation where StationID = @p_StationID ";
 
             dbCmd = db.GetSqlStringCommand(sqlCmd);
             db.AddInParameter(dbCmd, "p_StationID", DbType.String, stationID);
@@ -150,7 +150,7 @@ namespace MELNEMEX.EDNMS.DAL
             int iCount;
 
             db = DatabaseFactory.CreateDatabase();
-            sqlCmd = "cux_pkg_nms_mygis.cux_prc_substation_existbyid";
+            sqlCmd = "select count(*) from cux_nms_substation where StationID = @p_StationID";
 
             dbCmd = db.GetSqlStringCommand(sqlCmd);
             db.AddOutParameter(dbCmd, "p_Count", DbType.Int32, 4);
@@ -182,7 +182,7 @@ namespace MELNEMEX.EDNMS.DAL
             int iCount;
 
             db = DatabaseFactory.CreateDatabase();
-            sqlCmd = "cux_pkg_nms_mygis.cux_prc_substation_existbyname";
+            sqlCmd = "select count(*) from cux_nms_substation where StationName = @p_StationName";
 
             dbCmd = db.GetSqlStringCommand(sqlCmd);
             db.AddOutParameter(dbCmd, "p_Count", DbType.Int32, 4);
@@ -275,7 +275,7 @@ namespace MELNEMEX.EDNMS.DAL
                 return false;
             }
             db = DatabaseFactory.CreateDatabase();
-            sqlCmd = string.Format("cux_pkg_nms_mygis.cux_prc_substation_rename");
+            sqlCmd = string.Format("update cux_nms_substation set StationName = @p_NewStationName where StationID = @p_StationID");
             dbCmd = db.GetSqlStringCommand(sqlCmd);
             db.AddInParameter(dbCmd, "p_NewStationName", DbType.String, newStationName);
             db.AddInParameter(dbCmd, "p_StationID", DbType.String, stationId);

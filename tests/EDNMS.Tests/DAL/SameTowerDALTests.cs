@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.DAL;
+using MELNEMEX.EDNMS.Entity;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Xunit;
+
+namespace EDNMS.Tests
+{
+    public class SameTowerDALTests
+    {
+        private readonly SameTowerDAL dal = new SameTowerDAL();
+
+        private static string NewId()
+        {
+            return Guid.NewGuid().ToString();
+        }
+
+        private static void Exec(string sql)
+        {
+            Database db = DatabaseFactory.CreateDatabase();
+            db.ExecuteNonQuery(db.GetSqlStringCommand(sql));
+        }
+
+        [Fact]
+        public void InsertFindAndDeleteGroupMembers()
+        {
+            string group = NewId(), a = NewId(), b = NewId();
+            Assert.True(dal.InsertSameTower(group, a, NewId()));
+            Assert.True(dal.InsertSameTower(group, b, NewId()));
+            Assert.Equal(group, dal.FindGroupID(a));
+            Assert.Equal(new[] { a, b }.OrderBy(x => x), dal.GetGroupTowers(group).OrderBy(x => x));
+
+            Assert.True(dal.DeleteSameTower(a));
+            Assert.Equal(string.Empty, dal.FindGroupID(a));
+
+            DbTransaction tx = DBHelper.CreateTransaction();
+            DbConnection connection = tx.Connection;
+            Assert.True(dal.DeleteSameTower(b, tx));
+            tx.Rollback();
+            connection.Dispose();
+            Assert.Equal(group, dal.FindGroupID(b));
+
+            tx = DBHelper.CreateTransaction();
+            connection = tx.Connection;
+            Assert.True(dal.DeleteSameTower(b, tx));
+            tx.Commit();
+            connection.Dispose();
+            Assert.Empty(dal.GetGroupTowers(group));
+        }
+
+        [Fact]
+        public void TowersOfAGroupAndOtherTowersOfShownDrawings()
+        {
+            string table = "T_Tower_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string group = NewId(), v1 = NewId(), v2 = NewId(), gone = NewId();
+            string s1 = NewId(), s2 = NewId(), s3 = NewId(), s4 = NewId();
+            Exec("CREATE TABLE " + table + " (SHAPE_GUID varchar(50), GroupID varchar(50), TOWER_NAME nvarchar(50), VISIO_NAME nvarchar(50), VISIO_ID varchar(36))");
+            Exec(string.Format("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','图1'),('{1}','图2')", v1, v2));
+            try
+            {
+                Exec(string.Format("INSERT INTO {0} VALUES ('{1}','{5}','杆1','图1','{6}'),('{2}','{5}','杆2','图2','{7}'),('{3}',NULL,'杆3','图1','{6}'),('{4}','{5}','杆4','图0','{8}')",
+                    table, s1, s2, s3, s4, group, v1, v2, gone));
+
+                List<SameTowerInfo> towers = dal.FindGroupTowers(table, group, s1, null);
+                Assert.Equal(3, towers.Count);
+                SameTowerInfo t2 = towers.Single(t => t.ShapeGUID == s2);
+                Assert.Equal("杆2", t2.TowerName);
+                Assert.Equal("图2", t2.VisioName);
+                Assert.Equal(v2, t2.VisioID);
+
+                // the group branch binds the group id, and each tower keeps its own drawing; s4's drawing is not shown
+                SameTowerInfo other = Assert.Single(dal.FindOtherTower(table, group, s1, v1));
+                Assert.Equal(s2, other.ShapeGUID);
+                Assert.Equal(v2, other.VisioID);
+
+                other = Assert.Single(dal.FindOtherTower(table, "", s1, v1));
+                Assert.Equal(s3, other.ShapeGUID);
+                Assert.Equal(v1, other.VisioID);
+            }
+            finally
+            {
+                Exec("DROP TABLE " + table);
+                Exec(string.Format("DELETE FROM VisioImageInfo WHERE VisioID IN ('{0}','{1}')", v1, v2));
+            }
+        }
+    }
+}
