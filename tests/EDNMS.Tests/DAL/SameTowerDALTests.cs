@@ -10,6 +10,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
+    [Collection("DeviceTables")]
     public class SameTowerDALTests
     {
         private readonly SameTowerDAL dal = new SameTowerDAL();
@@ -85,6 +86,37 @@ namespace EDNMS.Tests
             {
                 Exec("DROP TABLE " + table);
                 Exec(string.Format("DELETE FROM VisioImageInfo WHERE VisioID IN ('{0}','{1}')", v1, v2));
+            }
+        }
+
+        [Fact]
+        public void TheBusinessLayerFindsTheTowerTableOfTheDeviceType()
+        {
+            string table = "T_Tower_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string deviceType = "杆塔" + Guid.NewGuid().ToString("N"), tableId = NewId(), v1 = NewId();
+            string s1 = NewId(), s2 = NewId();
+            // registered as the device type's table, it has VisioID and VisioName as every device table has (EquipmentDAL)
+            Exec("CREATE TABLE " + table + " (SHAPE_GUID varchar(50), GroupID varchar(50), TOWER_NAME nvarchar(50), VISIO_NAME nvarchar(50), VISIO_ID varchar(36), VisioID varchar(36), VisioName nvarchar(50))");
+            Exec(string.Format("INSERT INTO p_DeviceTable(TableID, TableName, DeviceType) VALUES ('{0}','{1}','{2}')", tableId, table, deviceType));
+            Exec(string.Format("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','图1')", v1));
+            try
+            {
+                Exec(string.Format("INSERT INTO {0}(SHAPE_GUID,GroupID,TOWER_NAME,VISIO_NAME,VISIO_ID) VALUES ('{1}','{1}','杆1','图1','{3}'),('{2}','{1}','杆2','图1','{3}')", table, s1, s2, v1));
+                SameTowerBLL bll = new SameTowerBLL();
+                Assert.True(bll.SetSameTower(s1, s2, deviceType));
+                Assert.Equal(s1, dal.FindGroupID(s2));
+                Assert.Equal(2, bll.FindGroupTowers(s2, deviceType).Count);
+                Assert.Equal(s2, Assert.Single(bll.FindOtherTower(s1, deviceType, v1)).ShapeGUID);
+
+                Assert.True(bll.CancelSameTower(s1));
+                Assert.Equal(string.Empty, dal.FindGroupID(s2));
+                Assert.Empty(bll.FindGroupTowers(s2, deviceType));
+            }
+            finally
+            {
+                Exec("DROP TABLE " + table);
+                Exec("DELETE FROM p_DeviceTable WHERE TableID='" + tableId + "'");
+                Exec("DELETE FROM VisioImageInfo WHERE VisioID='" + v1 + "'");
             }
         }
     }
