@@ -313,3 +313,48 @@ BEGIN
     WHERE s.LoginIP = loginIP AND s.Capacity > 0;
 END //
 DELIMITER ;
+
+-- == Line-loss connection model (VisioHelper.SVGA.Utm) ==
+-- One row per shape of the selection that LineLossVOL.SaveConnectionShape puts in a client's (LoginIP) model:
+-- ConnectShapes lists the connected special devices as SH<id>, SH<id>, ...
+CREATE OR REPLACE TABLE t_LineLossConnection (
+    ID varchar(36) NOT NULL PRIMARY KEY,
+    ShapeID int,
+    ConnectShapes nvarchar(4000),
+    LoginIP varchar(50),
+    TypeCode nvarchar(50),
+    EquipCategory nvarchar(100),
+    PointCode nvarchar(200),
+    GroupCode nvarchar(100)
+);
+
+-- == Sign-in and function permissions (LoginDAL; GlobalControl.HasAuthorized) ==
+-- The users who may sign in; Password holds the SHA-256 of the password in lower-case hex (LoginBLL).
+CREATE OR REPLACE TABLE T_SYS_USER (
+    LoginName varchar(50) NOT NULL PRIMARY KEY,
+    UserName nvarchar(50),
+    Password varchar(64) NOT NULL
+);
+
+-- The function ids each user holds: the ids the program checks before it enables a command.
+CREATE OR REPLACE TABLE T_SYS_USER_FUNCTION (
+    LoginName varchar(50) NOT NULL,
+    FunctionID varchar(100) NOT NULL,
+    PRIMARY KEY (LoginName, FunctionID)
+);
+
+-- The administrator (admin / admin) holds every id the code checks: AuthorizationConst (drawing manager),
+-- the string table's power-user ids, the drawing's save and the MainForm menu ids whose text was lost.
+INSERT INTO T_SYS_USER (LoginName, UserName, Password) VALUES ('admin', '系统管理员', SHA2('admin', 256));
+INSERT INTO T_SYS_USER_FUNCTION (LoginName, FunctionID) VALUES
+    ('admin', 'ImageManage/NewImage'), ('admin', 'ImageManage/SaveImage'), ('admin', 'ImageManage/NewSubstation'),
+    ('admin', 'ImageManage/DelImage'), ('admin', 'ImageManage/EditImageName'), ('admin', 'ImageManage/MoveImage'),
+    ('admin', 'PowerUser/Add'), ('admin', 'PowerUser/Delete'), ('admin', 'PowerUser/Modify'),
+    ('admin', 'PowerUser/Attach'), ('admin', 'PowerUser/Detach'),
+    ('admin', 'Visio/Save'),
+    ('admin', 'unreadable_17942'), ('admin', 'unreadable_17974'), ('admin', 'unreadable_18012'),
+    ('admin', 'unreadable_18044'), ('admin', 'unreadable_18082'), ('admin', 'unreadable_18114'),
+    ('admin', 'unreadable_18150'), ('admin', 'unreadable_18190'), ('admin', 'unreadable_18226'),
+    ('admin', 'unreadable_18264'), ('admin', 'unreadable_18300'), ('admin', 'unreadable_18340'),
+    ('admin', 'unreadable_18376'), ('admin', 'unreadable_18414'), ('admin', 'unreadable_18454'),
+    ('admin', 'unreadable_18480'), ('admin', 'unreadable_18522'), ('admin', 'unreadable_18616');

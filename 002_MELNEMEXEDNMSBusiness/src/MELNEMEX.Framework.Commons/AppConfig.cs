@@ -18,11 +18,36 @@ namespace MELNEMEX.Framework.Commons
         }
 
         /// <summary>
+        /// 读取appSettings的配置项, 没有该项时返回空字符串
+        /// </summary>
+        /// <param name="keyName">配置项名称</param>
+        public string AppConfigGet(string keyName)
+        {
+            return ConfigurationManager.AppSettings[keyName] ?? string.Empty;
+        }
+
+        /// <summary>
         /// 生产厂家
         /// </summary>
         public string Manufacturer
         {
-            get { return ConfigurationManager.AppSettings["Manufacturer"] ?? string.Empty; }
+            get { return AppConfigGet("Manufacturer"); }
+        }
+
+        /// <summary>
+        /// 提示框的标题
+        /// </summary>
+        public string AppMsgboxTitle
+        {
+            get { return AppConfigGet("AppMsgboxTitle"); }
+        }
+
+        /// <summary>
+        /// 使用单位
+        /// </summary>
+        public string AppUnit
+        {
+            get { return AppConfigGet("AppUnit"); }
         }
     }
 }

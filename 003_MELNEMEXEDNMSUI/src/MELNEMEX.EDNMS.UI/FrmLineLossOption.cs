@@ -65,7 +65,7 @@ namespace MELNEMEX.EDNMS.UI
 
                 Csc3HpcMaO.SavePJDLParameter(visioName, p1, p2, p3, maxLength, length, powerFactor);
 
-                history += "选择配电线:" + Portal.gc.gVisioImage.ToString();
+                history += "选择配电线:" + Portal.gc.gVisioImage.VisioName;
                 history += string.Format("P1:{0}, P2:{1},P3:{2},最大线损:{3},导线长度:{4},功率因素倒小电力:{5}", p2, p3, p1, length, maxLength, powerFactor);
                 LogTextHelper.Info(history);
 
@@ -80,7 +80,7 @@ namespace MELNEMEX.EDNMS.UI
 
                 Csc3HpcMaO.SaveJFGParameter(visioName, p1, p2, p3);
 
-                history += "选择配电线:" + Portal.gc.gVisioImage.ToString();
+                history += "选择配电线:" + Portal.gc.gVisioImage.VisioName;
                 history += string.Format("P1:{0}, P2:{1},P3:{2},JFG总数:{3}", p2, p3, p1, jfg);
                 LogTextHelper.Info(history);
 
@@ -116,7 +116,7 @@ namespace MELNEMEX.EDNMS.UI
                 FrmLineLossResult frmLineLossResult = new FrmLineLossResult();
                 frmLineLossResult.lblLoss.Text = decimal.Round(decLoss, 4).ToString();
                 frmLineLossResult.lblRate.Text = rate.ToString("#.####");
-                frmLineLossResult.lblVisioName.Text = Portal.gc.gVisioImage.ToString();
+                frmLineLossResult.lblVisioName.Text = Portal.gc.gVisioImage.VisioName;
                 frmLineLossResult.CalculateType = IsPJDL ? Constant.PJDLCalculateType : Constant.JFGCalculateType;
                 frmLineLossResult.ShowDialog();
                 break;

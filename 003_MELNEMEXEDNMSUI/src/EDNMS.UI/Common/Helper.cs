@@ -4,6 +4,7 @@ using VisioLibrary;
 using Microsoft.Office.Interop.Visio;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using MELNEMEX.EDNMS.UI.Properties;
 
 namespace MELNEMEX.EDNMS.UI
 {

@@ -63,7 +63,7 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void FillGridDegree()
         {
-            string __visioFile = Portal.gc.gVisioImage as string;
+            string __visioFile = Portal.gc.gVisioImage.VisioID;
             var __list = Csc3HpcMaO.GetElectDegree(__visioFile);
             y6J4N8sIOL.Items.Clear();
             this.Xpi3G0TXXj = true;
@@ -93,7 +93,7 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void FillVarParameter()
         {
-            string __visisFile = (string)Portal.gc.gVisioImage;
+            string __visisFile = Portal.gc.gVisioImage.VisioID;
             var __varParameter = (VarParameterInfo)Csc3HpcMaO.GetVarID(__visisFile);
             if (__varParameter != null)
             {
@@ -142,7 +142,7 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void FillGridHistory()
         {
-            string __VisioName = (string)Portal.gc.gVisioImage;
+            string __VisioName = Portal.gc.gVisioImage.VisioID;
             hpB3YWXokN.Text = PublicBase.GetFileNameFromPageName(__VisioName);
             if (string.IsNullOrEmpty(__VisioName))
             {

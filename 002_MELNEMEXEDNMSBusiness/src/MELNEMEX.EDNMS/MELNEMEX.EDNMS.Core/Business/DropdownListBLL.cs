@@ -35,7 +35,7 @@ namespace MELNEMEX.EDNMS.Business
                     defaultValue = dropdownListDAL.GetDrpFieldVlaue(item.DeviceName, item.Name);
                     if (!string.IsNullOrEmpty(defaultValue))
                     {
-                        VisioUtility.SetCustomProperty(targetShape, VisioUtility.ShapeField.fieldLabel,
+                        VisioUtility.SetShapeCellValue(targetShape, VisioUtility.ShapeField.Format,
                                         item.Name, defaultValue);
                     }
                 }

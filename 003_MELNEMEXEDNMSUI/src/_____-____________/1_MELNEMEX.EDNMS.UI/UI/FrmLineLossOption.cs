@@ -128,7 +128,7 @@ namespace MELNEMEX.EDNMS.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogDebug(object message)
         {
-            LogHelper.Debug(message);
+            LogHelper.Debug((string)message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
