@@ -30,7 +30,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns></returns>
         public List<LossHistoryInfo> GetAllByVisio(string visioID)
         {
-            string condition = string.Format("ID_VISIO='{0}'", (visioID ?? string.Empty).Replace("'", "''"));
+            string condition = string.Format("VisioID='{0}'", (visioID ?? string.Empty).Replace("'", "''"));
             return _lossHistoryDAL.FindByCondition(condition);
         }
 

@@ -7,52 +7,52 @@ namespace MELNEMEX.EDNMS.UI
     {
         private void ViewRulers_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1041);
-            bool isChecked = IntToBool(VisWindow.ShowRulers);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1041);
+            bool isChecked = ToBool(VisWindow.ShowRulers);
             X6mYgq74Qq.Checked = isChecked;
             QJCDFKyQJv.Checked = isChecked;
         }
 
         private void ViewGrid_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1042);
-            bool isChecked = IntToBool(VisWindow.ShowGrid);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1042);
+            bool isChecked = ToBool(VisWindow.ShowGrid);
             aj8YoO2HMy.Checked = isChecked;
             Y79Dv9Cng2.Checked = isChecked;
         }
 
         private void ViewPageBreaks_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1509);
-            bool isChecked = IntToBool(VisWindow.ShowPageBreaks);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1509);
+            bool isChecked = ToBool(VisWindow.ShowPageBreaks);
             aaYYnOmcoH.Checked = isChecked;
             oLxDmxeGSb.Checked = isChecked;
         }
 
         private void ToggleCommand1669_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1669);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1669);
             HnfYKRDqHb.Checked = !HnfYKRDqHb.Checked;
             WVrDshvmge.Checked = !WVrDshvmge.Checked;
         }
 
         private void ToggleCommand1653_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1653);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1653);
             qVpYsY1rod.Checked = !qVpYsY1rod.Checked;
             xJDDGeKorx.Checked = !xJDDGeKorx.Checked;
         }
 
         private void ToggleCommand1658_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1658);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1658);
             pL5YGcQjZU.Checked = !pL5YGcQjZU.Checked;
             kHVDxtHjvJ.Checked = !kHVDxtHjvJ.Checked;
         }
 
         private void ToggleCommand1670_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1670);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1670);
             i6oYxlVQpR.Checked = !i6oYxlVQpR.Checked;
             YjmDH60p5F.Checked = !YjmDH60p5F.Checked;
         }
@@ -69,122 +69,122 @@ namespace MELNEMEX.EDNMS.UI
 
         private void Command1405_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1405);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1405);
         }
 
         private void Command1406_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1406);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1406);
         }
 
         private void Command1741_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1741);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1741);
         }
 
         private void Command1133_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1133);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1133);
         }
 
         private void Command1134_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1134);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1134);
         }
 
         private void Command1135_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1135);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1135);
         }
 
         private void Command1422_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1422);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1422);
         }
 
         private void Command1414_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1414);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1414);
         }
 
         private void Command1413_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1413);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1413);
         }
 
         private void Command1095_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1095);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1095);
         }
 
         private void Command1096_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1096);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1096);
         }
 
         private void Command1131_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1131);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1131);
         }
 
         private void Command1132_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1132);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1132);
         }
 
         private void Command1136_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1136);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1136);
         }
 
         private void Command1407_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1407);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1407);
         }
 
         private void Command1408_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1408);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1408);
         }
 
         private void Command1409_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1409);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1409);
         }
 
         private void Command1128_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1128);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1128);
         }
 
         private void Command1633_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1633);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1633);
         }
 
         private void Command1093_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1093);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1093);
         }
 
         private void Command1094_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1094);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1094);
         }
 
         private void Command1067_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1067);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1067);
         }
 
         private void Command1065_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1065);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1065);
         }
 
         private void Command1066_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1066);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1066);
         }
 
         private void btnImageManage_Click(object e, EventArgs n)
@@ -233,57 +233,57 @@ namespace MELNEMEX.EDNMS.UI
 
         private void Command1020_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1020);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1020);
         }
 
         private void Command1021_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1021);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1021);
         }
 
         private void Command1022_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1022);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1022);
         }
 
         private void Command1023_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1023);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1023);
         }
 
         private void Command1271_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1271);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1271);
         }
 
         private void Command1017_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1017);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1017);
         }
 
         private void Command1018_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1018);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1018);
         }
 
         private void Command1907_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1907);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1907);
         }
 
         private void Command1907Menu_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1907);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1907);
         }
 
         private void Command1908_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1908);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1908);
         }
 
         private void Command1909_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1909);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1909);
         }
 
         private void NoAction1_Click(object e, EventArgs n)
@@ -300,36 +300,36 @@ namespace MELNEMEX.EDNMS.UI
 
         private void Command1227_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1227);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1227);
         }
 
         private void Command1227Menu_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1227);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1227);
         }
 
         private void Command1451_Click(object e, EventArgs n)
         {
-            DoVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1451);
+            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1451);
         }
 
         private void cmbScale_SelectedIndexChanged(object e, EventArgs n)
         {
-            SetZoomScale(JVdpqNue1R.Text);
+            SelectZoom(JVdpqNue1R.Text);
         }
 
         private void cmbScale_KeyDown(object e, KeyEventArgs n)
         {
             if (n.KeyCode == Keys.Return)
             {
-                SetZoomScale(JVdpqNue1R.Text);
+                SelectZoom(JVdpqNue1R.Text);
             }
         }
 
         private void ScaleMenuItem_Click(object e, EventArgs n)
         {
             ToolStripMenuItem menuItem = (ToolStripMenuItem)e;
-            SetZoomScale(menuItem.Text);
+            SelectZoom(menuItem.Text);
         }
     }
 }

@@ -1,7 +1,6 @@
 using Microsoft.Office.Interop.Visio;
 using System;
 using System.Windows.Forms;
-using Portal;
 
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;

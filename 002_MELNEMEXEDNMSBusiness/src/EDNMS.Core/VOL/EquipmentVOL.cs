@@ -50,7 +50,7 @@ namespace MELNEMEX.EDNMS.VOL
             foreach (DataColumn col in table.Columns)
             {
                 fieldNames += col.ColumnName + ",";
-                fieldValue = VisioUtility.GetShapeCellValue(shape, col.ColumnName);
+                fieldValue = VisioUtility.GetShapeCellValue(shape, col.ColumnName == "ID" ? "Prop.EquipGuid" : "Prop." + col.ColumnName);
 
                 if (string.IsNullOrEmpty(fieldValue))
                 {

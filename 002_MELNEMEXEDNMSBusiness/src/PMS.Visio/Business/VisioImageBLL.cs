@@ -84,7 +84,7 @@ namespace MELNEMEX.EDNMS.Business
 
                 if (!isExist)
                 {
-                    throw new Exception("Visio图对应的模板已经不存在，请与系统管理员联系！");
+                    throw new Exception("Visio图已经不存在，请与系统管理员联系！");
                 }
 
                 List<StencilInfo> ls = m_StencilDal.DownloadStencils(visioInfo.TemplateID, gStencileFileBasePath, overwriteIfExist);
@@ -193,7 +193,7 @@ namespace MELNEMEX.EDNMS.Business
 
             if (!string.IsNullOrEmpty(ls))
             {
-                throw new Exception("改变对象不存在！");
+                throw new Exception("图纸已被锁定，不能换站！");
             }
 
             if (!m_VisioDal.ExistByID(visioID))
@@ -234,7 +234,7 @@ namespace MELNEMEX.EDNMS.Business
 
             if (!string.IsNullOrEmpty(ls))
             {
-                throw new Exception("改变对象不存在！");
+                throw new Exception("图纸已被锁定，不能重命名！");
             }
 
             if (!m_VisioDal.ExistByID(visioID))
@@ -286,7 +286,7 @@ namespace MELNEMEX.EDNMS.Business
 
             if (!string.IsNullOrEmpty(ls))
             {
-                throw new Exception("改变对象不存在！");
+                throw new Exception("图纸已被锁定，不能删除！");
             }
 
             if (!m_VisioDal.ExistByID(visioID))
@@ -489,7 +489,7 @@ namespace MELNEMEX.EDNMS.Business
             if (deviceTableList.ContainsKey(deviceType))
                 deviceTable = deviceTableList[deviceType];
             else
-                deviceTable = m_DeviceTableDal.GetTableByDeviceType(deviceType);
+                deviceTable = m_DeviceTableDal.GetTableByDeviceType(m_DeviceTableDal.GetTableName(deviceType));
 
             return deviceTable;
         }

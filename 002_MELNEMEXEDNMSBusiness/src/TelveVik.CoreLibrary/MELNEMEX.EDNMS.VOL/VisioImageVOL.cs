@@ -25,7 +25,7 @@ namespace MELNEMEX.EDNMS.VOL
 
             foreach (Shape skape in page.Shapes)
             {
-                tempStr = (string)GetCellValue(skape, "User.Type");
+                tempStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
                 if (tempStr == "TotalPages")
                 {
                     pageNo++;
@@ -104,7 +104,7 @@ namespace MELNEMEX.EDNMS.VOL
         /// <param name="manufacturer"></param>
         private void SetPageShape(Shape skape, string imageName, VisioPageInfo visiopageInfo, string manufacturer)
         {
-            string tempStr = (string)GetCellValue(skape, "User.Type");
+            string tempStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
             switch (tempStr)
             {
                 //页生产日期
@@ -149,7 +149,7 @@ namespace MELNEMEX.EDNMS.VOL
         {
             Microsoft.Office.Interop.Visio.Page foreachpage;
 
-            foreachpage = (Microsoft.Office.Interop.Visio.Page)GetPage(doc, "VisioImage_TempPage");
+            foreachpage = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(doc, "VisioImage_TempPage");
             if (foreachpage == null)
             {
                 return;
@@ -170,19 +170,19 @@ namespace MELNEMEX.EDNMS.VOL
             string cellValue;
             string cellId;
             bool hasLengthCell;
-            hasLengthCell = HasCell(shape, "User.StationName");
+            hasLengthCell = shape.get_CellExistsU("User.StationName", 0) != 0;
             if (!hasLengthCell)
             {
                 return;
             }
-            cellValue = (string)GetCellValue(shape, "User.StationName");
-            cellId = (string)GetCellValue(shape, "User.ID");
+            cellValue = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.StationName");
+            cellId = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.ID");
             //CellValue不为草图文件名，变电站名
             if (cellValue != visioImage.VisioName || cellId != visioImage.VisioID)
             {
                 SetCellValue(shape, "User.StationName", visioImage.VisioName);
                 SetCellValue(shape, "User.ID", visioImage.VisioID);
-                if (HasCell(shape, "User.OldStationName"))
+                if (shape.get_CellExistsU("User.OldStationName", 0) != 0)
                 {
                     SetCellValue(shape, "User.OldStationName", cellValue);
                 }
@@ -204,7 +204,7 @@ namespace MELNEMEX.EDNMS.VOL
         {
             Microsoft.Office.Interop.Visio.Page visioPage;
             //页签名处理（如果该页无此属性将不会发生变化）
-            visioPage = (Microsoft.Office.Interop.Visio.Page)GetPage(visDocument, "VisioImage_TempPage");
+            visioPage = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(visDocument, "VisioImage_TempPage");
             if (visioPage == null)
             {
                 return;
@@ -230,7 +230,7 @@ namespace MELNEMEX.EDNMS.VOL
                     break;
             }
 
-            visioPage = (Microsoft.Office.Interop.Visio.Page)GetPage(visDocument, "VisioImage_TempPage");
+            visioPage = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(visDocument, "VisioImage_TempPage");
             if (visioPage != null)
             {
                 visDocument.Application.ActiveWindow.Page = visioPage;
@@ -248,7 +248,7 @@ namespace MELNEMEX.EDNMS.VOL
             string tmpStr = string.Empty;
             foreach (Shape skape in page.Shapes)
             {
-                tmpStr = (string)GetCellValue(skape, "User.Type");
+                tmpStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
                 if (tmpStr == data2)
                 {
                     skape.Text = newText;
@@ -266,7 +266,7 @@ namespace MELNEMEX.EDNMS.VOL
             string tmpStr = string.Empty;
             foreach (Shape skape in page.Shapes)
             {
-                tmpStr = (string)GetCellValue(skape, "User.Type");
+                tmpStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
                 if (tmpStr == "ManufacturerUserName" && skape.Text.Trim() == "")
                 {
                     skape.Text = newText;
@@ -374,26 +374,26 @@ namespace MELNEMEX.EDNMS.VOL
             VisioPageInfo visPageInfo = null;
             Microsoft.Office.Interop.Visio.Page visPageSetting;
             string val;
-            visPageSetting = (Microsoft.Office.Interop.Visio.Page)GetPage(visDocument, "StationDetailInformation");
+            visPageSetting = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(visDocument, "StationDetailInformation");
             if (visPageSetting != null)
             {
                 visPageInfo = new VisioPageInfo();
                 //关口点数量
-                val = (string)GetCellValue(visPageSetting.PageSheet, "Prop.TotalPages");
+                val = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.TotalPages");
                 if (!string.IsNullOrEmpty(val))
                 {
                     visPageInfo.TotalPages = Convert.ToInt32(val);
                 }
                 //方向
-                visPageInfo.Direction = (string)GetCellValue(visPageSetting.PageSheet, "Prop.Direction");
+                visPageInfo.Direction = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.Direction");
                 //压板
-                visPageInfo.IsLLX = (string)GetCellValue(visPageSetting.PageSheet, "Prop.IsLLX");
+                visPageInfo.IsLLX = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.IsLLX");
                 //低压带线名称
-                visPageInfo.LLXName = (string)GetCellValue(visPageSetting.PageSheet, "Prop.LLXName");
+                visPageInfo.LLXName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.LLXName");
                 //下级变电站名称
-                visPageInfo.GXDWName = (string)GetCellValue(visPageSetting.PageSheet, "Prop.GXDWName");
+                visPageInfo.GXDWName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.GXDWName");
                 //编码电压等级类型
-                visPageInfo.DrawingVoltageType = (string)GetCellValue(visPageSetting.PageSheet, "Prop.DrawingVoltageType");
+                visPageInfo.DrawingVoltageType = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.DrawingVoltageType");
             }
             return visPageInfo;
         }

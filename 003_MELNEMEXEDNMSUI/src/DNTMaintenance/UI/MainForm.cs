@@ -50,52 +50,52 @@ namespace MELNEMEX.EDNMS.UI
             switch (index)
             {
                 case 0:
-                    sTGht2pnEq((VisUICmds)1280);
+                    RunVisioCommand((VisUICmds)1280);
                     ClearZoomChecks();
                     JTyDEAg8Qn.Checked = true;
                     break;
                 case 1:
-                    sTGht2pnEq((VisUICmds)1037);
+                    RunVisioCommand((VisUICmds)1037);
                     ClearZoomChecks();
                     DnLDrHB7nL.Checked = true;
                     break;
                 case 2:
-                    sTGht2pnEq((VisUICmds)1036);
+                    RunVisioCommand((VisUICmds)1036);
                     ClearZoomChecks();
                     TSZDIE4KmG.Checked = true;
                     break;
                 case 3:
-                    sTGht2pnEq((VisUICmds)1035);
+                    RunVisioCommand((VisUICmds)1035);
                     ClearZoomChecks();
                     NWJDfoZCIc.Checked = true;
                     break;
                 case 4:
-                    sTGht2pnEq((VisUICmds)1034);
+                    RunVisioCommand((VisUICmds)1034);
                     ClearZoomChecks();
                     YTnDaEj8kp.Checked = true;
                     break;
                 case 5:
-                    sTGht2pnEq((VisUICmds)1279);
+                    RunVisioCommand((VisUICmds)1279);
                     ClearZoomChecks();
                     CEtDMHPPXK.Checked = true;
                     break;
                 case 6:
-                    sTGht2pnEq((VisUICmds)1495);
+                    RunVisioCommand((VisUICmds)1495);
                     ClearZoomChecks();
                     sdiDidSVTK.Checked = true;
                     break;
                 case 7:
-                    sTGht2pnEq((VisUICmds)1512);
+                    RunVisioCommand((VisUICmds)1512);
                     ClearZoomChecks();
                     DA9D9q9ocP.Checked = true;
                     break;
                 case 8:
-                    sTGht2pnEq((VisUICmds)1496);
+                    RunVisioCommand((VisUICmds)1496);
                     ClearZoomChecks();
                     a4jDBr3BV4.Checked = true;
                     break;
                 case 9:
-                    sTGht2pnEq((VisUICmds)1038);
+                    RunVisioCommand((VisUICmds)1038);
                     break;
                 default:
                     ApplyCustomZoom(zoomText);
@@ -135,97 +135,97 @@ namespace MELNEMEX.EDNMS.UI
 
         private void Command1196_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1196);
+            RunVisioCommand((VisUICmds)1196);
         }
 
         private void Command1197_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1197);
+            RunVisioCommand((VisUICmds)1197);
         }
 
         private void Command1198_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1198);
+            RunVisioCommand((VisUICmds)1198);
         }
 
         private void Command1199_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1199);
+            RunVisioCommand((VisUICmds)1199);
         }
 
         private void Command1200_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1200);
+            RunVisioCommand((VisUICmds)1200);
         }
 
         private void Command1201_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1201);
+            RunVisioCommand((VisUICmds)1201);
         }
 
         private void Command1058_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1058);
+            RunVisioCommand((VisUICmds)1058);
         }
 
         private void Command1057_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1057);
+            RunVisioCommand((VisUICmds)1057);
         }
 
         private void Command1494_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1494);
+            RunVisioCommand((VisUICmds)1494);
         }
 
         private void Command1056_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1056);
+            RunVisioCommand((VisUICmds)1056);
         }
 
         private void Command1098_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1098);
+            RunVisioCommand((VisUICmds)1098);
         }
 
         private void Command1046_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1046);
+            RunVisioCommand((VisUICmds)1046);
         }
 
         private void Command1048_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1048);
+            RunVisioCommand((VisUICmds)1048);
         }
 
         private void Command1025_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1025);
+            RunVisioCommand((VisUICmds)1025);
         }
 
         private void Command1043_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1043);
+            RunVisioCommand((VisUICmds)1043);
         }
 
         private void Command1179_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1179);
+            RunVisioCommand((VisUICmds)1179);
         }
 
         private void Command1045_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1045);
+            RunVisioCommand((VisUICmds)1045);
         }
 
         private void Command1047_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1047);
+            RunVisioCommand((VisUICmds)1047);
         }
 
         private void Command1049_Click(object sender, EventArgs e)
         {
-            sTGht2pnEq((VisUICmds)1049);
+            RunVisioCommand((VisUICmds)1049);
         }
 
         #endregion
@@ -274,17 +274,17 @@ namespace MELNEMEX.EDNMS.UI
 
         private void PortalAction1_Click(object sender, EventArgs e)
         {
-            RsBQXrhvne5XPru8NXL(Portal.gc);
+            QuitApplication(Portal.gc);
         }
 
         private void PortalAction2_Click(object sender, EventArgs e)
         {
-            Y0JpdShRlTA5DNaUcQj(Portal.gc);
+            ShowGlobalHelp(Portal.gc);
         }
 
         private void PortalAction3_Click(object sender, EventArgs e)
         {
-            kHDbGChzoSxH6Lfy02q(Portal.gc);
+            ShowGlobalAbout(Portal.gc);
         }
 
         private void ExportImage_Click(object sender, EventArgs e)
@@ -336,7 +336,7 @@ namespace MELNEMEX.EDNMS.UI
         private void InputLayerDataMenu_Click(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog();
-            dialog.FileName = System.IO.Path.GetFileName(Portal.gc.gVisioImage);
+            dialog.FileName = System.IO.Path.GetFileName(Portal.gc.gVisioTemplateFilePath);
             dialog.Filter = @"Visio|*.vsd";
             dialog.FilterIndex = 1;
             if (dialog.ShowDialog() != DialogResult.OK)

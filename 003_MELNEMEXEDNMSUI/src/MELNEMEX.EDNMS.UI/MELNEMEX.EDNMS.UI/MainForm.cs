@@ -6,8 +6,6 @@ using log4net;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.Framework.Commons;
 using Microsoft.Office.Interop.Visio;
-using MELNEMEX.EDNMS.Core;
-using MELNEMEX.Pager.Entity;
 
 namespace MELNEMEX.EDNMS.UI
 {
@@ -17,27 +15,27 @@ namespace MELNEMEX.EDNMS.UI
         {
             if (!ChkPageIsApprove(VisWindow))
             {
-                UtilMessageBox.ShowError("当前页面不能执行此操作！");
+                MessageUtil.ShowError("当前页面不能执行此操作！");
                 return;
             }
             bool bAuto = false;
             string PageName = "签审标识";
             MtbdsbIWg6.SetVisioQSY(VisDocument, bAuto, PageName);
             string strAction = bAuto ? "取消" : "设置";
-            UtilMessageBox.ShowTips(string.Format("{0}【{1}】完成", strAction, PageName));
+            MessageUtil.ShowTips(string.Format("{0}【{1}】完成", strAction, PageName));
         }
         private void 取消审核与文档保存ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!ChkPageIsApprove(VisWindow))
             {
-                UtilMessageBox.ShowError("当前页面不能执行此操作！");
+                MessageUtil.ShowError("当前页面不能执行此操作！");
                 return;
             }
             bool bAuto = true;
             string PageName = "签审标识";
             MtbdsbIWg6.SetVisioQSY(VisDocument, bAuto, PageName);
             string strAction = bAuto ? "取消" : "设置";
-            UtilMessageBox.ShowTips(string.Format("{0}【{1}】完成", strAction, PageName));
+            MessageUtil.ShowTips(string.Format("{0}【{1}】完成", strAction, PageName));
         }
 
         private void 归档与文档保存ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -57,7 +55,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                UtilMessageBox.ShowTips("【审核】中不存在图形，请在【修改】中修改图形内容！");
+                MessageUtil.ShowTips("【审核】中不存在图形，请在【修改】中修改图形内容！");
             }
         }
 
@@ -72,7 +70,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                UtilMessageBox.ShowTips("【审核】中不存在图形，请在【修改】中修改图形内容！");
+                MessageUtil.ShowTips("【审核】中不存在图形，请在【修改】中修改图形内容！");
             }
         }
 
@@ -84,6 +82,30 @@ namespace MELNEMEX.EDNMS.UI
             }
             aSDdEPx8Qg = "";
             ksuTk8BU63.Text = "进入审核";
+        }
+
+        /// <summary>
+        /// 窗口显示的是否为审核页
+        /// </summary>
+        private bool ChkPageIsApprove(Window window)
+        {
+            return ((Page)window.Page).Name == "审核";
+        }
+
+        /// <summary>
+        /// 窗口显示审核页
+        /// </summary>
+        private void ShowApprovePage(Window window)
+        {
+            window.Page = VisDocument.Pages["审核"];
+        }
+
+        /// <summary>
+        /// 窗口恢复显示第一页
+        /// </summary>
+        private void RestorePageWindow(Window window)
+        {
+            window.Page = VisDocument.Pages[1];
         }
 
         private void 设置签审标记ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -100,22 +122,22 @@ namespace MELNEMEX.EDNMS.UI
 
         private void 修改审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Approve(ApproveType.Update);
+            Approve(ApproveType.提交);
         }
 
         private void 清场审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Approve(ApproveType.Clear);
+            Approve(ApproveType.校对);
         }
 
         private void 启封审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Approve(ApproveType.Unlock);
+            Approve(ApproveType.复核);
         }
 
         private void 锁定审核ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Approve(ApproveType.Lock);
+            Approve(ApproveType.发布);
         }
 
         private void Approve(ApproveType approveType)
@@ -130,37 +152,37 @@ namespace MELNEMEX.EDNMS.UI
             if (frmApprove.ShowDialog() == DialogResult.OK)
             {
                 approveInfo = new ApproveProcessInfo();
-                approveInfo.ApproveTime = DateTime.Now;
+                approveInfo.ApproveDate = DateTime.Now;
                 approveInfo.ApproveType = frmApprove.ApproveType;
-                approveInfo.Note = frmApprove.txtNote.Text;
+                approveInfo.Notes = frmApprove.txtNote.Text;
                 approveInfo.IsPass = frmApprove.IsPass;
-                approveInfo.PicId = Portal.gc.gVisioImage.PicId;
-                approveInfo.UserId = Portal.gc.gLoginUser.UserId;
+                approveInfo.VisioID = Portal.gc.gVisioImage.VisioID;
+                approveInfo.Approver = Portal.gc.gLoginUser.UserName;
                 strLocalPath = Portal.gc.gVisioTemplateFilePath;
-                strClient = S9GdRkJbum.JudgeIsCanApprove(approveInfo);
+                strClient = S9GdRkJbum.CheckApprove(approveInfo);
                 if (strClient != string.Empty)
                 {
-                    UtilMessageBox.ShowError(strClient);
+                    MessageUtil.ShowError(strClient);
                 }
                 else
                 {
-                    MtbdsbIWg6.SetApproveFlag(approveType, VisDocument, Portal.gc.gLoginUser.UserId);
-                    Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageInfo(VisDocument);
+                    MtbdsbIWg6.SignVisioImage(approveType, VisDocument, Portal.gc.gLoginUser.UserName);
+                    Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageProperties(VisDocument);
                     try
                     {
-                        if (approveType == ApproveType.Lock)
+                        if (approveType == ApproveType.发布)
                         {
                             if (MtbdsbIWg6.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, strLocalPath, Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, approveType))
                             {
-                                bPass = MtbdsbIWg6.LockDrawing(VisDocument, VisWindow, approveInfo);
+                                bPass = MtbdsbIWg6.ReleaseVisioImage(VisDocument, VisWindow, approveInfo);
                                 if (bPass)
                                 {
-                                    Portal.gc.gVisioImage.IsLocked = bPass;
-                                    UtilMessageBox.ShowTips(frmApprove.DoType + "成功！");
+                                    Portal.gc.gVisioImage.IsPublished = bPass;
+                                    MessageUtil.ShowTips(frmApprove.DoType + "成功！");
                                 }
                                 else
                                 {
-                                    UtilMessageBox.ShowTips(frmApprove.DoType + "失败！");
+                                    MessageUtil.ShowTips(frmApprove.DoType + "失败！");
                                 }
                                 QSYChange();
                             }
@@ -169,19 +191,19 @@ namespace MELNEMEX.EDNMS.UI
                         {
                             if (MtbdsbIWg6.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, strLocalPath, Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, approveType))
                             {
-                                S9GdRkJbum.InsertApproveAfterUpdate(approveInfo, Portal.gc.gVisioImage);
-                                UtilMessageBox.ShowTips(frmApprove.DoType + "成功！");
+                                S9GdRkJbum.Approve(approveInfo, Portal.gc.gVisioImage);
+                                MessageUtil.ShowTips(frmApprove.DoType + "成功！");
                             }
                         }
                     }
                     catch (Exception ex)
                     {
-                        Logger.ExceptionLoc(ex);
-                        UtilMessageBox.ShowError("X" + ex.Message);
+                        LogHelper.Error(ex);
+                        MessageUtil.ShowError("X" + ex.Message);
                         return;
                     }
                 }
-                jFudnSc6QK.BindData();
+                jFudnSc6QK.RefreshTreeView();
             }
         }
 
@@ -193,8 +215,8 @@ namespace MELNEMEX.EDNMS.UI
 
         private void 编辑日志ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string strColor = aYjd2qaVLf.ReadAppConfig("ApproveColor");
-            if (!Portal.gc.gVisioImage.IsLocked)
+            string strColor = aYjd2qaVLf.AppConfigGet("ApproveColor");
+            if (!Portal.gc.gVisioImage.IsPublished)
             {
                 return;
             }
@@ -206,16 +228,16 @@ namespace MELNEMEX.EDNMS.UI
             cAUdcLjeHb.Text = "隐藏编辑日志";
             try
             {
-                NkddmSdOTb.CreateEmendLog(Portal.gc.gVisioImage.PicId, VisApplication, strColor);
+                NkddmSdOTb.DisplayEmendColor(Portal.gc.gVisioImage.VisioID, VisApplication, strColor);
                 Portal.gc.gIsShowEmendColor = true;
             }
             catch (Exception ex)
             {
                 QSYChange();
-                UtilMessageBox.ShowError(ex.Message);
+                MessageUtil.ShowError(ex.Message);
                 return;
             }
-            bool bResult = NkddmSdOTb.JudgeIsHaveEmendLog(Portal.gc.gVisioImage.PicId);
+            bool bResult = NkddmSdOTb.CheckDeleteEmendLogExist(Portal.gc.gVisioImage.VisioID);
             if (bResult)
             {
                 FrmEmendLog frmEmendLog = new FrmEmendLog();
@@ -228,16 +250,16 @@ namespace MELNEMEX.EDNMS.UI
             cAUdcLjeHb.Text = "显示编辑日志";
             ksuTk8BU63.Text = "进入审核";
             aSDdEPx8Qg = "";
-            cAUdcLjeHb.Enabled = Portal.gc.gVisioImage.IsLocked;
+            cAUdcLjeHb.Enabled = Portal.gc.gVisioImage.IsPublished;
             try
             {
-                NkddmSdOTb.ClearEmendLog(Portal.gc.gVisioImage.PicId, VisApplication);
+                NkddmSdOTb.HideEmendColor(Portal.gc.gVisioImage.VisioID, VisApplication);
                 Portal.gc.gIsShowEmendColor = false;
             }
             catch (Exception ex)
             {
-                Logger.ExceptionLoc(ex);
-                UtilMessageBox.ShowError(ex.Message);
+                LogHelper.Error(ex);
+                MessageUtil.ShowError(ex.Message);
             }
         }
         private void 设置库ToolStripMenuItem_Click(object sender, EventArgs e)

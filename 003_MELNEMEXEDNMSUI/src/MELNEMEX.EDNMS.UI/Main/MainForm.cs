@@ -4,15 +4,9 @@ using System.Runtime.CompilerServices;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Visio;
 using MELNEMEX.Security.UI;
-using MELNEMEX.Security.Service;
-using ControlLibrary;
 using WeifenLuo.WinFormsUI.Docking;
-using MELNEMEX.EDNMS.Core;
 using MELNEMEX.EDNMS.Entity;
-using MELNEMEX.EDNMS.Access;
-using MELNEMEX.Pager.Entity;
 using MELNEMEX.EDNMS.Business;
-using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 
 using Microsoft.Office.Interop.Visio;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Pager.Entity;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.Business;
 

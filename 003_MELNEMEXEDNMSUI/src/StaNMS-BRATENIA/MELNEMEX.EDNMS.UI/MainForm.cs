@@ -5,25 +5,7 @@ using WeifenLuo.WinFormsUI.Docking;
 using log4net;
 using Microsoft.Office.Interop.Visio;
 using VisLibrary = Microsoft.Office.Interop.Visio;
-using AxVISOCXLib;
-using MELNEMEX.EDNMS.UI.Common;
 using MELNEMEX.EDNMS.Entity;
-using MELNEMEX.EDNMS.Facade;
-using MELNEMEX.EDNMS.UI.MstSource;
-using MELNEMEX.EDNMS.UI.EquipmentForms;
-using MELNEMEX.EDNMS.UI.MstEntityForms;
-using MELNEMEX.EDNMS.UI.RelationShipForms;
-using MELNEMEX.EDNMS.UI.UserForms;
-using MELNEMEX.EDNMS.UI.ImageForms;
-using MELNEMEX.EDNMS.UI.TopologyForms;
-using MELNEMEX.EDNMS.UI.Util;
-using MELNEMEX.EDNMS.UI.SecurityForms;
-using MELNEMEX.Security.Facade;
-using MELNEMEX.Security.Entity;
-using MELNEMEX.EDNMS.UI.TableForms;
-using MELNEMEX.EDNMS.UI.IncrementalUpdateForms;
-using MELNEMEX.EDNMS.UI.LayoutForms;
-using MELNEMEX.EDNMS.UI.LogInfoForms;
 
 namespace MELNEMEX.EDNMS.UI
 {

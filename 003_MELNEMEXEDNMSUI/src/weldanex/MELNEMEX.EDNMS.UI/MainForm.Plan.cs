@@ -4,7 +4,6 @@ using MELNEMEX.Framework.Commons;
 using Microsoft.Office.Interop.Visio;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
-using MELNEMEX.EDNMS.Enum;
 
 namespace MELNEMEX.EDNMS.UI
 {

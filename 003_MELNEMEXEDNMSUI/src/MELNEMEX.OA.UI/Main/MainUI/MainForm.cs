@@ -29,23 +29,23 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void ApplyPermissions()
         {
-            rightItem1.Enabled = Portal.gc.HasFunction("unreadable_17942");
-            rightItem2.Enabled = Portal.gc.HasFunction("unreadable_17974") || Portal.gc.HasFunction("unreadable_18012");
-            rightItem3.Enabled = Portal.gc.HasFunction("unreadable_18044") || Portal.gc.HasFunction("unreadable_18082");
-            rightItem4.Enabled = Portal.gc.HasFunction("unreadable_18114");
-            rightItem5.Enabled = Portal.gc.HasFunction("unreadable_18150");
-            rightItem6.Enabled = Portal.gc.HasFunction("unreadable_18190");
-            rightItem7.Enabled = Portal.gc.HasFunction("unreadable_18226");
-            rightItem8.Enabled = Portal.gc.HasFunction("unreadable_18264");
-            rightItem9.Enabled = Portal.gc.HasFunction("unreadable_18300");
-            rightItem10.Enabled = Portal.gc.HasFunction("unreadable_18340");
-            rightItem11.Enabled = Portal.gc.HasFunction("unreadable_18376");
-            rightItem12.Enabled = Portal.gc.HasFunction("unreadable_18414");
-            rightItem13.Enabled = Portal.gc.HasFunction("unreadable_18454");
-            rightItem14.Enabled = Portal.gc.HasFunction("unreadable_18480");
+            rightItem1.Enabled = Portal.gc.HasAuthorized("unreadable_17942");
+            rightItem2.Enabled = Portal.gc.HasAuthorized("unreadable_17974") || Portal.gc.HasAuthorized("unreadable_18012");
+            rightItem3.Enabled = Portal.gc.HasAuthorized("unreadable_18044") || Portal.gc.HasAuthorized("unreadable_18082");
+            rightItem4.Enabled = Portal.gc.HasAuthorized("unreadable_18114");
+            rightItem5.Enabled = Portal.gc.HasAuthorized("unreadable_18150");
+            rightItem6.Enabled = Portal.gc.HasAuthorized("unreadable_18190");
+            rightItem7.Enabled = Portal.gc.HasAuthorized("unreadable_18226");
+            rightItem8.Enabled = Portal.gc.HasAuthorized("unreadable_18264");
+            rightItem9.Enabled = Portal.gc.HasAuthorized("unreadable_18300");
+            rightItem10.Enabled = Portal.gc.HasAuthorized("unreadable_18340");
+            rightItem11.Enabled = Portal.gc.HasAuthorized("unreadable_18376");
+            rightItem12.Enabled = Portal.gc.HasAuthorized("unreadable_18414");
+            rightItem13.Enabled = Portal.gc.HasAuthorized("unreadable_18454");
+            rightItem14.Enabled = Portal.gc.HasAuthorized("unreadable_18480");
 
-            bool isEditable = Path.GetExtension(Portal.gc.gVisioImage).ToLower() == "unreadable_18512";
-            editItem1.Enabled = Portal.gc.HasFunction("unreadable_18522") && isEditable;
+            bool isEditable = Path.GetExtension(Portal.gc.gVisioTemplateFilePath).ToLower() == "unreadable_18512";
+            editItem1.Enabled = Portal.gc.HasAuthorized("unreadable_18522") && isEditable;
             editItem2.Enabled = isEditable;
             editItem3.Enabled = isEditable;
             editItem4.Enabled = isEditable;
@@ -148,7 +148,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void CloseDrawing(bool exitApplication)
         {
-            bool canSave = Portal.gc.HasFunction("unreadable_18616");
+            bool canSave = Portal.gc.HasAuthorized("unreadable_18616");
             if (!VisDocument.Saved && canSave)
             {
                 System.Windows.Forms.DialogResult result = MessageUtil.ShowYesNoCancelAndTips("unreadable_18654");
@@ -156,13 +156,13 @@ namespace MELNEMEX.EDNMS.UI
                     return;
                 if (result == System.Windows.Forms.DialogResult.Yes)
                 {
-                    Portal.gc.MainDialog.Save();
+                    Portal.gc.MainDialog.SaveVisioImage();
                 }
             }
 
             if (!Portal.gc.gIsLocked)
             {
-                lblDrawingName.Text = Path.GetFileName(Portal.gc.gVisioImage);
+                lblDrawingName.Text = Path.GetFileName(Portal.gc.gVisioTemplateFilePath);
             }
 
             visioManager.Release(VisApplication);

@@ -12,7 +12,7 @@ namespace MELNEMEX.EDNMS.UI
     {
         private void New_Click(object e, System.EventArgs n)
         {
-            bool canSave = Portal.gc.HasFunction("Visio/Save");
+            bool canSave = Portal.gc.HasAuthorized("Visio/Save");
             if (!VisDocument.Saved && canSave)
             {
                 DialogResult result = MessageUtil.ShowYesNoCancelAndTips(UIMessageDef.UI_FileChange);
@@ -23,7 +23,7 @@ namespace MELNEMEX.EDNMS.UI
                 else if (result == DialogResult.Yes)
                 {
                     //保存
-                    Portal.gc.MainDialog.SaveDocument();
+                    Portal.gc.MainDialog.SaveVisioImage();
                 }
             }
 

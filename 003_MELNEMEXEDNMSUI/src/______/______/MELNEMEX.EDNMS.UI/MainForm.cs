@@ -147,11 +147,11 @@ namespace MELNEMEX.EDNMS.UI
 
             Portal.gc.gShapes = FBwdHCfnaT.GetSumConfig();
 
-            cGghpBEEQA();
-            X0sZPYdfS();
+            InitCheckButtons();
+            ApplyPermissions();
             CreateNewTemplateItem();
-            OTKhesKl6D();
-            dGbQ3NhKI();
+            RefreshViewButtons();
+            InitPrintSetup();
             UpdateMasterMenuItems();
             Portal.gc.MainDialog.CtrlDrawing.Focus();
 
@@ -160,7 +160,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bool cancelExit = !(MessageEx.ShowConfirmYesNoCancelMsg("SysMsg_ToExitApplication") == DialogResult.Yes);
+            bool cancelExit = !(MessageUtil.ShowYesNoCancelAndTips("是否退出系统？") == DialogResult.Yes);
 
             if (cancelExit)
             {
@@ -168,19 +168,19 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                Rw5hDF32Pj(false);
+                CloseDrawing(false);
             }
         }
 
         private void ctrlDrawing_SelectionChanged(object sender, AxMicrosoft.Office.Interop.VisOcx.EVisOcx_SelectionChangedEvent e) {
-            V2JhYXHRQ6();
+            RefreshSelectionButtons();
             string customName = this.aSDdEPx8Qg;
             bool p_noShape;
             if (customName == Portal.gc.gBlackLineLabName || customName == Portal.gc.gBlackFrameLabName) {
                 p_noShape = VisWindow.Selection.Count <= 0;
                 if (!p_noShape) {
-                    this.MtbdsbIWg6.SaveSelectedShapes(Portal.gc.gLoginUser.ID, VisWindow);
-                    uB4tNoG7Bv(this.aSDdEPx8Qg == Portal.gc.gBlack_SwitchLabName);
+                    this.MtbdsbIWg6.SaveSearchResult(Portal.gc.gLoginUser.LoginIP, VisWindow);
+                    ResetApproveMenu(this.aSDdEPx8Qg == Portal.gc.gBlack_SwitchLabName);
                     FrmSearchResult frm = new FrmSearchResult();
                     frm.ShowDialog();
                 }
@@ -192,7 +192,7 @@ namespace MELNEMEX.EDNMS.UI
             }
 
             Microsoft.Office.Interop.Visio.Shape shape = (Microsoft.Office.Interop.Visio.Shape)VisWindow.Selection[1];
-            aHwdvKcMhd.ReloadLblTypeByLineTypeID(shape);
+            aHwdvKcMhd.UpdateDropdownListValue(shape);
 
             customName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "Prop.Label.Prompt");
 
@@ -216,13 +216,13 @@ namespace MELNEMEX.EDNMS.UI
         }
 
         public void CreateNewDocument(string templateID) {
-            this.FUxdGKIvUt.OpenStencilDirectory(this.VisApplication);
-            bool keepCurrent = Portal.gc.gIsLocked || string.IsNullOrEmpty(Portal.gc.gVisioImage.ID);
+            this.FUxdGKIvUt.CloseAllStencileDocument(this.VisApplication);
+            bool keepCurrent = Portal.gc.gIsLocked || string.IsNullOrEmpty(Portal.gc.gVisioImage.VisioID);
             if (!keepCurrent) {
-                MtbdsbIWg6.DeleteVisioDocument(Portal.gc.gVisioImage.ID);
+                MtbdsbIWg6.UnLockImage(Portal.gc.gVisioImage.VisioID);
             }
-            Portal.gc.gVisioImage = MtbdsbIWg6.CreateVisioDocument(templateID, Portal.gc.gVisioTemplateFilePath, Portal.gc.gStencileFileBasePath, Portal.gc.gOverwriteStencilFile);
-            Portal.gc.gVisioImage.Creator = Portal.gc.gLoginUser.Name;
+            Portal.gc.gVisioImage = MtbdsbIWg6.DownloadNewDocument(templateID, Portal.gc.gVisioTemplateFilePath, Portal.gc.gStencileFileBasePath, Portal.gc.gOverwriteStencilFile);
+            Portal.gc.gVisioImage.LockPerson = Portal.gc.gLoginUser.LoginName;
             this.RefreshVisioMembers();
         }
 

@@ -6,7 +6,6 @@ using Microsoft.Office.Interop.Visio;
 using System.Data.SqlClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using MELNEMEX.EDNMS.DAL;
-using XYMap;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
@@ -37,12 +36,10 @@ namespace MELNEMEX.EDNMS.Business
             List<string> types = new List<string>();
             types.AddRange(new string[] { 
                 "String", 
-                "Number", 
                 "Fixed List", 
-                "Variable List", 
-                "Longitude", 
-                "Latitude",
-                "Boolean" });
+                "Number", 
+                "Boolean", 
+                "Variable List" });
             return types;
         }
 

@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.EDNMS.DAL;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.VOL;
+
+using System.Data.Common;
+
+using Microsoft.Office.Interop.Visio;
+using VisioLibrary;
+namespace MELNEMEX.EDNMS.Business
+{
+    public partial class VisioImageBLL
+    {
+        #region 保存
+        /// <summary>
+        /// 保存图纸：更新图纸各页的标题区、签名和汇总图例，存为本地文件后写入数据库(新图纸插入，已有图纸更新)，
+        /// 并在同一事务中记下图元的修改日志，删除已删除图元的同杆关系和产权用户联系
+        /// </summary>
+        /// <param name="visioImage">当前图纸</param>
+        /// <param name="visDocument">当前Visio文件</param>
+        /// <param name="visWindow">当前Visio窗口</param>
+        /// <param name="strLocalPath">图纸的本地文件</param>
+        /// <param name="visiopageInfo">图纸页面属性</param>
+        /// <param name="sumDeviceTypes">需要汇总(SUM)的设备类型</param>
+        /// <param name="shapeTypeCollection">图元操作日志</param>
+        /// <param name="loginUser">当前用户</param>
+        /// <param name="approveType">审核类型，未知为普通保存</param>
+        /// <returns>是否成功</returns>
+        public bool SaveDrawing(VisioImage visioImage, Document visDocument, Window visWindow, string strLocalPath,
+            VisioPageInfo visiopageInfo, List<string> sumDeviceTypes, Dictionary<string, ShapeTypeLogInfo> shapeTypeCollection,
+            LoginUser loginUser, ApproveType approveType)
+        {
+            m_VisioVol.SetVisioPages(visDocument, visioImage, visiopageInfo ?? new VisioPageInfo(), loginUser.UserName);
+            m_VisioVol.SetShapeAmount(visDocument, GetShapeAmount(visDocument, sumDeviceTypes));
+            visDocument.SaveAs(strLocalPath);
+
+            VisioImageInfo info = ConversionVOL(visioImage);
+            info.VisioImage = System.IO.File.ReadAllBytes(strLocalPath);
+
+            //数据库事务
+            DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+
+            bool isSuccess = false;
+            try
+            {
+                if (visioImage.VisioStatus == VisioStatus.New)
+                {
+                    m_VisioDal.Insert(info, cn);
+                }
+                else if (approveType == ApproveType.未知)
+                {
+                    m_VisioDal.UpdateNoApproveStatus(info, cn);
+                }
+                else
+                {
+                    m_VisioDal.UpdateHasApproveStatus(info, cn);
+                }
+
+                foreach (ShapeTypeLogInfo shapeType in shapeTypeCollection.Values)
+                {
+                    foreach (ShapeLogInfo shapeLog in shapeType.ShapeColloction.Values)
+                    {
+                        m_EmendLogBll.ModifyEmendLog(GetEmendLog(visioImage, shapeType, shapeLog, loginUser), cn);
+
+                        if (shapeLog.ShapeStatus == ShapeStatus.DeleteShape)
+                        {
+                            m_SameTowerBll.RemoveSameTowerRelation(shapeLog.ShapeGuid, cn);
+                            m_PowerLineBll.DeleteAttachmentWithCheck(shapeLog.ShapeGuid, cn);
+                        }
+                    }
+                }
+
+                cn.Commit();
+
+                visioImage.VisioStatus = VisioStatus.Open;
+                isSuccess = true;
+            }
+            catch (Exception ex)
+            {
+                cn.Rollback();
+                LogTextHelper.Error(ex);
+                throw;
+            }
+            return isSuccess;
+        }
+
+        /// <summary>
+        /// 图元操作日志转为修改日志
+        /// </summary>
+        private EmendLogInfo GetEmendLog(VisioImage visioImage, ShapeTypeLogInfo shapeType, ShapeLogInfo shapeLog, LoginUser loginUser)
+        {
+            EmendLogInfo logInfo = new EmendLogInfo();
+            logInfo.GUID = shapeLog.ShapeGuid;
+            logInfo.ShapeName = shapeLog.ShapeName;
+            switch (shapeLog.ShapeStatus)
+            {
+                case ShapeStatus.NewShape:
+                    logInfo.OperationType = "新增";
+                    break;
+                case ShapeStatus.DirtyShape:
+                    logInfo.OperationType = "修改";
+                    break;
+                case ShapeStatus.DeleteShape:
+                    logInfo.OperationType = "删除";
+                    break;
+            }
+            logInfo.Operator = loginUser.UserName;
+            logInfo.LogDate = DateTime.Now;
+            logInfo.VisioID = visioImage.VisioID;
+            logInfo.TableName = shapeType.ShapeTableName;
+            logInfo.EquipmentType = shapeType.ShapeType;
+            return logInfo;
+        }
+
+        /// <summary>
+        /// 汇总图纸中各类设备的数量、长度(Prop.Length)和容量(Prop.Capacity)
+        /// </summary>
+        private List<SearchResultInfo> GetShapeAmount(Document visDocument, List<string> sumDeviceTypes)
+        {
+            List<SearchResultInfo> amountList = new List<SearchResultInfo>();
+            foreach (string deviceType in sumDeviceTypes)
+            {
+                SearchResultInfo amount = new SearchResultInfo();
+                amount.DeviceType = deviceType;
+                foreach (Page page in visDocument.Pages)
+                {
+                    foreach (Shape shape in page.Shapes)
+                    {
+                        if (VisioUtility.GetShapeCellValue(shape, "Prop.Type") == deviceType)
+                        {
+                            amount.Amount++;
+                            amount.Length += ConternFloat(VisioUtility.GetShapeCellValue(shape, "Prop.Length"));
+                            amount.Capacity += ConternFloat(VisioUtility.GetShapeCellValue(shape, "Prop.Capacity"));
+                        }
+                    }
+                }
+                amountList.Add(amount);
+            }
+            return amountList;
+        }
+        #endregion
+
+        #region 签入、释放
+        /// <summary>
+        /// 图纸中设备图元(Prop.Type为已登记的设备类型)写入其设备表的INSERT语句
+        /// </summary>
+        /// <param name="visWindow">当前Visio窗口</param>
+        /// <param name="deviceTables">已登记的设备表</param>
+        /// <returns>INSERT语句</returns>
+        private List<string> GetUnUsedDevice(Window visWindow, List<DeviceTableInfo> deviceTables)
+        {
+            List<string> script = new List<string>();
+            string deviceType;
+            DeviceTableInfo deviceTable;
+
+            foreach (Page page in visWindow.Document.Pages)
+            {
+                foreach (Shape shape in page.Shapes)
+                {
+                    deviceType = VisioUtility.GetShapeCellValue(shape, "Prop.Type");
+                    if (string.IsNullOrEmpty(deviceType))
+                    {
+                        continue;
+                    }
+
+                    deviceTable = m_DeviceTableDal.GetTableNameByDevice(deviceTables, deviceType);
+                    if (deviceTable != null)
+                    {
+                        script.Add(m_EquipmentVol.GetAddDeviceSql(shape, deviceTable.TableName, GetDevicesInfoStructure(deviceType)));
+                    }
+                }
+            }
+            return script;
+        }
+        #endregion
+    }
+}
