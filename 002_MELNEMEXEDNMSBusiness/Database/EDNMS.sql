@@ -358,3 +358,482 @@ INSERT INTO T_SYS_USER_FUNCTION (LoginName, FunctionID) VALUES
     ('admin', 'unreadable_18264'), ('admin', 'unreadable_18300'), ('admin', 'unreadable_18340'),
     ('admin', 'unreadable_18376'), ('admin', 'unreadable_18414'), ('admin', 'unreadable_18454'),
     ('admin', 'unreadable_18480'), ('admin', 'unreadable_18522'), ('admin', 'unreadable_18616');
+
+-- == Design resources (VisioImageBLL.SaveAssetsData) ==
+-- The shape data of a design page (Mashframe, Wmonitor) saved under the page's name: a row per shape and property.
+CREATE OR REPLACE TABLE T_AssetsData (
+    DataName nvarchar(50) NOT NULL,
+    ShapeName nvarchar(100) NOT NULL,
+    PropName nvarchar(100) NOT NULL,
+    PropValue nvarchar(4000),
+    PRIMARY KEY (DataName, ShapeName, PropName)
+);
+
+-- == Drawing manager: the default template, its stencils and the device tables of their masters ==
+-- The default template (IsDefault=1) serves a new drawing; its content is a drawing in the Visio stand-in's XML with
+-- the title (User.Type PageName) and the drafter (ManufacturerUserName) that saving fills in.
+-- Its stencils (StencilsName is the file name the stencil is downloaded to and opened by) hold masters of the
+-- network's devices, each with Prop.Type (the device type), Prop.EquipGuid (the device's ID in its device table),
+-- Prop.DeviceName and the device's own properties. Generated with the stand-in (PropertyVOL.Insert on each master).
+-- Each master's type is registered with its device table (the columns DeviceTableDAL.CreateNewTable makes of its
+-- properties), so saving and releasing a drawing write its devices there.
+INSERT INTO TemplateInfo (TemplateID, TemplateName, TemplateContent, IsDefault) VALUES
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01', '配网标准模板', '<?xml version="1.0" encoding="utf-8"?>
+<VisioDocument Kind="Template">
+  <Page ID="0" Name="页-1">
+    <Shape ID="0" Name="ThePage">
+      <Row Section="1" Index="10">
+        <Cell Column="0" Formula="8.5 in" />
+        <Cell Column="1" Formula="11 in" />
+      </Row>
+      <Shape ID="1" Name="Sheet.1" Text="图纸名称">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="4.25" />
+          <Cell Column="1" Formula="10.45" />
+          <Cell Column="2" Formula="3.5" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;PageName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="2" Name="Sheet.2">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="7.25" />
+          <Cell Column="1" Formula="0.44999999999999996" />
+          <Cell Column="2" Formula="1.5" />
+          <Cell Column="3" Formula="0.3" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ManufacturerUserName&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Page>
+</VisioDocument>', 1);
+INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, DISPLAYNAME) VALUES
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a11', '配网设备.vss', '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01', '<?xml version="1.0" encoding="utf-8"?>
+<VisioDocument Kind="Stencil">
+  <Master ID="1" Name="变压器">
+    <Shape ID="0" Name="ThePage">
+      <Shape ID="1" Name="Sheet.1" Text="变压器">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="0.3" />
+          <Cell Column="1" Formula="0.3" />
+          <Cell Column="2" Formula="0.6" />
+          <Cell Column="3" Formula="0.6" />
+        </Row>
+        <Row Section="243" Index="0" Name="Type">
+          <Cell Column="1" Formula="&quot;设备类型&quot;" />
+          <Cell Column="2" Formula="&quot;Type&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;01&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;变压器&quot;" />
+        </Row>
+        <Row Section="243" Index="1" Name="EquipGuid">
+          <Cell Column="1" Formula="&quot;设备GUID&quot;" />
+          <Cell Column="2" Formula="&quot;EquipGuid&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;02&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="2" Name="DeviceName">
+          <Cell Column="1" Formula="&quot;设备名称&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;变压器&quot;" />
+        </Row>
+        <Row Section="243" Index="3" Name="Name">
+          <Cell Column="1" Formula="&quot;名称&quot;" />
+          <Cell Column="2" Formula="&quot;Name&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;04&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Model">
+          <Cell Column="1" Formula="&quot;型号&quot;" />
+          <Cell Column="2" Formula="&quot;Model&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;05&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="5" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Master>
+  <Master ID="2" Name="开关">
+    <Shape ID="0" Name="ThePage">
+      <Shape ID="1" Name="Sheet.2" Text="开关">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="0.2" />
+          <Cell Column="1" Formula="0.15" />
+          <Cell Column="2" Formula="0.4" />
+          <Cell Column="3" Formula="0.3" />
+        </Row>
+        <Row Section="243" Index="0" Name="Type">
+          <Cell Column="1" Formula="&quot;设备类型&quot;" />
+          <Cell Column="2" Formula="&quot;Type&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;01&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;开关&quot;" />
+        </Row>
+        <Row Section="243" Index="1" Name="EquipGuid">
+          <Cell Column="1" Formula="&quot;设备GUID&quot;" />
+          <Cell Column="2" Formula="&quot;EquipGuid&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;02&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="2" Name="DeviceName">
+          <Cell Column="1" Formula="&quot;设备名称&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;开关&quot;" />
+        </Row>
+        <Row Section="243" Index="3" Name="Name">
+          <Cell Column="1" Formula="&quot;名称&quot;" />
+          <Cell Column="2" Formula="&quot;Name&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;04&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Model">
+          <Cell Column="1" Formula="&quot;型号&quot;" />
+          <Cell Column="2" Formula="&quot;Model&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;05&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="5" Name="SwitchStatus">
+          <Cell Column="1" Formula="&quot;开关状态(1合)&quot;" />
+          <Cell Column="2" Formula="&quot;SwitchStatus&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Master>
+</VisioDocument>', '配网设备'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a12', '线路杆塔.vss', '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01', '<?xml version="1.0" encoding="utf-8"?>
+<VisioDocument Kind="Stencil">
+  <Master ID="1" Name="杆塔">
+    <Shape ID="0" Name="ThePage">
+      <Shape ID="1" Name="Sheet.3" Text="杆塔">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="0.1" />
+          <Cell Column="1" Formula="0.1" />
+          <Cell Column="2" Formula="0.2" />
+          <Cell Column="3" Formula="0.2" />
+        </Row>
+        <Row Section="243" Index="0" Name="Type">
+          <Cell Column="1" Formula="&quot;设备类型&quot;" />
+          <Cell Column="2" Formula="&quot;Type&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;01&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;杆塔&quot;" />
+        </Row>
+        <Row Section="243" Index="1" Name="EquipGuid">
+          <Cell Column="1" Formula="&quot;设备GUID&quot;" />
+          <Cell Column="2" Formula="&quot;EquipGuid&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;02&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="2" Name="DeviceName">
+          <Cell Column="1" Formula="&quot;设备名称&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;杆塔&quot;" />
+        </Row>
+        <Row Section="243" Index="3" Name="Name">
+          <Cell Column="1" Formula="&quot;名称&quot;" />
+          <Cell Column="2" Formula="&quot;Name&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;04&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Model">
+          <Cell Column="1" Formula="&quot;杆型&quot;" />
+          <Cell Column="2" Formula="&quot;Model&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;05&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="5" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Master>
+  <Master ID="2" Name="导线">
+    <Shape ID="0" Name="ThePage">
+      <Shape ID="1" Name="Sheet.4" Text="导线">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="0.5" />
+          <Cell Column="1" Formula="0" />
+          <Cell Column="2" Formula="1" />
+          <Cell Column="3" Formula="0" />
+        </Row>
+        <Row Section="1" Index="4">
+          <Cell Column="0" Formula="0" />
+          <Cell Column="1" Formula="0" />
+          <Cell Column="2" Formula="1" />
+          <Cell Column="3" Formula="0" />
+        </Row>
+        <Row Section="243" Index="0" Name="Type">
+          <Cell Column="1" Formula="&quot;设备类型&quot;" />
+          <Cell Column="2" Formula="&quot;Type&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;01&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;导线&quot;" />
+        </Row>
+        <Row Section="243" Index="1" Name="EquipGuid">
+          <Cell Column="1" Formula="&quot;设备GUID&quot;" />
+          <Cell Column="2" Formula="&quot;EquipGuid&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;02&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="2" Name="DeviceName">
+          <Cell Column="1" Formula="&quot;设备名称&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;导线&quot;" />
+        </Row>
+        <Row Section="243" Index="3" Name="Name">
+          <Cell Column="1" Formula="&quot;名称&quot;" />
+          <Cell Column="2" Formula="&quot;Name&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;04&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Model">
+          <Cell Column="1" Formula="&quot;型号&quot;" />
+          <Cell Column="2" Formula="&quot;Model&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;05&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="5" Name="Length">
+          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="2" Formula="&quot;Length&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Master>
+</VisioDocument>', '线路杆塔');
+INSERT INTO p_DeviceTable (TableID, TableName, DeviceType) VALUES
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Template1', '变压器'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Template2', '开关'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Template3', '杆塔'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Template4', '导线');
+INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible) VALUES
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Type', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'EquipGuid', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Name', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Type', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'EquipGuid', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Name', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'SwitchStatus', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Type', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'EquipGuid', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Name', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'TowerName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Type', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'EquipGuid', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Name', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Length', 1, 0);
+CREATE OR REPLACE TABLE Template1 (
+    ID char(36) DEFAULT '0' PRIMARY KEY,
+    VisioID varchar(36),
+    VisioName nvarchar(255),
+    Type nvarchar(255) DEFAULT '',
+    EquipGuid nvarchar(255) DEFAULT '',
+    DeviceName nvarchar(255) DEFAULT '',
+    Name nvarchar(255),
+    Model nvarchar(255) DEFAULT '',
+    Capacity nvarchar(255) DEFAULT ''
+);
+CREATE OR REPLACE TABLE Template2 (
+    ID char(36) DEFAULT '0' PRIMARY KEY,
+    VisioID varchar(36),
+    VisioName nvarchar(255),
+    Type nvarchar(255) DEFAULT '',
+    EquipGuid nvarchar(255) DEFAULT '',
+    DeviceName nvarchar(255) DEFAULT '',
+    Name nvarchar(255),
+    Model nvarchar(255) DEFAULT '',
+    SwitchStatus nvarchar(255) DEFAULT ''
+);
+CREATE OR REPLACE TABLE Template3 (
+    ID char(36) DEFAULT '0' PRIMARY KEY,
+    VisioID varchar(36),
+    VisioName nvarchar(255),
+    Type nvarchar(255) DEFAULT '',
+    EquipGuid nvarchar(255) DEFAULT '',
+    DeviceName nvarchar(255) DEFAULT '',
+    Name nvarchar(255),
+    Model nvarchar(255) DEFAULT '',
+    TowerName nvarchar(255) DEFAULT ''
+);
+CREATE OR REPLACE TABLE Template4 (
+    ID char(36) DEFAULT '0' PRIMARY KEY,
+    VisioID varchar(36),
+    VisioName nvarchar(255),
+    Type nvarchar(255) DEFAULT '',
+    EquipGuid nvarchar(255) DEFAULT '',
+    DeviceName nvarchar(255) DEFAULT '',
+    Name nvarchar(255),
+    Model nvarchar(255) DEFAULT '',
+    Length nvarchar(255) DEFAULT ''
+);
+
+-- == Power cut (PowerCutVOL, PowerCutDAL with its SQL in Commons.PPSql) ==
+-- The connection model of a client (LOGIN_IP): one row per shape PowerCutVOL.SaveConnectionShape keeps.
+-- CONNECT_SHAPES lists the connected special devices as SH<id>,SH<id>,...; POWER_CUT_FORM 电源机房 marks a power source;
+-- DEPTH: how many steps from a power source (PowerCutBreakPoints), so a device's downstream neighbours are one step farther.
+CREATE OR REPLACE TABLE D_0002 (
+    SYS_ID varchar(36) NOT NULL PRIMARY KEY,
+    SHAPE_ID int NOT NULL,
+    CONNECT_SHAPES nvarchar(4000),
+    LOGIN_IP varchar(50),
+    POWER_CUT_FORM nvarchar(50),
+    FROM_NODE_NAME nvarchar(200),
+    TO_NODE_NAME nvarchar(400),
+    CREATE_DATE datetime,
+    IS_TEMP char(1),
+    FROM_POWER_CHANGE_POINT_NAME nvarchar(200),
+    EQUIP_GUID varchar(50),
+    DEPTH int,
+    KEY (LOGIN_IP, SHAPE_ID),
+    KEY (LOGIN_IP, DEPTH)
+);
+
+-- The break points of a client's cut: the shapes selected when the analysis starts (PowerCutBLL).
+CREATE OR REPLACE TABLE T_PowerCutBreakPoint (
+    LoginIP varchar(50) NOT NULL,
+    BreakPointId int NOT NULL,
+    PRIMARY KEY (LoginIP, BreakPointId)
+);
+
+-- What an analysis finds: each break point (PID -1) and the equipment downstream of it (BelongTo = the break point).
+CREATE OR REPLACE TABLE T_PowerCutEquipment (
+    ID int NOT NULL,
+    PID int NOT NULL DEFAULT 0,
+    ModelId nvarchar(50),
+    Type nvarchar(50),
+    Length decimal(18,4) NOT NULL DEFAULT 0,
+    LoginIP varchar(50) NOT NULL,
+    GUID varchar(50),
+    DeviceType nvarchar(50),
+    BelongTo varchar(50),
+    KEY (LoginIP, ID)
+);
+
+-- The affected equipment saved at the cut and at the restore (SavePowerCutEquipment), until the report is done.
+CREATE OR REPLACE TABLE T_PowerCutInfo (
+    ID int NOT NULL,
+    SaveTime datetime,
+    GUID varchar(50),
+    DeviceType nvarchar(50),
+    ModelId nvarchar(50),
+    Length decimal(18,4) NOT NULL DEFAULT 0,
+    LoginIP varchar(50) NOT NULL,
+    PRIMARY KEY (LoginIP, ID)
+);
+
+-- Numbers a client's connection model by steps from its power sources (breadth first) and returns its break points.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE PowerCutBreakPoints(IN loginIP varchar(50))
+BEGIN
+    DECLARE depthNow int DEFAULT 0;
+    DECLARE found int DEFAULT 1;
+    UPDATE D_0002 SET DEPTH = CASE WHEN POWER_CUT_FORM = '电源机房' THEN 0 END WHERE LOGIN_IP = loginIP;
+    WHILE found > 0 DO
+        UPDATE D_0002 b JOIN D_0002 a ON a.LOGIN_IP = b.LOGIN_IP AND a.DEPTH = depthNow
+            AND (FIND_IN_SET(CONCAT('SH', b.SHAPE_ID), a.CONNECT_SHAPES) > 0 OR FIND_IN_SET(CONCAT('SH', a.SHAPE_ID), b.CONNECT_SHAPES) > 0)
+        SET b.DEPTH = depthNow + 1
+        WHERE b.LOGIN_IP = loginIP AND b.DEPTH IS NULL;
+        SET found = ROW_COUNT();
+        SET depthNow = depthNow + 1;
+    END WHILE;
+    SELECT DISTINCT p.BreakPointId FROM T_PowerCutBreakPoint p
+        JOIN D_0002 m ON m.LOGIN_IP = p.LoginIP AND m.SHAPE_ID = p.BreakPointId
+        WHERE p.LoginIP = loginIP ORDER BY p.BreakPointId;
+END //
+DELIMITER ;

@@ -14,23 +14,23 @@ namespace MELNEMEX.EDNMS.UI
             decimal num4 = 0M;
             if (this.H0m4g7cEHv.Text.Trim() == "")
             {
-                MessageBox.Show("请选择上班时间.");
+                MessageBox.Show("请输入平均电压.");
                 return;
             }
             if (this.mny4KXNWeV.Text.Trim() == "")
             {
-                MessageBox.Show("请选择上班时间.");
+                MessageBox.Show("请输入日有功电量.");
                 return;
             }
             if (this.Vea4ncLSFE.Text.Trim() == "")
             {
-                MessageBox.Show("请选择上班时间.");
+                MessageBox.Show("请输入日无功电量.");
                 return;
             }
             busyHour = Convert.ToDecimal(this.H0m4g7cEHv.Text);
             num3 = Convert.ToDecimal(this.mny4KXNWeV.Text);
             num4 = Convert.ToDecimal(this.Vea4ncLSFE.Text);
-            decimal num5 = this.Csc3HpcMaO.GetTotalLineLoss(busyHour, num3, num4);
+            decimal num5 = this.lineLossParameterBLL.GetIav(busyHour, num3, num4);
             this.QQ94FvkbBZ.Text = num5.ToString();
         }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -40,12 +40,12 @@ namespace MELNEMEX.EDNMS.UI
             {
                 return;
             }
-            string time = (string) this.y6J4N8sIOL.SelectedItems[0].SubItems[0].Tag;
+            string time = (string) this.y6J4N8sIOL.SelectedItems[0].SubItems[0].Text;
             FrmElectDegree degree = new FrmElectDegree();
             degree.Hour = Convert.ToDecimal(time);
             if (degree.ShowDialog() == DialogResult.OK)
             {
-                this.FillGridElectDegree();
+                this.FillGridDegree();
             }
         }
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,9 +55,9 @@ namespace MELNEMEX.EDNMS.UI
             {
                 return;
             }
-            string id = (string) this.yJn4Z8eXc6.SelectedItems[0].SubItems[0].Tag;
+            string id = (string) this.yJn4Z8eXc6.SelectedItems[0].SubItems[0].Text;
             FrmTransformer transformer = new FrmTransformer();
-            transformer.EditTransformerById(id);
+            transformer.ModelID = id;
             if (transformer.ShowDialog() == DialogResult.OK)
             {
                 this.FillGridTransformer();
@@ -70,9 +70,9 @@ namespace MELNEMEX.EDNMS.UI
             {
                 return;
             }
-            string id = (string) this.WYP4zW81e3.SelectedItems[0].SubItems[0].Tag;
+            string id = (string) this.WYP4zW81e3.SelectedItems[0].SubItems[0].Text;
             FrmLine line = new FrmLine();
-            line.EditById(id);
+            line.ModelID = id;
             if (line.ShowDialog() == DialogResult.OK)
             {
                 this.FillGridLine();

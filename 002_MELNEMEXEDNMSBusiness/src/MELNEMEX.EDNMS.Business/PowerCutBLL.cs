@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using MELNEMEX.EDNMS.VOL;
 using MELNEMEX.EDNMS.DAL;
 using MELNEMEX.EDNMS.Entity;
@@ -67,13 +69,51 @@ namespace MELNEMEX.EDNMS.Business
         /// </summary>
         public List<PowerUserInfo> GetPowerCutAffectUser()
         {
-            // 获得停电影响的设备ID
-            List<string> deviceIDList = powerCutDAL.GetPowerCutAffectEquipmentIDs();
+            // 获得停电影响的设备GUID(用户依附在设备GUID上)
+            List<string> deviceIDList = powerCutDAL.GetPowerCutAffectEquipment().Select(e => e.GUID).Where(g => !string.IsNullOrEmpty(g)).Distinct().ToList();
 
-            // 获得影响用户
-            return powerUserDAL.GetAttachUserByDeviceIDs(deviceIDList);
+            // 获得影响用户(依附在几个停电设备上的用户只列一次)
+            return powerUserDAL.GetAttachUserByDeviceIDs(deviceIDList).GroupBy(u => u.UserID).Select(g => g.First()).ToList();
         }
        
+        /// <summary>
+        /// 停电分析: 当前选中的图元为断开点, 以页面上所有图元的连接关系为模型, 找出断开点下游停电的设备
+        /// </summary>
+        /// <param name="visApp">Visio应用</param>
+        /// <returns>分析完成返回true; 停电设备中又有断开点时返回false</returns>
+        public bool PowerCutAnalyzing(Microsoft.Office.Interop.Visio.Application visApp)
+        {
+            bool result = false;
+            Window visWindow = visApp.ActiveWindow;
+            Selection breakPoints = visWindow.Selection;
+
+            powerCutDAL.ClearConnectionModel();
+            visWindow.SelectAll();
+
+            List<string> connectionSql = powerCutVOL.SaveConnectionShape(visWindow, ipAddress);
+            foreach (Shape shape in breakPoints)
+            {
+                connectionSql.Add(string.Format(Commons.PPSql.AddBreakPoint, shape.ID, ipAddress));
+            }
+
+            try
+            {
+                powerCutDAL.ExecuteConnectionSql(connectionSql);
+                result = powerCutDAL.PowerCutAnalyzing();
+            }
+            catch (Exception ex)
+            {
+                LogTextHelper.Error(ex);
+                throw;
+            }
+            finally
+            {
+                visWindow.Selection = breakPoints;
+            }
+
+            return result;
+        }
+
         /// <summary>
         ///清除停电设备数据
         /// </summary>

@@ -126,7 +126,7 @@ namespace MELNEMEX.EDNMS.VOL
             {
                 if (item.DisplayName.Equals(stencilGroupName, StringComparison.OrdinalIgnoreCase))
                 {
-                    FileName = item.StencilsName + ".vss";
+                    FileName = item.StencilsName;
                     break;
                 }
             }

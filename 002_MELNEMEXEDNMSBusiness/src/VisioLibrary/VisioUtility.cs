@@ -40,6 +40,16 @@ namespace VisioLibrary
         }
 
         /// <summary>
+        /// 形状是否有此单元格(任何位置)
+        /// </summary>
+        /// <param name="shape">形状</param>
+        /// <param name="cellName">单元格名称，如Prop.EquipGuid</param>
+        public static bool ShapeCellExists(Shape shape, string cellName)
+        {
+            return shape.get_CellExistsU(cellName, (short)VisExistsFlags.visExistsAnywhere) != 0;
+        }
+
+        /// <summary>
         /// 设置形状数据行的一个单元格；类型和隐藏写入原值，其余写成字符串公式
         /// </summary>
         /// <param name="shape">形状</param>

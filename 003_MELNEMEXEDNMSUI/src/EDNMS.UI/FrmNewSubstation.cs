@@ -12,6 +12,14 @@ namespace MELNEMEX.EDNMS.UI
     {
         SubstationBLL _bll = new SubstationBLL();
 
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public FrmNewSubstation()
+        {
+            InitializeComponent();
+        }
+
         private void txtSubstation_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Enter) return;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
@@ -219,17 +218,30 @@ namespace MELNEMEX.EDNMS.UI
         }
 
         /// <summary>
-        /// 打开程序目录下的帮助文件
+        /// 打开程序目录下的帮助文件(Help\EDNMS.txt), 在帮助窗口中显示
+        /// (Mono下Process.Start不能用关联程序打开文档)
         /// </summary>
         public void Help()
         {
-            string helpFile = Path.Combine(Application.StartupPath, "EDNMS.chm");
+            string helpFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help", "EDNMS.txt");
             if (!File.Exists(helpFile))
             {
                 MessageUtil.ShowWarning("没有找到帮助文件：" + helpFile);
                 return;
             }
-            Process.Start(helpFile);
+            Form helpForm = new Form();
+            TextBox txtHelp = new TextBox();
+            txtHelp.Dock = DockStyle.Fill;
+            txtHelp.Multiline = true;
+            txtHelp.ReadOnly = true;
+            txtHelp.ScrollBars = ScrollBars.Vertical;
+            txtHelp.TabStop = false;
+            txtHelp.Lines = File.ReadAllLines(helpFile);
+            helpForm.Controls.Add(txtHelp);
+            helpForm.ClientSize = new System.Drawing.Size(560, 420);
+            helpForm.StartPosition = FormStartPosition.CenterScreen;
+            helpForm.Text = "帮助";
+            helpForm.Show();
         }
 
         /// <summary>

@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
 using MELNEMEX.Framework.Commons;
 using Application = System.Windows.Forms.Application;
 using MessageBox = System.Windows.Forms.MessageBox;
 using ListViewItem = System.Windows.Forms.ListViewItem;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
-using MELNEMEX.EDNMS.Core;
-using MELNEMEX.EDNMS.Visio;
-using MELNEMEX.Pager.Entity;
 using ListView = System.Windows.Forms.ListView;
 using MELNEMEX.Framework.ControlUtil;
 namespace MELNEMEX.EDNMS.UI
@@ -22,7 +18,7 @@ namespace MELNEMEX.EDNMS.UI
     {
         private void btnCalculate_Click(object sender, EventArgs e)
         {
-            ma63xq4D9y = CMelnemexZk0ftG();
+            ma63xq4D9y = CheckInput();
             if (!(ma63xq4D9y || T4p3s9Tk0I))
             {
                 MessageUtil.ShowTips("请选择配电线!");
@@ -45,11 +41,11 @@ namespace MELNEMEX.EDNMS.UI
             }
             if (!ma63xq4D9y)
             {
-                MessageUtil.ShowTips("暂未找到当前导线对应的地埋资料，请确认之后在试!");
+                MessageUtil.ShowTips("请输入完整的线损参数!");
                 return;
             }
 
-            string visioName = (string)Visioview.GetVisioName(Portal.gc.gVisioImage);
+            string visioName = Portal.gc.gVisioImage.VisioID;
             string history = string.Empty;
 
             decimal p1, p2, p3;
@@ -63,28 +59,28 @@ namespace MELNEMEX.EDNMS.UI
                 decimal maxLength = qWn4miKaUl.Text.TrimToDecimal();
                 decimal powerFactor = QQ94FvkbBZ.Text.TrimToDecimal();
 
-                Csc3HpcMaO.SavePJDLParameter(visioName, p1, p2, p3, maxLength, length, powerFactor);
+                lineLossParameterBLL.SavePJOtherParameters(visioName, p1, p2, p3, maxLength, length, powerFactor);
 
                 history += "选择配电线:" + Portal.gc.gVisioImage.VisioName;
                 history += string.Format("P1:{0}, P2:{1},P3:{2},最大线损:{3},导线长度:{4},功率因素倒小电力:{5}", p2, p3, p1, length, maxLength, powerFactor);
                 LogTextHelper.Info(history);
 
-                loss = Vim3RujqEg.GetLineLoss_PJDL(p1, p2, p3, length, maxLength, powerFactor);
+                loss = lineLossBLL.GetLineLoss_PJDL(p1, p2, p3, length, maxLength, powerFactor);
             }
             else
             {
                 p1 = B6Q4iShmYY.Text.TrimToDecimal();
                 p2 = d8C4ME691L.Text.TrimToDecimal();
                 p3 = AhJ4aYeiU9.Text.TrimToDecimal();
-                decimal jfg = Csc3HpcMaO.GetJFGCount(p1, visioName);
+                decimal jfg = lineLossParameterBLL.GetIrms(p1, visioName);
 
-                Csc3HpcMaO.SaveJFGParameter(visioName, p1, p2, p3);
+                lineLossParameterBLL.SaveJGFOtherParameters(visioName, p1, p2, p3);
 
                 history += "选择配电线:" + Portal.gc.gVisioImage.VisioName;
                 history += string.Format("P1:{0}, P2:{1},P3:{2},JFG总数:{3}", p2, p3, p1, jfg);
                 LogTextHelper.Info(history);
 
-                loss = Vim3RujqEg.GetLineLoss_JFG(p1, jfg);
+                loss = lineLossBLL.GetLineLoss_JFG(p1, jfg);
             }
 
             int cnt = 0;
@@ -109,7 +105,7 @@ namespace MELNEMEX.EDNMS.UI
             {
                 if (decLoss == 0)
                     continue;
-                decimal rate = decimal.Multiply(decLoss, p2);
+                decimal rate = p2 == 0 ? 0 : decimal.Divide(decimal.Multiply(decLoss, 100), p2);
                 history = string.Format("最优传输距离:{0} KM\n线损:{1}", decimal.Round(decLoss, 4), rate);
                 LogTextHelper.Info(history);
 
@@ -130,21 +126,21 @@ namespace MELNEMEX.EDNMS.UI
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            TFycl3wGb8();
+            FillGridHistory();
         }
 
         private void BindEvent(object sender,EventArgs e)
         {
-            if (xd63TG7Vcl.Items.Count > 0)
+            if (xd63TG7Vcl.SelectedItems.Count > 0)
             {
-                if (MessageUtil.ShowYesNoAndTips("是否显示列表中的全部有效导线信息？") == DialogResult.Yes)
+                if (MessageUtil.ShowYesNoAndTips("确认要删除选中的线损记录？") == DialogResult.Yes)
                 {
-                    foreach (var item in xd63TG7Vcl.Items)
+                    foreach (var item in xd63TG7Vcl.SelectedItems)
                     {
                         ListViewItem vi = (ListViewItem)item;
-                        pm33Al4Mgt.setVisioEnable(vi.Tag.ToString());
+                        lossHistoryBLL.DeleteByID(vi.Tag.ToString());
                     }
-                    TFycl3wGb8();
+                    FillGridHistory();
                 }
             }
         }
@@ -162,6 +158,27 @@ namespace MELNEMEX.EDNMS.UI
         private void btnHistory_Click(object sender, EventArgs e)
         {
             WmxcJqhBT5();
+        }
+
+        /// <summary>
+        /// 重新读取变压器、导线、电量、参数和历史
+        /// </summary>
+        private void RhLc8MKClY()
+        {
+            FillGridTransformer();
+            FillGridLine();
+            FillGridDegree();
+            FillVarParameter();
+            FillGridHistory();
+        }
+
+        /// <summary>
+        /// 打开所有图纸的线损历史
+        /// </summary>
+        private void WmxcJqhBT5()
+        {
+            FrmLineLossHistory history = new FrmLineLossHistory();
+            history.Show();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace MELNEMEX.EDNMS.UI
         private void ViewRulers_Click(object e, EventArgs n)
         {
             RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1041);
-            bool isChecked = ToBool(VisWindow.ShowRulers);
+            bool isChecked = ToBool(VisWindow.ShowGuides);
             X6mYgq74Qq.Checked = isChecked;
             QJCDFKyQJv.Checked = isChecked;
         }
@@ -16,7 +16,7 @@ namespace MELNEMEX.EDNMS.UI
         private void ViewGrid_Click(object e, EventArgs n)
         {
             RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1042);
-            bool isChecked = ToBool(VisWindow.ShowGrid);
+            bool isChecked = ToBool(VisWindow.ShowConnectPoints);
             aj8YoO2HMy.Checked = isChecked;
             Y79Dv9Cng2.Checked = isChecked;
         }

@@ -84,36 +84,36 @@ namespace MELNEMEX.EDNMS.UI
 
             ShapeLogInfo shapeLogInfo = new ShapeLogInfo();
             shapeLogInfo.ShapeName = shapeName;
-            shapeLogInfo.ShapeId = shape.ID;
-            shapeLogInfo.Tag = CommonHelper.ShapeHelper.GetShapeProperty(shape, "Tag");
+            shapeLogInfo.ShapeID = shape.ID.ToString();
+            shapeLogInfo.ShapeType = CommonHelper.ShapeHelper.GetShapeProperty(shape, "Tag");
 
             bool isNewShape = !CommonHelper.ShapeHelper.IsSaved(shape.Data1);
             if (isNewShape)
             {
-                shapeLogInfo.ShapeKey = Guid.NewGuid().ToString();
-                shapeLogInfo.Status = ShapeStatus.Added;
+                shapeLogInfo.ShapeGuid = Guid.NewGuid().ToString();
+                shapeLogInfo.ShapeStatus = ShapeStatus.NewShape;
                 Portal.gc.gOperationLog.AddLog(shapeLogInfo);
-                CommonHelper.ShapeHelper.SetShapeProperty(shape, "ShapeKey", shapeLogInfo.ShapeKey);
-                CommonHelper.ShapeHelper.SetShapeProperty(shape, "Creator", Portal.gc.gVisioImage.UserName);
-                CommonHelper.ShapeHelper.SetShapeProperty(shape, "CreateTime", Portal.gc.gVisioImage.CurrentTime);
-                aHwdvKcMhd.LoadPropertyDDL(shape);
+                CommonHelper.ShapeHelper.SetShapeProperty(shape, "ShapeKey", shapeLogInfo.ShapeGuid);
+                CommonHelper.ShapeHelper.SetShapeProperty(shape, "Creator", Portal.gc.gLoginUser.UserName);
+                CommonHelper.ShapeHelper.SetShapeProperty(shape, "CreateTime", DateTime.Now.ToString());
+                aHwdvKcMhd.UpdateDropdownListValue(shape);
             }
             else
             {
-                shapeLogInfo.ShapeKey = CommonHelper.ShapeHelper.GetShapeProperty(shape, "ShapeKey");
-                bool isLogged = Portal.gc.gOperationLog.Exists(shapeLogInfo);
+                shapeLogInfo.ShapeGuid = CommonHelper.ShapeHelper.GetShapeProperty(shape, "ShapeKey");
+                bool isLogged = Portal.gc.gOperationLog.IsNewShape(shapeLogInfo);
                 if (!isLogged)
                 {
-                    shapeLogInfo.Status = ShapeStatus.Modified;
+                    shapeLogInfo.ShapeStatus = ShapeStatus.DirtyShape;
                 }
                 else
                 {
-                    shapeLogInfo.Status = ShapeStatus.Added;
+                    shapeLogInfo.ShapeStatus = ShapeStatus.NewShape;
                 }
                 Portal.gc.gOperationLog.AddLog(shapeLogInfo);
             }
 
-            CommonHelper.ShapeHelper.SetShapeProperty(shape, "Editor", Portal.gc.gVisioImage.UserName);
+            CommonHelper.ShapeHelper.SetShapeProperty(shape, "Editor", Portal.gc.gLoginUser.UserName);
         }
 
         /// <summary>

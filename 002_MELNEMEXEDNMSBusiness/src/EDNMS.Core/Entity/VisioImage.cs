@@ -168,7 +168,7 @@ namespace MELNEMEX.EDNMS.Entity
                 List<string> fileNames = new List<string>();
                 foreach (StencilInfo item in stencils)
                 {
-                    fileNames.Add(item.StencilsName + ".vss");
+                    fileNames.Add(item.StencilsName);
                 }
                 return fileNames;
             }

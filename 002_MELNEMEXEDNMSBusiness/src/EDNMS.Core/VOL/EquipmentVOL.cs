@@ -40,7 +40,7 @@ namespace MELNEMEX.EDNMS.VOL
         /// <param name="shape"></param>
         /// <param name="tableName"></param>
         /// <returns></returns>
-        public string GetAddDeviceSql(Microsoft.Office.Interop.Visio.Shape shape, string tableName, System.Data.DataTable table)
+        public string GetAddDeviceSql(Microsoft.Office.Interop.Visio.Shape shape, string tableName, System.Data.DataTable table, string visioID, string visioName)
         {
             string strSQL = string.Empty;
             string fieldNames = string.Empty;
@@ -50,7 +50,7 @@ namespace MELNEMEX.EDNMS.VOL
             foreach (DataColumn col in table.Columns)
             {
                 fieldNames += col.ColumnName + ",";
-                fieldValue = VisioUtility.GetShapeCellValue(shape, col.ColumnName == "ID" ? "Prop.EquipGuid" : "Prop." + col.ColumnName);
+                fieldValue = col.ColumnName == "VisioID" ? visioID : col.ColumnName == "VisioName" ? visioName : VisioUtility.GetShapeCellValue(shape, col.ColumnName == "ID" ? "Prop.EquipGuid" : "Prop." + col.ColumnName);
 
                 if (string.IsNullOrEmpty(fieldValue))
                 {

@@ -125,7 +125,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <param name="visApp"></param>
         /// <param name="gStencileFileBasePath"></param>
         /// <param name="fileNames"></param>
-        private bool OpenStencileDocument(Microsoft.Office.Interop.Visio.Application visApp, string gStencileFileBasePath, List<string> fileNames)
+        public bool OpenStencileDocument(Microsoft.Office.Interop.Visio.Application visApp, string gStencileFileBasePath, List<string> fileNames)
         {
             return this.stencilVOL.OpenStencileDocument(visApp, gStencileFileBasePath, fileNames);
         }
@@ -135,7 +135,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <param name="visApp"></param>
         /// <param name="gStencileFileBasePath"></param>
         /// <param name="fileNames"></param>
-        private bool OpenStencileDocumentRead(Microsoft.Office.Interop.Visio.Application visApp, string gStencileFileBasePath, List<string> fileNames)
+        public bool OpenStencileDocumentRead(Microsoft.Office.Interop.Visio.Application visApp, string gStencileFileBasePath, List<string> fileNames)
         {
             return this.stencilVOL.OpenStencileDocumentRead(visApp, gStencileFileBasePath, fileNames);
         }

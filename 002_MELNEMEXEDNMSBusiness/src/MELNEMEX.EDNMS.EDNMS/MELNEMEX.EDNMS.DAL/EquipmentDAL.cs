@@ -75,6 +75,7 @@ namespace MELNEMEX.EDNMS.DAL
             {
                 delDeviceCmdSql += String.Format(@"delete from {0} where VisioID=@VisioID; ", info.TableName);
             }
+            if (delDeviceCmdSql.Length == 0) return true;
 
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbCmd = db.GetSqlStringCommand(delDeviceCmdSql);

@@ -17,7 +17,7 @@ namespace MELNEMEX.EDNMS.Business
         #region 保存
         /// <summary>
         /// 保存图纸：更新图纸各页的标题区、签名和汇总图例，存为本地文件后写入数据库(新图纸插入，已有图纸更新)，
-        /// 并在同一事务中记下图元的修改日志，删除已删除图元的同杆关系和产权用户联系
+        /// 并在同一事务中把设备图元写入其设备表(先删去本图纸原有的设备行)，记下图元的修改日志，删除已删除图元的同杆关系和产权用户联系
         /// </summary>
         /// <param name="visioImage">当前图纸</param>
         /// <param name="visDocument">当前Visio文件</param>
@@ -35,6 +35,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             m_VisioVol.SetVisioPages(visDocument, visioImage, visiopageInfo ?? new VisioPageInfo(), loginUser.UserName);
             m_VisioVol.SetShapeAmount(visDocument, GetShapeAmount(visDocument, sumDeviceTypes));
+            SetDeviceGuid(visDocument);
             visDocument.SaveAs(strLocalPath);
 
             VisioImageInfo info = ConversionVOL(visioImage);
@@ -58,6 +59,10 @@ namespace MELNEMEX.EDNMS.Business
                 {
                     m_VisioDal.UpdateHasApproveStatus(info, cn);
                 }
+
+                //设备表中本图纸的设备
+                m_EquipmentDal.RemoveAllDevice(visioImage.VisioID, cn);
+                m_EquipmentDal.ExecuteAddSql(GetUnUsedDevice(visWindow, m_DeviceTableDal.GetDeviceTables(), info), cn);
 
                 foreach (ShapeTypeLogInfo shapeType in shapeTypeCollection.Values)
                 {
@@ -85,6 +90,24 @@ namespace MELNEMEX.EDNMS.Business
                 throw;
             }
             return isSuccess;
+        }
+
+        /// <summary>
+        /// 设备图元(有Prop.Type)写入设备表前：还没有设备GUID(Prop.EquipGuid为空)的取图元的唯一ID作设备表的ID
+        /// </summary>
+        private void SetDeviceGuid(Document visDocument)
+        {
+            foreach (Page page in visDocument.Pages)
+            {
+                foreach (Shape shape in page.Shapes)
+                {
+                    if (!string.IsNullOrEmpty(VisioUtility.GetShapeCellValue(shape, "Prop.Type"))
+                        && shape.get_CellExistsU("Prop.EquipGuid", 0) != 0 && VisioUtility.GetShapeCellValue(shape, "Prop.EquipGuid").Length == 0)
+                    {
+                        shape.get_CellsU("Prop.EquipGuid").FormulaU = VisioUtility.StringToFormulaForString(shape.get_UniqueID((short)VisUniqueIDArgs.visGetOrMakeGUID).Trim('{', '}'));
+                    }
+                }
+            }
         }
 
         /// <summary>
@@ -149,8 +172,9 @@ namespace MELNEMEX.EDNMS.Business
         /// </summary>
         /// <param name="visWindow">当前Visio窗口</param>
         /// <param name="deviceTables">已登记的设备表</param>
+        /// <param name="visioInfo">图纸(设备行的VisioID、VisioName)</param>
         /// <returns>INSERT语句</returns>
-        private List<string> GetUnUsedDevice(Window visWindow, List<DeviceTableInfo> deviceTables)
+        private List<string> GetUnUsedDevice(Window visWindow, List<DeviceTableInfo> deviceTables, VisioImageInfo visioInfo)
         {
             List<string> script = new List<string>();
             string deviceType;
@@ -169,7 +193,7 @@ namespace MELNEMEX.EDNMS.Business
                     deviceTable = m_DeviceTableDal.GetTableNameByDevice(deviceTables, deviceType);
                     if (deviceTable != null)
                     {
-                        script.Add(m_EquipmentVol.GetAddDeviceSql(shape, deviceTable.TableName, GetDevicesInfoStructure(deviceType)));
+                        script.Add(m_EquipmentVol.GetAddDeviceSql(shape, deviceTable.TableName, GetDevicesInfoStructure(deviceType), visioInfo.VisioID, visioInfo.VisioName));
                     }
                 }
             }

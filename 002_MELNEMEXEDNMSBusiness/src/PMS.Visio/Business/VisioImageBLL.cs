@@ -446,6 +446,7 @@ namespace MELNEMEX.EDNMS.Business
                 searchInfo.DeviceType = deviceType;
                 searchInfo.LoginIP = loginIP;
                 searchInfo.Specification = spec;
+                searchInfo.Amount = 1;
 
                 searchInfo.Length = ConternFloat(shape.get_CellsU("Prop.Length").ResultStr[0]);
                 searchInfo.Capacity = ConternFloat(shape.get_CellsU("Prop.Capacity").ResultStr[0]);
@@ -514,7 +515,7 @@ namespace MELNEMEX.EDNMS.Business
                 List<DeviceTableInfo> deviceTable = m_DeviceTableDal.GetDeviceTables();
 
                 //设置不再启用的设备
-                List<string> script = GetUnUsedDevice(visWindow, deviceTable);
+                List<string> script = GetUnUsedDevice(visWindow, deviceTable, m_VisioDal.SelectByID(approveInfo.VisioID));
 
                 m_EquipmentDal.ExecuteAddSql(script, cn);
 

@@ -84,7 +84,7 @@ namespace MELNEMEX.EDNMS.UI
             this.btnRemove.TabIndex = 1;
             this.btnRemove.Text = "移除";
             this.btnRemove.UseVisualStyleBackColor = true;
-            this.btnRemove.Click += new System.EventHandler(this.AddSelectedItems_Click);
+            this.btnRemove.Click += new System.EventHandler(this.RemoveSelectedItems_Click);
             // 
             // btnAdd
             // 
@@ -94,7 +94,7 @@ namespace MELNEMEX.EDNMS.UI
             this.btnAdd.TabIndex = 1;
             this.btnAdd.Text = "增加";
             this.btnAdd.UseVisualStyleBackColor = true;
-            this.btnAdd.Click += new System.EventHandler(this.RemoveSelectedItems_Click);
+            this.btnAdd.Click += new System.EventHandler(this.AddSelectedItems_Click);
             // 
             // lstAll
             // 

@@ -9,6 +9,15 @@ namespace MELNEMEX.EDNMS.UI
 {
     partial class FrmSelectType
     {
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public FrmSelectType()
+        {
+            InitializeComponent();
+            this.m_StencilBLL = new StencilBLL();
+        }
+
         private void FrmSelectType_Load(object sender, EventArgs e)
         {
             this.cbGroups.Items.Clear();

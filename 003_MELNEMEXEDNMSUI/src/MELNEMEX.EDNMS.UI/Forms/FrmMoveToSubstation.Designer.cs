@@ -68,7 +68,7 @@ namespace MELNEMEX.EDNMS.UI
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new System.Drawing.Size(77, 12);
             this.lblTitle.TabIndex = 0;
-            this.lblTitle.Text = "移动到变电站:";
+            this.lblTitle.Text = "所属变电站:";
             // 
             // btnPositionSymbol
             // 
@@ -107,7 +107,7 @@ namespace MELNEMEX.EDNMS.UI
             this.lblValue.Name = "lblValue";
             this.lblValue.Size = new System.Drawing.Size(65, 12);
             this.lblValue.TabIndex = 0;
-            this.lblValue.Text = "设备名称:";
+            this.lblValue.Text = "图纸名称:";
             // 
             // lblSubstationName
             // 
@@ -152,7 +152,7 @@ namespace MELNEMEX.EDNMS.UI
             this.Name = "FrmMoveToSubstation";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "";
+            this.Text = "图纸换站";
             this.Load += new System.EventHandler(this.FrmPositionSymbol_Load);
             this.groFormPanel.ResumeLayout(false);
             this.groFormPanel.PerformLayout();

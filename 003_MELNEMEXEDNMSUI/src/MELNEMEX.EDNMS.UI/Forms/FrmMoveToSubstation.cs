@@ -10,6 +10,15 @@ namespace MELNEMEX.EDNMS.UI
     /// </summary>
     public partial class FrmMoveToSubstation : BaseForm
     {
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public FrmMoveToSubstation()
+        {
+            InitializeComponent();
+            this.substationBLL = new MELNEMEX.EDNMS.Business.SubstationBLL();
+        }
+
         #region public void InitParameters(string visioID, string visioName, string substationID, string substationName)
         /// <summary>
         ///  外部初始化窗体
@@ -44,8 +53,8 @@ namespace MELNEMEX.EDNMS.UI
             lblVisioName.Text = this.currentVisioName;
             lblSubstationName.Text = this.currentSubstationName;
             List<SubstationInfo> substationList = this.substationBLL.GetAllSubstations();
-            cmbNewSubstation.DisplayMember = "SubstationName";
-            cmbNewSubstation.ValueMember = "SubstationID";
+            cmbNewSubstation.DisplayMember = "StationName";
+            cmbNewSubstation.ValueMember = "StationID";
             cmbNewSubstation.DataSource = substationList;
         }
         /// <summary>

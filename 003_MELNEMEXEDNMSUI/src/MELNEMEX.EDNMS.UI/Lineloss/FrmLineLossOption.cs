@@ -7,7 +7,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.Common;
 using MELNEMEX.EDNMS.Business;
-using MELNEMEX.EDNMS.Define;
 
 namespace MELNEMEX.EDNMS.UI
 {
@@ -22,16 +21,16 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void FillGridTransformer()
         {
-            List<TransformerInfo> __list = Csc3HpcMaO.GetAffectedFormer();
+            List<TransformerInfo> __list = lineLossParameterBLL.GetAffectedFormer();
             vI13KiWRSL = true;
             yJn4Z8eXc6.Items.Clear();
             foreach (TransformerInfo info in __list)
             {
-                ListViewItem item = new ListViewItem(info.Type);
-                item.SubItems.Add(info.Capacity.ToString());
-                item.SubItems.Add(info.Length_Number.ToString());
+                ListViewItem item = new ListViewItem(info.Model);
+                item.SubItems.Add(info.TieLoss.ToString());
+                item.SubItems.Add(info.TongLoss.ToString());
                 yJn4Z8eXc6.Items.Add(item);
-                if (info.Capacity == 0 || info.Length_Number == 0)
+                if (info.TieLoss == 0 || info.TongLoss == 0)
                 {
                     vI13KiWRSL = false;
                 }
@@ -43,15 +42,15 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         public void FillGridLine()
         {
-            List<LineInfo> __list = Csc3HpcMaO.GetAffectedLine();
+            List<LineInfo> __list = lineLossParameterBLL.GetAffectedLine();
             T4p3s9Tk0I = true;
             WYP4zW81e3.Items.Clear();
             foreach (LineInfo info in __list)
             {
-                ListViewItem item = new ListViewItem(info.ElectricLineType);
-                item.SubItems.Add(info.R_length.ToString());
+                ListViewItem item = new ListViewItem(info.Model);
+                item.SubItems.Add(info.Resistance.ToString());
                 WYP4zW81e3.Items.Add(item);
-                if (info.R_length == 0)
+                if (info.Resistance == 0)
                 {
                     T4p3s9Tk0I = false;
                 }
@@ -64,7 +63,7 @@ namespace MELNEMEX.EDNMS.UI
         private void FillGridDegree()
         {
             string __visioFile = Portal.gc.gVisioImage.VisioID;
-            var __list = Csc3HpcMaO.GetElectDegree(__visioFile);
+            var __list = lineLossParameterBLL.GetElectDegree(__visioFile);
             y6J4N8sIOL.Items.Clear();
             this.Xpi3G0TXXj = true;
             for (int __index = 1; __index <= 24; __index++)
@@ -72,17 +71,21 @@ namespace MELNEMEX.EDNMS.UI
                 ListViewItem __lvi = new ListViewItem(__index.ToString());
                 foreach (DegreeParameterInfo info in __list)
                 {
-                    if (!(__index.ToString() == info.ID.ToString()))
+                    if (!(__index.ToString() == info.LogTime.ToString()))
                     {
                         continue;
                     }
 
-                    __lvi.SubItems.Add(info.High.ToString());
-                    __lvi.SubItems.Add(info.Low.ToString());
-                    if (info.High == 0 || info.Low == 0)
+                    __lvi.SubItems.Add(info.ElectDegree.ToString());
+                    __lvi.SubItems.Add(info.NoElectDegree.ToString());
+                    if (info.ElectDegree == 0 || info.NoElectDegree == 0)
                     {
                         this.Xpi3G0TXXj = false;
                     }
+                }
+                if (__lvi.SubItems.Count == 1)
+                {
+                    this.Xpi3G0TXXj = false;
                 }
                 this.y6J4N8sIOL.Items.Add(__lvi);
             }
@@ -94,18 +97,18 @@ namespace MELNEMEX.EDNMS.UI
         private void FillVarParameter()
         {
             string __visisFile = Portal.gc.gVisioImage.VisioID;
-            var __varParameter = (VarParameterInfo)Csc3HpcMaO.GetVarID(__visisFile);
+            var __varParameter = (VarParameterInfo)lineLossParameterBLL.GetVarParameter(__visisFile);
             if (__varParameter != null)
             {
-                this.d8C4ME691L.Text = __varParameter.QLimit.ToString();
-                this.AhJ4aYeiU9.Text = __varParameter.ALimit.ToString();
-                this.B6Q4iShmYY.Text = __varParameter.K.ToString();
-                this.mny4KXNWeV.Text = __varParameter.QLimit.ToString();
-                this.Vea4ncLSFE.Text = __varParameter.ALimit.ToString();
-                this.H0m4g7cEHv.Text = __varParameter.K.ToString();
-                this.QQ94FvkbBZ.Text = __varParameter.I1_V1.ToString();
-                this.qWn4miKaUl.Text = __varParameter.I2_I1.ToString();
-                this.Iel4volffA.Text = __varParameter.X1_X0.ToString();
+                this.d8C4ME691L.Text = __varParameter.DailyElectDegree.ToString();
+                this.AhJ4aYeiU9.Text = __varParameter.DailyNoElectDegree.ToString();
+                this.B6Q4iShmYY.Text = __varParameter.AverageVoltage.ToString();
+                this.mny4KXNWeV.Text = __varParameter.DailyElectDegree.ToString();
+                this.Vea4ncLSFE.Text = __varParameter.DailyNoElectDegree.ToString();
+                this.H0m4g7cEHv.Text = __varParameter.AverageVoltage.ToString();
+                this.QQ94FvkbBZ.Text = __varParameter.AverageCurrentValue.ToString();
+                this.qWn4miKaUl.Text = __varParameter.MaxCurrentValue.ToString();
+                this.Iel4volffA.Text = __varParameter.MinCurrentValue.ToString();
             }
             if (this.B6Q4iShmYY.Text.Trim() != "" && this.H0m4g7cEHv.Text.Trim() != "")
             {
@@ -143,21 +146,21 @@ namespace MELNEMEX.EDNMS.UI
         private void FillGridHistory()
         {
             string __VisioName = Portal.gc.gVisioImage.VisioID;
-            hpB3YWXokN.Text = PublicBase.GetFileNameFromPageName(__VisioName);
+            hpB3YWXokN.Text = Portal.gc.gVisioImage.VisioName;
             if (string.IsNullOrEmpty(__VisioName))
             {
                 return;
             }
-            List<LossHistoryInfo> __lossHistoryInfoList = pm33Al4Mgt.GetAllByVisio(__VisioName);
+            List<LossHistoryInfo> __lossHistoryInfoList = lossHistoryBLL.GetAllByVisio(__VisioName);
             xd63TG7Vcl.Items.Clear();
             foreach (LossHistoryInfo __info in __lossHistoryInfoList)
             {
-                ListViewItem __lvi = new ListViewItem(__info.CreateDate.ToString());
+                ListViewItem __lvi = new ListViewItem(__info.AddTime.ToString());
                 __lvi.Tag = __info.ID;
-                __lvi.SubItems.Add(Math.Round(__info.LossRate, 4).ToString());
-                __lvi.SubItems.Add(__info.Name);
-                __lvi.SubItems.Add(__info.FileName);
-                __lvi.SubItems.Add(__info.Description);
+                __lvi.SubItems.Add(Math.Round(__info.LineLoss, 4).ToString());
+                __lvi.SubItems.Add(__info.LossRate);
+                __lvi.SubItems.Add(__info.CalculateType);
+                __lvi.SubItems.Add(__info.Operator);
                 xd63TG7Vcl.Items.Add(__lvi);
             }
         }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
@@ -37,6 +36,11 @@ namespace MELNEMEX.EDNMS.UI
         private ToolStripProgressBar pbar;
         private LossHistoryBLL lossHistoryBLL;
         public string CalculateType;
+        public FrmLineLossResult()
+        {
+            InitializeComponent();
+            lossHistoryBLL = new LossHistoryBLL();
+        }
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -99,26 +103,26 @@ namespace MELNEMEX.EDNMS.UI
             lvResult.TabIndex = 3;
             lvResult.UseCompatibleStateImageBehavior = false;
             lvResult.View = System.Windows.Forms.View.Details;
-            columnHeader1.Text = "供电点";
+            columnHeader1.Text = "计算时间";
             columnHeader1.Width = 162;
-            columnHeader2.Text = "线损";
+            columnHeader2.Text = "线损(kWh)";
             columnHeader2.Width = 180;
             columnHeader3.Text = "线损率(%)";
             columnHeader3.Width = 156;
-            columnHeader4.Text = "功率(KW)";
+            columnHeader4.Text = "计算方法";
             columnHeader4.Width = 118;
-            columnHeader5.Text = "电量(KWH)";
+            columnHeader5.Text = "操作员";
             columnHeader5.Width = 118;
             contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { menuItemRefresh, menuItemDelete });
             contextMenuStrip1.Name = "contextMenuStrip1";
             contextMenuStrip1.Size = new System.Drawing.Size(113, 48);
             menuItemRefresh.Name = "MenuItemTogether";
             menuItemRefresh.Size = new System.Drawing.Size(112, 22);
-            menuItemRefresh.Text = "合并生成";
+            menuItemRefresh.Text = "刷新";
             menuItemRefresh.Click += new System.EventHandler(menuItemRefresh_Click);
             menuItemDelete.Name = "MenuItemExport";
             menuItemDelete.Size = new System.Drawing.Size(112, 22);
-            menuItemDelete.Text = "导出表格";
+            menuItemDelete.Text = "删除";
             menuItemDelete.Click += new System.EventHandler(menuItemDelete_Click);
             groupBox1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             groupBox1.Controls.Add(btnClose);
@@ -141,7 +145,7 @@ namespace MELNEMEX.EDNMS.UI
             btnClose.Name = "btnPrint";
             btnClose.Size = new System.Drawing.Size(75, 23);
             btnClose.TabIndex = 2;
-            btnClose.Text = "打印";
+            btnClose.Text = "关闭";
             btnClose.UseVisualStyleBackColor = true;
             btnClose.Click += new System.EventHandler(btnClose_Click);
             btnToExcel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
@@ -157,7 +161,7 @@ namespace MELNEMEX.EDNMS.UI
             btnNew.Name = "btnNew";
             btnNew.Size = new System.Drawing.Size(105, 23);
             btnNew.TabIndex = 2;
-            btnNew.Text = "插入模块";
+            btnNew.Text = "保存到历史";
             btnNew.UseVisualStyleBackColor = true;
             btnNew.Click += new System.EventHandler(btnNew_Click);
             lblRate.AutoSize = true;
@@ -171,7 +175,7 @@ namespace MELNEMEX.EDNMS.UI
             lblRateTitle.Name = "lblRateValue";
             lblRateTitle.Size = new System.Drawing.Size(47, 12);
             lblRateTitle.TabIndex = 0;
-            lblRateTitle.Text = "线损率:";
+            lblRateTitle.Text = "线损率(%):";
             lblLoss.AutoSize = true;
             lblLoss.Location = new System.Drawing.Point(102, 51);
             lblLoss.Name = "lblLoss";
@@ -183,7 +187,7 @@ namespace MELNEMEX.EDNMS.UI
             lbOperateType.Name = "lbOperateType";
             lbOperateType.Size = new System.Drawing.Size(59, 12);
             lbOperateType.TabIndex = 0;
-            lbOperateType.Text = "演算人员:";
+            lbOperateType.Text = "线损(kWh):";
             lblVisioName.AutoSize = true;
             lblVisioName.Location = new System.Drawing.Point(102, 23);
             lblVisioName.Name = "lblVisioName";
@@ -241,7 +245,7 @@ namespace MELNEMEX.EDNMS.UI
                 if (success)
                 {
                     btnNew.Enabled = false;
-                    MessageUtil.ShowTips("插入模块失败，请重试！");
+                    MessageUtil.ShowTips("已保存到线损历史！");
                 }
                 BindData();
             }
@@ -292,7 +296,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             if (lvResult.SelectedItems.Count > 0)
             {
-                if (MessageUtil.ShowYesNoAndTips("确认要删除选中的交流模块？") != DialogResult.Yes)
+                if (MessageUtil.ShowYesNoAndTips("确认要删除选中的线损记录？") != DialogResult.Yes)
                 {
                     return;
                 }

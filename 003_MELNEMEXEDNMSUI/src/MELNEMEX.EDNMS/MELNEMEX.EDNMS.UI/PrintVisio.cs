@@ -24,9 +24,9 @@ namespace MELNEMEX.EDNMS.UI
             foreach (string visioName in visioList)
             {
                 axDrawingControl1.Src = "";
-                axDrawingControl1.Src = System.Windows.Forms.Application.StartupPath + @"\编辑图形.vsd";
+                axDrawingControl1.Src = visioName;
                 axDrawingControl1.Document.Saved = true;
-                Page page = VisioUtility.GetPage(axDrawingControl1.Document, "PrintPage");
+                Page page = axDrawingControl1.Document.Pages[1];
                 PrintDetail print = new PrintDetail(page);
                 print.PrintFirst();
             }

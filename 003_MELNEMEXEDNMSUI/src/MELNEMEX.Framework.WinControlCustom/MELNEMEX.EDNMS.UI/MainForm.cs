@@ -125,7 +125,7 @@ namespace MELNEMEX.EDNMS.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WriteErrorLog(object message)
         {
-            LogHelper.Error(message);
+            LogHelper.Error((string)message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -47,6 +47,13 @@ namespace MELNEMEX.EDNMS.UI
         public ToolStripProgressBar tsProgressBar;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public FrmPowerUser()
+        {
+            this.InitializeComponent();
+            this.bll = new PowerUserBLL();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FrmPowerUser_Load(object sender, EventArgs e)
         {
             this.groupBox1.Text = this.groupBox1.Text + fXkhfEVqs99LPvsL07.ykDKtidCIP(25350) + this.DeviceName;

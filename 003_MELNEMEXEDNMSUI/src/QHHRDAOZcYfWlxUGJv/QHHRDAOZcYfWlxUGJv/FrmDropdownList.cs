@@ -4,9 +4,13 @@
 
 namespace MELNEMEX.EDNMS.UI
 {
+  using System;
   using System.ComponentModel;
   using System.Drawing;
   using System.Windows.Forms;
+  using MELNEMEX.EDNMS.Business;
+  using MELNEMEX.EDNMS.Entity;
+  using MELNEMEX.Framework.Commons;
 
   public class FrmDropdownList : BaseForm
   {
@@ -22,6 +26,104 @@ namespace MELNEMEX.EDNMS.UI
     private ComboBox comboBox;
     private Button btnCancel;
     private Button btnOK;
+    private TextBox txtValue;
+    private DropdownListBLL bll;
+    private bool isModified;
+
+    public FrmDropdownList()
+    {
+      InitializeComponent();
+      bll = new DropdownListBLL();
+    }
+
+    /// <summary>
+    /// 下拉列表值是否有增删(图纸中形状的下拉选项需要刷新)
+    /// </summary>
+    public bool IsModified
+    {
+      get { return isModified; }
+    }
+
+    //设备类型
+    private void FrmDropdownList_Load(object sender, EventArgs e)
+    {
+      comboBox.Items.Clear();
+      foreach (string deviceType in bll.GetDeviceNames())
+      {
+        comboBox.Items.Add(deviceType);
+      }
+      if (comboBox.Items.Count > 0)
+      {
+        comboBox.SelectedIndex = 0;
+      }
+    }
+
+    //设备类型的下拉列表属性
+    private void comboBox_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      lvItems.Items.Clear();
+      lvSelected.Items.Clear();
+      foreach (string fieldName in bll.GetDrpFieldName(comboBox.Text))
+      {
+        lvItems.Items.Add(fieldName);
+      }
+      if (lvItems.Items.Count > 0)
+      {
+        lvItems.Items[0].Selected = true;
+      }
+    }
+
+    //属性的下拉列表值
+    private void lvItems_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      FillValues();
+    }
+
+    private string FieldName
+    {
+      get { return lvItems.SelectedItems.Count > 0 ? lvItems.SelectedItems[0].Text : string.Empty; }
+    }
+
+    private void FillValues()
+    {
+      lvSelected.Items.Clear();
+      if (FieldName.Length == 0)
+      {
+        return;
+      }
+      foreach (DropdownValueInfo info in bll.GetDrpFieldValue(comboBox.Text, FieldName))
+      {
+        ListViewItem item = lvSelected.Items.Add(info.FieldValue);
+        item.Tag = info.FieldValueId;
+      }
+    }
+
+    //添加下拉列表值
+    private void copyButton_Click(object sender, EventArgs e)
+    {
+      if (!bll.AddFieldValue(comboBox.Text, FieldName, txtValue.Text.Trim()))
+      {
+        MessageUtil.ShowTips("请选择属性并输入下拉列表值！");
+        txtValue.Focus();
+        return;
+      }
+      isModified = true;
+      txtValue.Clear();
+      FillValues();
+    }
+
+    //删除选中的下拉列表值
+    private void cancelButton_Click(object sender, EventArgs e)
+    {
+      foreach (ListViewItem item in lvSelected.SelectedItems)
+      {
+        if (bll.DeleteFieldValue((string)item.Tag))
+        {
+          isModified = true;
+        }
+      }
+      FillValues();
+    }
 
     protected override void Dispose(bool disposing)
     {
@@ -46,6 +148,7 @@ namespace MELNEMEX.EDNMS.UI
       this.comboBox = new ComboBox();
       this.btnCancel = new Button();
       this.btnOK = new Button();
+      this.txtValue = new TextBox();
       this.groupSelected.SuspendLayout();
       this.groupItems.SuspendLayout();
       this.SuspendLayout();
@@ -55,18 +158,21 @@ namespace MELNEMEX.EDNMS.UI
       this.copyButton.Size = new Size(61, 23);
       this.copyButton.TabIndex = 7;
       this.copyButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26544);
+      this.copyButton.Click += new EventHandler(this.copyButton_Click);
 
       this.cancelButton.Location = new Point(217, 151);
       this.cancelButton.Name = "cancelButton";
       this.cancelButton.Size = new Size(61, 23);
       this.cancelButton.TabIndex = 6;
       this.cancelButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26578);
+      this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
 
       this.moveToEndButton.Location = new Point(217, 112);
       this.moveToEndButton.Name = "moveToEndButton";
       this.moveToEndButton.Size = new Size(61, 23);
       this.moveToEndButton.TabIndex = 8;
       this.moveToEndButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26608);
+      this.moveToEndButton.Visible = false;
 
       this.groupSelected.Controls.Add(this.lvSelected);
       this.groupSelected.Location = new Point(284, 34);
@@ -89,12 +195,16 @@ namespace MELNEMEX.EDNMS.UI
       this.lvItems.TabIndex = 0;
       this.lvItems.UseCompatibleStateImageBehavior = false;
       this.lvItems.View = System.Windows.Forms.View.List;
+      this.lvItems.MultiSelect = false;
+      this.lvItems.HideSelection = false;
+      this.lvItems.SelectedIndexChanged += new EventHandler(this.lvItems_SelectedIndexChanged);
 
       this.moveToFrontButton.Location = new Point(217, 74);
       this.moveToFrontButton.Name = "moveToFrontButton";
       this.moveToFrontButton.Size = new Size(61, 23);
       this.moveToFrontButton.TabIndex = 9;
       this.moveToFrontButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26726);
+      this.moveToFrontButton.Visible = false;
 
       this.groupItems.Controls.Add(this.lvItems);
       this.groupItems.Location = new Point(12, 34);
@@ -109,6 +219,13 @@ namespace MELNEMEX.EDNMS.UI
       this.comboBox.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26770);
       this.comboBox.Size = new Size(198, 20);
       this.comboBox.TabIndex = 3;
+      this.comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+      this.comboBox.SelectedIndexChanged += new EventHandler(this.comboBox_SelectedIndexChanged);
+
+      this.txtValue.Location = new Point(12, 395);
+      this.txtValue.Name = "txtValue";
+      this.txtValue.Size = new Size(198, 21);
+      this.txtValue.TabIndex = 11;
 
       this.btnCancel.DialogResult = DialogResult.Cancel;
       this.btnCancel.Location = new Point(406, 394);
@@ -127,6 +244,7 @@ namespace MELNEMEX.EDNMS.UI
       this.AutoScaleDimensions = new SizeF(6f, 12f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(499, 429);
+      this.Controls.Add(this.txtValue);
       this.Controls.Add(this.btnOK);
       this.Controls.Add(this.btnCancel);
       this.Controls.Add(this.copyButton);
@@ -142,9 +260,11 @@ namespace MELNEMEX.EDNMS.UI
       this.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26864);
       this.StartPosition = FormStartPosition.CenterScreen;
       this.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26898);
+      this.Load += new EventHandler(this.FrmDropdownList_Load);
       this.groupSelected.ResumeLayout(false);
       this.groupItems.ResumeLayout(false);
       this.ResumeLayout(false);
+      this.PerformLayout();
     }
   }
 }

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 
 using Microsoft.Office.Interop.Visio;
 using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.Commons;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.Business;
 
@@ -21,12 +22,12 @@ namespace MELNEMEX.EDNMS.UI
             bool isTrue = false;
             if (Portal.gc.gIsLocked == true)
             {
-                ShowInfo("画面已锁定，请解锁后再保存！");
+                MessageUtil.ShowTips("画面已锁定，请解锁后再保存！");
                 return isTrue;
             }
 
             //新建画面时弹出窗口，设置画面名称和变电站
-            if (Portal.gc.gVisioImage.Status == VisioStatus.New)
+            if (Portal.gc.gVisioImage.VisioStatus == VisioStatus.New)
             {
                 FrmNewImage frmNew = new FrmNewImage();
                 if (frmNew.ShowDialog() != DialogResult.OK)
@@ -35,32 +36,32 @@ namespace MELNEMEX.EDNMS.UI
                 }
 
                 string visioName = frmNew.txtVisioName.Text.Trim();
-                if (MtbdsbIWg6.IsExistName(visioName))
+                if (MtbdsbIWg6.ExistByName(visioName))
                 {
                     return isTrue;
                 }
 
-                Portal.gc.gVisioImage.Name = visioName;
-                Portal.gc.gVisioImage.SubstationID = frmNew.cmbSubstation.SelectedValue.ToString();
+                Portal.gc.gVisioImage.VisioName = visioName;
+                Portal.gc.gVisioImage.Substation.StationID = frmNew.cmbSubstation.SelectedValue.ToString();
             }
 
-            Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageInfo(VisDocument);
+            Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageProperties(VisDocument);
             try
             {
-                yVxYhl9gJd();
+                QSYChange();
                 isTrue = this.MtbdsbIWg6.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, Portal.gc.gVisioTemplateFilePath,
-                      Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, ApproveType.None);
+                      Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, ApproveType.未知);
                 if (isTrue == true)
                 {
-                    Portal.gc.gVisioImage.Status = VisioStatus.Saved;
-                    this.ShowInfo("保存画面成功！");
-                    jFudnSc6QK.RefreshImageList();
+                    Portal.gc.gVisioImage.VisioStatus = VisioStatus.Open;
+                    MessageUtil.ShowTips("保存画面成功！");
+                    jFudnSc6QK.RefreshTreeView();
                 }
             }
             catch (Exception ex)
             {
-                Log.log.Error(ex.Message);
-                this.ShowError("保存画面," + ex.Message);
+                LogHelper.Error(ex.Message);
+                MessageUtil.ShowError("保存画面," + ex.Message);
             }
             return isTrue;//返回保存结果
         }
@@ -70,16 +71,9 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         public void RefreshVisioMembers()
         {
-            Marshal.ReleaseComObject(VisApplication);
-            Marshal.ReleaseComObject(VisDocument.Pages);
-            Marshal.ReleaseComObject(VisDocument);
-            Marshal.ReleaseComObject(VisWindow);
             GC.Collect();
 
             CtrlDrawing.Src = Portal.gc.gVisioTemplateFilePath;
-            Helper.SendMessage(new HandleRef(null, CtrlDrawing.Handle), 0x00000834, 0, 0);
-            CtrlDrawing.Src = "";
-            Helper.SendMessage(new HandleRef(null, CtrlDrawing.Handle), 0x00000834, 0, 0);
 
             try
             {
@@ -93,10 +87,10 @@ namespace MELNEMEX.EDNMS.UI
             Portal.gc.gOperationLog = new ShapeLogBLL();
 
             UpdateMasterMenuItems();// 刷新模具菜单List集合
-            yVxYhl9gJd();
-            tJ3z7ltK1();
-            vvHuSt8ca(VisApplication, VisDocument);
-            FUxdGKIvUt.OpenStencileDocumentRead(VisApplication, Portal.gc.gStencileFileBasePath, Portal.gc.gVisioImage.StencilsFileNames);
+            QSYChange();
+            RefreshSelectionButtons();
+            foreach (string fileName in Portal.gc.gVisioImage.StencilsFileNames)
+                FUxdGKIvUt.OpenStencileDocumentRead(VisApplication, Portal.gc.gStencileFileBasePath, fileName);
             VisDocument.Saved = true;
         }
 
@@ -108,8 +102,8 @@ namespace MELNEMEX.EDNMS.UI
             foreach (StencilInfo msm in Portal.gc.gVisioImage.Stencils)//更新模具菜单List
             {
                 stencilItem = new ToolStripMenuItem();
-                stencilItem.Tag = msm.Id;
-                stencilItem.Text = msm.Name;
+                stencilItem.Tag = msm.StencilsName;
+                stencilItem.Text = msm.DisplayName;
                 stencilItem.Checked = true;
                 stencilItem.Click += new EventHandler(this.StencilMenuItem_Click);
                 this.yiSdYIHVWX.DropDownItems.Add(stencilItem);
@@ -124,15 +118,15 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            if (this.FormControlService.DockPnlIsShow("msm" + stencilItem.Tag.ToString()) == false)
+            if (VisioLibrary.VisioUtility.IsStencilOpened(this.VisApplication, stencilItem.Tag.ToString()) == false)
             {
                 stencilItem.Checked = true;
-                this.FUxdGKIvUt.AddMsm(this.VisApplication, Portal.gc.gStencileFileBasePath, stencilItem.Tag.ToString());
+                this.FUxdGKIvUt.OpenStencileDocumentRead(this.VisApplication, Portal.gc.gStencileFileBasePath, stencilItem.Tag.ToString());
             }
             else
             {
                 stencilItem.Checked = false;
-                this.FUxdGKIvUt.RemoveMsm(this.VisApplication, stencilItem.Tag.ToString());
+                this.FUxdGKIvUt.CloseStencileDocument(this.VisApplication, stencilItem.Tag.ToString());
             }
         }
 
@@ -142,9 +136,9 @@ namespace MELNEMEX.EDNMS.UI
             ToolStripMenuItem menuItemRoot = null;
             foreach (TemplateInfo tplInfo in listTpl)
             {
-                menuItemRoot = new ToolStripMenuItem(tplInfo.Name, null, new EventHandler(this.dh0t6xZCSN));
-                menuItemRoot.Tag = tplInfo.Id;
-                menuItemRoot.Name = tplInfo.Id.ToString();
+                menuItemRoot = new ToolStripMenuItem(tplInfo.TemplateName, null, new EventHandler(this.New_Click));
+                menuItemRoot.Tag = tplInfo.TemplateID;
+                menuItemRoot.Name = tplInfo.TemplateID.ToString();
                 this.uQpDYEmKSj.DropDownItems.Add(menuItemRoot);
             }
         }

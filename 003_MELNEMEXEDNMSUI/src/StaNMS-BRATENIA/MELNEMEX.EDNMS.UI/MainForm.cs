@@ -32,39 +32,39 @@ namespace MELNEMEX.EDNMS.UI
 
             pShape = (VisLibrary.Shape)cell.Shape;
 
-            strGuid = (string)QueryUtil.GetCellValue(pShape, "CELL_GUID");
-            if (!IsValidGuid(strGuid))
+            strGuid = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_GUID");
+            if (!Guid.TryParse(strGuid, out Guid guid))
             {
                 return;
             }
 
-            masterName = (string)QueryUtil.GetCellValue(pShape, "CELL_MASTER");
+            masterName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_MASTER");
             if (string.IsNullOrEmpty(masterName))
             {
                 return;
             }
 
             log = new ShapeLogInfo();
-            log.GuidCode = strGuid;
-            log.Id = pShape.ID;
-            log.Name = (string)QueryUtil.GetCellValue(pShape, "CELL_NAME");
+            log.ShapeGuid = strGuid;
+            log.ShapeID = pShape.ID.ToString();
+            log.ShapeName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_NAME");
 
             if (string.IsNullOrWhiteSpace(pShape.Text))
             {
-                existLog = (ShapeLogInfo)Portal.gc.gOperationLog.Find(strGuid, pShape.ID);
+                existLog = Portal.gc.gOperationLog.GetShape(masterName, pShape.ID.ToString());
                 if (existLog != null)
                 {
-                    masterName = existLog.MasterName;
+                    masterName = existLog.ShapeType;
                 }
             }
-            log.MasterName = masterName;
+            log.ShapeType = masterName;
 
-            if (!Portal.gc.gOperationLog.Contains(log))
+            if (!Portal.gc.gOperationLog.IsNewShape(log))
             {
-                log.Status = ShapeStatus.Update;
+                log.ShapeStatus = ShapeStatus.DirtyShape;
                 if (cell.Name != "CELL_SKIP_LOG" || !string.IsNullOrWhiteSpace(cell.Formula))
                 {
-                    Portal.gc.gOperationLog.Add(log);
+                    Portal.gc.gOperationLog.AddLog(log);
                 }
             }
 
@@ -73,15 +73,15 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            value1 = (string)QueryUtil.GetCellValue(pShape, "CELL_COMPARE_1");
-            value2 = (string)QueryUtil.GetCellValue(pShape, "CELL_COMPARE_2");
-            if (value1 == Portal.gc.gVisioImage.Trim() && value2 == Portal.gc.gVisioImage.ToUpper())
+            value1 = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_COMPARE_1");
+            value2 = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_COMPARE_2");
+            if (value1 == Portal.gc.gVisioImage.VisioName.Trim() && value2 == Portal.gc.gVisioImage.VisioName.ToUpper())
             {
                 return;
             }
 
-            pShape.SetCellFormula("CELL_TARGET_1", Portal.gc.gVisioImage.Trim());
-            pShape.SetCellFormula("CELL_TARGET_2", Portal.gc.gVisioImage.ToUpper());
+            pShape.SetCellFormula("CELL_TARGET_1", Portal.gc.gVisioImage.VisioName.Trim());
+            pShape.SetCellFormula("CELL_TARGET_2", Portal.gc.gVisioImage.VisioName.ToUpper());
         }
 
         private void Shape_AfterTextChange(object pShape, EventArgs e)

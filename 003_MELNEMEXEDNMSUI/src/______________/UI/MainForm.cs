@@ -69,7 +69,7 @@ namespace MELNEMEX.EDNMS.UI
                 report.ShowDialog();
                 Portal.gc.gCutDateTime.Clear();
                 Portal.gc.gSwithOperation.Clear();
-                gILdAxrM8d.ResetPowerCutData();
+                gILdAxrM8d.ClearPowerCutPlanData();
                 Lock(VisApplication, true);
             }
             else
@@ -90,11 +90,11 @@ namespace MELNEMEX.EDNMS.UI
                     cell.FormulaU = "1";
                     Portal.gc.gCutDateTime.Clear();
                     Portal.gc.gSwithOperation.Clear();
-                    gILdAxrM8d.ResetPowerCutData();
+                    gILdAxrM8d.ClearPowerCutPlanData();
                     Portal.gc.gCutDateTime.Add(frm.InputTime);
-                    if (gILdAxrM8d.InitLineLossTreeView(VisApplication, null))
+                    if (gILdAxrM8d.PowerCutAnalyzing(VisApplication))
                     {
-                        gILdAxrM8d.SavePowerCutData();
+                        gILdAxrM8d.SavePowerCutEquipment();
                     }
                 }
                 else if (state == 1)
@@ -106,9 +106,9 @@ namespace MELNEMEX.EDNMS.UI
                 if (frm.IsResumePower)
                 {
                     Portal.gc.gEndPowerCutTime = frm.InputTime;
-                    if (gILdAxrM8d.InitLineLossTreeView(VisApplication, null))
+                    if (gILdAxrM8d.PowerCutAnalyzing(VisApplication))
                     {
-                        gILdAxrM8d.SavePowerCutData();
+                        gILdAxrM8d.SavePowerCutEquipment();
                     }
                 }
                 else
@@ -131,6 +131,33 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
+        /// <summary>
+        /// 是否选中了有效线路: 选中的图元都是连接模型中的设备(有设备GUID)
+        /// </summary>
+        private bool CanSelectLine(Window window)
+        {
+            if (window.Selection.Count <= 0)
+            {
+                return false;
+            }
+            foreach (Shape shape in window.Selection)
+            {
+                if (shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.SVGA.Prevention, 0) == 0)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 锁定画面刷新(false: 暂停重绘, 修改画面时不闪烁; true: 恢复重绘)
+        /// </summary>
+        private void Lock(Microsoft.Office.Interop.Visio.Application visApp, bool showChanges)
+        {
+            visApp.ShowChanges = showChanges;
+        }
+
         private void PrintAll_Click(object e, EventArgs n)
         {
             PrintAll frm = new PrintAll();
@@ -139,7 +166,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void Exit_Click(object e, EventArgs n)
         {
-            System.Windows.Forms.Application.Exit();
+            this.Close();
         }
 
         private void ChangePassword_Click(object e, EventArgs n)
@@ -158,12 +185,12 @@ namespace MELNEMEX.EDNMS.UI
             {
                 try
                 {
-                    bool obValue = gILdAxrM8d.InitLineLossTreeView(VisApplication, null);
+                    bool obValue = gILdAxrM8d.PowerCutAnalyzing(VisApplication);
                     if (!obValue)
                     {
                         MessageDialog.ShowErrorMessage("初始化数据失败.");
                     }
-                    else if (YFtd5XRgUI.LoadLineLossData(VisApplication))
+                    else if (YFtd5XRgUI.AnalyzeLineLoss(VisApplication))
                     {
                         FrmLineLossOption opt = new FrmLineLossOption();
                         opt.IsPJDL = false;
@@ -192,12 +219,12 @@ namespace MELNEMEX.EDNMS.UI
             {
                 try
                 {
-                    bool obValue = gILdAxrM8d.InitLineLossTreeView(VisApplication, null);
+                    bool obValue = gILdAxrM8d.PowerCutAnalyzing(VisApplication);
                     if (!obValue)
                     {
                         MessageDialog.ShowErrorMessage("初始化数据失败.");
                     }
-                    else if (YFtd5XRgUI.LoadLineLossData(VisApplication))
+                    else if (YFtd5XRgUI.AnalyzeLineLoss(VisApplication))
                     {
                         FrmLineLossOption opt = new FrmLineLossOption();
                         opt.IsPJDL = true;
@@ -236,7 +263,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void btnLineLossAnalysisFever_Click(object e, EventArgs n)
         {
-            Options(Portal.gc);
+            CallShowRegDlg(Portal.gc);
         }
 
         #endregion 停电相关事件

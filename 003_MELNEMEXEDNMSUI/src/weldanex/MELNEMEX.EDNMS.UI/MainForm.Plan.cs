@@ -61,7 +61,7 @@ namespace MELNEMEX.EDNMS.UI
                     devType = (string)sh.get_Cells(DMSProperties.DeviceType).ResultStr[VisUnitCodes.visUnitsString];
                     if (string.IsNullOrEmpty(devicename))
                     {
-                        MessageDxUtil.ShowWarning("设备名称不能为空！");
+                        MessageUtil.ShowWarning("设备名称不能为空！");
                         return;
                     }
                     FrmPowerUser frmUser = new FrmPowerUser();
@@ -95,11 +95,11 @@ namespace MELNEMEX.EDNMS.UI
                         if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                         {
                             PowerPlanStepInfo item = new PowerPlanStepInfo();
-                            item.MeterReadingEntrance = frm.Datetime;
-                            item.DeviceName = (string)clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
-                            item.flowNameEntrance = (string)clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
-                            item.StepName = (string)clickShape.get_Cells(DMSProperties.DeviceAlias).ResultStr[VisUnitCodes.visUnitsString];
-                            item.Operation = (string)clickShape.get_Cells(DMSProperties.SwitchStatus).ResultStr[VisUnitCodes.visUnitsString] == "1" ? "合" : "分";
+                            item.OperationTime = frm.Datetime;
+                            item.ShapeName = (string)clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
+                            item.ShapeGUID = (string)clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
+                            item.ShapeType = (string)clickShape.get_Cells(DMSProperties.DeviceAlias).ResultStr[VisUnitCodes.visUnitsString];
+                            item.OperationType = (string)clickShape.get_Cells(DMSProperties.SwitchStatus).ResultStr[VisUnitCodes.visUnitsString] == "1" ? "合" : "分";
                             Portal.gc.gSwithOperation.Add(item);
                             completed = gILdAxrM8d.IsProcessCompleted(app, sh);
                         }
@@ -107,7 +107,7 @@ namespace MELNEMEX.EDNMS.UI
                     app.ShowChanges = true;
                     if (!completed)
                     {
-                        MessageDxUtil.ShowTips("操作未完成！");
+                        MessageUtil.ShowTips("操作未完成！");
                     }
                     return;
 
@@ -119,11 +119,11 @@ namespace MELNEMEX.EDNMS.UI
                         app.ShowChanges = true;
                         if (!completed)
                         {
-                            MessageDxUtil.ShowTips("操作未完成！");
+                            MessageUtil.ShowTips("操作未完成！");
                         }
                         return;
                     }
-                    MessageDxUtil.ShowTips("当前窗口不支持此操作！");
+                    MessageUtil.ShowTips("当前窗口不支持此操作！");
                     return;
 
                 case CommandOperationList:
@@ -144,7 +144,7 @@ namespace MELNEMEX.EDNMS.UI
                     string towerName = (string)sh.get_Cells(DMSProperties.TowerName).ResultStr[VisUnitCodes.visUnitsString];
                     if (string.IsNullOrEmpty(towerName))
                     {
-                        MessageDxUtil.ShowWarning("未设置杆塔信息！");
+                        MessageUtil.ShowWarning("未设置杆塔信息！");
                         return;
                     }
                     FrmSameTower frmModel = new FrmSameTower();
@@ -170,20 +170,20 @@ namespace MELNEMEX.EDNMS.UI
 
             ShapeLogInfo shapelog = new ShapeLogInfo();
             shapelog.ShapeID = shapeID;
-            shapelog.Type = EdmsHelper.GetOperationType(clickShape);
-            shapelog.Name = CommonUtil.ObjToStr(clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString]);
+            shapelog.ShapeType = EdmsHelper.GetOperationType(clickShape);
+            shapelog.ShapeName = CommonUtil.ObjToStr(clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString]);
             if (string.IsNullOrEmpty(clickShape.Text))
             {
                 var type = EdmsHelper.GetOperationType(clickShape);
-                ShapeLogInfo result = Portal.gc.gOperationLog.Find(t => t.ShapeID == shapeID && t.Type == type);
+                ShapeLogInfo result = Portal.gc.gOperationLog.GetShape(type, shapeID);
                 if (result != null)
                 {
                     value = result.Value;
                 }
             }
             shapelog.Value = value;
-            shapelog.Status = ShapeStatus.HalfPressed;
-            Portal.gc.gOperationLog.Add(shapelog);
+            shapelog.ShapeStatus = ShapeStatus.DirtyShape;
+            Portal.gc.gOperationLog.AddLog(shapelog);
         }
     }
 }

@@ -20,9 +20,8 @@ namespace MELNEMEX.EDNMS.DAL
         /// <param name="LoginIP"></param>
         public PowerCutDAL(string LoginIP)
         {
-            ModeDB = string.Empty;
-            ClearConnectionModel();
             ModeDB = LoginIP;
+            ClearConnectionModel();
         }
 
 
@@ -345,7 +344,7 @@ namespace MELNEMEX.EDNMS.DAL
             string SQLString = string.Format(Commons.PPSql.GetCompareRectifierChargerCount_Access, ModeDB, model.ID);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
-            int count = (int)db.ExecuteScalar(dbc);
+            int count = Convert.ToInt32(db.ExecuteScalar(dbc));
             string SqlStatement = string.Empty;
             if (count <= 0)
             {
@@ -382,6 +381,7 @@ namespace MELNEMEX.EDNMS.DAL
                     model = new EquipmentStaticInfo();
                     model.DeviceType = dr[Commons.PPSql.DeviceType].ToString();
                     model.ModelId = dr[Commons.PPSql.ModelId].ToString();
+                    model.GUID = dr[Commons.PPSql.GUID].ToString();
                     model.Count = Convert.ToInt32(dr[Commons.PPSql.Num]);
                     model.Length = SafeConvertStringToDouble(dr[Commons.PPSql.Length].ToString());
                     list.Add(model);

@@ -46,6 +46,18 @@ namespace MELNEMEX.EDNMS.Business
         }
 
         /// <summary>
+        /// 修改密码：原密码正确时改为新密码
+        /// </summary>
+        /// <param name="loginName">登录名</param>
+        /// <param name="oldPassword">原密码</param>
+        /// <param name="newPassword">新密码</param>
+        /// <returns>原密码不对时为false</returns>
+        public bool ChangePassword(string loginName, string oldPassword, string newPassword)
+        {
+            return loginDal.UpdatePassword(loginName, HashPassword(oldPassword), HashPassword(newPassword));
+        }
+
+        /// <summary>
         /// 密码的散列值(SHA-256，小写十六进制)，库中只存散列值
         /// </summary>
         private static string HashPassword(string password)

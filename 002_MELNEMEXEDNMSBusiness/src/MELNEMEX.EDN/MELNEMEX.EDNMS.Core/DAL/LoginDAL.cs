@@ -60,5 +60,25 @@ namespace MELNEMEX.EDNMS.DAL
             }
             return functionIDs;
         }
+
+        /// <summary>
+        /// 修改密码：原密码的散列值相符时改为新密码的散列值
+        /// </summary>
+        /// <param name="loginName">登录名</param>
+        /// <param name="oldPassword">原密码的散列值</param>
+        /// <param name="newPassword">新密码的散列值</param>
+        /// <returns>原密码不对时为false</returns>
+        public bool UpdatePassword(string loginName, string oldPassword, string newPassword)
+        {
+            Database db = DatabaseFactory.CreateDatabase();
+            string sql = string.Format("update T_SYS_USER set Password={0} where LoginName={1} and Password={2}",
+                db.BuildParameterName("NewPassword"), db.BuildParameterName("LoginName"), db.BuildParameterName("Password"));
+
+            DbCommand dbCommand = db.GetSqlStringCommand(sql);
+            db.AddInParameter(dbCommand, "NewPassword", DbType.String, newPassword);
+            db.AddInParameter(dbCommand, "LoginName", DbType.String, loginName);
+            db.AddInParameter(dbCommand, "Password", DbType.String, oldPassword);
+            return db.ExecuteNonQuery(dbCommand) > 0;
+        }
     }
 }

@@ -197,7 +197,7 @@ namespace MELNEMEX.EDNMS.VOL
             VisioUtility.SetShapeCellValue(shape, VisioUtility.ShapeField.Invisible, pRowId, info.InVisible.ToString().ToUpper());
             VisioUtility.SetShapeCellValue(shape, VisioUtility.ShapeField.Value, pRowId, info.Value);
         }
-        private void SubConductProperties(Shape srcShape, Shape destShape, bool containFormat)
+        public void SubConductProperties(Shape srcShape, Shape destShape, bool containFormat)
         {
             var srcDic = this.GetPropertyCollection2(srcShape);
             var desDic = this.GetPropertyCollection2(destShape);

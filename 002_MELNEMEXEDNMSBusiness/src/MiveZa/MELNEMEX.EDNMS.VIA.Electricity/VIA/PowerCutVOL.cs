@@ -58,8 +58,8 @@ namespace MELNEMEX.EDNMS.VOL
         private string GetConnectedShapeId(Shape shape, Shape connectedShape)
         {
             string strResult = string.Empty;
-            bool hasEquipGuid = connectedShape.get_CellExistsU("Prop.EquipGuid", 0) != 0;
-            bool isSpecialEquipType = IsSpecialEquipTypeInShape(connectedShape);
+            bool hasEquipGuid = connectedShape != null && connectedShape.get_CellExistsU("Prop.EquipGuid", 0) != 0;
+            bool isSpecialEquipType = hasEquipGuid && IsSpecialEquipTypeInShape(connectedShape);
             if (connectedShape == null || !hasEquipGuid || !isSpecialEquipType)
             {
                 return strResult;
@@ -192,8 +192,8 @@ namespace MELNEMEX.EDNMS.VOL
 
             #region 新增
 
-            strSql = string.Format(@"INSERT INTO D_0002(SYS_ID,FROM_EQUIP_GUID,TO_EQUIP_GUID,CONNECT_LINE_TYPE,CONNECT_POSITION,SOURCE_POSITION,CREATE_USER,CREATE_DATE,IS_TEMP,FROM_ELEC_FORM,TO_ELEC_FORM)
-    VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}',SYSDATE,'0',{7},{8});"
+            strSql = string.Format(@"INSERT INTO D_0002(SYS_ID,SHAPE_ID,CONNECT_SHAPES,LOGIN_IP,POWER_CUT_FORM,FROM_NODE_NAME,TO_NODE_NAME,CREATE_DATE,IS_TEMP,FROM_POWER_CHANGE_POINT_NAME,EQUIP_GUID)
+    VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}',NOW(),'0','{7}','{8}')"
                 , guid.ToString()
                 , shape.ID
                 , connectShapes

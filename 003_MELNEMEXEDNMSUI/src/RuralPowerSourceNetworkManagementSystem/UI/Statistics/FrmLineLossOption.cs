@@ -32,9 +32,9 @@ namespace MELNEMEX.EDNMS.UI
                 }
                 HXh3FMlTvT = saveXls.FileName;
                 pXt35KcdpH = new List<DataView>();
-                pXt35KcdpH.Add((DataView)xd63TG7Vcl.Tag);
+                pXt35KcdpH.Add(Helper.GetDataViewByListView(xd63TG7Vcl));
                 targetXls = new System.IO.FileInfo(saveXls.FileName);
-                if (targetXls.Name != QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52580))
+                if (targetXls.Extension != QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52580))
                 {
                     MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52592));
                     return;

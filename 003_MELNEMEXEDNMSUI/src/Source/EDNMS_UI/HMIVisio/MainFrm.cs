@@ -5,6 +5,7 @@ using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.Utility;
 using MELNEMEX.Framework.Commons;
+using VisioLibrary;
 
 namespace MELNEMEX.EDNMS.UI
 {
@@ -29,7 +30,7 @@ namespace MELNEMEX.EDNMS.UI
 
             if (!Portal.gc.gIsLocked)
             {
-                MtbdsbIWg6.SaveImage(Portal.gc.gVisioImage.ID);
+                MtbdsbIWg6.UnLockImage(Portal.gc.gVisioImage.VisioID);
             }
 
             ToolStripMenuItem m = e as ToolStripMenuItem;
@@ -57,11 +58,11 @@ namespace MELNEMEX.EDNMS.UI
             {
                 return;
             }
-            staName = (string)sta.txtSubstation.EditValue;
+            staName = sta.txtSubstation.Text;
             try
             {
                 //区域已经存在
-                bool isExists = EJndxmbyPq.IsExistsData(staName);
+                bool isExists = EJndxmbyPq.IsExistSubstation(staName);
                 if (isExists)
                 {
                     MessageUtil.ShowTips(UIMessageDef.UI_RegionExist);
@@ -86,7 +87,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void onManageDropdownList(object sender, EventArgs e)
         {
-            FrmManageDropdownList editForm = new FrmManageDropdownList();
+            FrmDropdownList editForm = new FrmDropdownList();
             editForm.ShowDialog();
             if (!editForm.IsModified)
             {
@@ -104,7 +105,7 @@ namespace MELNEMEX.EDNMS.UI
                 string dataSource = VisioUtility.GetShapeProperty(shape, "DataSource");
                 if (!string.IsNullOrEmpty(dataSource))
                 {
-                    aHwdvKcMhd.RefreshMashImage(shape);
+                    aHwdvKcMhd.UpdateDropdownListValue(shape);
                 }
             }
             VisWindow.DeselectAll();
@@ -159,8 +160,8 @@ namespace MELNEMEX.EDNMS.UI
                         continue;
                     }
 
-                    VisioUtility.SetShapeProperty(shape, "ImageName", Portal.gc.gVisioImage.Name);
-                    VisioUtility.SetShapeProperty(shape, "ImageID", Portal.gc.gVisioImage.ID);
+                    VisioUtility.SetShapeProperty(shape, "ImageName", Portal.gc.gVisioImage.VisioName);
+                    VisioUtility.SetShapeProperty(shape, "ImageID", Portal.gc.gVisioImage.VisioID);
                 }
                 VisWindow.DeselectAll();
             }
@@ -189,7 +190,7 @@ namespace MELNEMEX.EDNMS.UI
 
             try
             {
-                Portal.gc.gVisioPageInfo = MtbdsbIWg6.LoadMonitorData(VisDocument);
+                Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageProperties(VisDocument);
 
                 Page page = (Page)VisDocument.Pages["Wmonitor"];
                 if (page != null)
@@ -208,7 +209,7 @@ namespace MELNEMEX.EDNMS.UI
                         continue;
                     }
 
-                    VisioUtility.SetShapeProperty(shape, "PageID", Portal.gc.gVisioPageInfo.ID);
+                    VisioUtility.SetShapeProperty(shape, "PageID", Portal.gc.gVisioImage.VisioID);
                 }
 
                 VisWindow.DeselectAll();
@@ -217,6 +218,14 @@ namespace MELNEMEX.EDNMS.UI
             {
                 MessageUtil.ShowError(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// 是否有未提交(未保存)的设计资源修改
+        /// </summary>
+        private bool CheckResourcitChange(Window window)
+        {
+            return !window.Document.Saved;
         }
 
         #region 标志牌操作

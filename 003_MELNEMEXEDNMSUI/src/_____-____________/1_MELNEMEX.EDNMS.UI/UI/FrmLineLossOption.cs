@@ -12,9 +12,6 @@ using System.Windows.Forms;
 using log4net;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
-using MELNEMEX.EDNMS.Graph;
-using MELNEMEX.EDNMS.Graph.CommonUtils;
-using MELNEMEX.EDNMS.Graph.EntityLibrary;
 using MELNEMEX.Framework.Commons;
 
 #endregion

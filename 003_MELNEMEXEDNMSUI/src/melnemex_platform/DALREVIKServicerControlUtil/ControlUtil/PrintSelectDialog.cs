@@ -34,6 +34,11 @@ namespace MELNEMEX.EDNMS.UI
         private RadioButton rbtnTopLeft;
         private Label lblPart;
 
+        public FrmPrint()
+        {
+            InitializeComponent();
+        }
+
         [CLSCompliant(false)]
         public Page VisPage
         {
@@ -186,13 +191,14 @@ namespace MELNEMEX.EDNMS.UI
             }
 
             // 用 Page 的document.printout方法打印
+            PrinterSettings settings = Portal.gc.MainDialog.PrintDocument.PrinterSettings;
             if (this.rbtnAll.Checked)
             {
-                this._visPage.Document.PrintOut(Microsoft.Office.Interop.Visio.VisPrintOutRange.visPrintAll, 1, 1, false, "", false, this._visPage.Name, 1, false, false);
+                this._visPage.Document.PrintOut(Microsoft.Office.Interop.Visio.VisPrintOutRange.visPrintAll, 1, 1, false, settings.PrinterName, settings.PrintToFile, settings.PrintFileName, 1, false, false);
             }
             else if (this.rbtnCurrentView.Checked)
             {
-                this._visPage.Document.PrintOut(Microsoft.Office.Interop.Visio.VisPrintOutRange.visPrintCurrentView, 1, 1, false, "", false, this._visPage.Name, 1, false, false);
+                this._visPage.Document.PrintOut(Microsoft.Office.Interop.Visio.VisPrintOutRange.visPrintCurrentView, 1, 1, false, settings.PrinterName, settings.PrintToFile, settings.PrintFileName, 1, false, false);
             }
             else if (this.rbtnSelection.Checked)
             {
@@ -202,7 +208,7 @@ namespace MELNEMEX.EDNMS.UI
                     return;
                 }
 
-                this._visPage.Document.PrintOut(Microsoft.Office.Interop.Visio.VisPrintOutRange.visPrintSelection, 1, 1, false, "", false, this._visPage.Name, 1, false, false);
+                this._visPage.Document.PrintOut(Microsoft.Office.Interop.Visio.VisPrintOutRange.visPrintSelection, 1, 1, false, settings.PrinterName, settings.PrintToFile, settings.PrintFileName, 1, false, false);
             }
             else
             {

@@ -138,5 +138,42 @@ namespace MELNEMEX.EDNMS.Business
             }
             return ret;
         }
+        /// <summary>
+        /// 刷新图纸中形状的属性：把模具组中指定模具的属性行同步到当前图纸中这些模具的形状(及图纸中的模具副本)
+        /// </summary>
+        /// <param name="visApp"></param>
+        /// <param name="groupName">模具组名称</param>
+        /// <param name="stencils">当前图纸的模具集</param>
+        /// <param name="masterNames">模具名称列表</param>
+        /// <returns>刷新的形状个数</returns>
+        public int RefreshProperty(Microsoft.Office.Interop.Visio.Application visApp, string groupName, List<StencilInfo> stencils, List<string> masterNames)
+        {
+            int count = 0;
+            Document stencilDoc = visApp.Documents[stencilVOL.GetFileNameByGroupName(stencils, groupName)];
+            Document drawing = visApp.ActiveDocument;
+            foreach (string masterName in masterNames)
+            {
+                Shape stencilShape = stencilDoc.Masters[masterName].Shapes[1];
+                foreach (Master master in drawing.Masters)
+                {
+                    if (string.Equals(master.NameU, masterName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        vol.SubConductProperties(stencilShape, master.Shapes[1], false);
+                    }
+                }
+                foreach (Page page in drawing.Pages)
+                {
+                    foreach (Shape shape in page.Shapes)
+                    {
+                        if (shape.Master != null && string.Equals(shape.Master.NameU, masterName, StringComparison.OrdinalIgnoreCase))
+                        {
+                            vol.SubConductProperties(stencilShape, shape, false);
+                            count++;
+                        }
+                    }
+                }
+            }
+            return count;
+        }
     }
 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
-using MELNEMEX.EDNMS.Commons;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.Framework.Commons;
 
@@ -16,6 +15,14 @@ namespace MELNEMEX.EDNMS.UI
     public class FrmNewImage : BaseForm
     {
         private SubstationBLL substationBll = new SubstationBLL();
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public FrmNewImage()
+        {
+            InitializeComponent();
+        }
 
         /// <summary>
         /// Required designer variable.

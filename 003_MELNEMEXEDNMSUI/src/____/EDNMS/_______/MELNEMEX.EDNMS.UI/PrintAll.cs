@@ -34,6 +34,13 @@ namespace MELNEMEX.EDNMS.UI
 		private System.Windows.Forms.Button btnRemoveAll;
         public AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl ctrlDrawing;
 
+        public PrintAll()
+        {
+            InitializeComponent();
+            this.visioImageBLL = new MELNEMEX.EDNMS.Business.VisioImageBLL();
+            this.substationBLL = new MELNEMEX.EDNMS.Business.SubstationBLL();
+        }
+
 		private void btnSelectOne_Click(object sender, System.EventArgs e)
 		{
 			if (this.lstSubstation.SelectedItem == null)
@@ -107,6 +114,10 @@ namespace MELNEMEX.EDNMS.UI
                 {
                     str = string.Format("{0} | {1}", info.ApproveStatus.Trim(), info.VisioName);
                 }
+                else
+                {
+                    str = info.VisioName;
+                }
                 this.lstVisio.Items.Add(new CListItem(str, info.VisioID));
             }
         }
@@ -129,15 +140,20 @@ namespace MELNEMEX.EDNMS.UI
 		}
         private void btnPrint_Click(object sender, System.EventArgs e)
         {
+            foreach (CListItem item in this.lstSelected.Items)
+            {
+            string drawing = System.IO.Path.Combine(Portal.gc.gUserTempRootPath, "PrintAll.vsd");
+            visioImageBLL.OpenDocument(drawing, item.Value, Portal.gc.gStencileFileBasePath, false);
             ctrlDrawing.Src = "";
-            ctrlDrawing.Src = "drawing.vsd";
+            ctrlDrawing.Src = drawing;
 
             ctrlDrawing.Document.Saved = true;
 
-            Microsoft.Office.Interop.Visio.Page pg = (Microsoft.Office.Interop.Visio.Page)VisioUtility.GetPage(ctrlDrawing.Document, "图形报警");
+            Microsoft.Office.Interop.Visio.Page pg = (Microsoft.Office.Interop.Visio.Page)ctrlDrawing.Document.Pages[1];
 
             PrintDetail pd = new PrintDetail(pg);
             pd.PrintFirst();
+            }
         }
 		#region Dispose
 		protected override void Dispose( bool disposing )
@@ -294,7 +310,7 @@ namespace MELNEMEX.EDNMS.UI
 			this.btnSelectOne.TabIndex = 3;
 			this.btnSelectOne.Text = "单次选择 >";
 			this.btnSelectOne.UseVisualStyleBackColor = true;
-			this.btnSelectOne.Click += new System.EventHandler(this.btnSelectOne_Click);
+			this.btnSelectOne.Click += new System.EventHandler(this.btnSelectAll_Click);
 			// 
 			// btnSelectAll
 			// 
@@ -304,7 +320,7 @@ namespace MELNEMEX.EDNMS.UI
 			this.btnSelectAll.TabIndex = 3;
 			this.btnSelectAll.Text = "全部选择 >>";
 			this.btnSelectAll.UseVisualStyleBackColor = true;
-			this.btnSelectAll.Click += new System.EventHandler(this.btnSelectAll_Click);
+			this.btnSelectAll.Click += new System.EventHandler(this.btnSelectOne_Click);
 			// 
 			// btnRemoveOne
 			// 

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Visio;
+using Application = System.Windows.Forms.Application;
+using VisioLibrary;
+
+namespace EDNMS.Tests
+{
+    /// <summary>Issue 11: a form's private control or handler, the dialogs a handler opens, a drawing of one line.</summary>
+    internal static class Issue11
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        internal static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        internal static void Call(object form, string handler)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+
+        /// <summary>
+        /// Runs action; each form it shows goes once to act (posted, so act may open dialogs in turn), a message box
+        /// is answered (OK unless answer says otherwise). Returns the texts of the message boxes.
+        /// </summary>
+        internal static List<string> Modal(Action action, Action<Form> act = null, Func<string, DialogResult> answer = null)
+        {
+            List<string> messages = new List<string>();
+            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
+            using (Timer timer = new Timer { Interval = 40 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+                    {
+                        seen.Add(form);
+                        form.BeginInvoke((MethodInvoker)delegate
+                        {
+                            if (form.GetType().Name == "MessageBoxForm")
+                            {
+                                string text = Field<string>(form, "msgbox_text");
+                                messages.Add(text);
+                                form.DialogResult = answer == null ? DialogResult.OK : answer(text);
+                            }
+                            else if (act != null)
+                            {
+                                act(form);
+                            }
+                        });
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return messages;
+        }
+
+        /// <summary>Fills in the file name of a save dialog and saves.</summary>
+        internal static void SaveAs(Form dialog, string fileName)
+        {
+            List<Control> all = new List<Control>();
+            Action<Control> walk = null;
+            walk = c => { foreach (Control child in c.Controls) { all.Add(child); walk(child); } };
+            walk(dialog);
+            all.Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = fileName;
+            all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
+        /// <summary>
+        /// A 10 kV line: a breaker in the substation (the source), a conductor glued to it and to a transformer,
+        /// each with the shape data the line-loss model and the search result read.
+        /// </summary>
+        internal static Microsoft.Office.Interop.Visio.Application Drawing(string lineModel, string length, string formerModel, string capacity)
+        {
+            Microsoft.Office.Interop.Visio.Application app = new Microsoft.Office.Interop.Visio.Application();
+            Page page = app.Documents.Add("").Pages[1];
+            app.ActiveWindow.Page = page;
+            Shape source = Device(page.DrawRectangle(1, 1, 2, 2), "WP535K00F0T0N00H1A0000000000", "变电站", "开关", "", "", "0", "0");
+            Shape former = Device(page.DrawRectangle(5, 1, 6, 2), "WP535K00F0T0N00D0S0120500000", "线路", "变压器", "变压器", formerModel, "0", capacity);
+            Shape line = Device(page.DrawLine(2, 1.5, 5, 1.5), "WP535K00F0T0N00D0S0110500000", "线路", "导线", "导线", lineModel, length, "0");
+            line.get_CellsU("BeginX").GlueTo(source.get_CellsU("PinX"));
+            line.get_CellsU("EndX").GlueTo(former.get_CellsU("PinX"));
+            return app;
+        }
+
+        private static Shape Device(Shape shape, string code, string position, string equipType, string type, string spec, string length, string capacity)
+        {
+            string[] data = { "EquipTypeCode", code, "EquipGuid", Guid.NewGuid().ToString(), "Position", position, "LocationName", position,
+                              "EquipType", equipType, "EquipCategory", "10kV", "Type", type, "Name", "1", "Spec", spec, "Length", length, "Capacity", capacity };
+            for (int i = 0; i < data.Length; i += 2)
+            {
+                shape.AddNamedRow((short)VisSectionIndices.visSectionProp, data[i], 0);
+                VisioUtility.SetShapeProperty(shape, data[i], data[i + 1]);
+            }
+            return shape;
+        }
+    }
+}

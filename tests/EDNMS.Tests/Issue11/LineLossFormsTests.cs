@@ -1,0 +1,235 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.DAL;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.UI;
+using MELNEMEX.Framework.Commons;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace EDNMS.Tests
+{
+    /// <summary>
+    /// The line-loss window on a drawing of one line (conductor 0.45 Ω/km × 2 km, a 400 kVA transformer, P0 0.2 kW,
+    /// Pk 1.5 kW) whose 24 hourly readings are 120 kWh and 90 kvarh, for this client as the menus open it.
+    /// </summary>
+    public class LineLossFormsTests : IDisposable
+    {
+        private readonly string visioID = Guid.NewGuid().ToString(), ip = NetworkUtil.GetLocalIP();
+        private readonly string lineModel, formerModel;
+        private readonly LineLossParameterBLL parameters = new LineLossParameterBLL();
+        private readonly LossHistoryBLL history = new LossHistoryBLL();
+
+        public LineLossFormsTests()
+        {
+            lineModel = "LGJ-" + visioID.Substring(0, 8);
+            formerModel = "S11-" + visioID.Substring(0, 8);
+            parameters.SaveLine(lineModel, 0.45m);
+            parameters.SaveTransformer(formerModel, 0.2m, 1.5m);
+            for (int hour = 1; hour <= 24; hour++)
+            {
+                parameters.SaveHourDegree(hour, visioID, 120m, 90m);
+            }
+
+            Microsoft.Office.Interop.Visio.Application app = Issue11.Drawing(lineModel, "2", formerModel, "400");
+            Assert.True(new LineLossBLL().AnalyzeLineLoss(app));
+            app.ActiveWindow.SelectAll();
+            new VisioImageBLL().SaveSearchResult(ip, app.ActiveWindow);
+        }
+
+        public void Dispose()
+        {
+            new DegreeParameterDAL().DeleteByID(visioID);
+            VarParameterInfo var = parameters.GetVarParameter(visioID);
+            if (var != null) new VarParameterDAL().DeleteByID(var.ID);
+            history.GetAllByVisio(visioID).ForEach(h => history.DeleteByID(h.ID));
+            new SearchResultDAL().ClearSearchResult(ip);
+            new LineLossDAL(ip).ClearConnectionModel();
+            parameters.DeleteLine(lineModel);
+            parameters.DeleteTransformer(formerModel);
+        }
+
+        private FrmLineLossOption Open(bool isPJDL)
+        {
+            Portal.gc.gVisioImage = new VisioImage { VisioID = visioID, VisioName = "线损图" };
+            Portal.gc.gLoginUser = new LoginUser { LoginName = "admin", UserName = "线损员" };
+            FrmLineLossOption form = new FrmLineLossOption { IsPJDL = isPJDL };
+            form.Show();
+            return form;
+        }
+
+        private static void Set(Form form, params string[] values)
+        {
+            for (int i = 0; i < values.Length; i += 2) Issue11.Field<Control>(form, values[i]).Text = values[i + 1];
+        }
+
+        /// <summary>Shows the tab page of a list (as the user does) and selects its row.</summary>
+        private static ListViewItem Pick(ListView list, Func<ListViewItem, bool> row)
+        {
+            TabPage page = list.Parent as TabPage;
+            if (page != null) ((TabControl)page.Parent).SelectedTab = page;
+            ListViewItem item = list.Items.Cast<ListViewItem>().Single(row);
+            item.Selected = true;
+            return item;
+        }
+
+        /// <summary>Calculates; the result window shows the loss and rate and stores them in the history.</summary>
+        private static string[] Calculate(FrmLineLossOption form)
+        {
+            string[] shown = null;
+            Issue11.Modal(() => Issue11.Call(form, "btnCalculate_Click"), f =>
+            {
+                FrmLineLossResult result = (FrmLineLossResult)f;
+                shown = new[] { result.lblLoss.Text, result.lblRate.Text, result.lblVisioName.Text };
+                Issue11.Call(result, "btnNew_Click");
+                result.Close();
+            });
+            return shown;
+        }
+
+        [Fact]
+        public void BothMethodsComputeTheLineLossOfTheDrawingShowAndStoreIt()
+        {
+            using (FrmLineLossOption jfg = Open(false))
+            {
+                TabControl tabs = Issue11.Field<TabControl>(jfg, "ofH4knMZSx");
+                Assert.DoesNotContain(Issue11.Field<TabPage>(jfg, "z8x4Lg6bRN"), tabs.TabPages.Cast<TabPage>());
+                Set(jfg, "B6Q4iShmYY", "10", "d8C4ME691L", "2880", "AhJ4aYeiU9", "2160");
+                // Irms² = 24·(120² + 90²) / (3·24·10²) = 75: 3·75·0.9·24/1000 + (0.2 + 1.5·3·10²·75/400²)·24 = 4.86 + 9.8625
+                Assert.Equal(new[] { "14.7225", (14.7225m * 100 / 2880).ToString("#.####"), "线损图" }, Calculate(jfg));
+            }
+            using (FrmLineLossOption pjdl = Open(true))
+            {
+                Set(pjdl, "H0m4g7cEHv", "10", "mny4KXNWeV", "2880", "Vea4ncLSFE", "2160", "QQ94FvkbBZ", "10", "qWn4miKaUl", "16", "Iel4volffA", "4");
+                // K² = 1.12 (α 0.25, f 0.625): 3·1.12·10²·0.9·24/1000 + (0.2 + 1.5·1.12·0.1875)·24 = 7.2576 + 12.36
+                Assert.Equal("19.6176", Calculate(pjdl)[0]);
+                Assert.Equal(16m, parameters.GetVarParameter(visioID).MaxCurrentValue);
+                Assert.Equal(new[] { 14.7225, 19.6176 }, history.GetAllByVisio(visioID).OrderBy(h => h.LineLoss).Select(h => h.LineLoss));
+                Assert.Equal(new[] { Constant.JFGCalculateType, Constant.PJDLCalculateType }, history.GetAllByVisio(visioID).OrderBy(h => h.LineLoss).Select(h => h.CalculateType));
+                Assert.All(history.GetAllByVisio(visioID), h => Assert.Equal("线损员", h.Operator));
+            }
+        }
+
+        [Fact]
+        public void AReadingALineAndATransformerAreEditedFromTheirLists()
+        {
+            using (FrmLineLossOption form = Open(false))
+            {
+                ListView lines = Issue11.Field<ListView>(form, "WYP4zW81e3"), formers = Issue11.Field<ListView>(form, "yJn4Z8eXc6"), degrees = Issue11.Field<ListView>(form, "y6J4N8sIOL");
+                Pick(lines, i => i.Text == lineModel);
+                // an empty resistance is refused and the dialog stays open until a number is given
+                var messages = Issue11.Modal(() => Issue11.Call(form, "btnEditWireModel_Click"), f =>
+                {
+                    Set(f, "txtResistance", "");
+                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                    Set(f, "txtResistance", "0.6");
+                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { "请输入完整信息！" }, messages);
+                Assert.Equal(0.6m, parameters.GetLine(lineModel).Resistance);
+                Assert.Equal("0.6000", lines.Items.Cast<ListViewItem>().Single(i => i.Text == lineModel).SubItems[1].Text);
+
+                Pick(formers, i => i.Text == formerModel);
+                Issue11.Modal(() => Issue11.Call(form, "btnEditMeticTransformModel_Click"), f =>
+                {
+                    Set(f, "txtTieLoss", "0.3");
+                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Equal(0.3m, parameters.GetTransfomer(formerModel).TieLoss);
+
+                Pick(degrees, i => i.Index == 4);
+                Issue11.Modal(() => Issue11.Call(form, "btnEditBusyElectDegree_Click"), f =>
+                {
+                    Assert.Equal("5", Issue11.Field<TextBox>(f, "txtHour").Text);
+                    Set(f, "txtElectDegree", "50", "txtNoElectDegree", "20");
+                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Equal(50m, parameters.GetHourElectDegree(visioID, 5).ElectDegree);
+                Assert.Equal(new[] { "5", "50.0000", "20.0000" }, degrees.Items[4].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            }
+        }
+
+        [Fact]
+        public void HistoryRowsAreDeletedAndExportedToExcel()
+        {
+            history.Insert(new LossHistoryInfo { VisioID = visioID, LineLoss = 12.5, LossRate = "0.43", AddTime = DateTime.Now.AddHours(-1), Operator = "admin", CalculateType = Constant.JFGCalculateType });
+            history.Insert(new LossHistoryInfo { VisioID = visioID, LineLoss = 8, LossRate = "0.28", AddTime = DateTime.Now, Operator = "admin", CalculateType = Constant.PJDLCalculateType });
+            string file = Path.Combine(Path.GetTempPath(), visioID + ".xls");
+            using (FrmLineLossOption form = Open(false))
+            {
+                ListView list = Issue11.Field<ListView>(form, "xd63TG7Vcl");
+                Assert.Equal("线损图", Issue11.Field<Label>(form, "hpB3YWXokN").Text);
+                Pick(list, i => i.SubItems[1].Text == "12.5");
+                var asked = Issue11.Modal(() => Issue11.Call(form, "BindEvent"), answer: m => DialogResult.Yes);
+                Assert.Equal(new[] { "确认要删除选中的线损记录？" }, asked);
+                Assert.Equal(8, Assert.Single(history.GetAllByVisio(visioID)).LineLoss);
+                Assert.Equal("8", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems[1].Text);
+
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                Button export = Issue11.Field<Button>(form, "oy033XxPQW");
+                var done = Issue11.Modal(() =>
+                {
+                    Issue11.Call(form, "btnExport_Click");
+                    for (DateTime end = DateTime.Now.AddSeconds(20); !export.Enabled && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+                }, f => Issue11.SaveAs(f, file), m => DialogResult.No);
+                Assert.Equal(new[] { "数据导出成功！是否打开Excel文件？" }, done);
+                using (FileStream stream = File.OpenRead(file))
+                {
+                    var sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+                    Assert.Equal("计算时间", sheet.GetRow(0).GetCell(0).StringCellValue);
+                    Assert.Equal(Constant.PJDLCalculateType, sheet.GetRow(1).GetCell(3).StringCellValue);
+                }
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void IncompleteParametersAreRefusedAndNothingIsStored()
+        {
+            using (FrmLineLossOption form = Open(true))
+            {
+                Set(form, "H0m4g7cEHv", "10", "mny4KXNWeV", "", "Vea4ncLSFE", "2160", "QQ94FvkbBZ", "10", "qWn4miKaUl", "16", "Iel4volffA", "4");
+                var messages = Issue11.Modal(() => Issue11.Call(form, "btnCalculate_Click"));
+                Assert.Equal(new[] { "请输入完整的线损参数!" }, messages);
+                Assert.Null(parameters.GetVarParameter(visioID));
+                Assert.Empty(history.GetAllByVisio(visioID));
+            }
+        }
+
+        [Fact]
+        public void LineAndTransformerModelsAreAddedAndDeletedInTheirManagers()
+        {
+            string model = "JKLYJ-" + visioID.Substring(0, 8);
+            using (FrmLineManager lines = new FrmLineManager())
+            {
+                lines.Show();
+                Issue11.Modal(() => Issue11.Call(lines, "btnAdd_Click"), f =>
+                {
+                    Set(f, "txtModelCode", model, "txtResistance", "0.25");
+                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Equal(0.25m, parameters.GetLine(model).Resistance);
+                Issue11.Field<ListView>(lines, "lvLine").Items.Cast<ListViewItem>().Single(i => i.Text == model).Selected = true;
+                Issue11.Modal(() => Issue11.Call(lines, "btnDelete_Click"), answer: m => DialogResult.Yes);
+                Assert.Null(parameters.GetLine(model));
+            }
+            using (FrmFormerManager formers = new FrmFormerManager())
+            {
+                formers.Show();
+                Issue11.Modal(() => Issue11.Call(formers, "btnAdd_Click"), f =>
+                {
+                    Set(f, "txtModelCode", model, "txtTieLoss", "0.5", "txtTongLoss", "4.2");
+                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Equal(4.2m, parameters.GetTransfomer(model).TongLoss);
+                Issue11.Field<ListView>(formers, "lvTransformer").Items.Cast<ListViewItem>().Single(i => i.Text == model).Selected = true;
+                Issue11.Modal(() => Issue11.Call(formers, "btnDelete_Click"), answer: m => DialogResult.Yes);
+                Assert.Null(parameters.GetTransfomer(model));
+            }
+        }
+    }
+}

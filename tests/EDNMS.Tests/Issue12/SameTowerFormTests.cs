@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using MELNEMEX.EDNMS.DAL;
+using MELNEMEX.EDNMS.UI;
+using Xunit;
+
+namespace EDNMS.Tests
+{
+    /// <summary>Issue 12: same tower through FrmSameTower's handlers.</summary>
+    [Collection("DeviceTables")]
+    public class SameTowerFormTests
+    {
+        [Fact]
+        public void SetAndCancelTheSameTowerOfAShape()
+        {
+            string key = Guid.NewGuid().ToString("N").Substring(0, 10), deviceType = "杆塔" + key, table = "V_Tower_" + key;
+            string tableId = Guid.NewGuid().ToString(), visio = Guid.NewGuid().ToString();
+            string[] s = Enumerable.Range(0, 4).Select(i => Guid.NewGuid().ToString()).ToArray();
+            // the towers of the type, their group kept in ednms_same_tower
+            Issue12.Exec("CREATE TABLE T_{0} (SHAPE_GUID varchar(50), TOWER_NAME nvarchar(50), VISIO_NAME nvarchar(50), VISIO_ID varchar(36))", table);
+            Issue12.Exec("CREATE VIEW {0} AS SELECT t.*, g.GROUPID AS GroupID FROM T_{0} t LEFT JOIN ednms_same_tower g ON g.SHAPE_GUID=t.SHAPE_GUID", table);
+            Issue12.Exec("INSERT INTO T_{0} VALUES ('{1}','N1','图1','{5}'),('{2}','N2','图1','{5}'),('{3}','N3','图1','{5}'),('{4}','N4','图1','{5}')", table, s[0], s[1], s[2], s[3], visio);
+            Issue12.Exec("INSERT INTO p_DeviceTable(TableID, TableName, DeviceType) VALUES ('{0}','{1}','{2}')", tableId, table, deviceType);
+            Issue12.Exec("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','图1')", visio);
+            Portal.gc.gVisioImage.VisioID = visio;
+            try
+            {
+                using (FrmSameTower frm = new FrmSameTower { ShapeGUID = s[0], ShapeDeviceType = deviceType })
+                {
+                    frm.Show();
+                    ListView group = Issue12.Field<ListView>(frm, "lvGroup"), other = Issue12.Field<ListView>(frm, "lvOther");
+                    Assert.Empty(group.Items);
+                    Assert.Equal(new[] { "N2", "N3", "N4" }, Issue12.Column(other, 1));
+
+                    other.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "N3").Selected = true;
+                    Issue12.Call(frm, "btnSetSameTower_Click");
+                    Assert.Equal(s[0], new SameTowerDAL().FindGroupID(s[2]));
+                    Assert.Equal(new[] { "N1", "N3" }, Issue12.Column(group, 1));
+
+                    // both already grouped: refused, nothing changes
+                    other.Items[0].Selected = true;
+                    Issue12.Modal(() => Issue12.Call(frm, "btnSetSameTower_Click"), "-", f => { });
+                    Assert.Equal(2, new SameTowerDAL().GetGroupTowers(s[0]).Count);
+
+                    Issue12.Call(frm, "btnCancelSameTower_Click");
+                    Assert.Equal("", new SameTowerDAL().FindGroupID(s[2]));
+                    Assert.Empty(group.Items);
+                    Assert.Equal(3, other.Items.Count);
+                }
+            }
+            finally
+            {
+                Issue12.Exec("DELETE FROM ednms_same_tower WHERE SHAPE_GUID IN ('{0}')", string.Join("','", s));
+                Issue12.Exec("DROP VIEW {0}", table);
+                Issue12.Exec("DROP TABLE T_{0}", table);
+                Issue12.Exec("DELETE FROM p_DeviceTable WHERE TableID='{0}'", tableId);
+                Issue12.Exec("DELETE FROM VisioImageInfo WHERE VisioID='{0}'", visio);
+            }
+        }
+    }
+}
