@@ -223,8 +223,10 @@ namespace Microsoft.Office.Interop.Visio
             set
             {
                 Live();
+                string old = Formula;
                 row.Formulas[column] = value ?? "";
                 shape.Touch();
+                if (old != row.Formulas[column]) shape.RaiseChanged(doc => doc.OnCellChanged(this));
             }
         }
 

@@ -1,14 +1,21 @@
 // Stand-in for Microsoft Visio (not rebuilt): documents (drawings .vsd, stencils .vss, templates .vst) with their
 // pages and masters, the Documents collection, and Master/Masters. Documents are kept in memory and saved and opened
-// in the stand-in's own XML (DrawingFile.cs) under the file names the code gives.
+// in the stand-in's own XML (DrawingFile.cs) under the file names the code gives. A document raises CellChanged when a
+// cell's formula of one of its shapes changes and TextChanged when a shape's text changes, after the change, as Visio
+// does; an exception a handler throws does not reach the code that made the change (it goes to the trace).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
 
 namespace Microsoft.Office.Interop.Visio
 {
+    public delegate void EDocument_CellChangedEventHandler(Cell Cell);
+
+    public delegate void EDocument_TextChangedEventHandler(Shape Shape);
+
     /// <summary>Microsoft Visio Document object.</summary>
     public class Document : IVDocument
     {
@@ -44,6 +51,36 @@ namespace Microsoft.Office.Interop.Visio
         {
             get { return saved; }
             set { saved = value; }
+        }
+
+        /// <summary>A cell of one of the document's shapes (or sheets) got another formula.</summary>
+        public event EDocument_CellChangedEventHandler CellChanged;
+
+        /// <summary>The text of one of the document's shapes changed.</summary>
+        public event EDocument_TextChangedEventHandler TextChanged;
+
+        internal void OnCellChanged(Cell cell)
+        {
+            EDocument_CellChangedEventHandler handler = CellChanged;
+            if (handler != null) Raise(() => handler(cell));
+        }
+
+        internal void OnTextChanged(Shape shape)
+        {
+            EDocument_TextChangedEventHandler handler = TextChanged;
+            if (handler != null) Raise(() => handler(shape));
+        }
+
+        private static void Raise(Action handler)
+        {
+            try
+            {
+                handler();
+            }
+            catch (Exception ex)
+            {
+                Trace.WriteLine("Visio event handler failed: " + ex);
+            }
         }
 
         /// <summary>Writes the document to its file. Returns 0.</summary>

@@ -41,7 +41,17 @@ namespace Microsoft.Office.Interop.Visio
         public int ID { get { return id; } }
         public string Name { get { return name; } set { name = value ?? ""; Touch(); } }
         public string NameU { get { return name; } set { Name = value; } }
-        public string Text { get { return text; } set { text = value ?? ""; Touch(); } }
+        public string Text
+        {
+            get { return text; }
+            set
+            {
+                string old = text;
+                text = value ?? "";
+                Touch();
+                if (old != text) RaiseChanged(doc => doc.OnTextChanged(this));
+            }
+        }
         public string Data1 { get { return data1; } set { data1 = value ?? ""; Touch(); } }
         public string Data2 { get { return data2; } set { data2 = value ?? ""; Touch(); } }
         public string Data3 { get { return data3; } set { data3 = value ?? ""; Touch(); } }
@@ -182,6 +192,13 @@ namespace Microsoft.Office.Interop.Visio
         {
             Document doc = host.Document;
             if (doc != null) doc.Touch();
+        }
+
+        /// <summary>Raises an event of the document the shape is in (after the change, as Visio does).</summary>
+        internal void RaiseChanged(Action<Document> raise)
+        {
+            Document doc = host.Document;
+            if (doc != null) raise(doc);
         }
 
         internal static IEnumerable<Shape> Flatten(Shape shape)

@@ -115,6 +115,27 @@ namespace MELNEMEX.EDNMS.Business
         }
 
         /// <summary>
+        /// 停电计划的一步: 以图元(为null时以当前选中的图元)为断开点做停电分析, 分析完成则保存停电的设备
+        /// </summary>
+        /// <param name="visApp">Visio应用</param>
+        /// <param name="shape">断开点图元</param>
+        /// <returns>分析完成返回true</returns>
+        public bool IsProcessCompleted(Microsoft.Office.Interop.Visio.Application visApp, Shape shape)
+        {
+            if (shape != null)
+            {
+                visApp.ActiveWindow.DeselectAll();
+                visApp.ActiveWindow.Select(shape, (short)VisSelectArgs.visSelect);
+            }
+            bool result = PowerCutAnalyzing(visApp);
+            if (result)
+            {
+                SavePowerCutEquipment();
+            }
+            return result;
+        }
+
+        /// <summary>
         ///清除停电设备数据
         /// </summary>
         public void ClearPowerCutPlanData()

@@ -15,7 +15,7 @@ namespace MELNEMEX.EDNMS.DAL
         public List<SameTowerInfo> FindGroupTowers(string strTableName, string groupID, string shapeGUID, string DTableId)
         {
             Database db = DatabaseFactory.CreateDatabase();
-            string sql = string.Format(@"select * from {0} t where t.GroupID={1}", strTableName, db.BuildParameterName("GroupID"));
+            string sql = string.Format(@"select t.EquipGuid SHAPE_GUID, t.TowerName TOWER_NAME, t.VisioName VISIO_NAME, t.VisioID VISIO_ID from {0} t, ednms_same_tower g where g.SHAPE_GUID=t.EquipGuid and g.GROUPID={1}", strTableName, db.BuildParameterName("GroupID"));
 
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             db.AddInParameter(dbCommand, "GroupID", DbType.String, groupID);
@@ -65,18 +65,18 @@ namespace MELNEMEX.EDNMS.DAL
             Database db = DatabaseFactory.CreateDatabase();
             if (!string.IsNullOrEmpty(groupID))
             {
-                strSql = string.Format(@"select distinct t.SHAPE_GUID, t.TOWER_NAME, t.VISIO_ID from {0} t,ednms_visio_table e
-    where t.GROUPID={1}
-    and t.VISIO_ID=e.GUID
-    and t.SHAPE_GUID<>{2}
+                strSql = string.Format(@"select distinct t.EquipGuid SHAPE_GUID, t.TowerName TOWER_NAME, t.VisioID VISIO_ID from {0} t,ednms_visio_table e,ednms_same_tower g
+    where g.GROUPID={1} and g.SHAPE_GUID=t.EquipGuid
+    and t.VisioID=e.GUID
+    and t.EquipGuid<>{2}
     and e.IS_DISPLAY='1' and e.IS_TEMP='0'", strTableName, db.BuildParameterName("GroupID"), db.BuildParameterName("ShapeGUID"));
             }
             else
             {
-                strSql = string.Format(@"select distinct t.SHAPE_GUID, t.TOWER_NAME, t.VISIO_ID from {0} t,ednms_visio_table e
-    where t.VISIO_ID={1}
-    and t.VISIO_ID=e.GUID
-    and t.SHAPE_GUID<>{2}
+                strSql = string.Format(@"select distinct t.EquipGuid SHAPE_GUID, t.TowerName TOWER_NAME, t.VisioID VISIO_ID from {0} t,ednms_visio_table e
+    where t.VisioID={1}
+    and t.VisioID=e.GUID
+    and t.EquipGuid<>{2}
     and e.IS_DISPLAY='1' and e.IS_TEMP='0'", strTableName, db.BuildParameterName("VisioID"), db.BuildParameterName("ShapeGUID"));
             }
 

@@ -18,12 +18,13 @@ namespace MELNEMEX.Framework.Commons
         }
 
         /// <summary>
-        /// 读取appSettings的配置项, 没有该项时返回空字符串
+        /// 读取appSettings的配置项(每次从配置文件读, 程序改过的设置即时生效), 没有该项时返回空字符串
         /// </summary>
         /// <param name="keyName">配置项名称</param>
         public string AppConfigGet(string keyName)
         {
-            return ConfigurationManager.AppSettings[keyName] ?? string.Empty;
+            KeyValueConfigurationElement setting = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings[keyName];
+            return setting == null ? string.Empty : setting.Value;
         }
 
         /// <summary>

@@ -58,7 +58,6 @@ namespace MELNEMEX.EDNMS.UI
             // 
             // reOk
             // 
-            this.reOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.reOk.Location = new System.Drawing.Point(183, 125);
             this.reOk.Name = "reOk";
             this.reOk.Size = new System.Drawing.Size(75, 23);

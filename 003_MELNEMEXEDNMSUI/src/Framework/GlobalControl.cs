@@ -210,11 +210,11 @@ namespace MELNEMEX.EDNMS.UI
 
         #region 退出、帮助、关于
         /// <summary>
-        /// 退出系统(各窗体照常询问是否关闭)
+        /// 退出系统: 关闭主窗口(主窗口照常询问是否退出)
         /// </summary>
         public void Quit()
         {
-            Application.Exit();
+            MainDialog.Close();
         }
 
         /// <summary>

@@ -225,7 +225,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void Print_Click(object e, EventArgs n)
         {
-            Microsoft.Office.Interop.Visio.Page page = (Microsoft.Office.Interop.Visio.Page)VisDocument.Pages.get_ItemU("PAGE_NAME");
+            Microsoft.Office.Interop.Visio.Page page = (Microsoft.Office.Interop.Visio.Page)VisWindow.Page;
             FrmPrint frmPrint = new FrmPrint();
             frmPrint.VisPage = page;
             frmPrint.Show();

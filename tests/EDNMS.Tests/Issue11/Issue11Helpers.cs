@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Visio;
 using Application = System.Windows.Forms.Application;
@@ -39,11 +40,11 @@ namespace EDNMS.Tests
         {
             List<string> messages = new List<string>();
             List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
-            using (Timer timer = new Timer { Interval = 40 })
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 40 })
             {
                 timer.Tick += delegate
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && !seen.Contains(f)).ToList())
                     {
                         seen.Add(form);
                         form.BeginInvoke((MethodInvoker)delegate
@@ -67,6 +68,59 @@ namespace EDNMS.Tests
             return messages;
         }
 
+        /// <summary>
+        /// Runs action with a synchronization context of this thread, then runs what a background worker posts back
+        /// to it until done says so (a WindowsFormsSynchronizationContext under Mono posts to the first thread that made
+        /// one, and Mono installs one with each new control: a dialog the action opens is followed by Repost).
+        /// </summary>
+        internal static void Pump(Action action, Func<bool> done)
+        {
+            Queue<Action> posted = new Queue<Action>();
+            SynchronizationContext previous = SynchronizationContext.Current;
+            pumping = new PostedContext(posted);
+            Repost();
+            try
+            {
+                action();
+                for (DateTime end = DateTime.Now.AddSeconds(20); !done() && DateTime.Now < end; Thread.Sleep(20))
+                {
+                    Application.DoEvents();
+                    lock (posted)
+                    {
+                        if (posted.Count > 0) posted.Dequeue()();
+                    }
+                }
+            }
+            finally
+            {
+                pumping = null;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        [ThreadStatic]
+        private static SynchronizationContext pumping;
+
+        internal static void Repost()
+        {
+            if (pumping != null) SynchronizationContext.SetSynchronizationContext(pumping);
+        }
+
+        private sealed class PostedContext : SynchronizationContext
+        {
+            private readonly Queue<Action> posted;
+
+            internal PostedContext(Queue<Action> posted)
+            {
+                this.posted = posted;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                lock (posted) posted.Enqueue(() => d(state));
+            }
+        }
+
         /// <summary>Fills in the file name of a save dialog and saves.</summary>
         internal static void SaveAs(Form dialog, string fileName)
         {
@@ -76,6 +130,7 @@ namespace EDNMS.Tests
             walk(dialog);
             all.Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = fileName;
             all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            Repost();
         }
 
         /// <summary>

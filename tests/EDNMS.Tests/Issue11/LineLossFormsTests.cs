@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.DAL;
@@ -17,6 +16,7 @@ namespace EDNMS.Tests
     /// The line-loss window on a drawing of one line (conductor 0.45 Ω/km × 2 km, a 400 kVA transformer, P0 0.2 kW,
     /// Pk 1.5 kW) whose 24 hourly readings are 120 kWh and 90 kvarh, for this client as the menus open it.
     /// </summary>
+    [Collection("DeviceTables")]   // opens forms and uses Portal.gc: runs apart from the parallel tests
     public class LineLossFormsTests : IDisposable
     {
         private readonly string visioID = Guid.NewGuid().ToString(), ip = NetworkUtil.GetLocalIP();
@@ -169,13 +169,9 @@ namespace EDNMS.Tests
                 Assert.Equal(8, Assert.Single(history.GetAllByVisio(visioID)).LineLoss);
                 Assert.Equal("8", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems[1].Text);
 
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Button export = Issue11.Field<Button>(form, "oy033XxPQW");
-                var done = Issue11.Modal(() =>
-                {
-                    Issue11.Call(form, "btnExport_Click");
-                    for (DateTime end = DateTime.Now.AddSeconds(20); !export.Enabled && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
-                }, f => Issue11.SaveAs(f, file), m => DialogResult.No);
+                var done = Issue11.Modal(() => Issue11.Pump(() => Issue11.Call(form, "btnExport_Click"), () => export.Enabled),
+                                         f => Issue11.SaveAs(f, file), m => DialogResult.No);
                 Assert.Equal(new[] { "数据导出成功！是否打开Excel文件？" }, done);
                 using (FileStream stream = File.OpenRead(file))
                 {

@@ -1,6 +1,5 @@
 using System;
-using System.Data;
-using System.IO;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
@@ -19,113 +18,150 @@ namespace EDNMS.Tests
     {
         private readonly VisioImageBLL bll = new VisioImageBLL();
 
-        [Fact]
-        public void ANewDrawingComesFromTheDefaultTemplateWithItsStencilsAndMasters()
+        private static string NewName()
         {
-            Document doc;
-            string folder;
-            VisioImage image = Issue8.NewDrawing(out doc, out folder);
-            Assert.Equal(VisioStatus.New, image.VisioStatus);
-            Assert.Equal("配网标准模板", image.Template.TemplateName);
-            Assert.Equal(new[] { "线路杆塔.vss", "配网设备.vss" }, image.StencilsFileNames.OrderBy(n => n, StringComparer.Ordinal));
-            Assert.Equal("图纸名称", doc.Pages[1].Shapes.Cast<Shape>().Single(s => VisioUtility.GetShapeCellValue(s, "User.Type") == "PageName").Text);
+            return "图纸" + Guid.NewGuid().ToString("N");
+        }
 
-            Microsoft.Office.Interop.Visio.Application app = doc.Application;
-            StencilBLL stencils = new StencilBLL();
-            string lines = stencils.GetFileNameByGroupName(image.Stencils, "线路杆塔");
-            Assert.Equal(new[] { "杆塔", "导线" }, app.Documents[lines].Masters.Cast<Master>().Select(m => m.Name));
-            foreach (string type in new[] { "变压器", "开关" })
+        private static long Devices(string deviceType, string visioId)
+        {
+            return Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM {0} WHERE VisioID='{1}'", Issue8.Table(deviceType), visioId));
+        }
+
+        [Fact]
+        public void ATemplateItemOpensANewDrawingWithTheTemplatesStencilsAndTheirMenu()
+        {
+            Issue8.OnMainWindow(main =>
             {
-                Shape master = app.Documents["配网设备.vss"].Masters[type].Shapes[1];
-                Assert.Equal(type, VisioUtility.GetShapeCellValue(master, "Prop.Type"));
-                Assert.Equal("", VisioUtility.GetShapeCellValue(master, "Prop.EquipGuid"));
-                Assert.NotEqual("", Issue8.Table(type));
-            }
+                FrmImageManage frm = new FrmImageManage();
+                Issue8.Call(frm, "FrmImageManage_Load");
+                ToolStripItem item = Issue8.Field<ToolStripMenuItem>(frm, "tsti_New").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "配网标准模板");
+                string before = Portal.gc.gVisioImage.VisioID;
+                Issue8.Run(item.PerformClick);
+                VisioImage image = Portal.gc.gVisioImage;
+                Assert.NotEqual(before, image.VisioID);
+                Assert.Equal(VisioStatus.New, image.VisioStatus);
+                Assert.Equal("配网标准模板", image.Template.TemplateName);
+                Assert.True(bll.GetAllTemplates().Single(t => t.TemplateID == Issue8.Template).IsDefault);
+                Assert.Equal("图纸名称", main.VisDocument.Pages[1].Shapes.Cast<Shape>().Single(s => VisioUtility.GetShapeCellValue(s, "User.Type") == "PageName").Text);
 
-            // the stencil menu closes and opens a stencil by its file name
-            Assert.True(VisioUtility.IsStencilOpened(app, image.Stencils[0].StencilsName));
-            stencils.CloseStencileDocument(app, image.Stencils[0].StencilsName);
-            Assert.False(VisioUtility.IsStencilOpened(app, image.Stencils[0].StencilsName));
-            Assert.True(stencils.OpenStencileDocumentRead(app, folder, image.Stencils[0].StencilsName));
+                Microsoft.Office.Interop.Visio.Application app = main.VisApplication;
+                string lines = new StencilBLL().GetFileNameByGroupName(image.Stencils, "线路杆塔");
+                Assert.Equal(new[] { "杆塔", "导线" }, app.Documents[lines].Masters.Cast<Master>().Select(m => m.Name));
+                foreach (string type in new[] { "变压器", "开关" })
+                {
+                    Assert.Equal(type, VisioUtility.GetShapeCellValue(app.Documents["配网设备.vss"].Masters[type].Shapes[1], "Prop.Type"));
+                    Assert.NotEqual("", Issue8.Table(type));
+                }
+
+                // the stencil menu closes and opens a stencil by its file name
+                ToolStripItem stencil = Issue8.Field<ToolStripMenuItem>(main, "yiSdYIHVWX").DropDownItems.Cast<ToolStripItem>().Single(i => "配网设备.vss".Equals(i.Tag));
+                stencil.PerformClick();
+                Assert.False(VisioUtility.IsStencilOpened(app, "配网设备.vss"));
+                stencil.PerformClick();
+                Assert.True(VisioUtility.IsStencilOpened(app, "配网设备.vss"));
+            });
         }
 
         [Fact]
-        public void ANewDrawingIsSavedUnderTheNameAndStationChosenAndWritesItsDevices()
+        public void ANewDrawingIsSavedUnderTheNameAndStationChosenWithItsDevices()
         {
-            string stationId = Issue8.NewStation(), name = "图纸" + Guid.NewGuid().ToString("N");
-            Portal.gc.gStationId = stationId;
-            FrmNewImage frm = new FrmNewImage();
-            Issue8.Call(frm, "FrmNewImage_Load");
-            Assert.Equal(stationId, frm.cmbSubstation.SelectedValue);
-            Assert.Equal(new[] { "请输入图名！" }, Issue8.Call(frm, "btnSave_Click"));
-            Assert.Equal(DialogResult.None, frm.DialogResult);
-            frm.txtVisioName.Text = name + " ";
-            Assert.Empty(Issue8.Call(frm, "btnSave_Click"));
-            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            string stationId = Issue8.NewStation(), name = NewName();
+            object preselected = null;
+            int tries = 0;
+            Action<Form> newImage = dialog =>
+            {
+                FrmNewImage frm = (FrmNewImage)dialog;
+                preselected = frm.cmbSubstation.SelectedValue;
+                frm.txtVisioName.Text = tries++ == 0 ? "" : name;
+                Issue8.Click(frm, "btnSave");
+            };
+            Issue8.OnMainWindow(main =>
+            {
+                main.CreateNewDocument(Issue8.Template);
+                Portal.gc.gStationId = stationId;
+                Shape transformer = Issue8.Drop(main.VisDocument, "配网设备.vss", "变压器", 2, "Name", "1#主变");
+                Issue8.Drop(main.VisDocument, "线路杆塔.vss", "导线", 4, "Length", "120");
+                Assert.Equal(new[] { "请输入图名！", "保存画面成功！" }, Issue8.Run(() => main.SaveVisioImage(), newImage));
 
-            // SaveVisioImage takes the name and station from the dialog
-            Document doc;
-            VisioImage image = Issue8.SavedDrawing(frm.cmbSubstation.SelectedValue.ToString(), frm.txtVisioName.Text.Trim(), out doc);
-            Assert.Equal(VisioStatus.Open, image.VisioStatus);
-            VisioImageInfo saved = bll.SelectVisioById(image.VisioID);
-            Assert.Equal(name, saved.VisioName);
-            Assert.Equal(stationId, saved.StationID);
-            DataRow node = bll.GetVisioImageTreeView().Select("ID='" + image.VisioID + "'").Single();
-            Assert.Equal(stationId, node["PID"]);
+                VisioImage image = Portal.gc.gVisioImage;
+                Assert.Equal(stationId, preselected);
+                Assert.Equal(VisioStatus.Open, image.VisioStatus);
+                VisioImageInfo saved = bll.SelectVisioById(image.VisioID);
+                Assert.Equal(name, saved.VisioName);
+                Assert.Equal(stationId, saved.StationID);
+                Assert.NotNull(Issue8.Field<TreeView>(Issue8.Field<FrmImageManage>(main, "jFudnSc6QK"), "tv_Main").Nodes[stationId].Nodes[image.VisioID]);
+                Assert.Equal(VisioUtility.GetShapeCellValue(transformer, "Prop.EquipGuid"),
+                    Issue8.Scalar("SELECT ID FROM {0} WHERE VisioID='{1}' AND Name='1#主变'", Issue8.Table("变压器"), image.VisioID));
+                Assert.Equal("120", Issue8.Scalar("SELECT Length FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID));
 
-            string transformers = Issue8.Table("变压器"), lines = Issue8.Table("导线");
-            Shape transformer = doc.Pages[1].Shapes["变压器"];
-            Assert.Equal(VisioUtility.GetShapeCellValue(transformer, "Prop.EquipGuid"),
-                Issue8.Scalar("SELECT ID FROM {0} WHERE VisioID='{1}' AND Name='1#主变'", transformers, image.VisioID));
-            Assert.Equal("120", Issue8.Scalar("SELECT Length FROM {0} WHERE VisioID='{1}'", lines, image.VisioID));
-            Assert.Equal(name, Issue8.Scalar("SELECT VisioName FROM {0} WHERE VisioID='{1}'", lines, image.VisioID));
+                // saved again: the drawing's device rows are replaced
+                transformer.Delete();
+                Issue8.Run(() => Assert.True(main.SaveVisioImage()));
+                Assert.Equal(0, Devices("变压器", image.VisioID));
+                Assert.Equal(1, Devices("导线", image.VisioID));
 
-            // saved again: the drawing's device rows are replaced, not added
-            transformer.Delete();
-            Assert.True(Issue8.Save(image, doc));
-            Assert.Equal(0L, Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM {0} WHERE VisioID='{1}'", transformers, image.VisioID)));
-            Assert.Equal(1L, Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM {0} WHERE VisioID='{1}'", lines, image.VisioID)));
+                // a new drawing under a published name is not saved
+                new VisioImageDAL().ReleaseImage(image.VisioID, null);
+                main.CreateNewDocument(Issue8.Template);
+                Issue8.Run(() => Assert.False(main.SaveVisioImage()), newImage);
+                Assert.Equal(1L, Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM VisioImageInfo WHERE VisioName='{0}'", name)));
+            });
         }
 
         [Fact]
-        public void ASavedDrawingOpensAgainWithItsShapesAndStencils()
+        public void ADrawingOpensLockedForTheUserOrReadOnlyWhenAnotherHoldsIt()
         {
+            string stationId = Issue8.NewStation();
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(Issue8.NewStation(), "图纸" + Guid.NewGuid().ToString("N"), out doc);
-            string folder = Issue8.TempFolder(), local = Path.Combine(folder, "Drawing.vsd");
-            VisioImage opened = bll.OpenDocument(local, image.VisioID, folder, true);
-            Assert.Equal(image.VisioName, opened.VisioName);
-            Assert.Equal(image.Substation.StationID, opened.Substation.StationID);
-            Assert.Equal(2, opened.Stencils.Count);
-            Assert.True(opened.StencilsFileNames.All(f => File.Exists(Path.Combine(folder, f))));
-            Page page = new Microsoft.Office.Interop.Visio.Application().Documents.Open(local).Pages[1];
-            Assert.Equal("1#主变", VisioUtility.GetShapeProperty(page.Shapes["变压器"], "Name"));
-            Assert.Equal(image.VisioName, page.Shapes.Cast<Shape>().Single(s => VisioUtility.GetShapeCellValue(s, "User.Type") == "PageName").Text);
+            VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
+            VisioImage other = Issue8.SavedDrawing(stationId, NewName(), out doc);
+            Issue8.OnMainWindow(main =>
+            {
+                Assert.Empty(Issue8.Call(Issue8.Manager(stationId, image.VisioID), "OpenImage_Click"));
+                Assert.Equal(image.VisioID, Portal.gc.gVisioImage.VisioID);
+                Assert.Equal("admin", bll.GetLockedPerson(image.VisioID));
+                Assert.Equal("1#主变", VisioUtility.GetShapeProperty(main.VisDocument.Pages[1].Shapes["变压器"], "Name"));
+                Assert.True(VisioUtility.IsStencilOpened(main.VisApplication, "线路杆塔.vss"));
+
+                bll.LockImage(other.VisioID, "zhangsan");
+                main.VisDocument.Saved = true;
+                Assert.Equal(new[] { "该图纸已被zhangsan锁定，只能查看。" }, Issue8.Call(Issue8.Manager(stationId, other.VisioID), "OpenImage_Click"));
+                Assert.True(Portal.gc.gIsLocked);
+                Assert.Equal(other.VisioID, Portal.gc.gVisioImage.VisioID);
+                Assert.Equal("", bll.GetLockedPerson(image.VisioID));
+                Assert.Equal("zhangsan", bll.GetLockedPerson(other.VisioID));
+            });
         }
 
         [Fact]
-        public void ADrawingIsRenamedWithItsDevicesAndADuplicateOrEmptyNameIsRefused()
+        public void ADrawingIsRenamedWithItsDevicesAndAnEmptyOrPublishedNameIsRefused()
         {
-            string stationId = Issue8.NewStation(), other = "图纸" + Guid.NewGuid().ToString("N");
+            string stationId = Issue8.NewStation(), published = NewName(), name = NewName(), shown = null;
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(stationId, "图纸" + Guid.NewGuid().ToString("N"), out doc);
-            new VisioImageDAL().ReleaseImage(Issue8.SavedDrawing(stationId, other, out doc).VisioID, null); // a published name
+            VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
+            new VisioImageDAL().ReleaseImage(Issue8.SavedDrawing(stationId, published, out doc).VisioID, null);
+            FrmImageManage frm = Issue8.Manager(stationId, image.VisioID);
+            int tries = 0;
+            List<string> boxes = Issue8.Call(frm, "RenameVisio_Click", dialog =>
+            {
+                FrmReNameVisioName rename = (FrmReNameVisioName)dialog;
+                shown = shown ?? rename.txtNewVisioName.Text;
+                rename.txtNewVisioName.Text = tries++ == 0 ? " " : name;
+                Issue8.Click(rename, "btnOK");
+            });
+            Assert.Equal(image.VisioName, shown);
+            Assert.Equal(new[] { "请输入新的图纸名称！", "重命名成功。" }, boxes);
+            Assert.Equal(name, bll.SelectVisioById(image.VisioID).VisioName);
+            Assert.Equal(name, Issue8.Scalar("SELECT VisioName FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID));
+            Assert.Equal(name, Issue8.Field<TreeView>(frm, "tv_Main").Nodes[stationId].Nodes[image.VisioID].Text);
 
-            FrmReNameVisioName frm = new FrmReNameVisioName();
-            frm.InitParameters(image.VisioID, image.VisioName, stationId, "变电站");
-            Issue8.Call(frm, "FrmReNameVisioName_Load");
-            Assert.Equal(image.VisioName, frm.txtNewVisioName.Text);
-            frm.txtNewVisioName.Text = " ";
-            Assert.Equal(new[] { "请输入新的图纸名称！" }, Issue8.Call(frm, "btnOK_Click"));
-            Assert.Equal(DialogResult.None, frm.DialogResult);
-            frm.txtNewVisioName.Text = image.VisioName + "改";
-            Assert.Empty(Issue8.Call(frm, "btnOK_Click"));
-            Assert.Equal(DialogResult.OK, frm.DialogResult);
-
-            Assert.True(bll.ReNameVisioName(image.VisioID, frm.txtNewVisioName.Text.Trim()));
-            Assert.Equal(image.VisioName + "改", bll.SelectVisioById(image.VisioID).VisioName);
-            Assert.Equal(image.VisioName + "改", Issue8.Scalar("SELECT VisioName FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID));
-            Assert.Equal("图档名称已经存在！", Assert.Throws<Exception>(() => bll.ReNameVisioName(image.VisioID, other)).Message);
+            frm = Issue8.Manager(stationId, image.VisioID);
+            Assert.Equal(new[] { "图档名称已经存在！" }, Issue8.Call(frm, "RenameVisio_Click", dialog =>
+            {
+                ((FrmReNameVisioName)dialog).txtNewVisioName.Text = published;
+                Issue8.Click(dialog, "btnOK");
+            }));
         }
 
         [Fact]
@@ -133,28 +169,30 @@ namespace EDNMS.Tests
         {
             string from = Issue8.NewStation(), to = Issue8.NewStation();
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(from, "图纸" + Guid.NewGuid().ToString("N"), out doc);
-            FrmMoveToSubstation frm = new FrmMoveToSubstation();
-            frm.InitParameters(image.VisioID, image.VisioName, from, "原变电站");
-            Issue8.Call(frm, "FrmPositionSymbol_Load");
-            Assert.Contains(new SubstationBLL().GetAllSubstations().Single(s => s.StationID == to).StationName,
-                frm.cmbNewSubstation.Items.Cast<object>().Select(i => frm.cmbNewSubstation.GetItemText(i)));
-            frm.cmbNewSubstation.SelectedValue = to;
-            Assert.Empty(Issue8.Call(frm, "btnPositionSymbol_Click"));
-            Assert.Equal(DialogResult.OK, frm.DialogResult);
-
-            Assert.True(bll.ChangeSubstation(image.VisioID, frm.cmbNewSubstation.SelectedValue.ToString()));
+            VisioImage image = Issue8.SavedDrawing(from, NewName(), out doc);
+            FrmImageManage frm = Issue8.Manager(from, image.VisioID);
+            Assert.Equal(new[] { "图纸换站成功。" }, Issue8.Call(frm, "MoveToSubstation_Click", dialog =>
+            {
+                ((FrmMoveToSubstation)dialog).cmbNewSubstation.SelectedValue = to;
+                Issue8.Click(dialog, "btnPositionSymbol");
+            }));
             Assert.Equal(to, bll.SelectVisioById(image.VisioID).StationID);
+            TreeNode station = Issue8.Field<TreeView>(frm, "tv_Main").Nodes[to];
+            Assert.Equal(NodeType.SUBSTATION, station.Tag.ToString());
+            Assert.Equal(NodeType.VISIO, station.Nodes[image.VisioID].Tag.ToString());
         }
 
         [Fact]
         public void ADrawingIsDeletedWithItsDevices()
         {
+            string stationId = Issue8.NewStation();
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(Issue8.NewStation(), "图纸" + Guid.NewGuid().ToString("N"), out doc);
-            Assert.True(bll.DeleteDocument(image.VisioID));
+            VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
+            FrmImageManage frm = Issue8.Manager(stationId, image.VisioID);
+            Assert.Equal(new[] { "您确定要删除选定的图纸么？", "操作成功" }, Issue8.Call(frm, "Delete_Click"));
             Assert.Null(bll.SelectVisioById(image.VisioID));
-            Assert.Equal(0L, Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID)));
+            Assert.Equal(0, Devices("导线", image.VisioID));
+            Assert.Empty(Issue8.Field<TreeView>(frm, "tv_Main").Nodes[stationId].Nodes);
         }
 
         [Fact]
@@ -162,13 +200,14 @@ namespace EDNMS.Tests
         {
             string stationId = Issue8.NewStation();
             Document doc;
-            VisioImage first = Issue8.SavedDrawing(stationId, "图纸" + Guid.NewGuid().ToString("N"), out doc);
-            VisioImage second = Issue8.SavedDrawing(stationId, "图纸" + Guid.NewGuid().ToString("N"), out doc);
-            Assert.True(bll.DeleteDocumentByStation(stationId));
+            VisioImage first = Issue8.SavedDrawing(stationId, NewName(), out doc);
+            VisioImage second = Issue8.SavedDrawing(stationId, NewName(), out doc);
+            FrmImageManage frm = Issue8.Manager(stationId);
+            Assert.Equal("操作成功", Issue8.Call(frm, "Delete_Click").Last());
             Assert.False(new SubStationDAL().ExistByID(stationId));
             Assert.Null(bll.SelectVisioById(first.VisioID));
             Assert.Null(bll.SelectVisioById(second.VisioID));
-            Assert.Empty(bll.GetVisioImageTreeView().Select("ID='" + stationId + "'"));
+            Assert.False(Issue8.Field<TreeView>(frm, "tv_Main").Nodes.ContainsKey(stationId));
         }
 
         [Fact]
@@ -189,6 +228,33 @@ namespace EDNMS.Tests
             // CreateSubstation creates the station named in the dialog
             Assert.True(new SubstationBLL().CreateSubstation(frm.txtSubstation.Text));
             Assert.True(new SubstationBLL().IsExistSubstation(existing + "新"));
+        }
+
+        [Fact]
+        public void SelectByTypeSelectsTheShapesOfTheMastersChosen()
+        {
+            Issue8.OnMainWindow(main =>
+            {
+                main.CreateNewDocument(Issue8.Template);
+                Shape transformer = Issue8.Drop(main.VisDocument, "配网设备.vss", "变压器", 2, "Name", "1#主变");
+                Issue8.Drop(main.VisDocument, "配网设备.vss", "开关", 4, "Name", "K1");
+
+                FrmSelectType frm = new FrmSelectType();
+                frm.Show();
+                ComboBox groups = Issue8.Field<ComboBox>(frm, "cbGroups");
+                ListView all = Issue8.Field<ListView>(frm, "lstAll"), used = Issue8.Field<ListView>(frm, "lstUsed");
+                groups.SelectedItem = "配网设备";
+                Assert.Equal(new[] { "变压器", "开关" }, all.Items.Cast<ListViewItem>().Select(i => i.Text));
+                all.Items[0].Selected = all.Items[1].Selected = true;
+                Issue8.Field<Button>(frm, "btnAdd").PerformClick(); // 增加
+                used.Items[1].Selected = true;
+                Issue8.Field<Button>(frm, "btnRemove").PerformClick(); // 移除
+                Assert.Equal(new[] { "变压器" }, used.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                Issue8.Call(frm, "btnOK_Click");
+                Assert.Equal(new[] { transformer.Name }, main.VisApplication.ActiveWindow.Selection.Cast<Shape>().Select(s => s.Name));
+                frm.Close();
+            });
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.DAL;
 using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.UI;
 using Microsoft.Office.Interop.Visio;
 using VisioLibrary;
 
@@ -17,29 +18,40 @@ namespace EDNMS.Tests
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        /// <summary>The seeded default template (named, as other tests may add a default of their own for a while).</summary>
+        internal const string Template = "5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01";
+
         internal static T Field<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, Any).GetValue(form);
         }
 
-        /// <summary>Calls a form's handler and returns the texts of the message boxes it shows (each one closed).</summary>
-        internal static List<string> Call(object form, string handler)
+        /// <summary>Runs an action and answers the modal forms it opens: each message box is recorded and answered
+        /// Yes (OK); any other dialog, while no box is up, is handed to <paramref name="dialog"/>. Returns the boxes' texts.</summary>
+        internal static List<string> Run(Action action, Action<Form> dialog = null)
         {
             List<string> texts = new List<string>();
+            bool busy = false;
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate
                 {
-                    foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    List<Form> modals = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
+                    List<Form> boxes = modals.Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList();
+                    foreach (Form box in boxes)
                     {
                         texts.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                        box.Close();
+                        box.DialogResult = DialogResult.Yes;
                     }
+                    if (boxes.Count > 0 || busy || dialog == null) return;
+                    busy = true;
+                    modals.ForEach(dialog);
+                    busy = false;
                 };
                 timer.Start();
                 try
                 {
-                    form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+                    action();
                 }
                 catch (TargetInvocationException ex)
                 {
@@ -47,6 +59,49 @@ namespace EDNMS.Tests
                 }
             }
             return texts;
+        }
+
+        /// <summary>Calls a form's handler (sender null) as <see cref="Run"/> does.</summary>
+        internal static List<string> Call(object form, string handler, Action<Form> dialog = null)
+        {
+            return Run(() => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty }), dialog);
+        }
+
+        /// <summary>Clicks a button once the form's message loop runs again (a box it shows must not open inside the timer's tick).</summary>
+        internal static void Click(Form form, string button)
+        {
+            form.BeginInvoke(new Action(Field<Button>(form, button).PerformClick));
+        }
+
+        /// <summary>Runs a job on a main window of its own: a GlobalControl with the admin signed in and a working
+        /// folder of its own, its new drawing saved so no handler asks to save it. The previous one is restored after.</summary>
+        internal static void OnMainWindow(Action<MainForm> job)
+        {
+            GlobalControl previous = Portal.gc;
+            string root = TempFolder();
+            Portal.gc = new GlobalControl { gUserTempRootPath = root, gStencileFileBasePath = root, gVisioTemplateFilePath = Path.Combine(root, "Drawing.vsd") };
+            Portal.gc.SignIn(new LoginBLL().Login("admin", "admin"));
+            try
+            {
+                Portal.gc.MainDialog = new MainForm();
+                Portal.gc.MainDialog.VisDocument.Saved = true;
+                job(Portal.gc.MainDialog);
+            }
+            finally
+            {
+                if (Portal.gc.MainDialog != null) Portal.gc.MainDialog.Dispose();
+                Portal.gc = previous;
+            }
+        }
+
+        /// <summary>The drawing manager with its tree loaded and a node (station, or a drawing under it) selected.</summary>
+        internal static FrmImageManage Manager(string stationId, string visioId = null)
+        {
+            FrmImageManage frm = new FrmImageManage();
+            frm.RefreshTreeView();
+            TreeView tree = Field<TreeView>(frm, "tv_Main");
+            tree.SelectedNode = visioId == null ? tree.Nodes[stationId] : tree.Nodes[stationId].Nodes[visioId];
+            return frm;
         }
 
         internal static string NewStation()
@@ -74,12 +129,12 @@ namespace EDNMS.Tests
             return new DeviceTableDAL().GetTableName(deviceType);
         }
 
-        /// <summary>A new drawing from the default template (as CreateNewDocument("") downloads it), opened in an
+        /// <summary>A new drawing from the default template (as CreateNewDocument downloads it), opened in an
         /// application with its stencils (as RefreshVisioMembers opens them).</summary>
         internal static VisioImage NewDrawing(out Document doc, out string folder)
         {
             folder = TempFolder();
-            VisioImage image = new VisioImageBLL().DownloadNewDocument("", Path.Combine(folder, "Drawing.vsd"), folder, true);
+            VisioImage image = new VisioImageBLL().DownloadNewDocument(Template, Path.Combine(folder, "Drawing.vsd"), folder, true);
             Microsoft.Office.Interop.Visio.Application app = new Microsoft.Office.Interop.Visio.Application();
             doc = app.Documents.Open(Path.Combine(folder, "Drawing.vsd"));
             foreach (string fileName in image.StencilsFileNames)

@@ -314,7 +314,7 @@ namespace MELNEMEX.EDNMS.UI
 
             saveFileDialog = new SaveFileDialog();
             saveFileDialog.FileName = "";
-            saveFileDialog.Filter = @"xps|*.xps";
+            saveFileDialog.Filter = @"pdf|*.pdf";
             saveFileDialog.FilterIndex = 1;
             if (saveFileDialog.ShowDialog() != DialogResult.OK)
             {

@@ -72,7 +72,6 @@ namespace MELNEMEX.EDNMS.UI
             // 
             // btnPositionSymbol
             // 
-            this.btnPositionSymbol.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnPositionSymbol.Location = new System.Drawing.Point(184, 144);
             this.btnPositionSymbol.Name = "btnPositionSymbol";
             this.btnPositionSymbol.Size = new System.Drawing.Size(75, 23);

@@ -40,16 +40,17 @@ namespace MELNEMEX.EDNMS.UI
 
         private void 归档与文档保存ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Page page = (Page)VisDocument.Pages["审核"];
-            if (page.Shapes.Count > 0)
+            Page page = VisioLibrary.VisioUtility.GetPage(VisDocument, "审核");
+            if (page != null && page.Shapes.Count > 0)
             {
                 if (ksuTk8BU63.Text != "进入审核")
                 {
-                    ResetApproveMenu(false);
+                    ResetApproveMenu(true);
                 }
                 else
                 {
                     aSDdEPx8Qg = "审核";
+                    ShowApprovePage(VisWindow);
                     ksuTk8BU63.Text = "退出审核";
                 }
             }
@@ -61,12 +62,12 @@ namespace MELNEMEX.EDNMS.UI
 
         private void 审核页ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Page page = (Page)VisDocument.Pages["审核"];
-            if (page.Shapes.Count > 0)
+            Page page = VisioLibrary.VisioUtility.GetPage(VisDocument, "审核");
+            if (page != null && page.Shapes.Count > 0)
             {
                 aSDdEPx8Qg = "审核";
                 ShowApprovePage(VisWindow);
-                ResetApproveMenu(true);
+                ksuTk8BU63.Text = "退出审核";
             }
             else
             {

@@ -89,6 +89,7 @@ namespace MELNEMEX.EDNMS.UI
             UpdateMasterMenuItems();// 刷新模具菜单List集合
             QSYChange();
             RefreshSelectionButtons();
+            vvHuSt8ca(VisApplication, VisDocument);
             foreach (string fileName in Portal.gc.gVisioImage.StencilsFileNames)
                 FUxdGKIvUt.OpenStencileDocumentRead(VisApplication, Portal.gc.gStencileFileBasePath, fileName);
             VisDocument.Saved = true;

@@ -13,6 +13,15 @@ namespace MELNEMEX.EDNMS.UI
     {
         // Events
         #region ---- Event ---------- -------
+        /// <summary>
+        /// 挂接图纸的图元事件: 单元格修改写图元操作日志, 文字修改填图元名称
+        /// </summary>
+        private void vvHuSt8ca(VisLibrary.Application visApp, VisLibrary.Document visDocument)
+        {
+            visDocument.CellChanged += delegate (VisLibrary.Cell cell) { Shape_Change(cell, EventArgs.Empty); };
+            visDocument.TextChanged += delegate (VisLibrary.Shape shape) { Shape_AfterTextChange(shape, EventArgs.Empty); };
+        }
+
         private void Shape_Change(object pCell, EventArgs e)
         {
             VisLibrary.Cell cell;
@@ -25,20 +34,20 @@ namespace MELNEMEX.EDNMS.UI
             ShapeLogInfo existLog;
 
             cell = (VisLibrary.Cell)pCell;
-            if (cell == null || cell.Name.IndexOf("CELL_FILTER") < 0)
+            if (cell == null || cell.Name.IndexOf("Prop.") < 0)
             {
                 return;
             }
 
             pShape = (VisLibrary.Shape)cell.Shape;
 
-            strGuid = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_GUID");
+            strGuid = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.EquipGuid");
             if (!Guid.TryParse(strGuid, out Guid guid))
             {
                 return;
             }
 
-            masterName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_MASTER");
+            masterName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Type");
             if (string.IsNullOrEmpty(masterName))
             {
                 return;
@@ -47,7 +56,7 @@ namespace MELNEMEX.EDNMS.UI
             log = new ShapeLogInfo();
             log.ShapeGuid = strGuid;
             log.ShapeID = pShape.ID.ToString();
-            log.ShapeName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_NAME");
+            log.ShapeName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Name");
 
             if (string.IsNullOrWhiteSpace(pShape.Text))
             {

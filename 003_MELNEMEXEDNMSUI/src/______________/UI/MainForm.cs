@@ -57,6 +57,11 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
+            Shape pageSheet = VisDocument.Pages[1].PageSheet;
+            if (pageSheet.get_CellExistsU("User.PowerCutState", 0) == 0)
+            {
+                pageSheet.AddNamedRow((short)VisSectionIndices.visSectionUser, "PowerCutState", 0);
+            }
             Cell cell = VisDocument.Pages[1].PageSheet.CellsU["User.PowerCutState"];
             int state = cell.ResultInt[(short)VisUnitCodes.visNumber, 0];
             if (state >= 2)
@@ -132,7 +137,7 @@ namespace MELNEMEX.EDNMS.UI
         }
 
         /// <summary>
-        /// 是否选中了有效线路: 选中的图元都是连接模型中的设备(有设备GUID)
+        /// 是否选中了有效线路: 选中的图元都是连接模型中的设备(有设备GUID和设备类型编码)
         /// </summary>
         private bool CanSelectLine(Window window)
         {
@@ -142,7 +147,8 @@ namespace MELNEMEX.EDNMS.UI
             }
             foreach (Shape shape in window.Selection)
             {
-                if (shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.SVGA.Prevention, 0) == 0)
+                if (shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.SVGA.Prevention, 0) == 0
+                    || shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.SVGA.EquipCode, 0) == 0)
                 {
                     return false;
                 }
@@ -151,12 +157,21 @@ namespace MELNEMEX.EDNMS.UI
         }
 
         /// <summary>
-        /// 锁定画面刷新(false: 暂停重绘, 修改画面时不闪烁; true: 恢复重绘)
+        /// 图纸的编辑锁(他人锁定的图纸只能查看): false 暂时解除, 以便写入页面的停电状态; true 恢复; 图纸没有锁定时不做什么
         /// </summary>
-        private void Lock(Microsoft.Office.Interop.Visio.Application visApp, bool showChanges)
+        private void Lock(Microsoft.Office.Interop.Visio.Application visApp, bool locked)
         {
-            visApp.ShowChanges = showChanges;
+            if (Portal.gc.gIsLocked || lockLifted)
+            {
+                lockLifted = !locked;
+                Portal.gc.gIsLocked = locked;
+            }
         }
+
+        /// <summary>
+        /// 图纸的编辑锁已暂时解除
+        /// </summary>
+        private bool lockLifted;
 
         private void PrintAll_Click(object e, EventArgs n)
         {

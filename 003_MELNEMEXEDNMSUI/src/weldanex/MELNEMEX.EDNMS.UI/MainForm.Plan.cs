@@ -158,6 +158,26 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
+        /// <summary>
+        /// 图元操作菜单(绘图区的右键菜单): 以选中的图元和菜单项的命令引发图元操作
+        /// </summary>
+        private void ShapeActionMenuItem_Click(object sender, EventArgs e)
+        {
+            Shape shape = VisWindow.Selection.Count > 0 ? VisWindow.Selection[1] : null;
+            MarketCommand_Click(shape, new MarketEventArgs("Market/" + ((System.Windows.Forms.ToolStripItem)sender).Tag));
+        }
+
+        /// <summary>
+        /// 图元操作菜单的记录操作日志: 选中的图元
+        /// </summary>
+        private void ShapeOperationLogMenuItem_Click(object sender, EventArgs e)
+        {
+            if (VisWindow.Selection.Count > 0)
+            {
+                ShapeOperationLog_Click(VisWindow.Selection[1], e);
+            }
+        }
+
         private void ShapeOperationLog_Click(object e, EventArgs n)
         {
             Shape clickShape = (Shape)e;
@@ -170,6 +190,7 @@ namespace MELNEMEX.EDNMS.UI
 
             ShapeLogInfo shapelog = new ShapeLogInfo();
             shapelog.ShapeID = shapeID;
+            shapelog.ShapeGuid = (string)clickShape.get_Cells(DMSProperties.DeviceID).ResultStr[VisUnitCodes.visUnitsString];
             shapelog.ShapeType = EdmsHelper.GetOperationType(clickShape);
             shapelog.ShapeName = CommonUtil.ObjToStr(clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString]);
             if (string.IsNullOrEmpty(clickShape.Text))
@@ -184,6 +205,27 @@ namespace MELNEMEX.EDNMS.UI
             shapelog.Value = value;
             shapelog.ShapeStatus = ShapeStatus.DirtyShape;
             Portal.gc.gOperationLog.AddLog(shapelog);
+        }
+
+        /// <summary>
+        /// 操作列表: 列出停电计划记下的操作步骤
+        /// </summary>
+        private void RefreshOperationList()
+        {
+            System.Text.StringBuilder list = new System.Text.StringBuilder();
+            foreach (PowerPlanStepInfo step in Portal.gc.gSwithOperation)
+            {
+                list.AppendLine(string.Format("{0:yyyy-MM-dd HH:mm}  {1}  {2}  {3}", step.OperationTime, step.ShapeName, step.ShapeType, step.OperationType));
+            }
+            MessageUtil.ShowTips(list.Length > 0 ? list.ToString() : "没有操作步骤！");
+        }
+
+        /// <summary>
+        /// 图元是否记操作日志: 有图元ID, 且图纸不是他人锁定、只能查看的
+        /// </summary>
+        private bool IsShapeLogEnabled(string shapeID)
+        {
+            return !string.IsNullOrEmpty(shapeID) && !Portal.gc.gIsLocked;
         }
     }
 }

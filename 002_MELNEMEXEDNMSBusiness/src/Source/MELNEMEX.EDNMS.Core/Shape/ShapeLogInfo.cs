@@ -82,5 +82,10 @@ namespace MELNEMEX.EDNMS.Entity
             get { return shapeName; }
             set { shapeName = value; }
         }
+
+        /// <summary>
+        /// 操作的值(图元的扩展属性)
+        /// </summary>
+        public string Value { get; set; }
     }
 }

@@ -221,11 +221,11 @@ namespace MELNEMEX.EDNMS.UI
         }
 
         /// <summary>
-        /// 是否有未提交(未保存)的设计资源修改
+        /// 是否处于(设计资源的)编辑状态: 窗口中的图纸不是他人锁定、只能查看的图纸
         /// </summary>
         private bool CheckResourcitChange(Window window)
         {
-            return !window.Document.Saved;
+            return !Portal.gc.gIsLocked;
         }
 
         #region 标志牌操作
@@ -243,7 +243,15 @@ namespace MELNEMEX.EDNMS.UI
             {
                 bool modified = false;
                 string dataName = "Mashframe";
-                MtbdsbIWg6.SaveAssetsData(VisDocument, modified, dataName);
+                try
+                {
+                    MtbdsbIWg6.SaveAssetsData(VisDocument, modified, dataName);
+                }
+                catch (Exception ex)
+                {
+                    MessageUtil.ShowError(ex.Message);
+                    return;
+                }
 
                 string state = modified ? "覆盖" : "新增";
                 MessageUtil.ShowTips(string.Format("{0}数据{1}完成！", state, dataName));
@@ -260,7 +268,15 @@ namespace MELNEMEX.EDNMS.UI
             {
                 bool modified = true;
                 string dataName = "Wmonitor";
-                MtbdsbIWg6.SaveAssetsData(VisDocument, modified, dataName);
+                try
+                {
+                    MtbdsbIWg6.SaveAssetsData(VisDocument, modified, dataName);
+                }
+                catch (Exception ex)
+                {
+                    MessageUtil.ShowError(ex.Message);
+                    return;
+                }
 
                 string state = modified ? "覆盖" : "新增";
                 MessageUtil.ShowTips(string.Format("{0}数据{1}完成！", state, dataName));

@@ -234,6 +234,15 @@ namespace MELNEMEX.EDNMS.UI
             this.OUapfurTSj = new System.Windows.Forms.ToolStrip();
             this.sGjTZV7HZN = new System.Windows.Forms.ToolStripButton();
             this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
+            this.shapeActionMenu = new System.Windows.Forms.ContextMenuStrip(this.sjVY7fQnRC);
+            this.用电用户ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.计划步骤ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.停电分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.操作列表ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.图元状态ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.同杆塔ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparatorShapeAction = new System.Windows.Forms.ToolStripSeparator();
+            this.操作日志ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip.SuspendLayout();
             this.kGlYutVEus.SuspendLayout();
             this.pUGpnwCgdJ.SuspendLayout();
@@ -242,6 +251,7 @@ namespace MELNEMEX.EDNMS.UI
             this.meEYHKfJWH.SuspendLayout();
             this.OUapfurTSj.SuspendLayout();
             this.statusStrip.SuspendLayout();
+            this.shapeActionMenu.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip
@@ -1147,7 +1157,7 @@ namespace MELNEMEX.EDNMS.UI
             // editItem5
             // 
             this.editItem5.Name = "editItem5";
-            this.editItem5.Text = "标志牌...";
+            this.editItem5.Text = "签名信息...";
             this.editItem5.Click += new System.EventHandler(this.OnSignInfo);
             // 
             // 复位工具栏ToolStripMenuItem
@@ -1792,6 +1802,72 @@ namespace MELNEMEX.EDNMS.UI
             this.statusStrip.Size = new System.Drawing.Size(1008, 22);
             this.statusStrip.Text = "statusStrip";
             // 
+            // shapeActionMenu
+            // 
+            this.shapeActionMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.用电用户ToolStripMenuItem,
+            this.计划步骤ToolStripMenuItem,
+            this.停电分析ToolStripMenuItem,
+            this.操作列表ToolStripMenuItem,
+            this.图元状态ToolStripMenuItem,
+            this.同杆塔ToolStripMenuItem,
+            this.toolStripSeparatorShapeAction,
+            this.操作日志ToolStripMenuItem});
+            this.shapeActionMenu.Name = "shapeActionMenu";
+            // 
+            // 用电用户ToolStripMenuItem
+            // 
+            this.用电用户ToolStripMenuItem.Name = "用电用户ToolStripMenuItem";
+            this.用电用户ToolStripMenuItem.Tag = "PowerUser";
+            this.用电用户ToolStripMenuItem.Text = "用电用户...";
+            this.用电用户ToolStripMenuItem.Click += new System.EventHandler(this.ShapeActionMenuItem_Click);
+            // 
+            // 计划步骤ToolStripMenuItem
+            // 
+            this.计划步骤ToolStripMenuItem.Name = "计划步骤ToolStripMenuItem";
+            this.计划步骤ToolStripMenuItem.Tag = "PlanStep";
+            this.计划步骤ToolStripMenuItem.Text = "计划步骤";
+            this.计划步骤ToolStripMenuItem.Click += new System.EventHandler(this.ShapeActionMenuItem_Click);
+            // 
+            // 停电分析ToolStripMenuItem
+            // 
+            this.停电分析ToolStripMenuItem.Name = "停电分析ToolStripMenuItem";
+            this.停电分析ToolStripMenuItem.Tag = "PowerCut";
+            this.停电分析ToolStripMenuItem.Text = "停电分析";
+            this.停电分析ToolStripMenuItem.Click += new System.EventHandler(this.ShapeActionMenuItem_Click);
+            // 
+            // 操作列表ToolStripMenuItem
+            // 
+            this.操作列表ToolStripMenuItem.Name = "操作列表ToolStripMenuItem";
+            this.操作列表ToolStripMenuItem.Tag = "OperationList";
+            this.操作列表ToolStripMenuItem.Text = "操作列表";
+            this.操作列表ToolStripMenuItem.Click += new System.EventHandler(this.ShapeActionMenuItem_Click);
+            // 
+            // 图元状态ToolStripMenuItem
+            // 
+            this.图元状态ToolStripMenuItem.Name = "图元状态ToolStripMenuItem";
+            this.图元状态ToolStripMenuItem.Tag = "ShapeStatus";
+            this.图元状态ToolStripMenuItem.Text = "图元状态";
+            this.图元状态ToolStripMenuItem.Click += new System.EventHandler(this.ShapeActionMenuItem_Click);
+            // 
+            // 同杆塔ToolStripMenuItem
+            // 
+            this.同杆塔ToolStripMenuItem.Name = "同杆塔ToolStripMenuItem";
+            this.同杆塔ToolStripMenuItem.Tag = "SameTower";
+            this.同杆塔ToolStripMenuItem.Text = "同杆塔...";
+            this.同杆塔ToolStripMenuItem.Click += new System.EventHandler(this.ShapeActionMenuItem_Click);
+            // 
+            // toolStripSeparatorShapeAction
+            // 
+            this.toolStripSeparatorShapeAction.Name = "toolStripSeparatorShapeAction";
+            // 
+            // 操作日志ToolStripMenuItem
+            // 
+            this.操作日志ToolStripMenuItem.Name = "操作日志ToolStripMenuItem";
+            this.操作日志ToolStripMenuItem.Text = "记录操作日志";
+            this.操作日志ToolStripMenuItem.Click += new System.EventHandler(this.ShapeOperationLogMenuItem_Click);
+            this.Ieddo8tn4q.ctrlDrawing.ContextMenuStrip = this.shapeActionMenu;
+            // 
             // dDqTfCjeUl
             // 
             this.dDqTfCjeUl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -1828,6 +1904,7 @@ namespace MELNEMEX.EDNMS.UI
             this.OUapfurTSj.PerformLayout();
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
+            this.shapeActionMenu.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -2055,6 +2132,15 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStrip OUapfurTSj;
         private System.Windows.Forms.ToolStripButton sGjTZV7HZN;
         private System.Windows.Forms.ToolStripStatusLabel lblStatus;
+        private System.Windows.Forms.ContextMenuStrip shapeActionMenu;
+        private System.Windows.Forms.ToolStripMenuItem 用电用户ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 计划步骤ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 停电分析ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 操作列表ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 图元状态ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 同杆塔ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorShapeAction;
+        private System.Windows.Forms.ToolStripMenuItem 操作日志ToolStripMenuItem;
 
         private List<string> oJ8YLabNGS;
         private VisioForm Ieddo8tn4q;

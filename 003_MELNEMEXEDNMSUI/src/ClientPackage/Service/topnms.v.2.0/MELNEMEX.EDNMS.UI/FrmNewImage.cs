@@ -94,7 +94,6 @@ namespace MELNEMEX.EDNMS.UI
             // 
             // btnSave
             // 
-            btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             btnSave.Location = new System.Drawing.Point(162, 131);
             btnSave.Name = "btnSave";
             btnSave.Size = new System.Drawing.Size(75, 23);

@@ -1,0 +1,350 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MELNEMEX.EDNMS.Business;
+using MELNEMEX.EDNMS.DAL;
+using MELNEMEX.EDNMS.Entity;
+using MELNEMEX.EDNMS.UI;
+using MELNEMEX.EDNMS.VOL;
+using Microsoft.Office.Interop.Visio;
+using VisioLibrary;
+using Xunit;
+using Application = System.Windows.Forms.Application;
+
+namespace EDNMS.Tests
+{
+    /// <summary>The jobs of issues 9, 10, 12, 13 and 14 as the main window's handlers and menus run them on a signed-in MainForm.</summary>
+    [Collection("DeviceTables")]   // uses Portal.gc and the program's windows: runs apart from the parallel tests
+    public class MainFormJobsTests : IDisposable
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private const string Switch = "{08383A28-5B2A-40fb-9FA4-6DD3DF23D152}", Bus = "{F93068F8-456F-484b-96E4-FC2556A20691}";
+        private readonly GlobalControl previous = Portal.gc;
+        private readonly string root = Path.Combine(Path.GetTempPath(), "EDNMS-" + Guid.NewGuid().ToString("N"));
+        private readonly MainForm form;
+
+        /// <summary>The admin signed in, a working folder of the test's own, the main window shown with its new drawing.</summary>
+        public MainFormJobsTests()
+        {
+            Portal.gc = new GlobalControl();
+            Portal.gc.gUserTempRootPath = root;
+            Portal.gc.gStencileFileBasePath = Path.Combine(root, "Stencils");
+            Portal.gc.gVisioTemplateFilePath = Path.Combine(root, "Drawing.vsd");
+            Directory.CreateDirectory(Portal.gc.gStencileFileBasePath);
+            Portal.gc.SignIn(new LoginBLL().Login("admin", "admin"));
+            form = new MainForm();
+            Portal.gc.MainDialog = form;
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            if (!form.IsDisposed) form.Dispose();
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+            Portal.gc = previous;
+        }
+
+        private Page Page1 { get { return form.VisDocument.Pages[1]; } }
+
+        [Fact]
+        public void ApproveModeShowsTheApprovePageWhereTheSignMarkIsSetAndLeavingItShowsTheFirstPage()
+        {
+            Assert.Equal(new[] { "【审核】中不存在图形，请在【修改】中修改图形内容！" }, Modal(() => Call(form, "归档与文档保存ToolStripMenuItem_Click")));
+            Page approve = form.VisDocument.Pages.Add();
+            approve.Name = "审核";
+            approve.DrawRectangle(1, 1, 2, 2);
+
+            Call(form, "归档与文档保存ToolStripMenuItem_Click");
+            Assert.Same(approve, form.VisWindow.Page);
+            Assert.Equal("退出审核", Field<ToolStripItem>(form, "ksuTk8BU63").Text);
+            Assert.Equal(new[] { "设置【签审标识】完成" }, Modal(() => Call(form, "审核ToolStripMenuItem_Click")));
+            Page marks = VisioUtility.GetPage(form.VisDocument, "签审标识");
+            Assert.Equal("QSY", VisioUtility.GetShapeCellValue(marks.Shapes[1], "User.Type"));
+            Assert.Equal(new[] { "取消【签审标识】完成" }, Modal(() => Call(form, "取消审核与文档保存ToolStripMenuItem_Click")));
+            Assert.Equal(0, marks.Shapes.Count);
+
+            Call(form, "归档与文档保存ToolStripMenuItem_Click");
+            Assert.Same(Page1, form.VisWindow.Page);
+            Assert.Equal("进入审核", Field<ToolStripItem>(form, "ksuTk8BU63").Text);
+            Assert.Equal(new[] { "当前页面不能执行此操作！" }, Modal(() => Call(form, "审核ToolStripMenuItem_Click")));
+
+            Call(form, "审核页ToolStripMenuItem_Click");
+            Assert.Same(approve, form.VisWindow.Page);
+            Assert.Equal("退出审核", Field<ToolStripItem>(form, "ksuTk8BU63").Text);
+        }
+
+        [Fact]
+        public void APowerCutFromTheMenuAsksTheTimeFindsTheEquipmentBelowTheBreakPointIsRestoredAndReported()
+        {
+            Shape m1 = Device(Page1, Bus, true, "1"), k1 = Device(Page1, Switch, false), m2 = Device(Page1, Bus, true), k2 = Device(Page1, Switch, false), m3 = Device(Page1, Bus, true);
+            Glue(m1, "EndX", k1);
+            Glue(m2, "BeginX", k1);
+            Glue(m2, "EndX", k2);
+            Glue(m3, "BeginX", k2);
+            PowerCutBLL bll = new PowerCutBLL();
+            ToolStripItem button = Field<ToolStripItem>(form, "sGjTZV7HZN");
+            DateTime cut = new DateTime(2024, 5, 1, 8, 0, 0), restore = new DateTime(2024, 5, 1, 10, 30, 0);
+            try
+            {
+                Assert.Equal(new[] { "请先选中有效线路。" }, Modal(() => Call(form, "Btn_Switch")));
+                form.VisWindow.Select(k2, (short)VisSelectArgs.visSelect);
+
+                Modal(() => Call(form, "Btn_Switch"), f => Time(f, cut));
+                Cell state = Page1.PageSheet.get_CellsU("User.PowerCutState");
+                Assert.Equal(1.0, state.ResultIU);
+                Assert.Equal(cut, Portal.gc.gStartPowerCutTime);
+                Assert.Equal(new[] { Value(m3, "EquipGuid") }, bll.GetPowerCutAffectEquipment().Select(e => e.GUID));
+                Assert.Equal("恢复送电", button.Text);
+
+                Modal(() => Call(form, "Btn_Switch"), f => Time(f, restore, "请输入送电时间："));
+                Assert.Equal(2.0, state.ResultIU);
+                Assert.Equal(restore, Portal.gc.gEndPowerCutTime);
+                Assert.Equal("停电报告", button.Text);
+
+                string[] reported = null;
+                Modal(() => Call(form, "Btn_Switch"), f =>
+                {
+                    reported = Field<ListView>(f, "lvEquipment").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray();
+                    f.Close();
+                });
+                Assert.Equal(new[] { Value(m3, "EquipGuid") }, reported);
+                Assert.Equal(0.0, state.ResultIU);
+                Assert.Empty(bll.GetPowerCutAffectEquipment());
+                Assert.Equal("停电", button.Text);
+            }
+            finally
+            {
+                bll.ClearPowerCutPlanData();
+            }
+        }
+
+        [Fact]
+        public void TheShapeActionMenuSetsTheStatusListsThePlanStepsAndOpensTheSameTowerAndPowerUserForms()
+        {
+            string visio = Portal.gc.gVisioImage.VisioID, g1 = Guid.NewGuid().ToString(), g2 = Guid.NewGuid().ToString();
+            Shape tower = Props(Page1.DrawRectangle(1, 1, 2, 2), "Type", "杆塔", "EquipGuid", g1, "DeviceName", "1#杆", "TowerName", "N1");
+            Issue12.Exec("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','同杆图')", visio);
+            Issue12.Exec("INSERT INTO Template3(ID, VisioID, VisioName, Type, EquipGuid, TowerName) VALUES (UUID(),'{0}','同杆图','杆塔','{1}','N1'),(UUID(),'{0}','同杆图','杆塔','{2}','N2')", visio, g1, g2);
+            try
+            {
+                form.VisWindow.Select(tower, (short)VisSelectArgs.visSelect);
+                ActionMenu("图元状态");
+                Assert.Equal("7", VisioUtility.GetShapeCellValue(tower, "User.Status"));
+
+                Portal.gc.gSwithOperation.Add(new PowerPlanStepInfo { ShapeName = "1#开关", OperationType = "分" });
+                Assert.Contains("1#开关", Assert.Single(Modal(() => ActionMenu("操作列表"))));
+
+                string[] others = null;
+                Modal(() => ActionMenu("同杆塔..."), f =>
+                {
+                    others = Issue12.Column(Field<ListView>(f, "lvOther"), 1);
+                    f.Close();
+                });
+                Assert.Equal(new[] { "N2" }, others);
+
+                string device = null;
+                Modal(() => ActionMenu("用电用户..."), f =>
+                {
+                    device = ((FrmPowerUser)f).DeviceName;
+                    f.Close();
+                });
+                Assert.Equal("1#杆", device);
+            }
+            finally
+            {
+                Issue12.Exec("DELETE FROM Template3 WHERE VisioID='{0}'", visio);
+                Issue12.Exec("DELETE FROM VisioImageInfo WHERE VisioID='{0}'", visio);
+            }
+        }
+
+        [Fact]
+        public void AShapesChangeLandsInTheOperationLogAndItsTextBecomesItsName()
+        {
+            string guid = Guid.NewGuid().ToString();
+            Shape shape = Props(Page1.DrawRectangle(1, 1, 2, 2), "Type", "开关", "EquipGuid", guid, "Name", "", "SwitchStatus", "1",
+                "DeviceName", "1#开关", "ShapeID", guid, "ExtensionProperty", "检修");
+            Portal.gc.gOperationLog = new ShapeLogBLL();
+
+            shape.get_CellsU("Prop.SwitchStatus").FormulaU = "\"0\"";
+            ShapeLogInfo log = Portal.gc.gOperationLog.ShapeTypeCollection["开关"].ShapeColloction[guid];
+            Assert.Equal(ShapeStatus.DirtyShape, log.ShapeStatus);
+            Assert.Equal(shape.ID.ToString(), log.ShapeID);
+
+            shape.Text = "2#开关";
+            Assert.Equal("2#开关", Value(shape, "Name"));
+
+            // the shape action menu's operation log keeps the shape's extension value
+            Portal.gc.gOperationLog = new ShapeLogBLL();
+            form.VisWindow.Select(shape, (short)VisSelectArgs.visSelect);
+            ActionMenu("记录操作日志");
+            log = Portal.gc.gOperationLog.ShapeTypeCollection["开关"].ShapeColloction[guid];
+            Assert.Equal("检修", log.Value);
+            Assert.Equal("1#开关", log.ShapeName);
+        }
+
+        [Fact]
+        public void TheExportHandlersWriteThePageAsATiffTheDrawingAsAPdfAndACopyOfTheDrawingFile()
+        {
+            Page1.DrawRectangle(1, 1, 3, 2).Text = "出线开关";
+            string tif = Path.Combine(root, "page.tif"), pdf = Path.Combine(root, "drawing.pdf"), vsd = Path.Combine(root, "copy.vsd");
+
+            Modal(() => Call(form, "ExportImage_Click"), f => SaveAs(f, tif));
+            Assert.Equal(new byte[] { 0x49, 0x49, 0x2A }, File.ReadAllBytes(tif).Take(3).ToArray());
+
+            string filter = null;
+            Modal(() => Call(form, "ExportFixedFormat_Click"), f => filter = SaveAs(f, pdf));
+            Assert.Equal("pdf|*.pdf", filter);
+            Assert.StartsWith("%PDF", File.ReadAllText(pdf));
+
+            Modal(() => Call(form, "InputLayerDataMenu_Click"), f => SaveAs(f, vsd));
+            Assert.Equal(File.ReadAllBytes(Portal.gc.gVisioTemplateFilePath), File.ReadAllBytes(vsd));
+        }
+
+        [Fact]
+        public void PrintOpensThePrintFormOnThePageTheWindowShows()
+        {
+            Page second = form.VisDocument.Pages.Add();
+            form.VisWindow.Page = second;
+            Call(form, "Print_Click");
+            FrmPrint print = Application.OpenForms.OfType<FrmPrint>().Single();
+            Assert.Same(second, print.VisPage);
+            print.Close();
+        }
+
+        [Fact]
+        public void AValueAddedInTheDropdownListFormReachesTheListsOfTheDrawingsShapes()
+        {
+            string deviceType = "配变" + Guid.NewGuid().ToString("N");
+            new DropdownList().AddDropdownListField(deviceType, new List<StencilPropertyInfo> { new StencilPropertyInfo { Name = "型号", PropType = PropType.visPropTypeListVar } });
+            Shape shape = PropertyBLLTests.DeviceShape(form.VisDocument, deviceType);
+            new PropertyVOL().Insert(shape, new StencilPropertyInfo { Name = "型号", PropType = PropType.visPropTypeListVar, Format = "旧" });
+            Props(shape, "DataSource", "1");
+            try
+            {
+                Modal(() => Call(form, "onManageDropdownList"), f =>
+                {
+                    Field<ComboBox>(f, "comboBox").SelectedItem = deviceType;
+                    Field<TextBox>(f, "txtValue").Text = "S13-400";
+                    Call(f, "copyButton_Click");
+                    f.Close();
+                });
+                Assert.Equal("S13-400", VisioUtility.GetShapeCellValue(shape, "Prop.型号.Format"));
+            }
+            finally
+            {
+                DeviceTableDALTests.Exec("DELETE FROM EDMDrpFieldValue WHERE FIELD_ID IN (SELECT FIELD_ID FROM EDMDrpFieldSetting WHERE DEVICE_TYPE='" + deviceType + "')");
+                DeviceTableDALTests.Exec("DELETE FROM EDMDrpFieldSetting WHERE DEVICE_TYPE='" + deviceType + "'");
+            }
+        }
+
+        [Fact]
+        public void QuitAsksTheMainWindowWhetherToExit()
+        {
+            Assert.Equal(new[] { "是否退出系统？" }, Modal(() => Call(form, "PortalAction1_Click"), answer: DialogResult.No));
+            Assert.True(form.Visible);
+        }
+
+        /// <summary>Sets (adding the rows first) Prop values of a shape: name, value, name, value ...</summary>
+        private static Shape Props(Shape shape, params string[] values)
+        {
+            for (int i = 0; i < values.Length; i += 2)
+            {
+                if (shape.get_CellExistsU("Prop." + values[i], 0) == 0) shape.AddNamedRow((short)VisSectionIndices.visSectionProp, values[i], 0);
+                shape.get_CellsU("Prop." + values[i]).FormulaU = "\"" + values[i + 1] + "\"";
+            }
+            return shape;
+        }
+
+        private static string Value(Shape shape, string prop)
+        {
+            return VisioUtility.GetShapeCellValue(shape, "Prop." + prop);
+        }
+
+        /// <summary>A device of the connection model, a line (bus) or a box (switch).</summary>
+        private static Shape Device(Page page, string typeCode, bool isLine, string isSource = "0")
+        {
+            return Props(isLine ? page.DrawLine(1, 1, 2, 1) : page.DrawRectangle(1, 1, 2, 2), "EquipGuid", Guid.NewGuid().ToString(), "EquipTypeCode", typeCode,
+                "PowerCutForm", "", "IsOutgoingLine", "", "IsPowerSource", isSource, "FromNodeName", "1#变电站", "ToNodeName", "", "ToPowerChangePointName", "", "FromPowerChangePointName", "");
+        }
+
+        private static void Glue(Shape from, string cell, Shape to)
+        {
+            from.get_CellsU(cell).GlueTo(to.get_CellsU("PinX"));
+        }
+
+        /// <summary>FrmInputTime answered: the time, OK.</summary>
+        private static void Time(Form frm, DateTime time, string prompt = "请输入停电时间：")
+        {
+            Assert.Equal(prompt, ((FrmInputTime)frm).lblPrompt.Text);
+            Field<DateTimePicker>(frm, "dtpTime").Value = time;
+            Call(frm, "btnOK_Click");
+        }
+
+        /// <summary>A save file dialog (Mono's dialog form) answered with a file; returns its filter.</summary>
+        private static string SaveAs(Form dialogForm, string file)
+        {
+            FileDialog dialog = (FileDialog)typeof(CommonDialog).GetNestedType("DialogForm", Any).GetField("owner", Any).GetValue(dialogForm);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = file;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            return dialog.Filter;
+        }
+
+        private void ActionMenu(string text)
+        {
+            form.CtrlDrawing.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        private static void Call(object owner, string handler)
+        {
+            try
+            {
+                owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+
+        /// <summary>
+        /// Runs an action; each window it opens is answered in turn: a message box with answer (its text kept), any other
+        /// window by act. Returns the message boxes' texts (Mono's MessageBoxForm keeps its text in msgbox_text).
+        /// </summary>
+        private static List<string> Modal(Action action, Action<Form> act = null, DialogResult answer = DialogResult.OK)
+        {
+            List<string> texts = new List<string>();
+            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
+                    {
+                        seen.Add(f);
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            texts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                            f.DialogResult = answer;
+                        }
+                        else if (act != null)
+                        {
+                            act(f);
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+    }
+}
