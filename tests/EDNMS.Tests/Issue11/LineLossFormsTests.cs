@@ -36,9 +36,10 @@ namespace EDNMS.Tests
             }
 
             Microsoft.Office.Interop.Visio.Application app = Issue11.Drawing(lineModel, "2", formerModel, "400");
-            Assert.True(new LineLossBLL().AnalyzeLineLoss(app));
+            // the line selected in search mode is this client's search result; the menu then builds the model of the drawing
             app.ActiveWindow.SelectAll();
             new VisioImageBLL().SaveSearchResult(ip, app.ActiveWindow);
+            Assert.True(new LineLossBLL().AnalyzeLineLoss(app));
         }
 
         public void Dispose()

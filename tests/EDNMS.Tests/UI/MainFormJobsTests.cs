@@ -115,6 +115,14 @@ namespace EDNMS.Tests
                 Assert.Equal(0.0, state.ResultIU);
                 Assert.Empty(bll.GetPowerCutAffectEquipment());
                 Assert.Equal("停电", button.Text);
+
+                // a plan drawing (page cell User.PowerPlanType, 0: no times): the action menu's plan step cuts below the shape
+                Page1.PageSheet.AddNamedRow((short)VisSectionIndices.visSectionUser, "PowerPlanType", 0);
+                Page1.PageSheet.get_CellsU("User.PowerPlanType").FormulaU = "0";
+                form.VisWindow.DeselectAll();
+                form.VisWindow.Select(k1, (short)VisSelectArgs.visSelect);
+                Assert.Empty(Modal(() => ActionMenu("计划步骤")));
+                Assert.Contains(Value(m2, "EquipGuid"), bll.GetPowerCutAffectEquipment().Select(e => e.GUID));
             }
             finally
             {
