@@ -371,10 +371,16 @@ CREATE OR REPLACE TABLE T_AssetsData (
 
 -- == Drawing manager: the default template, its stencils and the device tables of their masters ==
 -- The default template (IsDefault=1) serves a new drawing; its content is a drawing in the Visio stand-in's XML with
--- the title (User.Type PageName) and the drafter (ManufacturerUserName) that saving fills in.
+-- the title (User.Type PageName) and the drafter (ManufacturerUserName) that saving fills in and the page cell
+-- User.PowerCutState (the power cut's step), the approve page 审核, and the sign-off page VisioImage_TempPage with a
+-- shape per signer (User.Type ManufacturerUserName, SubmitUserName, ProofreadUserName, ReviewUserName, PublishUserName).
 -- Its stencils (StencilsName is the file name the stencil is downloaded to and opened by) hold masters of the
 -- network's devices, each with Prop.Type (the device type), Prop.EquipGuid (the device's ID in its device table),
--- Prop.DeviceName and the device's own properties. Generated with the stand-in (PropertyVOL.Insert on each master).
+-- Prop.DeviceName, the device's own properties, then what the power cut reads (PowerCutVOL: Prop.EquipTypeCode, one of
+-- its type codes for the master's kind: line switch 开关, bus for the conductor 导线 and the tower 杆塔 on it, terminal
+-- box for the transformer 变压器; IsPowerSource, PowerCutForm, IsOutgoingLine and the node names), Prop.DataSource
+-- (the drop-down lists refresh the shape) and Prop.ShapeID, Prop.ExtensionProperty (the operation log).
+-- Generated with the stand-in (PropertyVOL.Insert on each master).
 -- Each master's type is registered with its device table (the columns DeviceTableDAL.CreateNewTable makes of its
 -- properties), so saving and releasing a drawing write its devices there.
 INSERT INTO TemplateInfo (TemplateID, TemplateName, TemplateContent, IsDefault) VALUES
@@ -385,6 +391,9 @@ INSERT INTO TemplateInfo (TemplateID, TemplateName, TemplateContent, IsDefault) 
       <Row Section="1" Index="10">
         <Cell Column="0" Formula="8.5 in" />
         <Cell Column="1" Formula="11 in" />
+      </Row>
+      <Row Section="242" Index="0" Name="PowerCutState">
+        <Cell Column="0" Formula="0" />
       </Row>
       <Shape ID="1" Name="Sheet.1" Text="图纸名称">
         <Row Section="1" Index="1">
@@ -406,6 +415,88 @@ INSERT INTO TemplateInfo (TemplateID, TemplateName, TemplateContent, IsDefault) 
         </Row>
         <Row Section="242" Index="0" Name="Type">
           <Cell Column="0" Formula="&quot;ManufacturerUserName&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Page>
+  <Page ID="1" Name="审核">
+    <Shape ID="0" Name="ThePage">
+      <Row Section="1" Index="10">
+        <Cell Column="0" Formula="8.5 in" />
+        <Cell Column="1" Formula="11 in" />
+      </Row>
+      <Shape ID="1" Name="Sheet.1" Text="图纸名称">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="4.25" />
+          <Cell Column="1" Formula="10.45" />
+          <Cell Column="2" Formula="3.5" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;PageName&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Page>
+  <Page ID="2" Name="VisioImage_TempPage">
+    <Shape ID="0" Name="ThePage">
+      <Row Section="1" Index="10">
+        <Cell Column="0" Formula="8.5 in" />
+        <Cell Column="1" Formula="11 in" />
+      </Row>
+      <Shape ID="1" Name="Sheet.1">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="1.625" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ManufacturerUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="2" Name="Sheet.2">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="3.125" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;SubmitUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="3" Name="Sheet.3">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="4.625" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ProofreadUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="4" Name="Sheet.4">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="6.125" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ReviewUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="5" Name="Sheet.5">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="7.625" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;PublishUserName&quot;" />
         </Row>
       </Shape>
     </Shape>
@@ -477,6 +568,105 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
+        <Row Section="243" Index="6" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;{terminalBox}&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="8" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;09&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;10&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;11&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;12&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;14&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="DataSource">
+          <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
+          <Cell Column="2" Formula="&quot;DataSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="ShapeID">
+          <Cell Column="1" Formula="&quot;图元ID&quot;" />
+          <Cell Column="2" Formula="&quot;ShapeID&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="ExtensionProperty">
+          <Cell Column="1" Formula="&quot;扩展属性&quot;" />
+          <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
       </Shape>
     </Shape>
   </Master>
@@ -543,6 +733,105 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
+        <Row Section="243" Index="6" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;{08383A28-5B2A-40fb-9FA4-6DD3DF23D152}&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="8" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;09&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;10&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;11&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;12&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;14&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="DataSource">
+          <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
+          <Cell Column="2" Formula="&quot;DataSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="ShapeID">
+          <Cell Column="1" Formula="&quot;图元ID&quot;" />
+          <Cell Column="2" Formula="&quot;ShapeID&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="ExtensionProperty">
+          <Cell Column="1" Formula="&quot;扩展属性&quot;" />
+          <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
       </Shape>
     </Shape>
   </Master>
@@ -608,6 +897,105 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="2" Formula="&quot;TowerName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="6" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;{F93068F8-456F-484b-96E4-FC2556A20691}&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="8" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;09&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;10&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;11&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;12&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;14&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="DataSource">
+          <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
+          <Cell Column="2" Formula="&quot;DataSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="ShapeID">
+          <Cell Column="1" Formula="&quot;图元ID&quot;" />
+          <Cell Column="2" Formula="&quot;ShapeID&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="ExtensionProperty">
+          <Cell Column="1" Formula="&quot;扩展属性&quot;" />
+          <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
@@ -684,6 +1072,105 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
+        <Row Section="243" Index="6" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;{F93068F8-456F-484b-96E4-FC2556A20691}&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="8" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;09&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;10&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;11&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;12&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;14&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="DataSource">
+          <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
+          <Cell Column="2" Formula="&quot;DataSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="ShapeID">
+          <Cell Column="1" Formula="&quot;图元ID&quot;" />
+          <Cell Column="2" Formula="&quot;ShapeID&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="ExtensionProperty">
+          <Cell Column="1" Formula="&quot;扩展属性&quot;" />
+          <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
       </Shape>
     </Shape>
   </Master>
@@ -700,24 +1187,68 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Model', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'EquipTypeCode', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'IsPowerSource', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'PowerCutForm', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'IsOutgoingLine', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'FromNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'ToNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'FromPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'ToPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'DataSource', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'ShapeID', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'ExtensionProperty', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'DeviceName', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Model', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'SwitchStatus', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'EquipTypeCode', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'IsPowerSource', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'PowerCutForm', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'IsOutgoingLine', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'FromNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'ToNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'FromPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'ToPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'DataSource', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'ShapeID', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'ExtensionProperty', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'DeviceName', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Model', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'TowerName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'EquipTypeCode', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'IsPowerSource', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'PowerCutForm', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'IsOutgoingLine', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'FromNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'ToNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'FromPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'ToPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'DataSource', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'ShapeID', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'ExtensionProperty', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'DeviceName', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Model', 0, 0),
-    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Length', 1, 0);
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Length', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'EquipTypeCode', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'IsPowerSource', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'PowerCutForm', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'IsOutgoingLine', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'FromNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ToNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'FromPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ToPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'DataSource', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ShapeID', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ExtensionProperty', 0, 0);
 CREATE OR REPLACE TABLE Template1 (
     ID char(36) DEFAULT '0' PRIMARY KEY,
     VisioID varchar(36),
@@ -727,7 +1258,18 @@ CREATE OR REPLACE TABLE Template1 (
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Model nvarchar(255) DEFAULT '',
-    Capacity nvarchar(255) DEFAULT ''
+    Capacity nvarchar(255) DEFAULT '',
+    EquipTypeCode nvarchar(255) DEFAULT '',
+    IsPowerSource nvarchar(255) DEFAULT '',
+    PowerCutForm nvarchar(255) DEFAULT '',
+    IsOutgoingLine nvarchar(255) DEFAULT '',
+    FromNodeName nvarchar(255) DEFAULT '',
+    ToNodeName nvarchar(255) DEFAULT '',
+    FromPowerChangePointName nvarchar(255) DEFAULT '',
+    ToPowerChangePointName nvarchar(255) DEFAULT '',
+    DataSource nvarchar(255) DEFAULT '',
+    ShapeID nvarchar(255) DEFAULT '',
+    ExtensionProperty nvarchar(255) DEFAULT ''
 );
 CREATE OR REPLACE TABLE Template2 (
     ID char(36) DEFAULT '0' PRIMARY KEY,
@@ -738,7 +1280,18 @@ CREATE OR REPLACE TABLE Template2 (
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Model nvarchar(255) DEFAULT '',
-    SwitchStatus nvarchar(255) DEFAULT ''
+    SwitchStatus nvarchar(255) DEFAULT '',
+    EquipTypeCode nvarchar(255) DEFAULT '',
+    IsPowerSource nvarchar(255) DEFAULT '',
+    PowerCutForm nvarchar(255) DEFAULT '',
+    IsOutgoingLine nvarchar(255) DEFAULT '',
+    FromNodeName nvarchar(255) DEFAULT '',
+    ToNodeName nvarchar(255) DEFAULT '',
+    FromPowerChangePointName nvarchar(255) DEFAULT '',
+    ToPowerChangePointName nvarchar(255) DEFAULT '',
+    DataSource nvarchar(255) DEFAULT '',
+    ShapeID nvarchar(255) DEFAULT '',
+    ExtensionProperty nvarchar(255) DEFAULT ''
 );
 CREATE OR REPLACE TABLE Template3 (
     ID char(36) DEFAULT '0' PRIMARY KEY,
@@ -749,7 +1302,18 @@ CREATE OR REPLACE TABLE Template3 (
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Model nvarchar(255) DEFAULT '',
-    TowerName nvarchar(255) DEFAULT ''
+    TowerName nvarchar(255) DEFAULT '',
+    EquipTypeCode nvarchar(255) DEFAULT '',
+    IsPowerSource nvarchar(255) DEFAULT '',
+    PowerCutForm nvarchar(255) DEFAULT '',
+    IsOutgoingLine nvarchar(255) DEFAULT '',
+    FromNodeName nvarchar(255) DEFAULT '',
+    ToNodeName nvarchar(255) DEFAULT '',
+    FromPowerChangePointName nvarchar(255) DEFAULT '',
+    ToPowerChangePointName nvarchar(255) DEFAULT '',
+    DataSource nvarchar(255) DEFAULT '',
+    ShapeID nvarchar(255) DEFAULT '',
+    ExtensionProperty nvarchar(255) DEFAULT ''
 );
 CREATE OR REPLACE TABLE Template4 (
     ID char(36) DEFAULT '0' PRIMARY KEY,
@@ -760,7 +1324,18 @@ CREATE OR REPLACE TABLE Template4 (
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Model nvarchar(255) DEFAULT '',
-    Length nvarchar(255) DEFAULT ''
+    Length nvarchar(255) DEFAULT '',
+    EquipTypeCode nvarchar(255) DEFAULT '',
+    IsPowerSource nvarchar(255) DEFAULT '',
+    PowerCutForm nvarchar(255) DEFAULT '',
+    IsOutgoingLine nvarchar(255) DEFAULT '',
+    FromNodeName nvarchar(255) DEFAULT '',
+    ToNodeName nvarchar(255) DEFAULT '',
+    FromPowerChangePointName nvarchar(255) DEFAULT '',
+    ToPowerChangePointName nvarchar(255) DEFAULT '',
+    DataSource nvarchar(255) DEFAULT '',
+    ShapeID nvarchar(255) DEFAULT '',
+    ExtensionProperty nvarchar(255) DEFAULT ''
 );
 
 -- == Power cut (PowerCutVOL, PowerCutDAL with its SQL in Commons.PPSql) ==

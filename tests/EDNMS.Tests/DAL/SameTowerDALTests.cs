@@ -59,12 +59,13 @@ namespace EDNMS.Tests
             string table = "T_Tower_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             string group = NewId(), v1 = NewId(), v2 = NewId(), gone = NewId();
             string s1 = NewId(), s2 = NewId(), s3 = NewId(), s4 = NewId();
-            Exec("CREATE TABLE " + table + " (SHAPE_GUID varchar(50), GroupID varchar(50), TOWER_NAME nvarchar(50), VISIO_NAME nvarchar(50), VISIO_ID varchar(36))");
+            Exec("CREATE TABLE " + table + " LIKE Template3");   // the seeded tower table; the groups are in ednms_same_tower
             Exec(string.Format("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','图1'),('{1}','图2')", v1, v2));
             try
             {
-                Exec(string.Format("INSERT INTO {0} VALUES ('{1}','{5}','杆1','图1','{6}'),('{2}','{5}','杆2','图2','{7}'),('{3}',NULL,'杆3','图1','{6}'),('{4}','{5}','杆4','图0','{8}')",
-                    table, s1, s2, s3, s4, group, v1, v2, gone));
+                Exec(string.Format("INSERT INTO {0}(ID, EquipGuid, TowerName, VisioName, VisioID) VALUES (UUID(),'{1}','杆1','图1','{5}'),(UUID(),'{2}','杆2','图2','{6}'),(UUID(),'{3}','杆3','图1','{5}'),(UUID(),'{4}','杆4','图0','{7}')",
+                    table, s1, s2, s3, s4, v1, v2, gone));
+                foreach (string s in new[] { s1, s2, s4 }) dal.InsertSameTower(group, s, NewId());
 
                 List<SameTowerInfo> towers = dal.FindGroupTowers(table, group, s1, null);
                 Assert.Equal(3, towers.Count);
@@ -85,6 +86,7 @@ namespace EDNMS.Tests
             finally
             {
                 Exec("DROP TABLE " + table);
+                Exec("DELETE FROM ednms_same_tower WHERE GROUPID='" + group + "'");
                 Exec(string.Format("DELETE FROM VisioImageInfo WHERE VisioID IN ('{0}','{1}')", v1, v2));
             }
         }
@@ -95,13 +97,13 @@ namespace EDNMS.Tests
             string table = "T_Tower_" + Guid.NewGuid().ToString("N").Substring(0, 12);
             string deviceType = "杆塔" + Guid.NewGuid().ToString("N"), tableId = NewId(), v1 = NewId();
             string s1 = NewId(), s2 = NewId();
-            // registered as the device type's table, it has VisioID and VisioName as every device table has (EquipmentDAL)
-            Exec("CREATE TABLE " + table + " (SHAPE_GUID varchar(50), GroupID varchar(50), TOWER_NAME nvarchar(50), VISIO_NAME nvarchar(50), VISIO_ID varchar(36), VisioID varchar(36), VisioName nvarchar(50))");
+            // registered as the device type's table, laid out as the seeded tower table
+            Exec("CREATE TABLE " + table + " LIKE Template3");
             Exec(string.Format("INSERT INTO p_DeviceTable(TableID, TableName, DeviceType) VALUES ('{0}','{1}','{2}')", tableId, table, deviceType));
             Exec(string.Format("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','图1')", v1));
             try
             {
-                Exec(string.Format("INSERT INTO {0}(SHAPE_GUID,GroupID,TOWER_NAME,VISIO_NAME,VISIO_ID) VALUES ('{1}','{1}','杆1','图1','{3}'),('{2}','{1}','杆2','图1','{3}')", table, s1, s2, v1));
+                Exec(string.Format("INSERT INTO {0}(ID, EquipGuid, TowerName, VisioName, VisioID) VALUES (UUID(),'{1}','杆1','图1','{3}'),(UUID(),'{2}','杆2','图1','{3}')", table, s1, s2, v1));
                 SameTowerBLL bll = new SameTowerBLL();
                 Assert.True(bll.SetSameTower(s1, s2, deviceType));
                 Assert.Equal(s1, dal.FindGroupID(s2));

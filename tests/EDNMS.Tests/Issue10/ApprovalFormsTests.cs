@@ -147,16 +147,13 @@ namespace EDNMS.Tests
         {
             OnMainWindow(main =>
             {
-                Page signPage = main.VisDocument.Pages.Add();
-                signPage.Name = "VisioImage_TempPage";
-                foreach (string signer in new[] { "SubmitUserName", "ProofreadUserName", "ReviewUserName" })
-                    VisioImageBLLTests.SetCell(signPage.DrawRectangle(0, 0, 1, 1), "User.Type", VisioUtility.StringToFormulaForString(signer));
+                // the default template's sign-off page (VisioImage_TempPage) has a shape per signer
                 new VisioImageBLL().SignVisioImage(ApproveType.提交, main.VisDocument, "张三");
                 new VisioImageBLL().SignVisioImage(ApproveType.校对, main.VisDocument, "李四");
 
                 FrmSignInfo frm = new FrmSignInfo();
                 ApprovalTests.Call(frm, "FrmSignInfo_Load", null, EventArgs.Empty);
-                Assert.Equal(new[] { "提交:张三", "校对:李四", "复核:" },
+                Assert.Equal(new[] { "制图:", "提交:张三", "校对:李四", "复核:", "发布:" },
                     ApprovalTests.Field<ListView>(frm, "lvwSign").Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray());
             });
         }

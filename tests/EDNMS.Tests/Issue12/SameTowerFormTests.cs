@@ -14,13 +14,12 @@ namespace EDNMS.Tests
         [Fact]
         public void SetAndCancelTheSameTowerOfAShape()
         {
-            string key = Guid.NewGuid().ToString("N").Substring(0, 10), deviceType = "杆塔" + key, table = "V_Tower_" + key;
+            string key = Guid.NewGuid().ToString("N").Substring(0, 10), deviceType = "杆塔" + key, table = "T_Tower_" + key;
             string tableId = Guid.NewGuid().ToString(), visio = Guid.NewGuid().ToString();
             string[] s = Enumerable.Range(0, 4).Select(i => Guid.NewGuid().ToString()).ToArray();
-            // the towers of the type, their group kept in ednms_same_tower
-            Issue12.Exec("CREATE TABLE T_{0} (SHAPE_GUID varchar(50), TOWER_NAME nvarchar(50), VISIO_NAME nvarchar(50), VISIO_ID varchar(36))", table);
-            Issue12.Exec("CREATE VIEW {0} AS SELECT t.*, g.GROUPID AS GroupID FROM T_{0} t LEFT JOIN ednms_same_tower g ON g.SHAPE_GUID=t.SHAPE_GUID", table);
-            Issue12.Exec("INSERT INTO T_{0} VALUES ('{1}','N1','图1','{5}'),('{2}','N2','图1','{5}'),('{3}','N3','图1','{5}'),('{4}','N4','图1','{5}')", table, s[0], s[1], s[2], s[3], visio);
+            // the towers of the type in a table laid out as the seeded tower table, their group kept in ednms_same_tower
+            Issue12.Exec("CREATE TABLE {0} LIKE Template3", table);
+            Issue12.Exec("INSERT INTO {0}(ID, EquipGuid, TowerName, VisioName, VisioID) VALUES (UUID(),'{1}','N1','图1','{5}'),(UUID(),'{2}','N2','图1','{5}'),(UUID(),'{3}','N3','图1','{5}'),(UUID(),'{4}','N4','图1','{5}')", table, s[0], s[1], s[2], s[3], visio);
             Issue12.Exec("INSERT INTO p_DeviceTable(TableID, TableName, DeviceType) VALUES ('{0}','{1}','{2}')", tableId, table, deviceType);
             Issue12.Exec("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','图1')", visio);
             Portal.gc.gVisioImage.VisioID = visio;
@@ -52,8 +51,7 @@ namespace EDNMS.Tests
             finally
             {
                 Issue12.Exec("DELETE FROM ednms_same_tower WHERE SHAPE_GUID IN ('{0}')", string.Join("','", s));
-                Issue12.Exec("DROP VIEW {0}", table);
-                Issue12.Exec("DROP TABLE T_{0}", table);
+                Issue12.Exec("DROP TABLE {0}", table);
                 Issue12.Exec("DELETE FROM p_DeviceTable WHERE TableID='{0}'", tableId);
                 Issue12.Exec("DELETE FROM VisioImageInfo WHERE VisioID='{0}'", visio);
             }

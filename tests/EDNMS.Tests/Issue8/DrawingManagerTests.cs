@@ -203,7 +203,7 @@ namespace EDNMS.Tests
             VisioImage first = Issue8.SavedDrawing(stationId, NewName(), out doc);
             VisioImage second = Issue8.SavedDrawing(stationId, NewName(), out doc);
             FrmImageManage frm = Issue8.Manager(stationId);
-            Assert.Equal("操作成功", Issue8.Call(frm, "Delete_Click").Last());
+            Issue8.OnMainWindow(main => Assert.Equal("操作成功", Issue8.Call(frm, "Delete_Click").Last()));   // the main window's station pane is listed again
             Assert.False(new SubStationDAL().ExistByID(stationId));
             Assert.Null(bll.SelectVisioById(first.VisioID));
             Assert.Null(bll.SelectVisioById(second.VisioID));

@@ -53,9 +53,9 @@ namespace EDNMS.Tests
         [Fact]
         public void ApproveModeShowsTheApprovePageWhereTheSignMarkIsSetAndLeavingItShowsTheFirstPage()
         {
+            Page approve = VisioUtility.GetPage(form.VisDocument, "审核");   // the default template's approve page
+            approve.Shapes[1].Delete();
             Assert.Equal(new[] { "【审核】中不存在图形，请在【修改】中修改图形内容！" }, Modal(() => Call(form, "归档与文档保存ToolStripMenuItem_Click")));
-            Page approve = form.VisDocument.Pages.Add();
-            approve.Name = "审核";
             approve.DrawRectangle(1, 1, 2, 2);
 
             Call(form, "归档与文档保存ToolStripMenuItem_Click");
@@ -220,7 +220,32 @@ namespace EDNMS.Tests
             Call(form, "Print_Click");
             FrmPrint print = Application.OpenForms.OfType<FrmPrint>().Single();
             Assert.Same(second, print.VisPage);
-            print.Close();
+            Field<Button>(print, "btnCancel").PerformClick();   // 取消 closes the modeless form
+            Assert.True(print.IsDisposed);
+        }
+
+        [Fact]
+        public void ANewSubstationFromTheMenuIsListedInTheTreeAndTheSubstationPaneUntilItIsDeleted()
+        {
+            string name = "站" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            FrmImageManage manager = Field<FrmImageManage>(form, "jFudnSc6QK");
+            TreeView tree = Field<TreeView>(manager, "tv_Main");
+            ListView stations = Field<ListView>(Field<FrmSubstation>(form, "kaFdKUo5Gt"), "lv_Substation");
+            try
+            {
+                Modal(() => Call(form, "OnCreateSubstation"), f => { ((FrmNewSubstation)f).txtSubstation.Text = name; Call(f, "reOk_Click"); });
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+                Assert.Contains(name, stations.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.False(manager.IsHidden);
+
+                Modal(() => Call(manager, "Delete_Click"), answer: DialogResult.Yes);
+                Assert.DoesNotContain(name, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.DoesNotContain(name, stations.Items.Cast<ListViewItem>().Select(i => i.Text));
+            }
+            finally
+            {
+                DeviceTableDALTests.Exec("DELETE FROM cux_nms_substation WHERE StationName='" + name + "'");
+            }
         }
 
         [Fact]

@@ -29,6 +29,14 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void FrmSubstation_Load(object sender, EventArgs e)
         {
+            RefreshSubstations();
+        }
+
+        /// <summary>
+        /// 列出变电站及其图纸数(新建、删除变电站之后再次列出)。
+        /// </summary>
+        public void RefreshSubstations()
+        {
             this.lv_Substation.Items.Clear();
             foreach (SubstationInfo station in this.m_SubstationBLL.GetAllSubstations())
             {

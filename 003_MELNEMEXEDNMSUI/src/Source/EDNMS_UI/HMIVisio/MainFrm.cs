@@ -58,16 +58,12 @@ namespace MELNEMEX.EDNMS.UI
             {
                 return;
             }
-            staName = sta.txtSubstation.Text;
+            staName = sta.txtSubstation.Text.Trim();
             try
             {
-                //区域已经存在
-                bool isExists = EJndxmbyPq.IsExistSubstation(staName);
-                if (isExists)
-                {
-                    MessageUtil.ShowTips(UIMessageDef.UI_RegionExist);
-                    jFudnSc6QK.Close();
-                }
+                EJndxmbyPq.CreateSubstation(staName);
+                jFudnSc6QK.RefreshTreeView();
+                kaFdKUo5Gt.RefreshSubstations();
             }
             catch (Exception ex)
             {

@@ -2145,7 +2145,7 @@ namespace MELNEMEX.EDNMS.UI
         private List<string> oJ8YLabNGS;
         private VisioForm Ieddo8tn4q;
         private FrmImageManage jFudnSc6QK;
-        private FrmSubstation kaFdKUo5Gt;
+        internal FrmSubstation kaFdKUo5Gt;
         private VisioImageBLL MtbdsbIWg6;
         private StencilBLL FUxdGKIvUt;
         private SubstationBLL EJndxmbyPq;

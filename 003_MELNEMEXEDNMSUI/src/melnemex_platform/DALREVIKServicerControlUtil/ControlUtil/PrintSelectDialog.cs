@@ -417,6 +417,7 @@ namespace MELNEMEX.EDNMS.UI
             this.btnCancel.Size = new Size(75, 23);
             this.btnCancel.TabIndex = 3;
             this.btnCancel.Text = "取消";
+            this.btnCancel.Click += delegate { this.Close(); };
             // 
             // FrmPrint
             // 
