@@ -11,12 +11,6 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    /// <summary>The tests that create device tables, or run over all of them, run one at a time.</summary>
-    [CollectionDefinition("DeviceTables", DisableParallelization = true)]
-    public class DeviceTablesCollection
-    {
-    }
-
     [Collection("DeviceTables")]
     public class DeviceTableDALTests
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Visio;
@@ -10,64 +9,9 @@ using VisioLibrary;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 11: a form's private control or handler, the dialogs a handler opens, a drawing of one line.</summary>
+    /// <summary>Issue 11: what a background worker posts back, a save dialog, a drawing of one line.</summary>
     internal static class Issue11
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        internal static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        internal static void Call(object form, string handler)
-        {
-            try
-            {
-                form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
-        }
-
-        /// <summary>
-        /// Runs action; each form it shows goes once to act (posted, so act may open dialogs in turn), a message box
-        /// is answered (OK unless answer says otherwise). Returns the texts of the message boxes.
-        /// </summary>
-        internal static List<string> Modal(Action action, Action<Form> act = null, Func<string, DialogResult> answer = null)
-        {
-            List<string> messages = new List<string>();
-            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 40 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && !seen.Contains(f)).ToList())
-                    {
-                        seen.Add(form);
-                        form.BeginInvoke((MethodInvoker)delegate
-                        {
-                            if (form.GetType().Name == "MessageBoxForm")
-                            {
-                                string text = Field<string>(form, "msgbox_text");
-                                messages.Add(text);
-                                form.DialogResult = answer == null ? DialogResult.OK : answer(text);
-                            }
-                            else if (act != null)
-                            {
-                                act(form);
-                            }
-                        });
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return messages;
-        }
-
         /// <summary>
         /// Runs action with a synchronization context of this thread, then runs what a background worker posts back
         /// to it until done says so (a WindowsFormsSynchronizationContext under Mono posts to the first thread that made

@@ -65,7 +65,7 @@ namespace EDNMS.Tests
 
         private static void Set(Form form, params string[] values)
         {
-            for (int i = 0; i < values.Length; i += 2) Issue11.Field<Control>(form, values[i]).Text = values[i + 1];
+            for (int i = 0; i < values.Length; i += 2) UiTest.Field<Control>(form, values[i]).Text = values[i + 1];
         }
 
         /// <summary>Shows the tab page of a list (as the user does) and selects its row.</summary>
@@ -82,11 +82,11 @@ namespace EDNMS.Tests
         private static string[] Calculate(FrmLineLossOption form)
         {
             string[] shown = null;
-            Issue11.Modal(() => Issue11.Call(form, "btnCalculate_Click"), f =>
+            UiTest.Modal(() => UiTest.Call(form, "btnCalculate_Click"), f =>
             {
                 FrmLineLossResult result = (FrmLineLossResult)f;
                 shown = new[] { result.lblLoss.Text, result.lblRate.Text, result.lblVisioName.Text };
-                Issue11.Call(result, "btnNew_Click");
+                UiTest.Call(result, "btnNew_Click");
                 result.Close();
             });
             return shown;
@@ -97,8 +97,8 @@ namespace EDNMS.Tests
         {
             using (FrmLineLossOption jfg = Open(false))
             {
-                TabControl tabs = Issue11.Field<TabControl>(jfg, "ofH4knMZSx");
-                Assert.DoesNotContain(Issue11.Field<TabPage>(jfg, "z8x4Lg6bRN"), tabs.TabPages.Cast<TabPage>());
+                TabControl tabs = UiTest.Field<TabControl>(jfg, "ofH4knMZSx");
+                Assert.DoesNotContain(UiTest.Field<TabPage>(jfg, "z8x4Lg6bRN"), tabs.TabPages.Cast<TabPage>());
                 Set(jfg, "B6Q4iShmYY", "10", "d8C4ME691L", "2880", "AhJ4aYeiU9", "2160");
                 // Irms² = 24·(120² + 90²) / (3·24·10²) = 75: 3·75·0.9·24/1000 + (0.2 + 1.5·3·10²·75/400²)·24 = 4.86 + 9.8625
                 Assert.Equal(new[] { "14.7225", (14.7225m * 100 / 2880).ToString("#.####"), "线损图" }, Calculate(jfg));
@@ -120,34 +120,34 @@ namespace EDNMS.Tests
         {
             using (FrmLineLossOption form = Open(false))
             {
-                ListView lines = Issue11.Field<ListView>(form, "WYP4zW81e3"), formers = Issue11.Field<ListView>(form, "yJn4Z8eXc6"), degrees = Issue11.Field<ListView>(form, "y6J4N8sIOL");
+                ListView lines = UiTest.Field<ListView>(form, "WYP4zW81e3"), formers = UiTest.Field<ListView>(form, "yJn4Z8eXc6"), degrees = UiTest.Field<ListView>(form, "y6J4N8sIOL");
                 Pick(lines, i => i.Text == lineModel);
                 // an empty resistance is refused and the dialog stays open until a number is given
-                var messages = Issue11.Modal(() => Issue11.Call(form, "btnEditWireModel_Click"), f =>
+                var messages = UiTest.Modal(() => UiTest.Call(form, "btnEditWireModel_Click"), f =>
                 {
                     Set(f, "txtResistance", "");
-                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                    UiTest.Field<Button>(f, "btnOK").PerformClick();
                     Set(f, "txtResistance", "0.6");
-                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                    UiTest.Field<Button>(f, "btnOK").PerformClick();
                 });
                 Assert.Equal(new[] { "请输入完整信息！" }, messages);
                 Assert.Equal(0.6m, parameters.GetLine(lineModel).Resistance);
                 Assert.Equal("0.6000", lines.Items.Cast<ListViewItem>().Single(i => i.Text == lineModel).SubItems[1].Text);
 
                 Pick(formers, i => i.Text == formerModel);
-                Issue11.Modal(() => Issue11.Call(form, "btnEditMeticTransformModel_Click"), f =>
+                UiTest.Modal(() => UiTest.Call(form, "btnEditMeticTransformModel_Click"), f =>
                 {
                     Set(f, "txtTieLoss", "0.3");
-                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                    UiTest.Field<Button>(f, "btnOK").PerformClick();
                 });
                 Assert.Equal(0.3m, parameters.GetTransfomer(formerModel).TieLoss);
 
                 Pick(degrees, i => i.Index == 4);
-                Issue11.Modal(() => Issue11.Call(form, "btnEditBusyElectDegree_Click"), f =>
+                UiTest.Modal(() => UiTest.Call(form, "btnEditBusyElectDegree_Click"), f =>
                 {
-                    Assert.Equal("5", Issue11.Field<TextBox>(f, "txtHour").Text);
+                    Assert.Equal("5", UiTest.Field<TextBox>(f, "txtHour").Text);
                     Set(f, "txtElectDegree", "50", "txtNoElectDegree", "20");
-                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                    UiTest.Field<Button>(f, "btnOK").PerformClick();
                 });
                 Assert.Equal(50m, parameters.GetHourElectDegree(visioID, 5).ElectDegree);
                 Assert.Equal(new[] { "5", "50.0000", "20.0000" }, degrees.Items[4].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
@@ -162,17 +162,17 @@ namespace EDNMS.Tests
             string file = Path.Combine(Path.GetTempPath(), visioID + ".xls");
             using (FrmLineLossOption form = Open(false))
             {
-                ListView list = Issue11.Field<ListView>(form, "xd63TG7Vcl");
-                Assert.Equal("线损图", Issue11.Field<Label>(form, "hpB3YWXokN").Text);
+                ListView list = UiTest.Field<ListView>(form, "xd63TG7Vcl");
+                Assert.Equal("线损图", UiTest.Field<Label>(form, "hpB3YWXokN").Text);
                 Pick(list, i => i.SubItems[1].Text == "12.5");
-                var asked = Issue11.Modal(() => Issue11.Call(form, "BindEvent"), answer: m => DialogResult.Yes);
+                var asked = UiTest.Modal(() => UiTest.Call(form, "BindEvent"), answer: DialogResult.Yes);
                 Assert.Equal(new[] { "确认要删除选中的线损记录？" }, asked);
                 Assert.Equal(8, Assert.Single(history.GetAllByVisio(visioID)).LineLoss);
                 Assert.Equal("8", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems[1].Text);
 
-                Button export = Issue11.Field<Button>(form, "oy033XxPQW");
-                var done = Issue11.Modal(() => Issue11.Pump(() => Issue11.Call(form, "btnExport_Click"), () => export.Enabled),
-                                         f => Issue11.SaveAs(f, file), m => DialogResult.No);
+                Button export = UiTest.Field<Button>(form, "oy033XxPQW");
+                var done = UiTest.Modal(() => Issue11.Pump(() => UiTest.Call(form, "btnExport_Click"), () => export.Enabled),
+                                         f => Issue11.SaveAs(f, file), DialogResult.No);
                 Assert.Equal(new[] { "数据导出成功！是否打开Excel文件？" }, done);
                 using (FileStream stream = File.OpenRead(file))
                 {
@@ -190,7 +190,7 @@ namespace EDNMS.Tests
             using (FrmLineLossOption form = Open(true))
             {
                 Set(form, "H0m4g7cEHv", "10", "mny4KXNWeV", "", "Vea4ncLSFE", "2160", "QQ94FvkbBZ", "10", "qWn4miKaUl", "16", "Iel4volffA", "4");
-                var messages = Issue11.Modal(() => Issue11.Call(form, "btnCalculate_Click"));
+                var messages = UiTest.Modal(() => UiTest.Call(form, "btnCalculate_Click"));
                 Assert.Equal(new[] { "请输入完整的线损参数!" }, messages);
                 Assert.Null(parameters.GetVarParameter(visioID));
                 Assert.Empty(history.GetAllByVisio(visioID));
@@ -204,27 +204,27 @@ namespace EDNMS.Tests
             using (FrmLineManager lines = new FrmLineManager())
             {
                 lines.Show();
-                Issue11.Modal(() => Issue11.Call(lines, "btnAdd_Click"), f =>
+                UiTest.Modal(() => UiTest.Call(lines, "btnAdd_Click"), f =>
                 {
                     Set(f, "txtModelCode", model, "txtResistance", "0.25");
-                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                    UiTest.Field<Button>(f, "btnOK").PerformClick();
                 });
                 Assert.Equal(0.25m, parameters.GetLine(model).Resistance);
-                Issue11.Field<ListView>(lines, "lvLine").Items.Cast<ListViewItem>().Single(i => i.Text == model).Selected = true;
-                Issue11.Modal(() => Issue11.Call(lines, "btnDelete_Click"), answer: m => DialogResult.Yes);
+                UiTest.Field<ListView>(lines, "lvLine").Items.Cast<ListViewItem>().Single(i => i.Text == model).Selected = true;
+                UiTest.Modal(() => UiTest.Call(lines, "btnDelete_Click"), answer: DialogResult.Yes);
                 Assert.Null(parameters.GetLine(model));
             }
             using (FrmFormerManager formers = new FrmFormerManager())
             {
                 formers.Show();
-                Issue11.Modal(() => Issue11.Call(formers, "btnAdd_Click"), f =>
+                UiTest.Modal(() => UiTest.Call(formers, "btnAdd_Click"), f =>
                 {
                     Set(f, "txtModelCode", model, "txtTieLoss", "0.5", "txtTongLoss", "4.2");
-                    Issue11.Field<Button>(f, "btnOK").PerformClick();
+                    UiTest.Field<Button>(f, "btnOK").PerformClick();
                 });
                 Assert.Equal(4.2m, parameters.GetTransfomer(model).TongLoss);
-                Issue11.Field<ListView>(formers, "lvTransformer").Items.Cast<ListViewItem>().Single(i => i.Text == model).Selected = true;
-                Issue11.Modal(() => Issue11.Call(formers, "btnDelete_Click"), answer: m => DialogResult.Yes);
+                UiTest.Field<ListView>(formers, "lvTransformer").Items.Cast<ListViewItem>().Single(i => i.Text == model).Selected = true;
+                UiTest.Modal(() => UiTest.Call(formers, "btnDelete_Click"), answer: DialogResult.Yes);
                 Assert.Null(parameters.GetTransfomer(model));
             }
         }

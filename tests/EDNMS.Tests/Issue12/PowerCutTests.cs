@@ -98,9 +98,9 @@ namespace EDNMS.Tests
                     report.StartPowerCutTime = new DateTime(2024, 5, 1, 8, 0, 0);
                     report.EndPowerCutTime = new DateTime(2024, 5, 1, 10, 30, 0);
                     report.Show();
-                    Assert.Contains("停电时长：2小时30分钟", Issue12.Field<Label>(report, "lblTime").Text);
-                    Assert.Equal(new[] { Guid_(m3), Guid_(k4) }.OrderBy(g => g), Issue12.Column(Issue12.Field<ListView>(report, "lvEquipment"), 3));
-                    Assert.Equal(users.Take(2).OrderBy(u => u), Issue12.Column(Issue12.Field<ListView>(report, "lvUser"), 1));
+                    Assert.Contains("停电时长：2小时30分钟", UiTest.Field<Label>(report, "lblTime").Text);
+                    Assert.Equal(new[] { Guid_(m3), Guid_(k4) }.OrderBy(g => g), UiTest.Column(UiTest.Field<ListView>(report, "lvEquipment"), 3));
+                    Assert.Equal(users.Take(2).OrderBy(u => u), UiTest.Column(UiTest.Field<ListView>(report, "lvUser"), 1));
                 }
 
                 bll.ClearPowerCutPlanData();
@@ -153,8 +153,8 @@ namespace EDNMS.Tests
             {
                 frm.Show();
                 Assert.Equal("请输入送电时间：", frm.lblPrompt.Text);
-                Issue12.Field<DateTimePicker>(frm, "dtpTime").Value = time;
-                Issue12.Call(frm, "btnOK_Click");
+                UiTest.Field<DateTimePicker>(frm, "dtpTime").Value = time;
+                UiTest.Call(frm, "btnOK_Click");
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal(time, frm.InputTime);
                 Assert.Equal(time, frm.Datetime);
@@ -167,7 +167,7 @@ namespace EDNMS.Tests
                 frm.IsResumePower = true;
                 frm.Show();
                 Assert.Equal("请输入操作时间：", frm.lblPrompt.Text);
-                Assert.Equal(time, Issue12.Field<DateTimePicker>(frm, "dtpTime").Value);
+                Assert.Equal(time, UiTest.Field<DateTimePicker>(frm, "dtpTime").Value);
             }
         }
     }

@@ -37,51 +37,51 @@ namespace EDNMS.Tests
                 using (FrmPowerUser frm = new FrmPowerUser { DeviceID = device, DeviceName = "1#开关" })
                 {
                     frm.Show();
-                    ListView list = Issue12.Field<ListView>(frm, "listView1");
+                    ListView list = UiTest.Field<ListView>(frm, "listView1");
                     Assert.Empty(list.Items);
 
                     // add: a new user is saved and attached to the device
-                    Issue12.Modal(() => Issue12.Call(frm, "btnAdd_Click"), "FrmEditPowerUser", f =>
+                    UiTest.Modal(() => UiTest.Call(frm, "btnAdd_Click"), f =>
                     {
-                        Issue12.Field<TextBox>(f, "txtUserID").Text = added;
-                        Issue12.Field<TextBox>(f, "txtName").Text = "李四";
-                        Issue12.Field<ComboBox>(f, "cboType").Text = "居民";
-                        Issue12.Call(f, "btnOK_Click");
+                        UiTest.Field<TextBox>(f, "txtUserID").Text = added;
+                        UiTest.Field<TextBox>(f, "txtName").Text = "李四";
+                        UiTest.Field<ComboBox>(f, "cboType").Text = "居民";
+                        UiTest.Call(f, "btnOK_Click");
                     });
                     Assert.Equal(new[] { added }, list.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
                     Assert.Equal("居民", bll.SelectByID(added).Type);
 
                     // link: only the users not yet on the device are offered, found by name
-                    Issue12.Modal(() => Issue12.Call(frm, "btnLink_Click"), "FrmLinkPowerUser", f =>
+                    UiTest.Modal(() => UiTest.Call(frm, "btnLink_Click"), f =>
                     {
-                        Issue12.Field<TextBox>(f, "txtFilter").Text = "张三" + other;
-                        Issue12.Call(f, "btnSearch_Click");
-                        ListView users = Issue12.Field<ListView>(f, "lvUser");
+                        UiTest.Field<TextBox>(f, "txtFilter").Text = "张三" + other;
+                        UiTest.Call(f, "btnSearch_Click");
+                        ListView users = UiTest.Field<ListView>(f, "lvUser");
                         Assert.Equal(new[] { other }, users.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
                         users.Items[0].Checked = true;
-                        Issue12.Call(f, "btnOK_Click");
+                        UiTest.Call(f, "btnOK_Click");
                     });
                     Assert.Equal(new[] { added, other }.OrderBy(u => u), list.Items.Cast<ListViewItem>().Select(i => (string)i.Tag).OrderBy(u => u));
 
                     // edit: the user's fields change, the id stays
                     SelectUser(list, other);
-                    Issue12.Modal(() => Issue12.Call(frm, "btnEdit_Click"), "FrmEditPowerUser", f =>
+                    UiTest.Modal(() => UiTest.Call(frm, "btnEdit_Click"), f =>
                     {
-                        Assert.True(Issue12.Field<TextBox>(f, "txtUserID").ReadOnly);
-                        Issue12.Field<TextBox>(f, "txtTelephone").Text = "0571-88888888";
-                        Issue12.Call(f, "btnOK_Click");
+                        Assert.True(UiTest.Field<TextBox>(f, "txtUserID").ReadOnly);
+                        UiTest.Field<TextBox>(f, "txtTelephone").Text = "0571-88888888";
+                        UiTest.Call(f, "btnOK_Click");
                     });
                     Assert.Equal("0571-88888888", bll.SelectByID(other).Telephone);
                     Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.SubItems[4].Text == "0571-88888888");
 
                     // unlink removes the link only; delete (confirmed) removes the user
                     SelectUser(list, other);
-                    Issue12.Call(frm, "btnUnlink_Click");
+                    UiTest.Call(frm, "btnUnlink_Click");
                     Assert.Equal(new[] { added }, list.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
                     Assert.NotNull(bll.SelectByID(other));
 
                     SelectUser(list, added);
-                    Issue12.Modal(() => Issue12.Call(frm, "btnDelete_Click"), "-", f => { }, DialogResult.Yes);
+                    UiTest.Modal(() => UiTest.Call(frm, "btnDelete_Click"), answer: DialogResult.Yes);
                     Assert.Empty(list.Items);
                     Assert.Null(bll.SelectByID(added));
                 }
@@ -103,10 +103,10 @@ namespace EDNMS.Tests
                 using (FrmEditPowerUser frm = new FrmEditPowerUser { DeviceID = device, UserId = "" })
                 {
                     frm.Show();
-                    Issue12.Field<TextBox>(frm, "txtName").Text = "赵六";
-                    Issue12.Modal(() => Issue12.Call(frm, "btnOK_Click"), "-", f => { });
-                    Issue12.Field<TextBox>(frm, "txtUserID").Text = id;
-                    Issue12.Modal(() => Issue12.Call(frm, "btnOK_Click"), "-", f => { });
+                    UiTest.Field<TextBox>(frm, "txtName").Text = "赵六";
+                    UiTest.Modal(() => UiTest.Call(frm, "btnOK_Click"));
+                    UiTest.Field<TextBox>(frm, "txtUserID").Text = id;
+                    UiTest.Modal(() => UiTest.Call(frm, "btnOK_Click"));
                     Assert.Equal(DialogResult.None, frm.DialogResult);
                 }
                 Assert.Equal("王五", bll.SelectByID(id).Name);

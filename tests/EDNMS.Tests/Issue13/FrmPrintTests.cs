@@ -20,7 +20,7 @@ namespace EDNMS.Tests
             using (Bitmap box = new Bitmap(200, 200))
             using (Graphics g = Graphics.FromImage(box))
             {
-                Issue13.Call(frm, "pictureBox_Paint", null, new PaintEventArgs(g, new Rectangle(0, 0, 200, 200)));
+                UiTest.Call(frm, "pictureBox_Paint", null, new PaintEventArgs(g, new Rectangle(0, 0, 200, 200)));
                 for (int y = 0; y < 200; y++)
                     for (int x = 0; x < 200; x++)
                         if (box.GetPixel(x, y).R < 128) return true;
@@ -48,41 +48,41 @@ namespace EDNMS.Tests
                 {
                     frm.VisPage = page;
                     frm.Show();
-                    Image picture = Issue13.Field<Image>(frm, "bitmapImage");
-                    Assert.True(Issue13.Field<RadioButton>(frm, "rbtnTopLeft").Checked);
+                    Image picture = UiTest.Field<Image>(frm, "bitmapImage");
+                    Assert.True(UiTest.Field<RadioButton>(frm, "rbtnTopLeft").Checked);
                     Assert.False(QuarterShowsAShape(frm));
 
                     // the quarters: the top right one holds the top box, the bottom left one the bottom box
-                    Issue13.Field<RadioButton>(frm, "rbtnTopRight").PerformClick();
-                    Assert.Equal(picture.Width / 2, Issue13.Field<int>(frm, "leftstep"));
-                    Assert.Equal(0, Issue13.Field<int>(frm, "topstep"));
+                    UiTest.Field<RadioButton>(frm, "rbtnTopRight").PerformClick();
+                    Assert.Equal(picture.Width / 2, UiTest.Field<int>(frm, "leftstep"));
+                    Assert.Equal(0, UiTest.Field<int>(frm, "topstep"));
                     Assert.True(QuarterShowsAShape(frm));
-                    Issue13.Field<RadioButton>(frm, "rbtnBottomLeft").PerformClick();
-                    Assert.Equal(picture.Height / 2, Issue13.Field<int>(frm, "topstep"));
+                    UiTest.Field<RadioButton>(frm, "rbtnBottomLeft").PerformClick();
+                    Assert.Equal(picture.Height / 2, UiTest.Field<int>(frm, "topstep"));
                     Assert.True(QuarterShowsAShape(frm));
-                    Issue13.Field<RadioButton>(frm, "rbtnBottomRight").PerformClick();
-                    Assert.Equal(new Point(picture.Width / 2, picture.Height / 2), new Point(Issue13.Field<int>(frm, "leftstep"), Issue13.Field<int>(frm, "topstep")));
+                    UiTest.Field<RadioButton>(frm, "rbtnBottomRight").PerformClick();
+                    Assert.Equal(new Point(picture.Width / 2, picture.Height / 2), new Point(UiTest.Field<int>(frm, "leftstep"), UiTest.Field<int>(frm, "topstep")));
                     Assert.False(QuarterShowsAShape(frm));
 
                     // the fitted page and the selection are shown as pictures
-                    PictureBox preview = Issue13.Field<PictureBox>(frm, "previewPictureBox");
-                    Issue13.Field<RadioButton>(frm, "rbtnFitPage").PerformClick();
+                    PictureBox preview = UiTest.Field<PictureBox>(frm, "previewPictureBox");
+                    UiTest.Field<RadioButton>(frm, "rbtnFitPage").PerformClick();
                     Image fitted = preview.Image;
                     Assert.Equal(picture.Size, fitted.Size);
-                    Issue13.Field<RadioButton>(frm, "rbtnSelection").PerformClick();
+                    UiTest.Field<RadioButton>(frm, "rbtnSelection").PerformClick();
                     Assert.Same(fitted, preview.Image);   // nothing selected: no picture of it
                     app.ActiveWindow.Select(bottomLeft, (short)VisSelectArgs.visSelect);
-                    Issue13.Field<RadioButton>(frm, "rbtnSelection").PerformClick();
+                    UiTest.Field<RadioButton>(frm, "rbtnSelection").PerformClick();
                     Assert.True(preview.Image.Width < picture.Width / 2);
 
                     // printed to the file the print settings name: the selection, then the whole drawing
                     string selection = Path.GetTempFileName(), all = Path.GetTempFileName();
                     settings.PrintToFile = true;
                     settings.PrintFileName = selection;
-                    Issue13.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
-                    Issue13.Field<RadioButton>(frm, "rbtnAll").PerformClick();
+                    UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
+                    UiTest.Field<RadioButton>(frm, "rbtnAll").PerformClick();
                     settings.PrintFileName = all;
-                    Issue13.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
+                    UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
                     settings.PrintToFile = false;
                     Assert.StartsWith("%PDF", File.ReadAllText(selection));
                     Assert.True(new FileInfo(all).Length > new FileInfo(selection).Length);

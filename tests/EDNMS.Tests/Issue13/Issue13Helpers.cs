@@ -1,31 +1,11 @@
-using System.Reflection;
 using Microsoft.Office.Interop.Visio;
 using VisioLibrary;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 13: a form's private control or handler, and shapes with data.</summary>
+    /// <summary>Issue 13: shapes with data.</summary>
     internal static class Issue13
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        internal static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        internal static void Call(object target, string handler, params object[] args)
-        {
-            try
-            {
-                target.GetType().GetMethod(handler, Any).Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
-        }
-
         /// <summary>A box on the page with the given Prop cells (name, value as text).</summary>
         internal static Shape Box(Page page, double x, string text, params string[] props)
         {

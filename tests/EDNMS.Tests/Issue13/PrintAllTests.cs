@@ -45,30 +45,30 @@ namespace EDNMS.Tests
             using (PrintAll frm = new PrintAll())
             {
                 frm.Show();
-                ListBox stations = Issue13.Field<ListBox>(frm, "lstSubstation"), visios = Issue13.Field<ListBox>(frm, "lstVisio"), chosen = Issue13.Field<ListBox>(frm, "lstSelected");
+                ListBox stations = UiTest.Field<ListBox>(frm, "lstSubstation"), visios = UiTest.Field<ListBox>(frm, "lstVisio"), chosen = UiTest.Field<ListBox>(frm, "lstSelected");
                 stations.SelectedItem = stations.Items.Cast<CListItem>().Single(i => i.Value == station.StationID);
                 Assert.Equal(new[] { "二号图", "已发布 | 一号图" }, Texts(visios).OrderBy(t => t.Length));
 
                 // "单次选择 >" adds the selected drawing, "全部选择 >>" all of them, once each
                 visios.SetSelected(visios.FindStringExact("二号图"), true);
-                Issue13.Field<Button>(frm, "btnSelectOne").PerformClick();
+                UiTest.Field<Button>(frm, "btnSelectOne").PerformClick();
                 Assert.Equal(new[] { "二号图" }, Texts(chosen));
-                Issue13.Field<Button>(frm, "btnSelectAll").PerformClick();
+                UiTest.Field<Button>(frm, "btnSelectAll").PerformClick();
                 Assert.Equal(new[] { "二号图", "已发布 | 一号图" }, Texts(chosen));
                 chosen.SetSelected(0, true);
-                Issue13.Field<Button>(frm, "btnRemoveOne").PerformClick();
+                UiTest.Field<Button>(frm, "btnRemoveOne").PerformClick();
                 Assert.Equal(new[] { "已发布 | 一号图" }, Texts(chosen));
 
                 // the chosen drawing is fetched and its page sent to the printer (Mono refuses without one)
                 if (PrinterSettings.InstalledPrinters.Count == 0)
                 {
-                    Assert.Throws<InvalidPrinterException>(() => Issue13.Call(frm, "btnPrint_Click", null, EventArgs.Empty));
+                    Assert.Throws<InvalidPrinterException>(() => UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty));
                 }
                 else
                 {
-                    Issue13.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
+                    UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
                 }
-                Page page = Issue13.Field<AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl>(frm, "ctrlDrawing").Document.Pages[1];
+                Page page = UiTest.Field<AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl>(frm, "ctrlDrawing").Document.Pages[1];
                 Assert.Equal("1#杆", page.Shapes[1].Text);
 
                 // PrintDetail's page: the drawing fitted into the margins, and the preview window shows it
@@ -77,7 +77,7 @@ namespace EDNMS.Tests
                 using (Graphics g = Graphics.FromImage(sheet))
                 {
                     g.Clear(Color.White);
-                    Issue13.Call(detail, "pd_PrintPage", null, new PrintPageEventArgs(g, new Rectangle(20, 20, 360, 260), new Rectangle(0, 0, 400, 300), new PageSettings()));
+                    UiTest.Call(detail, "pd_PrintPage", null, new PrintPageEventArgs(g, new Rectangle(20, 20, 360, 260), new Rectangle(0, 0, 400, 300), new PageSettings()));
                     Assert.Contains(Enumerable.Range(20, 260).SelectMany(y => Enumerable.Range(20, 360).Select(x => sheet.GetPixel(x, y))), c => c.R < 128);
                     Assert.Equal(Color.White.ToArgb(), sheet.GetPixel(5, 5).ToArgb());
                 }
@@ -86,7 +86,7 @@ namespace EDNMS.Tests
                 Assert.True(preview.pictureBox1.Image.Width > 0);
                 preview.Close();
 
-                Issue13.Field<Button>(frm, "btnRemoveAll").PerformClick();
+                UiTest.Field<Button>(frm, "btnRemoveAll").PerformClick();
                 Assert.Empty(chosen.Items);
             }
             VisioImageDALTests.Scalar(string.Format("DELETE FROM VisioImageInfo WHERE VisioID IN ('{0}','{1}')", first.VisioID, second.VisioID));

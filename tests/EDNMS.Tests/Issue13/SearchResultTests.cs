@@ -46,7 +46,7 @@ namespace EDNMS.Tests
             using (FrmSearchResult frm = new FrmSearchResult())
             {
                 frm.Show();
-                ListView byType = Issue13.Field<ListView>(frm, "lvwType"), byVisio = Issue13.Field<ListView>(frm, "lvwVisio");
+                ListView byType = UiTest.Field<ListView>(frm, "lvwType"), byVisio = UiTest.Field<ListView>(frm, "lvwVisio");
                 ListViewItem lineItem = byType.Items.Cast<ListViewItem>().Single(i => i.Text == "导线");
                 Assert.Equal(new[] { "导线", "LGJ-120", "2", "150.75", "0" }, lineItem.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 Assert.Equal("S11-400", byType.Items.Cast<ListViewItem>().Single(i => i.Text == "变压器").SubItems[1].Text);

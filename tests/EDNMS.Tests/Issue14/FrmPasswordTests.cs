@@ -24,7 +24,7 @@ namespace EDNMS.Tests
             frm.Controls["txtOldPassword"].Text = oldPassword;
             frm.Controls["txtNewPassword"].Text = newPassword;
             frm.Controls["txtConfirmPassword"].Text = confirm;
-            return Assert.Single(Issue14.Click(frm, "btnOK_Click"));
+            return Assert.Single(UiTest.Modal(() => UiTest.Call(frm, "btnOK_Click")));
         }
 
         [Fact]

@@ -30,15 +30,15 @@ namespace EDNMS.Tests
                     Assert.Equal("root", frm.Controls.Find("txtUserID", true)[0].Text);
 
                     port.Text = "1";
-                    Assert.StartsWith("数据库连接失败", Assert.Single(Issue14.Click(frm, "btnSave_Click")));
+                    Assert.StartsWith("数据库连接失败", Assert.Single(UiTest.Modal(() => UiTest.Call(frm, "btnSave_Click"))));
                     Assert.Equal(original, File.ReadAllText(configFile));
                     Assert.Equal(DialogResult.None, frm.DialogResult);
 
                     port.Text = "3407";
                     server.Text = "localhost";
-                    Assert.Equal(new[] { "数据库连接成功！" }, Issue14.Click(frm, "btnTest_Click"));
+                    Assert.Equal(new[] { "数据库连接成功！" }, UiTest.Modal(() => UiTest.Call(frm, "btnTest_Click")));
                     Assert.Equal(original, File.ReadAllText(configFile));
-                    Assert.Equal(new[] { "数据库连接设置已保存，请重新启动系统！" }, Issue14.Click(frm, "btnSave_Click"));
+                    Assert.Equal(new[] { "数据库连接设置已保存，请重新启动系统！" }, UiTest.Modal(() => UiTest.Call(frm, "btnSave_Click")));
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
                 string saved = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None)

@@ -27,7 +27,7 @@ namespace EDNMS.Tests
             }
 
             Assert.Equal(new[] { UIConstants.SoftwareProductName + "\r\n版本：" + UIConstants.SoftwareVersion },
-                Issue14.Boxes(Portal.gc.About));
+                UiTest.Modal(Portal.gc.About));
         }
     }
 }

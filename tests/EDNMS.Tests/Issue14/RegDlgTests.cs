@@ -18,7 +18,7 @@ namespace EDNMS.Tests
 
                 dlg.Controls["txtInput"].Text = number;
                 Assert.Equal(new[] { "您输入的注册信息不正确，请检查您输入的数据是否正确或者联系管理人员!" },
-                    Issue14.Click(dlg, "btnRegister_Click"));
+                    UiTest.Modal(() => UiTest.Call(dlg, "btnRegister_Click")));
                 Assert.False(Portal.gc.bRegisted);
                 Assert.True(dlg.Visible);
             }

@@ -34,10 +34,10 @@ namespace EDNMS.Tests
             Issue8.OnMainWindow(main =>
             {
                 FrmImageManage frm = new FrmImageManage();
-                Issue8.Call(frm, "FrmImageManage_Load");
-                ToolStripItem item = Issue8.Field<ToolStripMenuItem>(frm, "tsti_New").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "配网标准模板");
+                UiTest.Modal(() => UiTest.Call(frm, "FrmImageManage_Load"), answer: DialogResult.Yes);
+                ToolStripItem item = UiTest.Field<ToolStripMenuItem>(frm, "tsti_New").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "配网标准模板");
                 string before = Portal.gc.gVisioImage.VisioID;
-                Issue8.Run(item.PerformClick);
+                UiTest.Modal(item.PerformClick, answer: DialogResult.Yes);
                 VisioImage image = Portal.gc.gVisioImage;
                 Assert.NotEqual(before, image.VisioID);
                 Assert.Equal(VisioStatus.New, image.VisioStatus);
@@ -55,7 +55,7 @@ namespace EDNMS.Tests
                 }
 
                 // the stencil menu closes and opens a stencil by its file name
-                ToolStripItem stencil = Issue8.Field<ToolStripMenuItem>(main, "yiSdYIHVWX").DropDownItems.Cast<ToolStripItem>().Single(i => "配网设备.vss".Equals(i.Tag));
+                ToolStripItem stencil = UiTest.Field<ToolStripMenuItem>(main, "yiSdYIHVWX").DropDownItems.Cast<ToolStripItem>().Single(i => "配网设备.vss".Equals(i.Tag));
                 stencil.PerformClick();
                 Assert.False(VisioUtility.IsStencilOpened(app, "配网设备.vss"));
                 stencil.PerformClick();
@@ -73,8 +73,13 @@ namespace EDNMS.Tests
             {
                 FrmNewImage frm = (FrmNewImage)dialog;
                 preselected = frm.cmbSubstation.SelectedValue;
-                frm.txtVisioName.Text = tries++ == 0 ? "" : name;
-                Issue8.Click(frm, "btnSave");
+                if (tries++ == 0)
+                {
+                    frm.txtVisioName.Text = "";
+                    UiTest.Field<Button>(frm, "btnSave").PerformClick();   // refused: the dialog stays open
+                }
+                frm.txtVisioName.Text = name;
+                UiTest.Field<Button>(frm, "btnSave").PerformClick();
             };
             Issue8.OnMainWindow(main =>
             {
@@ -82,7 +87,7 @@ namespace EDNMS.Tests
                 Portal.gc.gStationId = stationId;
                 Shape transformer = Issue8.Drop(main.VisDocument, "配网设备.vss", "变压器", 2, "Name", "1#主变");
                 Issue8.Drop(main.VisDocument, "线路杆塔.vss", "导线", 4, "Length", "120");
-                Assert.Equal(new[] { "请输入图名！", "保存画面成功！" }, Issue8.Run(() => main.SaveVisioImage(), newImage));
+                Assert.Equal(new[] { "请输入图名！", "保存画面成功！" }, UiTest.Modal(() => main.SaveVisioImage(), newImage, DialogResult.Yes));
 
                 VisioImage image = Portal.gc.gVisioImage;
                 Assert.Equal(stationId, preselected);
@@ -90,21 +95,21 @@ namespace EDNMS.Tests
                 VisioImageInfo saved = bll.SelectVisioById(image.VisioID);
                 Assert.Equal(name, saved.VisioName);
                 Assert.Equal(stationId, saved.StationID);
-                Assert.NotNull(Issue8.Field<TreeView>(Issue8.Field<FrmImageManage>(main, "jFudnSc6QK"), "tv_Main").Nodes[stationId].Nodes[image.VisioID]);
+                Assert.NotNull(UiTest.Field<TreeView>(UiTest.Field<FrmImageManage>(main, "jFudnSc6QK"), "tv_Main").Nodes[stationId].Nodes[image.VisioID]);
                 Assert.Equal(VisioUtility.GetShapeCellValue(transformer, "Prop.EquipGuid"),
                     Issue8.Scalar("SELECT ID FROM {0} WHERE VisioID='{1}' AND Name='1#主变'", Issue8.Table("变压器"), image.VisioID));
                 Assert.Equal("120", Issue8.Scalar("SELECT Length FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID));
 
                 // saved again: the drawing's device rows are replaced
                 transformer.Delete();
-                Issue8.Run(() => Assert.True(main.SaveVisioImage()));
+                UiTest.Modal(() => Assert.True(main.SaveVisioImage()), answer: DialogResult.Yes);
                 Assert.Equal(0, Devices("变压器", image.VisioID));
                 Assert.Equal(1, Devices("导线", image.VisioID));
 
                 // a new drawing under a published name is not saved
                 new VisioImageDAL().ReleaseImage(image.VisioID, null);
                 main.CreateNewDocument(Issue8.Template);
-                Issue8.Run(() => Assert.False(main.SaveVisioImage()), newImage);
+                UiTest.Modal(() => Assert.False(main.SaveVisioImage()), newImage, DialogResult.Yes);
                 Assert.Equal(1L, Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM VisioImageInfo WHERE VisioName='{0}'", name)));
             });
         }
@@ -118,7 +123,7 @@ namespace EDNMS.Tests
             VisioImage other = Issue8.SavedDrawing(stationId, NewName(), out doc);
             Issue8.OnMainWindow(main =>
             {
-                Assert.Empty(Issue8.Call(Issue8.Manager(stationId, image.VisioID), "OpenImage_Click"));
+                Assert.Empty(UiTest.Modal(() => UiTest.Call(Issue8.Manager(stationId, image.VisioID), "OpenImage_Click"), answer: DialogResult.Yes));
                 Assert.Equal(image.VisioID, Portal.gc.gVisioImage.VisioID);
                 Assert.Equal("admin", bll.GetLockedPerson(image.VisioID));
                 Assert.Equal("1#主变", VisioUtility.GetShapeProperty(main.VisDocument.Pages[1].Shapes["变压器"], "Name"));
@@ -126,7 +131,7 @@ namespace EDNMS.Tests
 
                 bll.LockImage(other.VisioID, "zhangsan");
                 main.VisDocument.Saved = true;
-                Assert.Equal(new[] { "该图纸已被zhangsan锁定，只能查看。" }, Issue8.Call(Issue8.Manager(stationId, other.VisioID), "OpenImage_Click"));
+                Assert.Equal(new[] { "该图纸已被zhangsan锁定，只能查看。" }, UiTest.Modal(() => UiTest.Call(Issue8.Manager(stationId, other.VisioID), "OpenImage_Click"), answer: DialogResult.Yes));
                 Assert.True(Portal.gc.gIsLocked);
                 Assert.Equal(other.VisioID, Portal.gc.gVisioImage.VisioID);
                 Assert.Equal("", bll.GetLockedPerson(image.VisioID));
@@ -142,26 +147,27 @@ namespace EDNMS.Tests
             VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
             new VisioImageDAL().ReleaseImage(Issue8.SavedDrawing(stationId, published, out doc).VisioID, null);
             FrmImageManage frm = Issue8.Manager(stationId, image.VisioID);
-            int tries = 0;
-            List<string> boxes = Issue8.Call(frm, "RenameVisio_Click", dialog =>
+            List<string> boxes = UiTest.Modal(() => UiTest.Call(frm, "RenameVisio_Click"), dialog =>
             {
                 FrmReNameVisioName rename = (FrmReNameVisioName)dialog;
-                shown = shown ?? rename.txtNewVisioName.Text;
-                rename.txtNewVisioName.Text = tries++ == 0 ? " " : name;
-                Issue8.Click(rename, "btnOK");
-            });
+                shown = rename.txtNewVisioName.Text;
+                rename.txtNewVisioName.Text = " ";
+                UiTest.Field<Button>(rename, "btnOK").PerformClick();   // refused: the dialog stays open
+                rename.txtNewVisioName.Text = name;
+                UiTest.Field<Button>(rename, "btnOK").PerformClick();
+            }, DialogResult.Yes);
             Assert.Equal(image.VisioName, shown);
             Assert.Equal(new[] { "请输入新的图纸名称！", "重命名成功。" }, boxes);
             Assert.Equal(name, bll.SelectVisioById(image.VisioID).VisioName);
             Assert.Equal(name, Issue8.Scalar("SELECT VisioName FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID));
-            Assert.Equal(name, Issue8.Field<TreeView>(frm, "tv_Main").Nodes[stationId].Nodes[image.VisioID].Text);
+            Assert.Equal(name, UiTest.Field<TreeView>(frm, "tv_Main").Nodes[stationId].Nodes[image.VisioID].Text);
 
             frm = Issue8.Manager(stationId, image.VisioID);
-            Assert.Equal(new[] { "图档名称已经存在！" }, Issue8.Call(frm, "RenameVisio_Click", dialog =>
+            Assert.Equal(new[] { "图档名称已经存在！" }, UiTest.Modal(() => UiTest.Call(frm, "RenameVisio_Click"), dialog =>
             {
                 ((FrmReNameVisioName)dialog).txtNewVisioName.Text = published;
-                Issue8.Click(dialog, "btnOK");
-            }));
+                UiTest.Field<Button>(dialog, "btnOK").PerformClick();
+            }, DialogResult.Yes));
         }
 
         [Fact]
@@ -171,13 +177,13 @@ namespace EDNMS.Tests
             Document doc;
             VisioImage image = Issue8.SavedDrawing(from, NewName(), out doc);
             FrmImageManage frm = Issue8.Manager(from, image.VisioID);
-            Assert.Equal(new[] { "图纸换站成功。" }, Issue8.Call(frm, "MoveToSubstation_Click", dialog =>
+            Assert.Equal(new[] { "图纸换站成功。" }, UiTest.Modal(() => UiTest.Call(frm, "MoveToSubstation_Click"), dialog =>
             {
                 ((FrmMoveToSubstation)dialog).cmbNewSubstation.SelectedValue = to;
-                Issue8.Click(dialog, "btnPositionSymbol");
-            }));
+                UiTest.Field<Button>(dialog, "btnPositionSymbol").PerformClick();
+            }, DialogResult.Yes));
             Assert.Equal(to, bll.SelectVisioById(image.VisioID).StationID);
-            TreeNode station = Issue8.Field<TreeView>(frm, "tv_Main").Nodes[to];
+            TreeNode station = UiTest.Field<TreeView>(frm, "tv_Main").Nodes[to];
             Assert.Equal(NodeType.SUBSTATION, station.Tag.ToString());
             Assert.Equal(NodeType.VISIO, station.Nodes[image.VisioID].Tag.ToString());
         }
@@ -189,10 +195,10 @@ namespace EDNMS.Tests
             Document doc;
             VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
             FrmImageManage frm = Issue8.Manager(stationId, image.VisioID);
-            Assert.Equal(new[] { "您确定要删除选定的图纸么？", "操作成功" }, Issue8.Call(frm, "Delete_Click"));
+            Assert.Equal(new[] { "您确定要删除选定的图纸么？", "操作成功" }, UiTest.Modal(() => UiTest.Call(frm, "Delete_Click"), answer: DialogResult.Yes));
             Assert.Null(bll.SelectVisioById(image.VisioID));
             Assert.Equal(0, Devices("导线", image.VisioID));
-            Assert.Empty(Issue8.Field<TreeView>(frm, "tv_Main").Nodes[stationId].Nodes);
+            Assert.Empty(UiTest.Field<TreeView>(frm, "tv_Main").Nodes[stationId].Nodes);
         }
 
         [Fact]
@@ -203,11 +209,11 @@ namespace EDNMS.Tests
             VisioImage first = Issue8.SavedDrawing(stationId, NewName(), out doc);
             VisioImage second = Issue8.SavedDrawing(stationId, NewName(), out doc);
             FrmImageManage frm = Issue8.Manager(stationId);
-            Issue8.OnMainWindow(main => Assert.Equal("操作成功", Issue8.Call(frm, "Delete_Click").Last()));   // the main window's station pane is listed again
+            Issue8.OnMainWindow(main => Assert.Equal("操作成功", UiTest.Modal(() => UiTest.Call(frm, "Delete_Click"), answer: DialogResult.Yes).Last()));   // the main window's station pane is listed again
             Assert.False(new SubStationDAL().ExistByID(stationId));
             Assert.Null(bll.SelectVisioById(first.VisioID));
             Assert.Null(bll.SelectVisioById(second.VisioID));
-            Assert.False(Issue8.Field<TreeView>(frm, "tv_Main").Nodes.ContainsKey(stationId));
+            Assert.False(UiTest.Field<TreeView>(frm, "tv_Main").Nodes.ContainsKey(stationId));
         }
 
         [Fact]
@@ -216,13 +222,13 @@ namespace EDNMS.Tests
             string stationId = Issue8.NewStation();
             string existing = new SubstationBLL().GetAllSubstations().Single(s => s.StationID == stationId).StationName;
             FrmNewSubstation frm = new FrmNewSubstation();
-            Assert.Equal(new[] { "请输入变电站名称." }, Issue8.Call(frm, "reOk_Click"));
+            Assert.Equal(new[] { "请输入变电站名称." }, UiTest.Modal(() => UiTest.Call(frm, "reOk_Click"), answer: DialogResult.Yes));
             Assert.Equal(DialogResult.None, frm.DialogResult);
             frm.txtSubstation.Text = existing;
-            Assert.Equal(new[] { "该变电站名称已存在." }, Issue8.Call(frm, "reOk_Click"));
+            Assert.Equal(new[] { "该变电站名称已存在." }, UiTest.Modal(() => UiTest.Call(frm, "reOk_Click"), answer: DialogResult.Yes));
             Assert.Equal(DialogResult.None, frm.DialogResult);
             frm.txtSubstation.Text = existing + "新";
-            Assert.Empty(Issue8.Call(frm, "reOk_Click"));
+            Assert.Empty(UiTest.Modal(() => UiTest.Call(frm, "reOk_Click"), answer: DialogResult.Yes));
             Assert.Equal(DialogResult.OK, frm.DialogResult);
 
             // CreateSubstation creates the station named in the dialog
@@ -241,17 +247,17 @@ namespace EDNMS.Tests
 
                 FrmSelectType frm = new FrmSelectType();
                 frm.Show();
-                ComboBox groups = Issue8.Field<ComboBox>(frm, "cbGroups");
-                ListView all = Issue8.Field<ListView>(frm, "lstAll"), used = Issue8.Field<ListView>(frm, "lstUsed");
+                ComboBox groups = UiTest.Field<ComboBox>(frm, "cbGroups");
+                ListView all = UiTest.Field<ListView>(frm, "lstAll"), used = UiTest.Field<ListView>(frm, "lstUsed");
                 groups.SelectedItem = "配网设备";
                 Assert.Equal(new[] { "变压器", "开关" }, all.Items.Cast<ListViewItem>().Select(i => i.Text));
                 all.Items[0].Selected = all.Items[1].Selected = true;
-                Issue8.Field<Button>(frm, "btnAdd").PerformClick(); // 增加
+                UiTest.Field<Button>(frm, "btnAdd").PerformClick(); // 增加
                 used.Items[1].Selected = true;
-                Issue8.Field<Button>(frm, "btnRemove").PerformClick(); // 移除
+                UiTest.Field<Button>(frm, "btnRemove").PerformClick(); // 移除
                 Assert.Equal(new[] { "变压器" }, used.Items.Cast<ListViewItem>().Select(i => i.Text));
 
-                Issue8.Call(frm, "btnOK_Click");
+                UiTest.Modal(() => UiTest.Call(frm, "btnOK_Click"), answer: DialogResult.Yes);
                 Assert.Equal(new[] { transformer.Name }, main.VisApplication.ActiveWindow.Selection.Cast<Shape>().Select(s => s.Name));
                 frm.Close();
             });

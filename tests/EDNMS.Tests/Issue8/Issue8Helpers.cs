@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.DAL;
@@ -13,65 +12,11 @@ using VisioLibrary;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 8: forms' handlers, message boxes, and a drawing made from the seeded default template.</summary>
+    /// <summary>Issue 8: a main window of its own, the drawing manager, and a drawing made from the seeded default template.</summary>
     internal static class Issue8
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         /// <summary>The seeded default template (named, as other tests may add a default of their own for a while).</summary>
         internal const string Template = "5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01";
-
-        internal static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        /// <summary>Runs an action and answers the modal forms it opens: each message box is recorded and answered
-        /// Yes (OK); any other dialog, while no box is up, is handed to <paramref name="dialog"/>. Returns the boxes' texts.</summary>
-        internal static List<string> Run(Action action, Action<Form> dialog = null)
-        {
-            List<string> texts = new List<string>();
-            bool busy = false;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    List<Form> modals = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
-                    List<Form> boxes = modals.Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList();
-                    foreach (Form box in boxes)
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", Any).GetValue(box));
-                        box.DialogResult = DialogResult.Yes;
-                    }
-                    if (boxes.Count > 0 || busy || dialog == null) return;
-                    busy = true;
-                    modals.ForEach(dialog);
-                    busy = false;
-                };
-                timer.Start();
-                try
-                {
-                    action();
-                }
-                catch (TargetInvocationException ex)
-                {
-                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                }
-            }
-            return texts;
-        }
-
-        /// <summary>Calls a form's handler (sender null) as <see cref="Run"/> does.</summary>
-        internal static List<string> Call(object form, string handler, Action<Form> dialog = null)
-        {
-            return Run(() => form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty }), dialog);
-        }
-
-        /// <summary>Clicks a button once the form's message loop runs again (a box it shows must not open inside the timer's tick).</summary>
-        internal static void Click(Form form, string button)
-        {
-            form.BeginInvoke(new Action(Field<Button>(form, button).PerformClick));
-        }
 
         /// <summary>Runs a job on a main window of its own: a GlobalControl with the admin signed in and a working
         /// folder of its own, its new drawing saved so no handler asks to save it. The previous one is restored after.</summary>
@@ -99,7 +44,7 @@ namespace EDNMS.Tests
         {
             FrmImageManage frm = new FrmImageManage();
             frm.RefreshTreeView();
-            TreeView tree = Field<TreeView>(frm, "tv_Main");
+            TreeView tree = UiTest.Field<TreeView>(frm, "tv_Main");
             tree.SelectedNode = visioId == null ? tree.Nodes[stationId] : tree.Nodes[stationId].Nodes[visioId];
             return frm;
         }

@@ -26,25 +26,25 @@ namespace EDNMS.Tests
                 using (FrmDropdownList frm = new FrmDropdownList())
                 {
                     frm.Show();
-                    ComboBox types = Issue9.Field<ComboBox>(frm, "comboBox");
-                    ListView fields = Issue9.Field<ListView>(frm, "lvItems"), values = Issue9.Field<ListView>(frm, "lvSelected");
-                    TextBox value = Issue9.Field<TextBox>(frm, "txtValue");
+                    ComboBox types = UiTest.Field<ComboBox>(frm, "comboBox");
+                    ListView fields = UiTest.Field<ListView>(frm, "lvItems"), values = UiTest.Field<ListView>(frm, "lvSelected");
+                    TextBox value = UiTest.Field<TextBox>(frm, "txtValue");
                     types.SelectedItem = deviceType;
                     Assert.Equal(new[] { "型号" }, Issue9.Texts(fields));
 
                     // an empty value is refused and adds nothing
-                    Assert.Equal(new[] { "请选择属性并输入下拉列表值！" }, Issue9.Boxes(() => Issue9.Call(frm, "copyButton_Click")));
+                    Assert.Equal(new[] { "请选择属性并输入下拉列表值！" }, UiTest.Modal(() => UiTest.Call(frm, "copyButton_Click")));
                     Assert.Empty(values.Items);
                     Assert.False(frm.IsModified);
 
                     foreach (string v in new[] { "S11-200", "S13-400" })
                     {
                         value.Text = v;
-                        Issue9.Call(frm, "copyButton_Click");
+                        UiTest.Call(frm, "copyButton_Click");
                     }
                     Assert.Equal(new[] { "S11-200", "S13-400" }, Issue9.Texts(values).OrderBy(v => v));
                     Issue9.Select(values, "S11-200");
-                    Issue9.Call(frm, "cancelButton_Click");
+                    UiTest.Call(frm, "cancelButton_Click");
                     Assert.Equal(new[] { "S13-400" }, Issue9.Texts(values));
                     Assert.True(frm.IsModified);
                 }
@@ -74,11 +74,11 @@ namespace EDNMS.Tests
                 using (FrmAssetsConfig frm = new FrmAssetsConfig())
                 {
                     frm.Show();
-                    ListView devices = Issue9.Field<ListView>(frm, "lstDevice"), sum = Issue9.Field<ListView>(frm, "lstSum");
+                    ListView devices = UiTest.Field<ListView>(frm, "lstDevice"), sum = UiTest.Field<ListView>(frm, "lstSum");
                     Issue9.Select(devices, deviceType);
-                    Issue9.Call(frm, "btnAdd_Click");
+                    UiTest.Call(frm, "btnAdd_Click");
                     Assert.Null(devices.FindItemWithText(deviceType));
-                    Issue9.Call(frm, "btnOK_Click");
+                    UiTest.Call(frm, "btnOK_Click");
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
                 Assert.Contains(deviceType, bll.GetSumConfig());
@@ -87,11 +87,11 @@ namespace EDNMS.Tests
                 using (FrmAssetsConfig frm = new FrmAssetsConfig())
                 {
                     frm.Show();
-                    ListView sum = Issue9.Field<ListView>(frm, "lstSum");
+                    ListView sum = UiTest.Field<ListView>(frm, "lstSum");
                     Assert.Equal(bll.GetSumConfig(), Issue9.Texts(sum));
                     Issue9.Select(sum, deviceType);
-                    Issue9.Call(frm, "btnRemove_Click");
-                    Issue9.Call(frm, "btnOK_Click");
+                    UiTest.Call(frm, "btnRemove_Click");
+                    UiTest.Call(frm, "btnOK_Click");
                 }
                 Assert.DoesNotContain(deviceType, bll.GetSumConfig());
             }

@@ -62,21 +62,21 @@ namespace EDNMS.Tests
             T frm = new T();
             frm.Show();
             if (shape == null) shape = app.ActiveDocument.Pages[1].Drop(app.Documents[file].Masters[deviceType], 3, 3);
-            Issue9.Field<ComboBox>(frm, "cmbStencil").SelectedItem = group;
+            UiTest.Field<ComboBox>(frm, "cmbStencil").SelectedItem = group;
             return frm;
         }
 
         private FrmAddProperty AddForm(string name, string type, string value)
         {
             FrmAddProperty frm = Open<FrmAddProperty>();
-            Issue9.Select(Issue9.Field<ListView>(frm, "lstProperty"), deviceType);
-            Issue9.Call(frm, "btnAdd_Click");
-            Issue9.Field<TextBox>(frm, "txt_Name").Text = name;
-            Issue9.Field<ComboBox>(frm, "cbx_ClassType").SelectedItem = type;
-            Issue9.Field<TextBox>(frm, "TxtFormat").Text = "S11;S13";
-            Issue9.Field<TextBox>(frm, "txt_Value").Text = value;
-            Issue9.Field<TextBox>(frm, "txt_SortKey").Text = "3";
-            Issue9.Field<TextBox>(frm, "TxtPrompt").Text = "设备型号";
+            Issue9.Select(UiTest.Field<ListView>(frm, "lstProperty"), deviceType);
+            UiTest.Call(frm, "btnAdd_Click");
+            UiTest.Field<TextBox>(frm, "txt_Name").Text = name;
+            UiTest.Field<ComboBox>(frm, "cbx_ClassType").SelectedItem = type;
+            UiTest.Field<TextBox>(frm, "TxtFormat").Text = "S11;S13";
+            UiTest.Field<TextBox>(frm, "txt_Value").Text = value;
+            UiTest.Field<TextBox>(frm, "txt_SortKey").Text = "3";
+            UiTest.Field<TextBox>(frm, "TxtPrompt").Text = "设备型号";
             return frm;
         }
 
@@ -85,7 +85,7 @@ namespace EDNMS.Tests
         {
             using (FrmAddProperty frm = AddForm("型号", "Variable List", "S11"))
             {
-                Assert.Equal(new[] { deviceType + "：新增属性成功\r\n" }, Issue9.Boxes(() => Issue9.Call(frm, "Btn_AddProperty")));
+                Assert.Equal(new[] { deviceType + "：新增属性成功\r\n" }, UiTest.Modal(() => UiTest.Call(frm, "Btn_AddProperty")));
                 frm.Close();
             }
             StencilPropertyInfo row = bll.GetProperty(Master, "型号");
@@ -110,13 +110,13 @@ namespace EDNMS.Tests
         {
             using (FrmAddProperty frm = AddForm("", "Number", "12"))
             {
-                TextBox name = Issue9.Field<TextBox>(frm, "txt_Name");
-                Assert.Equal(new[] { "Please input the property name." }, Issue9.Boxes(() => Issue9.Call(frm, "Btn_AddProperty")));
+                TextBox name = UiTest.Field<TextBox>(frm, "txt_Name");
+                Assert.Equal(new[] { "Please input the property name." }, UiTest.Modal(() => UiTest.Call(frm, "Btn_AddProperty")));
                 name.Text = "1号";
-                Assert.Equal(new[] { "The property name cannot start with a number." }, Issue9.Boxes(() => Issue9.Call(frm, "Btn_AddProperty")));
+                Assert.Equal(new[] { "The property name cannot start with a number." }, UiTest.Modal(() => UiTest.Call(frm, "Btn_AddProperty")));
                 name.Text = "长度";
-                Issue9.Field<TextBox>(frm, "txt_Value").Text = "十二";
-                Assert.Equal(new[] { "The value must be a number." }, Issue9.Boxes(() => Issue9.Call(frm, "Btn_AddProperty")));
+                UiTest.Field<TextBox>(frm, "txt_Value").Text = "十二";
+                Assert.Equal(new[] { "The value must be a number." }, UiTest.Modal(() => UiTest.Call(frm, "Btn_AddProperty")));
                 frm.Close();
             }
             Assert.Equal(new[] { "DeviceName", "名称" }, bll.GetPropertyCollection(Master).Select(p => p.Name));
@@ -128,13 +128,13 @@ namespace EDNMS.Tests
         {
             using (FrmEditProperty frm = Open<FrmEditProperty>())
             {
-                Issue9.Select(Issue9.Field<ListView>(frm, "lstMaster"), deviceType);
-                Issue9.Select(Issue9.Field<ListView>(frm, "lstProperty"), "名称");
-                Assert.Equal("杆", Issue9.Field<TextBox>(frm, "txt_Value").Text);
-                Assert.Equal("1", Issue9.Field<TextBox>(frm, "txt_SortKey").Text);
-                Issue9.Field<TextBox>(frm, "TxtPrompt").Text = "杆号";
-                Issue9.Field<RadioButton>(frm, "RadGroupVisible").Checked = true;
-                Assert.Equal(new[] { deviceType + "：修改属性成功" }, Issue9.Boxes(() => Issue9.Call(frm, "Btn_ModifyProperty")));
+                Issue9.Select(UiTest.Field<ListView>(frm, "lstMaster"), deviceType);
+                Issue9.Select(UiTest.Field<ListView>(frm, "lstProperty"), "名称");
+                Assert.Equal("杆", UiTest.Field<TextBox>(frm, "txt_Value").Text);
+                Assert.Equal("1", UiTest.Field<TextBox>(frm, "txt_SortKey").Text);
+                UiTest.Field<TextBox>(frm, "TxtPrompt").Text = "杆号";
+                UiTest.Field<RadioButton>(frm, "RadGroupVisible").Checked = true;
+                Assert.Equal(new[] { deviceType + "：修改属性成功" }, UiTest.Modal(() => UiTest.Call(frm, "Btn_ModifyProperty")));
                 frm.Close();
             }
             Assert.Equal("杆号", bll.GetProperty(Master, "名称").Prompt);
@@ -145,7 +145,7 @@ namespace EDNMS.Tests
             using (FrmRefreshProperty frm = Open<FrmRefreshProperty>())
             {
                 new PropertyVOL().Insert(Master, new StencilPropertyInfo { Name = "高度", SortKey = "002", Value = "12" });
-                Assert.Equal(new[] { "已刷新1个图元的属性。" }, Issue9.Boxes(() => Issue9.Call(frm, "btnOK_Click")));
+                Assert.Equal(new[] { "已刷新1个图元的属性。" }, UiTest.Modal(() => UiTest.Call(frm, "btnOK_Click")));
                 frm.Close();
             }
             Assert.Equal("12", VisioUtility.GetShapeCellValue(shape, "Prop.高度"));

@@ -12,6 +12,7 @@ using MELNEMEX.EDNMS.VOL;
 using Microsoft.Office.Interop.Visio;
 using VisioLibrary;
 using Xunit;
+using static EDNMS.Tests.UiTest;
 using Application = System.Windows.Forms.Application;
 
 namespace EDNMS.Tests
@@ -135,8 +136,8 @@ namespace EDNMS.Tests
         {
             string visio = Portal.gc.gVisioImage.VisioID, g1 = Guid.NewGuid().ToString(), g2 = Guid.NewGuid().ToString();
             Shape tower = Props(Page1.DrawRectangle(1, 1, 2, 2), "Type", "杆塔", "EquipGuid", g1, "DeviceName", "1#杆", "TowerName", "N1");
-            Issue12.Exec("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','同杆图')", visio);
-            Issue12.Exec("INSERT INTO Template3(ID, VisioID, VisioName, Type, EquipGuid, TowerName) VALUES (UUID(),'{0}','同杆图','杆塔','{1}','N1'),(UUID(),'{0}','同杆图','杆塔','{2}','N2')", visio, g1, g2);
+            UiTest.Exec("INSERT INTO VisioImageInfo(VisioID, VisioName) VALUES ('{0}','同杆图')", visio);
+            UiTest.Exec("INSERT INTO Template3(ID, VisioID, VisioName, Type, EquipGuid, TowerName) VALUES (UUID(),'{0}','同杆图','杆塔','{1}','N1'),(UUID(),'{0}','同杆图','杆塔','{2}','N2')", visio, g1, g2);
             try
             {
                 form.VisWindow.Select(tower, (short)VisSelectArgs.visSelect);
@@ -149,7 +150,7 @@ namespace EDNMS.Tests
                 string[] others = null;
                 Modal(() => ActionMenu("同杆塔..."), f =>
                 {
-                    others = Issue12.Column(Field<ListView>(f, "lvOther"), 1);
+                    others = UiTest.Column(Field<ListView>(f, "lvOther"), 1);
                     f.Close();
                 });
                 Assert.Equal(new[] { "N2" }, others);
@@ -164,8 +165,8 @@ namespace EDNMS.Tests
             }
             finally
             {
-                Issue12.Exec("DELETE FROM Template3 WHERE VisioID='{0}'", visio);
-                Issue12.Exec("DELETE FROM VisioImageInfo WHERE VisioID='{0}'", visio);
+                UiTest.Exec("DELETE FROM Template3 WHERE VisioID='{0}'", visio);
+                UiTest.Exec("DELETE FROM VisioImageInfo WHERE VisioID='{0}'", visio);
             }
         }
 
@@ -329,55 +330,6 @@ namespace EDNMS.Tests
         private void ActionMenu(string text)
         {
             form.CtrlDrawing.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        private static void Call(object owner, string handler)
-        {
-            try
-            {
-                owner.GetType().GetMethod(handler, Any).Invoke(owner, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
-        }
-
-        /// <summary>
-        /// Runs an action; each window it opens is answered in turn: a message box with answer (its text kept), any other
-        /// window by act. Returns the message boxes' texts (Mono's MessageBoxForm keeps its text in msgbox_text).
-        /// </summary>
-        private static List<string> Modal(Action action, Action<Form> act = null, DialogResult answer = DialogResult.OK)
-        {
-            List<string> texts = new List<string>();
-            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
-                    {
-                        seen.Add(f);
-                        if (f.GetType().Name == "MessageBoxForm")
-                        {
-                            texts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                            f.DialogResult = answer;
-                        }
-                        else if (act != null)
-                        {
-                            act(f);
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
         }
     }
 }
