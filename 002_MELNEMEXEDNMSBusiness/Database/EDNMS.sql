@@ -376,10 +376,14 @@ CREATE OR REPLACE TABLE T_AssetsData (
 -- shape per signer (User.Type ManufacturerUserName, SubmitUserName, ProofreadUserName, ReviewUserName, PublishUserName).
 -- Its stencils (StencilsName is the file name the stencil is downloaded to and opened by) hold masters of the
 -- network's devices, each with Prop.Type (the device type), Prop.EquipGuid (the device's ID in its device table),
--- Prop.DeviceName, the device's own properties, then what the power cut reads (PowerCutVOL: Prop.EquipTypeCode, one of
+-- Prop.DeviceName, Prop.Name, what the search result and the drawing's summary read (Prop.Spec, Prop.Length in m,
+-- Prop.Capacity in kVA), the device's own properties, then what the power cut reads (PowerCutVOL: Prop.EquipTypeCode, one of
 -- its type codes for the master's kind: line switch 开关, bus for the conductor 导线 and the tower 杆塔 on it, terminal
 -- box for the transformer 变压器; IsPowerSource, PowerCutForm, IsOutgoingLine and the node names), Prop.DataSource
 -- (the drop-down lists refresh the shape) and Prop.ShapeID, Prop.ExtensionProperty (the operation log).
+-- The stencil 线损设备 holds the kinds of the line-loss model, with LineLossVOL's type codes and the cells it reads
+-- (Prop.Position, LocationName, EquipCategory, EquipType): the feeder's breaker 出线开关 in the substation (变电站),
+-- the conductor 线损导线 and the distribution transformer 配电变压器 on the line.
 -- Generated with the stand-in (PropertyVOL.Insert on each master).
 -- Each master's type is registered with its device table (the columns DeviceTableDAL.CreateNewTable makes of its
 -- properties), so saving and releasing a drawing write its devices there.
@@ -550,119 +554,128 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Model">
+        <Row Section="243" Index="4" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
-          <Cell Column="2" Formula="&quot;Model&quot;" />
+          <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;05&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Capacity">
-          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
-          <Cell Column="2" Formula="&quot;Capacity&quot;" />
+        <Row Section="243" Index="5" Name="Length">
+          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
           <Cell Column="5" Formula="2" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="EquipTypeCode">
+        <Row Section="243" Index="6" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;{terminalBox}&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="IsPowerSource">
+        <Row Section="243" Index="8" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;08&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
-        </Row>
-        <Row Section="243" Index="8" Name="PowerCutForm">
-          <Cell Column="1" Formula="&quot;切改形式&quot;" />
-          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;09&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="9" Name="IsOutgoingLine">
-          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
-          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;10&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
-        </Row>
-        <Row Section="243" Index="10" Name="FromNodeName">
-          <Cell Column="1" Formula="&quot;起点名称&quot;" />
-          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;11&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="11" Name="ToNodeName">
-          <Cell Column="1" Formula="&quot;终点名称&quot;" />
-          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;12&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="12" Name="FromPowerChangePointName">
-          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;13&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="13" Name="ToPowerChangePointName">
-          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;14&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="DataSource">
+        <Row Section="243" Index="10" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;18&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;19&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;20&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="4" Formula="&quot;21&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="ShapeID">
+        <Row Section="243" Index="16" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="4" Formula="&quot;22&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ExtensionProperty">
+        <Row Section="243" Index="17" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="4" Formula="&quot;23&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
@@ -715,119 +728,137 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Model">
+        <Row Section="243" Index="4" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
-          <Cell Column="2" Formula="&quot;Model&quot;" />
+          <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;05&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="SwitchStatus">
-          <Cell Column="1" Formula="&quot;开关状态(1合)&quot;" />
-          <Cell Column="2" Formula="&quot;SwitchStatus&quot;" />
+        <Row Section="243" Index="5" Name="Length">
+          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
-          <Cell Column="5" Formula="0" />
+          <Cell Column="5" Formula="2" />
           <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;1&quot;" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="EquipTypeCode">
-          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
-          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+        <Row Section="243" Index="6" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;07&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="TRUE" />
-          <Cell Column="0" Formula="&quot;{08383A28-5B2A-40fb-9FA4-6DD3DF23D152}&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="IsPowerSource">
-          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
-          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+        <Row Section="243" Index="7" Name="SwitchStatus">
+          <Cell Column="1" Formula="&quot;开关状态(1合)&quot;" />
+          <Cell Column="2" Formula="&quot;SwitchStatus&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;08&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="PowerCutForm">
-          <Cell Column="1" Formula="&quot;切改形式&quot;" />
-          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;09&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="9" Name="IsOutgoingLine">
-          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
-          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;10&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
-        </Row>
-        <Row Section="243" Index="10" Name="FromNodeName">
-          <Cell Column="1" Formula="&quot;起点名称&quot;" />
-          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;11&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="11" Name="ToNodeName">
-          <Cell Column="1" Formula="&quot;终点名称&quot;" />
-          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;12&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="12" Name="FromPowerChangePointName">
-          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+        <Row Section="243" Index="8" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;13&quot;" />
           <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;{08383A28-5B2A-40fb-9FA4-6DD3DF23D152}&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="ToPowerChangePointName">
-          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+        <Row Section="243" Index="9" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;14&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="DataSource">
+        <Row Section="243" Index="11" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;18&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;19&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;20&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="4" Formula="&quot;21&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="ShapeID">
+        <Row Section="243" Index="17" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="4" Formula="&quot;22&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ExtensionProperty">
+        <Row Section="243" Index="18" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="4" Formula="&quot;23&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
@@ -883,119 +914,137 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Model">
-          <Cell Column="1" Formula="&quot;杆型&quot;" />
-          <Cell Column="2" Formula="&quot;Model&quot;" />
+        <Row Section="243" Index="4" Name="Spec">
+          <Cell Column="1" Formula="&quot;型号&quot;" />
+          <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;05&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="TowerName">
-          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
-          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+        <Row Section="243" Index="5" Name="Length">
+          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
-          <Cell Column="5" Formula="0" />
+          <Cell Column="5" Formula="2" />
           <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="EquipTypeCode">
-          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
-          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+        <Row Section="243" Index="6" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;07&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="TRUE" />
-          <Cell Column="0" Formula="&quot;{F93068F8-456F-484b-96E4-FC2556A20691}&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="IsPowerSource">
-          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
-          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+        <Row Section="243" Index="7" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;08&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
-        </Row>
-        <Row Section="243" Index="8" Name="PowerCutForm">
-          <Cell Column="1" Formula="&quot;切改形式&quot;" />
-          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;09&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="IsOutgoingLine">
-          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
-          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;10&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
-        </Row>
-        <Row Section="243" Index="10" Name="FromNodeName">
-          <Cell Column="1" Formula="&quot;起点名称&quot;" />
-          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;11&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="11" Name="ToNodeName">
-          <Cell Column="1" Formula="&quot;终点名称&quot;" />
-          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;12&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="12" Name="FromPowerChangePointName">
-          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+        <Row Section="243" Index="8" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;13&quot;" />
           <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;{F93068F8-456F-484b-96E4-FC2556A20691}&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="ToPowerChangePointName">
-          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+        <Row Section="243" Index="9" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;14&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="DataSource">
+        <Row Section="243" Index="11" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;18&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;19&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;20&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="4" Formula="&quot;21&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="ShapeID">
+        <Row Section="243" Index="17" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="4" Formula="&quot;22&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ExtensionProperty">
+        <Row Section="243" Index="18" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="4" Formula="&quot;23&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
@@ -1054,9 +1103,9 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Model">
+        <Row Section="243" Index="4" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
-          <Cell Column="2" Formula="&quot;Model&quot;" />
+          <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;05&quot;" />
           <Cell Column="5" Formula="0" />
@@ -1072,101 +1121,110 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="EquipTypeCode">
+        <Row Section="243" Index="6" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;{F93068F8-456F-484b-96E4-FC2556A20691}&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="IsPowerSource">
+        <Row Section="243" Index="8" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;08&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
-        </Row>
-        <Row Section="243" Index="8" Name="PowerCutForm">
-          <Cell Column="1" Formula="&quot;切改形式&quot;" />
-          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;09&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="9" Name="IsOutgoingLine">
-          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
-          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;10&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;0&quot;" />
-        </Row>
-        <Row Section="243" Index="10" Name="FromNodeName">
-          <Cell Column="1" Formula="&quot;起点名称&quot;" />
-          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;11&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="11" Name="ToNodeName">
-          <Cell Column="1" Formula="&quot;终点名称&quot;" />
-          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;12&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="12" Name="FromPowerChangePointName">
-          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
-          <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;13&quot;" />
-          <Cell Column="5" Formula="0" />
-          <Cell Column="6" Formula="FALSE" />
-          <Cell Column="0" Formula="&quot;&quot;" />
-        </Row>
-        <Row Section="243" Index="13" Name="ToPowerChangePointName">
-          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
-          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;14&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="DataSource">
+        <Row Section="243" Index="10" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;18&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;19&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;20&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="4" Formula="&quot;21&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="ShapeID">
+        <Row Section="243" Index="16" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="4" Formula="&quot;22&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ExtensionProperty">
+        <Row Section="243" Index="17" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
-          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="4" Formula="&quot;23&quot;" />
           <Cell Column="5" Formula="0" />
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
@@ -1174,18 +1232,661 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
       </Shape>
     </Shape>
   </Master>
-</VisioDocument>', '线路杆塔');
+</VisioDocument>', '线路杆塔'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a13', '线损设备.vss', '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01', '<?xml version="1.0" encoding="utf-8"?>
+<VisioDocument Kind="Stencil">
+  <Master ID="1" Name="出线开关">
+    <Shape ID="0" Name="ThePage">
+      <Shape ID="1" Name="Sheet.5" Text="出线开关">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="0.2" />
+          <Cell Column="1" Formula="0.15" />
+          <Cell Column="2" Formula="0.4" />
+          <Cell Column="3" Formula="0.3" />
+        </Row>
+        <Row Section="243" Index="0" Name="Type">
+          <Cell Column="1" Formula="&quot;设备类型&quot;" />
+          <Cell Column="2" Formula="&quot;Type&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;01&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;出线开关&quot;" />
+        </Row>
+        <Row Section="243" Index="1" Name="EquipGuid">
+          <Cell Column="1" Formula="&quot;设备GUID&quot;" />
+          <Cell Column="2" Formula="&quot;EquipGuid&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;02&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="2" Name="DeviceName">
+          <Cell Column="1" Formula="&quot;设备名称&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;出线开关&quot;" />
+        </Row>
+        <Row Section="243" Index="3" Name="Name">
+          <Cell Column="1" Formula="&quot;名称&quot;" />
+          <Cell Column="2" Formula="&quot;Name&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;04&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Spec">
+          <Cell Column="1" Formula="&quot;型号&quot;" />
+          <Cell Column="2" Formula="&quot;Spec&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;05&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="5" Name="Length">
+          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="2" Formula="&quot;Length&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="6" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="Position">
+          <Cell Column="1" Formula="&quot;位置&quot;" />
+          <Cell Column="2" Formula="&quot;Position&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;09&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;变电站&quot;" />
+        </Row>
+        <Row Section="243" Index="8" Name="LocationName">
+          <Cell Column="1" Formula="&quot;所在地点&quot;" />
+          <Cell Column="2" Formula="&quot;LocationName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;10&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;变电站&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="EquipCategory">
+          <Cell Column="1" Formula="&quot;设备种类&quot;" />
+          <Cell Column="2" Formula="&quot;EquipCategory&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;11&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;10kV&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="EquipType">
+          <Cell Column="1" Formula="&quot;设备类别&quot;" />
+          <Cell Column="2" Formula="&quot;EquipType&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;12&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;开关&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;WP535K00F0T0N00H1A0000000000&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;14&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;18&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="17" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;19&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="18" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;20&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="19" Name="DataSource">
+          <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
+          <Cell Column="2" Formula="&quot;DataSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;21&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+        <Row Section="243" Index="20" Name="ShapeID">
+          <Cell Column="1" Formula="&quot;图元ID&quot;" />
+          <Cell Column="2" Formula="&quot;ShapeID&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;22&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="21" Name="ExtensionProperty">
+          <Cell Column="1" Formula="&quot;扩展属性&quot;" />
+          <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;23&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Master>
+  <Master ID="2" Name="线损导线">
+    <Shape ID="0" Name="ThePage">
+      <Shape ID="1" Name="Sheet.6" Text="线损导线">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="0.5" />
+          <Cell Column="1" Formula="0" />
+          <Cell Column="2" Formula="1" />
+          <Cell Column="3" Formula="0" />
+        </Row>
+        <Row Section="1" Index="4">
+          <Cell Column="0" Formula="0" />
+          <Cell Column="1" Formula="0" />
+          <Cell Column="2" Formula="1" />
+          <Cell Column="3" Formula="0" />
+        </Row>
+        <Row Section="243" Index="0" Name="Type">
+          <Cell Column="1" Formula="&quot;设备类型&quot;" />
+          <Cell Column="2" Formula="&quot;Type&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;01&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;线损导线&quot;" />
+        </Row>
+        <Row Section="243" Index="1" Name="EquipGuid">
+          <Cell Column="1" Formula="&quot;设备GUID&quot;" />
+          <Cell Column="2" Formula="&quot;EquipGuid&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;02&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="2" Name="DeviceName">
+          <Cell Column="1" Formula="&quot;设备名称&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;线损导线&quot;" />
+        </Row>
+        <Row Section="243" Index="3" Name="Name">
+          <Cell Column="1" Formula="&quot;名称&quot;" />
+          <Cell Column="2" Formula="&quot;Name&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;04&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Spec">
+          <Cell Column="1" Formula="&quot;型号&quot;" />
+          <Cell Column="2" Formula="&quot;Spec&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;05&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="5" Name="Length">
+          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="2" Formula="&quot;Length&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="6" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="Position">
+          <Cell Column="1" Formula="&quot;位置&quot;" />
+          <Cell Column="2" Formula="&quot;Position&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;09&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;线路&quot;" />
+        </Row>
+        <Row Section="243" Index="8" Name="LocationName">
+          <Cell Column="1" Formula="&quot;所在地点&quot;" />
+          <Cell Column="2" Formula="&quot;LocationName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;10&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;线路&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="EquipCategory">
+          <Cell Column="1" Formula="&quot;设备种类&quot;" />
+          <Cell Column="2" Formula="&quot;EquipCategory&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;11&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;10kV&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="EquipType">
+          <Cell Column="1" Formula="&quot;设备类别&quot;" />
+          <Cell Column="2" Formula="&quot;EquipType&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;12&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;导线&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;WP535K00F0T0N00D0S0110500000&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;14&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;18&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="17" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;19&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="18" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;20&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="19" Name="DataSource">
+          <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
+          <Cell Column="2" Formula="&quot;DataSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;21&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+        <Row Section="243" Index="20" Name="ShapeID">
+          <Cell Column="1" Formula="&quot;图元ID&quot;" />
+          <Cell Column="2" Formula="&quot;ShapeID&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;22&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="21" Name="ExtensionProperty">
+          <Cell Column="1" Formula="&quot;扩展属性&quot;" />
+          <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;23&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Master>
+  <Master ID="3" Name="配电变压器">
+    <Shape ID="0" Name="ThePage">
+      <Shape ID="1" Name="Sheet.7" Text="配电变压器">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="0.3" />
+          <Cell Column="1" Formula="0.3" />
+          <Cell Column="2" Formula="0.6" />
+          <Cell Column="3" Formula="0.6" />
+        </Row>
+        <Row Section="243" Index="0" Name="Type">
+          <Cell Column="1" Formula="&quot;设备类型&quot;" />
+          <Cell Column="2" Formula="&quot;Type&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;01&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;配电变压器&quot;" />
+        </Row>
+        <Row Section="243" Index="1" Name="EquipGuid">
+          <Cell Column="1" Formula="&quot;设备GUID&quot;" />
+          <Cell Column="2" Formula="&quot;EquipGuid&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;02&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="2" Name="DeviceName">
+          <Cell Column="1" Formula="&quot;设备名称&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;配电变压器&quot;" />
+        </Row>
+        <Row Section="243" Index="3" Name="Name">
+          <Cell Column="1" Formula="&quot;名称&quot;" />
+          <Cell Column="2" Formula="&quot;Name&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;04&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Spec">
+          <Cell Column="1" Formula="&quot;型号&quot;" />
+          <Cell Column="2" Formula="&quot;Spec&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;05&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="5" Name="Length">
+          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="2" Formula="&quot;Length&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;06&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="6" Name="Capacity">
+          <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
+          <Cell Column="2" Formula="&quot;Capacity&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;07&quot;" />
+          <Cell Column="5" Formula="2" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="7" Name="Position">
+          <Cell Column="1" Formula="&quot;位置&quot;" />
+          <Cell Column="2" Formula="&quot;Position&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;09&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;线路&quot;" />
+        </Row>
+        <Row Section="243" Index="8" Name="LocationName">
+          <Cell Column="1" Formula="&quot;所在地点&quot;" />
+          <Cell Column="2" Formula="&quot;LocationName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;10&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;线路&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="EquipCategory">
+          <Cell Column="1" Formula="&quot;设备种类&quot;" />
+          <Cell Column="2" Formula="&quot;EquipCategory&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;11&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;10kV&quot;" />
+        </Row>
+        <Row Section="243" Index="10" Name="EquipType">
+          <Cell Column="1" Formula="&quot;设备类别&quot;" />
+          <Cell Column="2" Formula="&quot;EquipType&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;12&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;变压器&quot;" />
+        </Row>
+        <Row Section="243" Index="11" Name="EquipTypeCode">
+          <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
+          <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;13&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;WP535K00F0T0N00D0S0120500000&quot;" />
+        </Row>
+        <Row Section="243" Index="12" Name="IsPowerSource">
+          <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;14&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="13" Name="PowerCutForm">
+          <Cell Column="1" Formula="&quot;切改形式&quot;" />
+          <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;15&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="14" Name="IsOutgoingLine">
+          <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
+          <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;16&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;0&quot;" />
+        </Row>
+        <Row Section="243" Index="15" Name="FromNodeName">
+          <Cell Column="1" Formula="&quot;起点名称&quot;" />
+          <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;17&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="16" Name="ToNodeName">
+          <Cell Column="1" Formula="&quot;终点名称&quot;" />
+          <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;18&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="17" Name="FromPowerChangePointName">
+          <Cell Column="1" Formula="&quot;起点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;19&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="18" Name="ToPowerChangePointName">
+          <Cell Column="1" Formula="&quot;终点切改点&quot;" />
+          <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;20&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="19" Name="DataSource">
+          <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
+          <Cell Column="2" Formula="&quot;DataSource&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;21&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;1&quot;" />
+        </Row>
+        <Row Section="243" Index="20" Name="ShapeID">
+          <Cell Column="1" Formula="&quot;图元ID&quot;" />
+          <Cell Column="2" Formula="&quot;ShapeID&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;22&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="21" Name="ExtensionProperty">
+          <Cell Column="1" Formula="&quot;扩展属性&quot;" />
+          <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;23&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Master>
+</VisioDocument>', '线损设备');
 INSERT INTO p_DeviceTable (TableID, TableName, DeviceType) VALUES
     ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Template1', '变压器'),
     ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Template2', '开关'),
     ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Template3', '杆塔'),
-    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Template4', '导线');
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Template4', '导线'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Template5', '出线开关'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Template6', '线损导线'),
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Template7', '配电变压器');
 INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible) VALUES
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'DeviceName', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Name', 0, 0),
-    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Spec', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Length', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Capacity', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'EquipTypeCode', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'IsPowerSource', 0, 0),
@@ -1202,7 +1903,9 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'DeviceName', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Name', 0, 0),
-    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Spec', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Length', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Capacity', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'SwitchStatus', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'EquipTypeCode', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'IsPowerSource', 0, 0),
@@ -1219,7 +1922,9 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'DeviceName', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Name', 0, 0),
-    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Spec', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Length', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Capacity', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'TowerName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'EquipTypeCode', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'IsPowerSource', 0, 0),
@@ -1236,8 +1941,9 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'DeviceName', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Name', 0, 0),
-    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Model', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Length', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Capacity', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'EquipTypeCode', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'IsPowerSource', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'PowerCutForm', 0, 0),
@@ -1248,7 +1954,73 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ToPowerChangePointName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'DataSource', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ShapeID', 0, 1),
-    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ExtensionProperty', 0, 0);
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'ExtensionProperty', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Type', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'EquipGuid', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Name', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Spec', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Length', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Position', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'LocationName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'EquipCategory', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'EquipType', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'EquipTypeCode', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'IsPowerSource', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'PowerCutForm', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'IsOutgoingLine', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'FromNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'ToNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'FromPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'ToPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'DataSource', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'ShapeID', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'ExtensionProperty', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Type', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'EquipGuid', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Name', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Spec', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Length', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Position', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'LocationName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'EquipCategory', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'EquipType', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'EquipTypeCode', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'IsPowerSource', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'PowerCutForm', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'IsOutgoingLine', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'FromNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'ToNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'FromPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'ToPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'DataSource', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'ShapeID', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'ExtensionProperty', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Type', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'EquipGuid', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Name', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Spec', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Length', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Position', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'LocationName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'EquipCategory', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'EquipType', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'EquipTypeCode', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'IsPowerSource', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'PowerCutForm', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'IsOutgoingLine', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'FromNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'ToNodeName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'FromPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'ToPowerChangePointName', 0, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'DataSource', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'ShapeID', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'ExtensionProperty', 0, 0);
 CREATE OR REPLACE TABLE Template1 (
     ID char(36) DEFAULT '0' PRIMARY KEY,
     VisioID varchar(36),
@@ -1257,7 +2029,8 @@ CREATE OR REPLACE TABLE Template1 (
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
-    Model nvarchar(255) DEFAULT '',
+    Spec nvarchar(255) DEFAULT '',
+    Length nvarchar(255) DEFAULT '',
     Capacity nvarchar(255) DEFAULT '',
     EquipTypeCode nvarchar(255) DEFAULT '',
     IsPowerSource nvarchar(255) DEFAULT '',
@@ -1279,7 +2052,9 @@ CREATE OR REPLACE TABLE Template2 (
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
-    Model nvarchar(255) DEFAULT '',
+    Spec nvarchar(255) DEFAULT '',
+    Length nvarchar(255) DEFAULT '',
+    Capacity nvarchar(255) DEFAULT '',
     SwitchStatus nvarchar(255) DEFAULT '',
     EquipTypeCode nvarchar(255) DEFAULT '',
     IsPowerSource nvarchar(255) DEFAULT '',
@@ -1301,7 +2076,9 @@ CREATE OR REPLACE TABLE Template3 (
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
-    Model nvarchar(255) DEFAULT '',
+    Spec nvarchar(255) DEFAULT '',
+    Length nvarchar(255) DEFAULT '',
+    Capacity nvarchar(255) DEFAULT '',
     TowerName nvarchar(255) DEFAULT '',
     EquipTypeCode nvarchar(255) DEFAULT '',
     IsPowerSource nvarchar(255) DEFAULT '',
@@ -1323,8 +2100,90 @@ CREATE OR REPLACE TABLE Template4 (
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
     Name nvarchar(255),
-    Model nvarchar(255) DEFAULT '',
+    Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
+    Capacity nvarchar(255) DEFAULT '',
+    EquipTypeCode nvarchar(255) DEFAULT '',
+    IsPowerSource nvarchar(255) DEFAULT '',
+    PowerCutForm nvarchar(255) DEFAULT '',
+    IsOutgoingLine nvarchar(255) DEFAULT '',
+    FromNodeName nvarchar(255) DEFAULT '',
+    ToNodeName nvarchar(255) DEFAULT '',
+    FromPowerChangePointName nvarchar(255) DEFAULT '',
+    ToPowerChangePointName nvarchar(255) DEFAULT '',
+    DataSource nvarchar(255) DEFAULT '',
+    ShapeID nvarchar(255) DEFAULT '',
+    ExtensionProperty nvarchar(255) DEFAULT ''
+);
+CREATE OR REPLACE TABLE Template5 (
+    ID char(36) DEFAULT '0' PRIMARY KEY,
+    VisioID varchar(36),
+    VisioName nvarchar(255),
+    Type nvarchar(255) DEFAULT '',
+    EquipGuid nvarchar(255) DEFAULT '',
+    DeviceName nvarchar(255) DEFAULT '',
+    Name nvarchar(255),
+    Spec nvarchar(255) DEFAULT '',
+    Length nvarchar(255) DEFAULT '',
+    Capacity nvarchar(255) DEFAULT '',
+    Position nvarchar(255) DEFAULT '',
+    LocationName nvarchar(255) DEFAULT '',
+    EquipCategory nvarchar(255) DEFAULT '',
+    EquipType nvarchar(255) DEFAULT '',
+    EquipTypeCode nvarchar(255) DEFAULT '',
+    IsPowerSource nvarchar(255) DEFAULT '',
+    PowerCutForm nvarchar(255) DEFAULT '',
+    IsOutgoingLine nvarchar(255) DEFAULT '',
+    FromNodeName nvarchar(255) DEFAULT '',
+    ToNodeName nvarchar(255) DEFAULT '',
+    FromPowerChangePointName nvarchar(255) DEFAULT '',
+    ToPowerChangePointName nvarchar(255) DEFAULT '',
+    DataSource nvarchar(255) DEFAULT '',
+    ShapeID nvarchar(255) DEFAULT '',
+    ExtensionProperty nvarchar(255) DEFAULT ''
+);
+CREATE OR REPLACE TABLE Template6 (
+    ID char(36) DEFAULT '0' PRIMARY KEY,
+    VisioID varchar(36),
+    VisioName nvarchar(255),
+    Type nvarchar(255) DEFAULT '',
+    EquipGuid nvarchar(255) DEFAULT '',
+    DeviceName nvarchar(255) DEFAULT '',
+    Name nvarchar(255),
+    Spec nvarchar(255) DEFAULT '',
+    Length nvarchar(255) DEFAULT '',
+    Capacity nvarchar(255) DEFAULT '',
+    Position nvarchar(255) DEFAULT '',
+    LocationName nvarchar(255) DEFAULT '',
+    EquipCategory nvarchar(255) DEFAULT '',
+    EquipType nvarchar(255) DEFAULT '',
+    EquipTypeCode nvarchar(255) DEFAULT '',
+    IsPowerSource nvarchar(255) DEFAULT '',
+    PowerCutForm nvarchar(255) DEFAULT '',
+    IsOutgoingLine nvarchar(255) DEFAULT '',
+    FromNodeName nvarchar(255) DEFAULT '',
+    ToNodeName nvarchar(255) DEFAULT '',
+    FromPowerChangePointName nvarchar(255) DEFAULT '',
+    ToPowerChangePointName nvarchar(255) DEFAULT '',
+    DataSource nvarchar(255) DEFAULT '',
+    ShapeID nvarchar(255) DEFAULT '',
+    ExtensionProperty nvarchar(255) DEFAULT ''
+);
+CREATE OR REPLACE TABLE Template7 (
+    ID char(36) DEFAULT '0' PRIMARY KEY,
+    VisioID varchar(36),
+    VisioName nvarchar(255),
+    Type nvarchar(255) DEFAULT '',
+    EquipGuid nvarchar(255) DEFAULT '',
+    DeviceName nvarchar(255) DEFAULT '',
+    Name nvarchar(255),
+    Spec nvarchar(255) DEFAULT '',
+    Length nvarchar(255) DEFAULT '',
+    Capacity nvarchar(255) DEFAULT '',
+    Position nvarchar(255) DEFAULT '',
+    LocationName nvarchar(255) DEFAULT '',
+    EquipCategory nvarchar(255) DEFAULT '',
+    EquipType nvarchar(255) DEFAULT '',
     EquipTypeCode nvarchar(255) DEFAULT '',
     IsPowerSource nvarchar(255) DEFAULT '',
     PowerCutForm nvarchar(255) DEFAULT '',

@@ -17,7 +17,7 @@ using Application = System.Windows.Forms.Application;
 
 namespace EDNMS.Tests
 {
-    /// <summary>The jobs of issues 9, 10, 12, 13 and 14 as the main window's handlers and menus run them on a signed-in MainForm.</summary>
+    /// <summary>The jobs of issues 9 to 14 as the main window's handlers and menus run them on a signed-in MainForm.</summary>
     [Collection("DeviceTables")]   // uses Portal.gc and the program's windows: runs apart from the parallel tests
     public class MainFormJobsTests : IDisposable
     {
@@ -128,6 +128,54 @@ namespace EDNMS.Tests
             finally
             {
                 bll.ClearPowerCutPlanData();
+            }
+        }
+
+        [Fact]
+        public void ALineSelectedInBlackLineSearchIsSummarisedAndItsLineLossOpensFromTheMenu()
+        {
+            string model = Guid.NewGuid().ToString("N").Substring(0, 8);
+            LineLossParameterBLL parameters = new LineLossParameterBLL();
+            parameters.SaveLine("LGJ-" + model, 0.45m);
+            parameters.SaveTransformer("S11-" + model, 0.2m, 1.5m);
+            // the default template's line-loss masters: the feeder's breaker, a 2 km line of the model, a 400 kVA transformer
+            Shape breaker = Issue8.Drop(form.VisDocument, "线损设备.vss", "出线开关", 1, "Name", "1");
+            Shape line = Issue8.Drop(form.VisDocument, "线损设备.vss", "线损导线", 3, "Name", "1");
+            Shape former = Issue8.Drop(form.VisDocument, "线损设备.vss", "配电变压器", 5, "Name", "1");
+            VisioUtility.SetShapeProperty(line, "Spec", "LGJ-" + model);
+            VisioUtility.SetShapeProperty(line, "Length", "2");
+            VisioUtility.SetShapeProperty(former, "Spec", "S11-" + model);
+            VisioUtility.SetShapeProperty(former, "Capacity", "400");
+            Glue(line, "BeginX", breaker);
+            Glue(line, "EndX", former);
+            try
+            {
+                Field<ToolStripItem>(form, "黑线ToolStripMenuItem").PerformClick();
+                string[] summary = null;
+                Modal(() =>
+                {
+                    foreach (Shape shape in new[] { breaker, line, former }) form.VisWindow.Select(shape, (short)VisSelectArgs.visSelect);
+                    Application.DoEvents();
+                }, f =>
+                {
+                    summary = Field<ListView>(f, "lvwType").Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
+                    f.Close();
+                });
+                Assert.Equal(new[] { "出线开关 ", "线损导线 LGJ-" + model, "配电变压器 S11-" + model }, summary.OrderBy(t => t));
+
+                Assert.Empty(Modal(() => Call(form, "LineLossManage_Click")));
+                using (FrmLineLossOption option = Application.OpenForms.OfType<FrmLineLossOption>().Single())
+                {
+                    Assert.Equal("LGJ-" + model, Field<ListView>(option, "WYP4zW81e3").Items[0].Text);
+                    Assert.Equal("S11-" + model, Field<ListView>(option, "yJn4Z8eXc6").Items[0].Text);
+                }
+            }
+            finally
+            {
+                new SearchResultDAL().ClearSearchResult(Portal.gc.gLoginUser.LoginIP);
+                new LineLossDAL(Portal.gc.gLoginUser.LoginIP).ClearConnectionModel();
+                parameters.DeleteLine("LGJ-" + model);
+                parameters.DeleteTransformer("S11-" + model);
             }
         }
 

@@ -135,6 +135,8 @@ namespace MELNEMEX.EDNMS.UI
             this.tsmMode3 = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmMode4 = new System.Windows.Forms.ToolStripMenuItem();
             this.扩展选择ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.黑线ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.黑框ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
             this.选择类型ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rightItem11 = new System.Windows.Forms.ToolStripMenuItem();
@@ -1030,6 +1032,8 @@ namespace MELNEMEX.EDNMS.UI
             this.tsmMode3,
             this.tsmMode4,
             this.扩展选择ToolStripMenuItem,
+            this.黑线ToolStripMenuItem,
+            this.黑框ToolStripMenuItem,
             this.toolStripSeparator14,
             this.选择类型ToolStripMenuItem,
             this.rightItem11,
@@ -1074,6 +1078,18 @@ namespace MELNEMEX.EDNMS.UI
             this.扩展选择ToolStripMenuItem.Name = "扩展选择ToolStripMenuItem";
             this.扩展选择ToolStripMenuItem.Text = "扩展选择";
             this.扩展选择ToolStripMenuItem.Click += new System.EventHandler(this.Command1909_Click);
+            // 
+            // 黑线ToolStripMenuItem
+            // 
+            this.黑线ToolStripMenuItem.Name = "黑线ToolStripMenuItem";
+            this.黑线ToolStripMenuItem.Text = "黑线";
+            this.黑线ToolStripMenuItem.Click += new System.EventHandler(this.SearchModeMenuItem_Click);
+            // 
+            // 黑框ToolStripMenuItem
+            // 
+            this.黑框ToolStripMenuItem.Name = "黑框ToolStripMenuItem";
+            this.黑框ToolStripMenuItem.Text = "黑框";
+            this.黑框ToolStripMenuItem.Click += new System.EventHandler(this.SearchModeMenuItem_Click);
             // 
             // toolStripSeparator14
             // 
@@ -2033,6 +2049,8 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripMenuItem tsmMode3;
         private System.Windows.Forms.ToolStripMenuItem tsmMode4;
         private System.Windows.Forms.ToolStripMenuItem 扩展选择ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 黑线ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 黑框ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
         private System.Windows.Forms.ToolStripMenuItem 选择类型ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rightItem11;

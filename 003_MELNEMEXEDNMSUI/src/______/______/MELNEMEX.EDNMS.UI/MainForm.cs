@@ -215,6 +215,13 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
+        /// <summary>
+        /// 黑线/黑框搜索: 下一次选中的图元存为本客户端的搜索结果(ctrlDrawing_SelectionChanged)
+        /// </summary>
+        private void SearchModeMenuItem_Click(object sender, EventArgs e) {
+            this.aSDdEPx8Qg = ((System.Windows.Forms.ToolStripItem)sender).Text;
+        }
+
         public void CreateNewDocument(string templateID) {
             this.FUxdGKIvUt.CloseAllStencileDocument(this.VisApplication);
             bool keepCurrent = Portal.gc.gIsLocked || string.IsNullOrEmpty(Portal.gc.gVisioImage.VisioID);
