@@ -84,7 +84,7 @@ namespace EDNMS.Tests
                     settings.PrintFileName = all;
                     UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
                     settings.PrintToFile = false;
-                    Assert.StartsWith("%PDF", File.ReadAllText(selection));
+                    Assert.Matches("^(%PDF|%!PS)", File.ReadAllText(selection));   // the stand-in's PDF, or the printer's PostScript
                     Assert.True(new FileInfo(all).Length > new FileInfo(selection).Length);
                     File.Delete(selection);
                     File.Delete(all);

@@ -59,15 +59,17 @@ namespace EDNMS.Tests
                 UiTest.Field<Button>(frm, "btnRemoveOne").PerformClick();
                 Assert.Equal(new[] { "已发布 | 一号图" }, Texts(chosen));
 
-                // the chosen drawing is fetched and its page sent to the printer (Mono refuses without one)
-                if (PrinterSettings.InstalledPrinters.Count == 0)
-                {
-                    Assert.Throws<InvalidPrinterException>(() => UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty));
-                }
-                else
-                {
-                    UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
-                }
+                // the chosen drawing is fetched and its page sent to the printer (scripts/printer's PDF printer)
+                int previews = System.Windows.Forms.Application.OpenForms.OfType<Form1>().Count();
+                UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
+                Assert.Equal(previews + 1, System.Windows.Forms.Application.OpenForms.OfType<Form1>().Count());
+
+                // PrintVisio prints the drawing files it is given the same way
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vsd");
+                File.WriteAllBytes(file, second.VisioImage);
+                new PrintVisio().PrintSelected(new System.Collections.Generic.List<string> { file });
+                Assert.Equal(previews + 2, System.Windows.Forms.Application.OpenForms.OfType<Form1>().Count());
+                File.Delete(file);
                 Page page = UiTest.Field<AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl>(frm, "ctrlDrawing").Document.Pages[1];
                 Assert.Equal("1#杆", page.Shapes[1].Text);
 
@@ -84,7 +86,7 @@ namespace EDNMS.Tests
                 Form1 preview = System.Windows.Forms.Application.OpenForms.OfType<Form1>().Last();
                 Assert.Equal(PictureBoxSizeMode.StretchImage, preview.pictureBox1.SizeMode);
                 Assert.True(preview.pictureBox1.Image.Width > 0);
-                preview.Close();
+                System.Windows.Forms.Application.OpenForms.OfType<Form1>().ToList().ForEach(f => f.Close());
 
                 UiTest.Field<Button>(frm, "btnRemoveAll").PerformClick();
                 Assert.Empty(chosen.Items);

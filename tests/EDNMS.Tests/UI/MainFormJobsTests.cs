@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -262,13 +263,27 @@ namespace EDNMS.Tests
         }
 
         [Fact]
-        public void PrintOpensThePrintFormOnThePageTheWindowShows()
+        public void PrintOpensThePrintFormOnThePageTheWindowShowsAndPrintsItsFittedPageAsPageSetupLeftIt()
         {
             Page second = form.VisDocument.Pages.Add();
             form.VisWindow.Page = second;
             Call(form, "Print_Click");
             FrmPrint print = Application.OpenForms.OfType<FrmPrint>().Single();
             Assert.Same(second, print.VisPage);
+            second.DrawRectangle(1, 1, 3, 2);
+
+            // the fitted page through the main window's PrintDocument, printed to a file as page setup left it
+            PrintDocument document = form.PrintDocument;
+            Assert.Equal(new Margins(0, 30, 0, 30), document.DefaultPageSettings.Margins);
+            Modal(() => Call(form, "PageSetup_Click"), f => f.DialogResult = DialogResult.Cancel);
+            Assert.Equal(new Margins(0, 30, 0, 30), document.DefaultPageSettings.Margins);
+            string file = Path.Combine(root, "page.ps");
+            document.PrinterSettings.PrintToFile = true;
+            document.PrinterSettings.PrintFileName = file;
+            Field<RadioButton>(print, "rbtnFitPage").PerformClick();
+            Call(print, "btnPrint_Click", null, EventArgs.Empty);
+            Assert.StartsWith("%!PS", File.ReadAllText(file));
+
             Field<Button>(print, "btnCancel").PerformClick();   // 取消 closes the modeless form
             Assert.True(print.IsDisposed);
         }
