@@ -289,6 +289,38 @@ namespace EDNMS.Tests
         }
 
         [Fact]
+        public void TheDesignPagesAreRefreshedWithTheDrawingAndSavedAsAssetsData()
+        {
+            Portal.gc.gVisioImage.VisioID = Guid.NewGuid().ToString();
+            Portal.gc.gVisioImage.VisioName = "设计图";
+            Page mash = form.VisDocument.Pages.Add(), monitor = form.VisDocument.Pages.Add();
+            mash.Name = "Mashframe";
+            monitor.Name = "Wmonitor";
+            Shape frame = Issue13.Box(mash, 0, "1#", "Image", "1", "ImageName", "", "ImageID", "");
+            Shape signal = Issue13.Box(monitor, 0, "遥信", "Monitor", "1", "PageID", "");
+            try
+            {
+                Assert.Single(Modal(() => Call(form, "OnRefreshAllMashUC"), null, DialogResult.Yes));
+                Assert.Equal(new[] { "设计图", Portal.gc.gVisioImage.VisioID }, new[] { Value(frame, "ImageName"), Value(frame, "ImageID") });
+                Assert.Single(Modal(() => Call(form, "OnRefreshMonitor"), null, DialogResult.Yes));
+                Assert.Equal(Portal.gc.gVisioImage.VisioID, Value(signal, "PageID"));
+
+                Assert.Equal(new[] { "新增数据Mashframe完成！" }, Modal(() => Call(form, "OnNormalOperate")));
+                Assert.Equal(new[] { "覆盖数据Wmonitor完成！" }, Modal(() => Call(form, "InstallSharpData")));
+                Assert.Equal("设计图", VisioImageDALTests.Scalar("SELECT PropValue FROM T_AssetsData WHERE DataName='Mashframe' AND PropName='ImageName'"));
+
+                // a drawing locked by another user is only viewed: nothing to save
+                Portal.gc.gIsLocked = true;
+                Assert.Equal(new[] { "当前系统不存在设计资源未提交修改,无需保存当前设计资源!" }, Modal(() => Call(form, "OnNormalOperate")));
+            }
+            finally
+            {
+                Portal.gc.gIsLocked = false;
+                Exec("DELETE FROM T_AssetsData WHERE DataName IN ('Mashframe','Wmonitor')");
+            }
+        }
+
+        [Fact]
         public void ANewSubstationFromTheMenuIsListedInTheTreeAndTheSubstationPaneUntilItIsDeleted()
         {
             string name = "站" + Guid.NewGuid().ToString("N").Substring(0, 8);
