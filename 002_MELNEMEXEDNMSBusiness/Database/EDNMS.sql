@@ -376,10 +376,11 @@ CREATE OR REPLACE TABLE T_AssetsData (
 -- shape per signer (User.Type ManufacturerUserName, SubmitUserName, ProofreadUserName, ReviewUserName, PublishUserName).
 -- Its stencils (StencilsName is the file name the stencil is downloaded to and opened by) hold masters of the
 -- network's devices, each with Prop.Type (the device type), Prop.EquipGuid (the device's ID in its device table),
--- Prop.DeviceName, Prop.Name, what the search result and the drawing's summary read (Prop.Spec, Prop.Length in m,
--- Prop.Capacity in kVA), the device's own properties, then what the power cut reads (PowerCutVOL: Prop.EquipTypeCode, one of
--- its type codes for the master's kind: line switch 开关, bus for the conductor 导线 and the tower 杆塔 on it, terminal
--- box for the transformer 变压器; IsPowerSource, PowerCutForm, IsOutgoingLine and the node names), Prop.DataSource
+-- Prop.DeviceName, Prop.DeviceAlias, Prop.Name, Prop.TowerName (the same-tower group's tower, empty until set), what
+-- the search result and the drawing's summary read (Prop.Spec, Prop.Length in m, Prop.Capacity in kVA), the device's
+-- own properties, then what the power cut reads (PowerCutVOL: Prop.EquipTypeCode, one of its type codes for the
+-- master's kind: line switch 开关, bus for the conductor 导线 and the tower 杆塔 on it, terminal box for the
+-- transformer 变压器; IsPowerSource, PowerCutForm, IsOutgoingLine and the node names), Prop.DataSource
 -- (the drop-down lists refresh the shape) and Prop.ShapeID, Prop.ExtensionProperty (the operation log).
 -- The stencil 线损设备 holds the kinds of the line-loss model, with LineLossVOL's type codes and the cells it reads
 -- (Prop.Position, LocationName, EquipCategory, EquipType): the feeder's breaker 出线开关 in the substation (变电站),
@@ -506,6 +507,130 @@ INSERT INTO TemplateInfo (TemplateID, TemplateName, TemplateContent, IsDefault) 
     </Shape>
   </Page>
 </VisioDocument>', 1);
+-- The plan template: the same drawing whose first page has User.PowerPlanType 1 (a power-cut plan whose steps
+-- ask their times, EdmsHelper.IsPlanWindow), with the default template's stencils.
+INSERT INTO TemplateInfo (TemplateID, TemplateName, TemplateContent, IsDefault) VALUES
+    ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a02', '停电计划模板', '<?xml version="1.0" encoding="utf-8"?>
+<VisioDocument Kind="Template">
+  <Page ID="0" Name="页-1">
+    <Shape ID="0" Name="ThePage">
+      <Row Section="1" Index="10">
+        <Cell Column="0" Formula="8.5 in" />
+        <Cell Column="1" Formula="11 in" />
+      </Row>
+      <Row Section="242" Index="0" Name="PowerCutState">
+        <Cell Column="0" Formula="0" />
+      </Row>
+      <Row Section="242" Index="1" Name="PowerPlanType">
+        <Cell Column="0" Formula="1" />
+      </Row>
+      <Shape ID="1" Name="Sheet.1" Text="图纸名称">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="4.25" />
+          <Cell Column="1" Formula="10.45" />
+          <Cell Column="2" Formula="3.5" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;PageName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="2" Name="Sheet.2">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="7.25" />
+          <Cell Column="1" Formula="0.44999999999999996" />
+          <Cell Column="2" Formula="1.5" />
+          <Cell Column="3" Formula="0.3" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ManufacturerUserName&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Page>
+  <Page ID="1" Name="审核">
+    <Shape ID="0" Name="ThePage">
+      <Row Section="1" Index="10">
+        <Cell Column="0" Formula="8.5 in" />
+        <Cell Column="1" Formula="11 in" />
+      </Row>
+      <Shape ID="1" Name="Sheet.1" Text="图纸名称">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="4.25" />
+          <Cell Column="1" Formula="10.45" />
+          <Cell Column="2" Formula="3.5" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;PageName&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Page>
+  <Page ID="2" Name="VisioImage_TempPage">
+    <Shape ID="0" Name="ThePage">
+      <Row Section="1" Index="10">
+        <Cell Column="0" Formula="8.5 in" />
+        <Cell Column="1" Formula="11 in" />
+      </Row>
+      <Shape ID="1" Name="Sheet.1">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="1.625" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ManufacturerUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="2" Name="Sheet.2">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="3.125" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;SubmitUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="3" Name="Sheet.3">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="4.625" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ProofreadUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="4" Name="Sheet.4">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="6.125" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;ReviewUserName&quot;" />
+        </Row>
+      </Shape>
+      <Shape ID="5" Name="Sheet.5">
+        <Row Section="1" Index="1">
+          <Cell Column="0" Formula="7.625" />
+          <Cell Column="1" Formula="0.5" />
+          <Cell Column="2" Formula="1.25" />
+          <Cell Column="3" Formula="0.5" />
+        </Row>
+        <Row Section="242" Index="0" Name="Type">
+          <Cell Column="0" Formula="&quot;PublishUserName&quot;" />
+        </Row>
+      </Shape>
+    </Shape>
+  </Page>
+</VisioDocument>', 0);
 INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, DISPLAYNAME) VALUES
     ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a11', '配网设备.vss', '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01', '<?xml version="1.0" encoding="utf-8"?>
 <VisioDocument Kind="Stencil">
@@ -545,7 +670,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;变压器&quot;" />
         </Row>
-        <Row Section="243" Index="3" Name="Name">
+        <Row Section="243" Index="3" Name="DeviceAlias">
+          <Cell Column="1" Formula="&quot;设备别名&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceAlias&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;变压器&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Name">
           <Cell Column="1" Formula="&quot;名称&quot;" />
           <Cell Column="2" Formula="&quot;Name&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -554,7 +688,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Spec">
+        <Row Section="243" Index="5" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
           <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -563,7 +697,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Length">
+        <Row Section="243" Index="6" Name="Length">
           <Cell Column="1" Formula="&quot;长度(m)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -572,7 +706,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="Capacity">
+        <Row Section="243" Index="7" Name="Capacity">
           <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
           <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -581,7 +715,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="EquipTypeCode">
+        <Row Section="243" Index="8" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -590,7 +733,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;{terminalBox}&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="IsPowerSource">
+        <Row Section="243" Index="10" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -599,7 +742,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="PowerCutForm">
+        <Row Section="243" Index="11" Name="PowerCutForm">
           <Cell Column="1" Formula="&quot;切改形式&quot;" />
           <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -608,7 +751,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="10" Name="IsOutgoingLine">
+        <Row Section="243" Index="12" Name="IsOutgoingLine">
           <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -617,7 +760,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="11" Name="FromNodeName">
+        <Row Section="243" Index="13" Name="FromNodeName">
           <Cell Column="1" Formula="&quot;起点名称&quot;" />
           <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -626,7 +769,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="12" Name="ToNodeName">
+        <Row Section="243" Index="14" Name="ToNodeName">
           <Cell Column="1" Formula="&quot;终点名称&quot;" />
           <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -635,7 +778,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="FromPowerChangePointName">
+        <Row Section="243" Index="15" Name="FromPowerChangePointName">
           <Cell Column="1" Formula="&quot;起点切改点&quot;" />
           <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -644,7 +787,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="ToPowerChangePointName">
+        <Row Section="243" Index="16" Name="ToPowerChangePointName">
           <Cell Column="1" Formula="&quot;终点切改点&quot;" />
           <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -653,7 +796,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="DataSource">
+        <Row Section="243" Index="17" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -662,7 +805,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ShapeID">
+        <Row Section="243" Index="18" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -671,7 +814,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="17" Name="ExtensionProperty">
+        <Row Section="243" Index="19" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -719,7 +862,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;开关&quot;" />
         </Row>
-        <Row Section="243" Index="3" Name="Name">
+        <Row Section="243" Index="3" Name="DeviceAlias">
+          <Cell Column="1" Formula="&quot;设备别名&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceAlias&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;开关&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Name">
           <Cell Column="1" Formula="&quot;名称&quot;" />
           <Cell Column="2" Formula="&quot;Name&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -728,7 +880,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Spec">
+        <Row Section="243" Index="5" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
           <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -737,7 +889,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Length">
+        <Row Section="243" Index="6" Name="Length">
           <Cell Column="1" Formula="&quot;长度(m)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -746,7 +898,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="Capacity">
+        <Row Section="243" Index="7" Name="Capacity">
           <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
           <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -755,7 +907,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="SwitchStatus">
+        <Row Section="243" Index="8" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="SwitchStatus">
           <Cell Column="1" Formula="&quot;开关状态(1合)&quot;" />
           <Cell Column="2" Formula="&quot;SwitchStatus&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -764,7 +925,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="EquipTypeCode">
+        <Row Section="243" Index="10" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -773,7 +934,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;{08383A28-5B2A-40fb-9FA4-6DD3DF23D152}&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="IsPowerSource">
+        <Row Section="243" Index="11" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -782,7 +943,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="10" Name="PowerCutForm">
+        <Row Section="243" Index="12" Name="PowerCutForm">
           <Cell Column="1" Formula="&quot;切改形式&quot;" />
           <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -791,7 +952,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="11" Name="IsOutgoingLine">
+        <Row Section="243" Index="13" Name="IsOutgoingLine">
           <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -800,7 +961,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="12" Name="FromNodeName">
+        <Row Section="243" Index="14" Name="FromNodeName">
           <Cell Column="1" Formula="&quot;起点名称&quot;" />
           <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -809,7 +970,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="ToNodeName">
+        <Row Section="243" Index="15" Name="ToNodeName">
           <Cell Column="1" Formula="&quot;终点名称&quot;" />
           <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -818,7 +979,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="FromPowerChangePointName">
+        <Row Section="243" Index="16" Name="FromPowerChangePointName">
           <Cell Column="1" Formula="&quot;起点切改点&quot;" />
           <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -827,7 +988,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="ToPowerChangePointName">
+        <Row Section="243" Index="17" Name="ToPowerChangePointName">
           <Cell Column="1" Formula="&quot;终点切改点&quot;" />
           <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -836,7 +997,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="DataSource">
+        <Row Section="243" Index="18" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -845,7 +1006,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="17" Name="ShapeID">
+        <Row Section="243" Index="19" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -854,7 +1015,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="18" Name="ExtensionProperty">
+        <Row Section="243" Index="20" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -905,7 +1066,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;杆塔&quot;" />
         </Row>
-        <Row Section="243" Index="3" Name="Name">
+        <Row Section="243" Index="3" Name="DeviceAlias">
+          <Cell Column="1" Formula="&quot;设备别名&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceAlias&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;杆塔&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Name">
           <Cell Column="1" Formula="&quot;名称&quot;" />
           <Cell Column="2" Formula="&quot;Name&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -914,7 +1084,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Spec">
+        <Row Section="243" Index="5" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
           <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -923,7 +1093,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Length">
+        <Row Section="243" Index="6" Name="Length">
           <Cell Column="1" Formula="&quot;长度(m)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -932,7 +1102,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="Capacity">
+        <Row Section="243" Index="7" Name="Capacity">
           <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
           <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -941,7 +1111,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="TowerName">
+        <Row Section="243" Index="8" Name="TowerName">
           <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
           <Cell Column="2" Formula="&quot;TowerName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -950,7 +1120,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="EquipTypeCode">
+        <Row Section="243" Index="9" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -959,7 +1129,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;{F93068F8-456F-484b-96E4-FC2556A20691}&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="IsPowerSource">
+        <Row Section="243" Index="10" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -968,7 +1138,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="10" Name="PowerCutForm">
+        <Row Section="243" Index="11" Name="PowerCutForm">
           <Cell Column="1" Formula="&quot;切改形式&quot;" />
           <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -977,7 +1147,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="11" Name="IsOutgoingLine">
+        <Row Section="243" Index="12" Name="IsOutgoingLine">
           <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -986,7 +1156,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="12" Name="FromNodeName">
+        <Row Section="243" Index="13" Name="FromNodeName">
           <Cell Column="1" Formula="&quot;起点名称&quot;" />
           <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -995,7 +1165,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="ToNodeName">
+        <Row Section="243" Index="14" Name="ToNodeName">
           <Cell Column="1" Formula="&quot;终点名称&quot;" />
           <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1004,7 +1174,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="FromPowerChangePointName">
+        <Row Section="243" Index="15" Name="FromPowerChangePointName">
           <Cell Column="1" Formula="&quot;起点切改点&quot;" />
           <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1013,7 +1183,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="ToPowerChangePointName">
+        <Row Section="243" Index="16" Name="ToPowerChangePointName">
           <Cell Column="1" Formula="&quot;终点切改点&quot;" />
           <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1022,7 +1192,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="DataSource">
+        <Row Section="243" Index="17" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1031,7 +1201,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="17" Name="ShapeID">
+        <Row Section="243" Index="18" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1040,7 +1210,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="18" Name="ExtensionProperty">
+        <Row Section="243" Index="19" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1094,7 +1264,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;导线&quot;" />
         </Row>
-        <Row Section="243" Index="3" Name="Name">
+        <Row Section="243" Index="3" Name="DeviceAlias">
+          <Cell Column="1" Formula="&quot;设备别名&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceAlias&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;导线&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Name">
           <Cell Column="1" Formula="&quot;名称&quot;" />
           <Cell Column="2" Formula="&quot;Name&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1103,7 +1282,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Spec">
+        <Row Section="243" Index="5" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
           <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1112,7 +1291,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Length">
+        <Row Section="243" Index="6" Name="Length">
           <Cell Column="1" Formula="&quot;长度(m)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1121,7 +1300,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="Capacity">
+        <Row Section="243" Index="7" Name="Capacity">
           <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
           <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1130,7 +1309,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="EquipTypeCode">
+        <Row Section="243" Index="8" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1139,7 +1327,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;{F93068F8-456F-484b-96E4-FC2556A20691}&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="IsPowerSource">
+        <Row Section="243" Index="10" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1148,7 +1336,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="PowerCutForm">
+        <Row Section="243" Index="11" Name="PowerCutForm">
           <Cell Column="1" Formula="&quot;切改形式&quot;" />
           <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1157,7 +1345,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="10" Name="IsOutgoingLine">
+        <Row Section="243" Index="12" Name="IsOutgoingLine">
           <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1166,7 +1354,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="11" Name="FromNodeName">
+        <Row Section="243" Index="13" Name="FromNodeName">
           <Cell Column="1" Formula="&quot;起点名称&quot;" />
           <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1175,7 +1363,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="12" Name="ToNodeName">
+        <Row Section="243" Index="14" Name="ToNodeName">
           <Cell Column="1" Formula="&quot;终点名称&quot;" />
           <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1184,7 +1372,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="FromPowerChangePointName">
+        <Row Section="243" Index="15" Name="FromPowerChangePointName">
           <Cell Column="1" Formula="&quot;起点切改点&quot;" />
           <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1193,7 +1381,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="ToPowerChangePointName">
+        <Row Section="243" Index="16" Name="ToPowerChangePointName">
           <Cell Column="1" Formula="&quot;终点切改点&quot;" />
           <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1202,7 +1390,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="DataSource">
+        <Row Section="243" Index="17" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1211,7 +1399,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ShapeID">
+        <Row Section="243" Index="18" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1220,7 +1408,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="17" Name="ExtensionProperty">
+        <Row Section="243" Index="19" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1271,7 +1459,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;出线开关&quot;" />
         </Row>
-        <Row Section="243" Index="3" Name="Name">
+        <Row Section="243" Index="3" Name="DeviceAlias">
+          <Cell Column="1" Formula="&quot;设备别名&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceAlias&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;出线开关&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Name">
           <Cell Column="1" Formula="&quot;名称&quot;" />
           <Cell Column="2" Formula="&quot;Name&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1280,7 +1477,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Spec">
+        <Row Section="243" Index="5" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
           <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1289,7 +1486,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Length">
+        <Row Section="243" Index="6" Name="Length">
           <Cell Column="1" Formula="&quot;长度(m)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1298,7 +1495,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="Capacity">
+        <Row Section="243" Index="7" Name="Capacity">
           <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
           <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1307,7 +1504,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="Position">
+        <Row Section="243" Index="8" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="Position">
           <Cell Column="1" Formula="&quot;位置&quot;" />
           <Cell Column="2" Formula="&quot;Position&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1316,7 +1522,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;变电站&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="LocationName">
+        <Row Section="243" Index="10" Name="LocationName">
           <Cell Column="1" Formula="&quot;所在地点&quot;" />
           <Cell Column="2" Formula="&quot;LocationName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1325,7 +1531,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;变电站&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="EquipCategory">
+        <Row Section="243" Index="11" Name="EquipCategory">
           <Cell Column="1" Formula="&quot;设备种类&quot;" />
           <Cell Column="2" Formula="&quot;EquipCategory&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1334,7 +1540,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;10kV&quot;" />
         </Row>
-        <Row Section="243" Index="10" Name="EquipType">
+        <Row Section="243" Index="12" Name="EquipType">
           <Cell Column="1" Formula="&quot;设备类别&quot;" />
           <Cell Column="2" Formula="&quot;EquipType&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1343,7 +1549,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;开关&quot;" />
         </Row>
-        <Row Section="243" Index="11" Name="EquipTypeCode">
+        <Row Section="243" Index="13" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1352,7 +1558,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;WP535K00F0T0N00H1A0000000000&quot;" />
         </Row>
-        <Row Section="243" Index="12" Name="IsPowerSource">
+        <Row Section="243" Index="14" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1361,7 +1567,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="PowerCutForm">
+        <Row Section="243" Index="15" Name="PowerCutForm">
           <Cell Column="1" Formula="&quot;切改形式&quot;" />
           <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1370,7 +1576,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="IsOutgoingLine">
+        <Row Section="243" Index="16" Name="IsOutgoingLine">
           <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1379,7 +1585,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="FromNodeName">
+        <Row Section="243" Index="17" Name="FromNodeName">
           <Cell Column="1" Formula="&quot;起点名称&quot;" />
           <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1388,7 +1594,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ToNodeName">
+        <Row Section="243" Index="18" Name="ToNodeName">
           <Cell Column="1" Formula="&quot;终点名称&quot;" />
           <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1397,7 +1603,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="17" Name="FromPowerChangePointName">
+        <Row Section="243" Index="19" Name="FromPowerChangePointName">
           <Cell Column="1" Formula="&quot;起点切改点&quot;" />
           <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1406,7 +1612,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="18" Name="ToPowerChangePointName">
+        <Row Section="243" Index="20" Name="ToPowerChangePointName">
           <Cell Column="1" Formula="&quot;终点切改点&quot;" />
           <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1415,7 +1621,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="19" Name="DataSource">
+        <Row Section="243" Index="21" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1424,7 +1630,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="20" Name="ShapeID">
+        <Row Section="243" Index="22" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1433,7 +1639,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="21" Name="ExtensionProperty">
+        <Row Section="243" Index="23" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1487,7 +1693,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;线损导线&quot;" />
         </Row>
-        <Row Section="243" Index="3" Name="Name">
+        <Row Section="243" Index="3" Name="DeviceAlias">
+          <Cell Column="1" Formula="&quot;设备别名&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceAlias&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;线损导线&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Name">
           <Cell Column="1" Formula="&quot;名称&quot;" />
           <Cell Column="2" Formula="&quot;Name&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1496,7 +1711,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Spec">
+        <Row Section="243" Index="5" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
           <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1505,7 +1720,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Length">
+        <Row Section="243" Index="6" Name="Length">
           <Cell Column="1" Formula="&quot;长度(m)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1514,7 +1729,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="Capacity">
+        <Row Section="243" Index="7" Name="Capacity">
           <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
           <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1523,7 +1738,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="Position">
+        <Row Section="243" Index="8" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="Position">
           <Cell Column="1" Formula="&quot;位置&quot;" />
           <Cell Column="2" Formula="&quot;Position&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1532,7 +1756,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;线路&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="LocationName">
+        <Row Section="243" Index="10" Name="LocationName">
           <Cell Column="1" Formula="&quot;所在地点&quot;" />
           <Cell Column="2" Formula="&quot;LocationName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1541,7 +1765,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;线路&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="EquipCategory">
+        <Row Section="243" Index="11" Name="EquipCategory">
           <Cell Column="1" Formula="&quot;设备种类&quot;" />
           <Cell Column="2" Formula="&quot;EquipCategory&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1550,7 +1774,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;10kV&quot;" />
         </Row>
-        <Row Section="243" Index="10" Name="EquipType">
+        <Row Section="243" Index="12" Name="EquipType">
           <Cell Column="1" Formula="&quot;设备类别&quot;" />
           <Cell Column="2" Formula="&quot;EquipType&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1559,7 +1783,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;导线&quot;" />
         </Row>
-        <Row Section="243" Index="11" Name="EquipTypeCode">
+        <Row Section="243" Index="13" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1568,7 +1792,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;WP535K00F0T0N00D0S0110500000&quot;" />
         </Row>
-        <Row Section="243" Index="12" Name="IsPowerSource">
+        <Row Section="243" Index="14" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1577,7 +1801,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="PowerCutForm">
+        <Row Section="243" Index="15" Name="PowerCutForm">
           <Cell Column="1" Formula="&quot;切改形式&quot;" />
           <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1586,7 +1810,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="IsOutgoingLine">
+        <Row Section="243" Index="16" Name="IsOutgoingLine">
           <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1595,7 +1819,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="FromNodeName">
+        <Row Section="243" Index="17" Name="FromNodeName">
           <Cell Column="1" Formula="&quot;起点名称&quot;" />
           <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1604,7 +1828,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ToNodeName">
+        <Row Section="243" Index="18" Name="ToNodeName">
           <Cell Column="1" Formula="&quot;终点名称&quot;" />
           <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1613,7 +1837,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="17" Name="FromPowerChangePointName">
+        <Row Section="243" Index="19" Name="FromPowerChangePointName">
           <Cell Column="1" Formula="&quot;起点切改点&quot;" />
           <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1622,7 +1846,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="18" Name="ToPowerChangePointName">
+        <Row Section="243" Index="20" Name="ToPowerChangePointName">
           <Cell Column="1" Formula="&quot;终点切改点&quot;" />
           <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1631,7 +1855,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="19" Name="DataSource">
+        <Row Section="243" Index="21" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1640,7 +1864,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="20" Name="ShapeID">
+        <Row Section="243" Index="22" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1649,7 +1873,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="21" Name="ExtensionProperty">
+        <Row Section="243" Index="23" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1697,7 +1921,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;配电变压器&quot;" />
         </Row>
-        <Row Section="243" Index="3" Name="Name">
+        <Row Section="243" Index="3" Name="DeviceAlias">
+          <Cell Column="1" Formula="&quot;设备别名&quot;" />
+          <Cell Column="2" Formula="&quot;DeviceAlias&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;03&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="TRUE" />
+          <Cell Column="0" Formula="&quot;配电变压器&quot;" />
+        </Row>
+        <Row Section="243" Index="4" Name="Name">
           <Cell Column="1" Formula="&quot;名称&quot;" />
           <Cell Column="2" Formula="&quot;Name&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1706,7 +1939,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="4" Name="Spec">
+        <Row Section="243" Index="5" Name="Spec">
           <Cell Column="1" Formula="&quot;型号&quot;" />
           <Cell Column="2" Formula="&quot;Spec&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1715,7 +1948,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="5" Name="Length">
+        <Row Section="243" Index="6" Name="Length">
           <Cell Column="1" Formula="&quot;长度(m)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1724,7 +1957,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="6" Name="Capacity">
+        <Row Section="243" Index="7" Name="Capacity">
           <Cell Column="1" Formula="&quot;容量(kVA)&quot;" />
           <Cell Column="2" Formula="&quot;Capacity&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1733,7 +1966,16 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="7" Name="Position">
+        <Row Section="243" Index="8" Name="TowerName">
+          <Cell Column="1" Formula="&quot;杆塔名称&quot;" />
+          <Cell Column="2" Formula="&quot;TowerName&quot;" />
+          <Cell Column="3" Formula="&quot;&quot;" />
+          <Cell Column="4" Formula="&quot;08&quot;" />
+          <Cell Column="5" Formula="0" />
+          <Cell Column="6" Formula="FALSE" />
+          <Cell Column="0" Formula="&quot;&quot;" />
+        </Row>
+        <Row Section="243" Index="9" Name="Position">
           <Cell Column="1" Formula="&quot;位置&quot;" />
           <Cell Column="2" Formula="&quot;Position&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1742,7 +1984,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;线路&quot;" />
         </Row>
-        <Row Section="243" Index="8" Name="LocationName">
+        <Row Section="243" Index="10" Name="LocationName">
           <Cell Column="1" Formula="&quot;所在地点&quot;" />
           <Cell Column="2" Formula="&quot;LocationName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1751,7 +1993,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;线路&quot;" />
         </Row>
-        <Row Section="243" Index="9" Name="EquipCategory">
+        <Row Section="243" Index="11" Name="EquipCategory">
           <Cell Column="1" Formula="&quot;设备种类&quot;" />
           <Cell Column="2" Formula="&quot;EquipCategory&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1760,7 +2002,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;10kV&quot;" />
         </Row>
-        <Row Section="243" Index="10" Name="EquipType">
+        <Row Section="243" Index="12" Name="EquipType">
           <Cell Column="1" Formula="&quot;设备类别&quot;" />
           <Cell Column="2" Formula="&quot;EquipType&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1769,7 +2011,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;变压器&quot;" />
         </Row>
-        <Row Section="243" Index="11" Name="EquipTypeCode">
+        <Row Section="243" Index="13" Name="EquipTypeCode">
           <Cell Column="1" Formula="&quot;设备类型编码&quot;" />
           <Cell Column="2" Formula="&quot;EquipTypeCode&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1778,7 +2020,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;WP535K00F0T0N00D0S0120500000&quot;" />
         </Row>
-        <Row Section="243" Index="12" Name="IsPowerSource">
+        <Row Section="243" Index="14" Name="IsPowerSource">
           <Cell Column="1" Formula="&quot;是否电源(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsPowerSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1787,7 +2029,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="13" Name="PowerCutForm">
+        <Row Section="243" Index="15" Name="PowerCutForm">
           <Cell Column="1" Formula="&quot;切改形式&quot;" />
           <Cell Column="2" Formula="&quot;PowerCutForm&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1796,7 +2038,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="14" Name="IsOutgoingLine">
+        <Row Section="243" Index="16" Name="IsOutgoingLine">
           <Cell Column="1" Formula="&quot;是否出线(1是)&quot;" />
           <Cell Column="2" Formula="&quot;IsOutgoingLine&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1805,7 +2047,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;0&quot;" />
         </Row>
-        <Row Section="243" Index="15" Name="FromNodeName">
+        <Row Section="243" Index="17" Name="FromNodeName">
           <Cell Column="1" Formula="&quot;起点名称&quot;" />
           <Cell Column="2" Formula="&quot;FromNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1814,7 +2056,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="16" Name="ToNodeName">
+        <Row Section="243" Index="18" Name="ToNodeName">
           <Cell Column="1" Formula="&quot;终点名称&quot;" />
           <Cell Column="2" Formula="&quot;ToNodeName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1823,7 +2065,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="17" Name="FromPowerChangePointName">
+        <Row Section="243" Index="19" Name="FromPowerChangePointName">
           <Cell Column="1" Formula="&quot;起点切改点&quot;" />
           <Cell Column="2" Formula="&quot;FromPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1832,7 +2074,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="18" Name="ToPowerChangePointName">
+        <Row Section="243" Index="20" Name="ToPowerChangePointName">
           <Cell Column="1" Formula="&quot;终点切改点&quot;" />
           <Cell Column="2" Formula="&quot;ToPowerChangePointName&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1841,7 +2083,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="FALSE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="19" Name="DataSource">
+        <Row Section="243" Index="21" Name="DataSource">
           <Cell Column="1" Formula="&quot;下拉列表来源&quot;" />
           <Cell Column="2" Formula="&quot;DataSource&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1850,7 +2092,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;1&quot;" />
         </Row>
-        <Row Section="243" Index="20" Name="ShapeID">
+        <Row Section="243" Index="22" Name="ShapeID">
           <Cell Column="1" Formula="&quot;图元ID&quot;" />
           <Cell Column="2" Formula="&quot;ShapeID&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1859,7 +2101,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="6" Formula="TRUE" />
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
-        <Row Section="243" Index="21" Name="ExtensionProperty">
+        <Row Section="243" Index="23" Name="ExtensionProperty">
           <Cell Column="1" Formula="&quot;扩展属性&quot;" />
           <Cell Column="2" Formula="&quot;ExtensionProperty&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
@@ -1872,6 +2114,8 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
     </Shape>
   </Master>
 </VisioDocument>', '线损设备');
+INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, DISPLAYNAME)
+    SELECT CONCAT(LEFT(StencilsGuid, 34), '2', RIGHT(StencilsGuid, 1)), StencilsName, '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a02', StencilsData, DISPLAYNAME FROM TD_Stencils WHERE TemplateId = '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01';
 INSERT INTO p_DeviceTable (TableID, TableName, DeviceType) VALUES
     ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Template1', '变压器'),
     ('5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Template2', '开关'),
@@ -1884,10 +2128,12 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'DeviceAlias', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Length', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'TowerName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'EquipTypeCode', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'IsPowerSource', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b01', 'PowerCutForm', 0, 0),
@@ -1902,10 +2148,12 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'DeviceAlias', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Length', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'TowerName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'SwitchStatus', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'EquipTypeCode', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b02', 'IsPowerSource', 0, 0),
@@ -1921,6 +2169,7 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'DeviceAlias', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b03', 'Length', 1, 0),
@@ -1940,10 +2189,12 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'DeviceAlias', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Length', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'TowerName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'EquipTypeCode', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'IsPowerSource', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b04', 'PowerCutForm', 0, 0),
@@ -1958,10 +2209,12 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'DeviceAlias', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Length', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'TowerName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'Position', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'LocationName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b05', 'EquipCategory', 0, 0),
@@ -1980,10 +2233,12 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'DeviceAlias', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Length', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'TowerName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'Position', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'LocationName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b06', 'EquipCategory', 0, 0),
@@ -2002,10 +2257,12 @@ INSERT INTO p_DevicePropertyDes (ID, TableID, PropertyName, ValueType, InVisible
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Type', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'EquipGuid', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'DeviceName', 0, 1),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'DeviceAlias', 0, 1),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Name', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Spec', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Length', 1, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Capacity', 1, 0),
+    (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'TowerName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'Position', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'LocationName', 0, 0),
     (UUID(), '5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4b07', 'EquipCategory', 0, 0),
@@ -2028,10 +2285,12 @@ CREATE OR REPLACE TABLE Template1 (
     Type nvarchar(255) DEFAULT '',
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
+    DeviceAlias nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
     Capacity nvarchar(255) DEFAULT '',
+    TowerName nvarchar(255) DEFAULT '',
     EquipTypeCode nvarchar(255) DEFAULT '',
     IsPowerSource nvarchar(255) DEFAULT '',
     PowerCutForm nvarchar(255) DEFAULT '',
@@ -2051,10 +2310,12 @@ CREATE OR REPLACE TABLE Template2 (
     Type nvarchar(255) DEFAULT '',
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
+    DeviceAlias nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
     Capacity nvarchar(255) DEFAULT '',
+    TowerName nvarchar(255) DEFAULT '',
     SwitchStatus nvarchar(255) DEFAULT '',
     EquipTypeCode nvarchar(255) DEFAULT '',
     IsPowerSource nvarchar(255) DEFAULT '',
@@ -2075,6 +2336,7 @@ CREATE OR REPLACE TABLE Template3 (
     Type nvarchar(255) DEFAULT '',
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
+    DeviceAlias nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
@@ -2099,10 +2361,12 @@ CREATE OR REPLACE TABLE Template4 (
     Type nvarchar(255) DEFAULT '',
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
+    DeviceAlias nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
     Capacity nvarchar(255) DEFAULT '',
+    TowerName nvarchar(255) DEFAULT '',
     EquipTypeCode nvarchar(255) DEFAULT '',
     IsPowerSource nvarchar(255) DEFAULT '',
     PowerCutForm nvarchar(255) DEFAULT '',
@@ -2122,10 +2386,12 @@ CREATE OR REPLACE TABLE Template5 (
     Type nvarchar(255) DEFAULT '',
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
+    DeviceAlias nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
     Capacity nvarchar(255) DEFAULT '',
+    TowerName nvarchar(255) DEFAULT '',
     Position nvarchar(255) DEFAULT '',
     LocationName nvarchar(255) DEFAULT '',
     EquipCategory nvarchar(255) DEFAULT '',
@@ -2149,10 +2415,12 @@ CREATE OR REPLACE TABLE Template6 (
     Type nvarchar(255) DEFAULT '',
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
+    DeviceAlias nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
     Capacity nvarchar(255) DEFAULT '',
+    TowerName nvarchar(255) DEFAULT '',
     Position nvarchar(255) DEFAULT '',
     LocationName nvarchar(255) DEFAULT '',
     EquipCategory nvarchar(255) DEFAULT '',
@@ -2176,10 +2444,12 @@ CREATE OR REPLACE TABLE Template7 (
     Type nvarchar(255) DEFAULT '',
     EquipGuid nvarchar(255) DEFAULT '',
     DeviceName nvarchar(255) DEFAULT '',
+    DeviceAlias nvarchar(255) DEFAULT '',
     Name nvarchar(255),
     Spec nvarchar(255) DEFAULT '',
     Length nvarchar(255) DEFAULT '',
     Capacity nvarchar(255) DEFAULT '',
+    TowerName nvarchar(255) DEFAULT '',
     Position nvarchar(255) DEFAULT '',
     LocationName nvarchar(255) DEFAULT '',
     EquipCategory nvarchar(255) DEFAULT '',

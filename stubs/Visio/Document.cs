@@ -2,7 +2,7 @@
 // pages and masters, the Documents collection, and Master/Masters. Documents are kept in memory and saved and opened
 // in the stand-in's own XML (DrawingFile.cs) under the file names the code gives. A document raises CellChanged when a
 // cell's formula of one of its shapes changes and TextChanged when a shape's text changes, after the change, as Visio
-// does; an exception a handler throws does not reach the code that made the change (it goes to the trace).
+// does, and BeforeShapeDelete before a shape is deleted; an exception a handler throws does not reach the code that made the change (it goes to the trace).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -15,6 +15,8 @@ namespace Microsoft.Office.Interop.Visio
     public delegate void EDocument_CellChangedEventHandler(Cell Cell);
 
     public delegate void EDocument_TextChangedEventHandler(Shape Shape);
+
+    public delegate void EDocument_BeforeShapeDeleteEventHandler(Shape Shape);
 
     /// <summary>Microsoft Visio Document object.</summary>
     public class Document : IVDocument
@@ -58,6 +60,15 @@ namespace Microsoft.Office.Interop.Visio
 
         /// <summary>The text of one of the document's shapes changed.</summary>
         public event EDocument_TextChangedEventHandler TextChanged;
+
+        /// <summary>One of the document's shapes is about to be deleted.</summary>
+        public event EDocument_BeforeShapeDeleteEventHandler BeforeShapeDelete;
+
+        internal void OnBeforeShapeDelete(Shape shape)
+        {
+            EDocument_BeforeShapeDeleteEventHandler handler = BeforeShapeDelete;
+            if (handler != null) Raise(() => handler(shape));
+        }
 
         internal void OnCellChanged(Cell cell)
         {

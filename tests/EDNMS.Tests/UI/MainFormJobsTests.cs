@@ -245,6 +245,72 @@ namespace EDNMS.Tests
         }
 
         [Fact]
+        public void SavingWritesTheNewChangedAndDeletedShapesToTheEmendLog()
+        {
+            Portal.gc.gStationId = Issue8.NewStation();
+            string name = "日志图" + Guid.NewGuid().ToString("N");
+            Issue8.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
+            Issue8.Drop(form.VisDocument, "线路杆塔.vss", "杆塔", 4, "Name", "T1");
+            Assert.Contains("保存画面成功！", Modal(() => form.SaveVisioImage(), f =>
+            {
+                ((FrmNewImage)f).txtVisioName.Text = name;
+                Field<Button>(f, "btnSave").PerformClick();
+            }, DialogResult.Yes));
+            Assert.Equal(new[] { "新增", "新增" }, new[] { Emend("K1"), Emend("T1") });
+
+            // opened again: one shape changed, the other deleted
+            form.RefreshVisioMembers();
+            Shape[] shapes = Page1.Shapes.Cast<Shape>().ToArray();
+            VisioUtility.SetShapeProperty(shapes.Single(sh => Value(sh, "Name") == "K1"), "SwitchStatus", "0");
+            shapes.Single(sh => Value(sh, "Name") == "T1").Delete();
+            Assert.Contains("保存画面成功！", Modal(() => form.SaveVisioImage(), null, DialogResult.Yes));
+            Assert.Equal(new[] { "修改", "删除" }, new[] { Emend("K1"), Emend("T1") });
+        }
+
+        private string Emend(string shapeName)
+        {
+            return (string)VisioImageDALTests.Scalar(string.Format("SELECT OperationType FROM EmendLog WHERE VisioID='{0}' AND ShapeName='{1}'",
+                Portal.gc.gVisioImage.VisioID, shapeName));
+        }
+
+        [Fact]
+        public void ADoubleClickedShapeOfTheBusCalculationIsLoggedAsNew()
+        {
+            Shape shape = Props(Page1.DrawRectangle(1, 1, 2, 2), "IsBusCalculate", "1", "Name", "1#母线", "Tag", "母线", "DeviceType", "",
+                "ShapeKey", "", "Creator", "", "CreateTime", "", "Editor", "");
+            shape.get_CellsU("Prop.IsBusCalculate").FormulaU = "1";
+            form.VisWindow.Select(shape, (short)VisSelectArgs.visSelect);
+            Call(form.CtrlDrawing, "OnDoubleClick", EventArgs.Empty);
+            ShapeLogInfo log = Portal.gc.gOperationLog.ShapeTypeCollection["母线"].ShapeColloction.Values.Single();
+            Assert.Equal(new[] { ShapeStatus.NewShape.ToString(), "1#母线", log.ShapeGuid, Portal.gc.gLoginUser.UserName },
+                new[] { log.ShapeStatus.ToString(), log.ShapeName, Value(shape, "ShapeKey"), Value(shape, "Editor") });
+        }
+
+        [Fact]
+        public void APlanDrawingsStepAsksItsTimeAndAShapeWithoutTowerIsRefusedTheSameTowerForm()
+        {
+            Shape k1 = Issue8.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
+            form.VisWindow.Select(k1, (short)VisSelectArgs.visSelect);
+            Call(form.CtrlDrawing.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
+            Assert.False(Field<ToolStripItem>(form, "计划步骤ToolStripMenuItem").Enabled);   // the default template's drawing is no plan
+            Assert.Equal(new[] { "未设置杆塔信息！" }, Modal(() => ActionMenu("同杆塔...")));
+
+            // a new drawing of the plan template (File > New): its steps ask their times and are listed
+            ToolStripItem plan = Field<ToolStripMenuItem>(form, "uQpDYEmKSj").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "停电计划模板");
+            Modal(() => plan.PerformClick(), null, DialogResult.No);   // the changed drawing is not saved
+            k1 = Issue8.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
+            form.VisWindow.Select(k1, (short)VisSelectArgs.visSelect);
+            Call(form.CtrlDrawing.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
+            Assert.True(Field<ToolStripItem>(form, "计划步骤ToolStripMenuItem").Enabled);
+            Portal.gc.gSwithOperation.Clear();
+            DateTime at = new DateTime(2024, 6, 1, 9, 15, 0);
+            Modal(() => ActionMenu("计划步骤"), f => Time(f, at, "请输入操作时间："));
+            PowerPlanStepInfo step = Portal.gc.gSwithOperation.Single();
+            Assert.Equal(new object[] { at, "开关", "开关", "合" }, new object[] { step.OperationTime, step.ShapeName, step.ShapeType, step.OperationType });
+            new PowerCutBLL().ClearPowerCutPlanData();
+        }
+
+        [Fact]
         public void TheExportHandlersWriteThePageAsATiffTheDrawingAsAPdfAndACopyOfTheDrawingFile()
         {
             Page1.DrawRectangle(1, 1, 3, 2).Text = "出线开关";

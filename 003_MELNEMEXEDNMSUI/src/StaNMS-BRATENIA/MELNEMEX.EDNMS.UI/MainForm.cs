@@ -14,12 +14,34 @@ namespace MELNEMEX.EDNMS.UI
         // Events
         #region ---- Event ---------- -------
         /// <summary>
-        /// 挂接图纸的图元事件: 单元格修改写图元操作日志, 文字修改填图元名称
+        /// 挂接图纸的图元事件: 单元格修改写图元操作日志, 文字修改填图元名称, 删除图元写删除日志
         /// </summary>
         private void vvHuSt8ca(VisLibrary.Application visApp, VisLibrary.Document visDocument)
         {
             visDocument.CellChanged += delegate (VisLibrary.Cell cell) { Shape_Change(cell, EventArgs.Empty); };
             visDocument.TextChanged += delegate (VisLibrary.Shape shape) { Shape_AfterTextChange(shape, EventArgs.Empty); };
+            visDocument.BeforeShapeDelete += Shape_BeforeDelete;
+        }
+
+        /// <summary>
+        /// 删除设备图元(已有设备GUID): 记为删除, 保存图纸时删去其同杆关系和产权用户联系
+        /// </summary>
+        private void Shape_BeforeDelete(VisLibrary.Shape pShape)
+        {
+            string strGuid = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.EquipGuid");
+            string masterName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Type");
+            if (!Guid.TryParse(strGuid, out Guid guid) || string.IsNullOrEmpty(masterName))
+            {
+                return;
+            }
+
+            ShapeLogInfo log = new ShapeLogInfo();
+            log.ShapeGuid = strGuid;
+            log.ShapeID = pShape.ID.ToString();
+            log.ShapeName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Name");
+            log.ShapeType = masterName;
+            log.ShapeStatus = ShapeStatus.DeleteShape;
+            Portal.gc.gOperationLog.AddLog(log);
         }
 
         private void Shape_Change(object pCell, EventArgs e)
@@ -70,7 +92,8 @@ namespace MELNEMEX.EDNMS.UI
 
             if (!Portal.gc.gOperationLog.IsNewShape(log))
             {
-                log.ShapeStatus = ShapeStatus.DirtyShape;
+                // 保存图纸时新图元才得到设备GUID(VisioImageBLL.SetDeviceGuid)
+                log.ShapeStatus = cell.Name == "Prop.EquipGuid" ? ShapeStatus.NewShape : ShapeStatus.DirtyShape;
                 if (cell.Name != "CELL_SKIP_LOG" || !string.IsNullOrWhiteSpace(cell.Formula))
                 {
                     Portal.gc.gOperationLog.AddLog(log);

@@ -159,6 +159,14 @@ namespace MELNEMEX.EDNMS.UI
         }
 
         /// <summary>
+        /// 图元操作菜单打开时: 计划步骤只用于停电计划图(首页有User.PowerPlanType)
+        /// </summary>
+        private void ShapeActionMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            计划步骤ToolStripMenuItem.Enabled = EdmsHelper.IsPlanWindow(VisWindow);
+        }
+
+        /// <summary>
         /// 图元操作菜单(绘图区的右键菜单): 以选中的图元和菜单项的命令引发图元操作
         /// </summary>
         private void ShapeActionMenuItem_Click(object sender, EventArgs e)

@@ -1830,6 +1830,7 @@ namespace MELNEMEX.EDNMS.UI
             this.toolStripSeparatorShapeAction,
             this.操作日志ToolStripMenuItem});
             this.shapeActionMenu.Name = "shapeActionMenu";
+            this.shapeActionMenu.Opening += new System.ComponentModel.CancelEventHandler(this.ShapeActionMenu_Opening);
             // 
             // 用电用户ToolStripMenuItem
             // 

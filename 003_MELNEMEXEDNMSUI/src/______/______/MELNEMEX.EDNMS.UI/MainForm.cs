@@ -156,6 +156,12 @@ namespace MELNEMEX.EDNMS.UI
             Portal.gc.MainDialog.CtrlDrawing.Focus();
 
             this.CtrlDrawing.SelectionChanged += new AxMicrosoft.Office.Interop.VisOcx.EVisOcx_SelectionChangedEventHandler(this.ctrlDrawing_SelectionChanged);
+            // 双击图元: 图元的信息窗体(visCommonV_CustomInfoEvent)
+            this.CtrlDrawing.DoubleClick += delegate (object sender, EventArgs e) {
+                if (VisWindow.Selection.Count == 1) {
+                    visCommonV_CustomInfoEvent(VisWindow.Selection[1], e);
+                }
+            };
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
