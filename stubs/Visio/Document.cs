@@ -2,7 +2,8 @@
 // pages and masters, the Documents collection, and Master/Masters. Documents are kept in memory and saved and opened
 // in the stand-in's own XML (DrawingFile.cs) under the file names the code gives. A document raises CellChanged when a
 // cell's formula of one of its shapes changes and TextChanged when a shape's text changes, after the change, as Visio
-// does, and BeforeShapeDelete before a shape is deleted; an exception a handler throws does not reach the code that made the change (it goes to the trace).
+// does, and BeforeShapeDelete before a shape is deleted; an exception a handler throws does not reach the code that
+// made the change (it goes to the trace).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -182,9 +182,10 @@ namespace Microsoft.Office.Interop.Visio
             if (parent == null) throw new InvalidOperationException("A sheet cannot be deleted.");
             Page page = ContainingPage;
             List<Shape> gone = Flatten(this).ToList();
-            foreach (Shape shape in gone) RaiseChanged(doc => doc.OnBeforeShapeDelete(shape));
+            Document doc = host.Document;
+            if (doc != null) foreach (Shape shape in gone) doc.OnBeforeShapeDelete(shape);
             if (page != null) page.Unglue(gone);
-            if (host.Document != null) host.Document.Application.ActiveWindow.Forget(gone);
+            if (doc != null) doc.Application.ActiveWindow.Forget(gone);
             parent.shapes.items.Remove(this);
             Touch();
         }
