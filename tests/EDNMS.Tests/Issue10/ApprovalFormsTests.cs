@@ -151,10 +151,14 @@ namespace EDNMS.Tests
                 new VisioImageBLL().SignVisioImage(ApproveType.提交, main.VisDocument, "张三");
                 new VisioImageBLL().SignVisioImage(ApproveType.校对, main.VisDocument, "李四");
 
-                FrmSignInfo frm = new FrmSignInfo();
-                ApprovalTests.Call(frm, "FrmSignInfo_Load", null, EventArgs.Empty);
-                Assert.Equal(new[] { "制图:", "提交:张三", "校对:李四", "复核:", "发布:" },
-                    ApprovalTests.Field<ListView>(frm, "lvwSign").Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray());
+                main.Show();   // 工具 > 设计资源 > 签名信息, enabled as the main window's Load leaves it
+                string[] signers = null;
+                UiTest.Modal(() => ApprovalTests.Field<ToolStripItem>(main, "editItem5").PerformClick(), frm =>
+                {
+                    signers = ApprovalTests.Field<ListView>(frm, "lvwSign").Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text).ToArray();
+                    frm.Close();
+                });
+                Assert.Equal(new[] { "制图:", "提交:张三", "校对:李四", "复核:", "发布:" }, signers);
             });
         }
     }

@@ -366,18 +366,18 @@ namespace EDNMS.Tests
             Shape signal = Issue13.Box(monitor, 0, "遥信", "Monitor", "1", "PageID", "");
             try
             {
-                Assert.Single(Modal(() => Call(form, "OnRefreshAllMashUC"), null, DialogResult.Yes));
+                Assert.Single(Modal(() => Field<ToolStripItem>(form, "editItem3").PerformClick(), null, DialogResult.Yes));
                 Assert.Equal(new[] { "设计图", Portal.gc.gVisioImage.VisioID }, new[] { Value(frame, "ImageName"), Value(frame, "ImageID") });
-                Assert.Single(Modal(() => Call(form, "OnRefreshMonitor"), null, DialogResult.Yes));
+                Assert.Single(Modal(() => Field<ToolStripItem>(form, "editItem4").PerformClick(), null, DialogResult.Yes));
                 Assert.Equal(Portal.gc.gVisioImage.VisioID, Value(signal, "PageID"));
 
-                Assert.Equal(new[] { "新增数据Mashframe完成！" }, Modal(() => Call(form, "OnNormalOperate")));
-                Assert.Equal(new[] { "覆盖数据Wmonitor完成！" }, Modal(() => Call(form, "InstallSharpData")));
+                Assert.Equal(new[] { "新增数据Mashframe完成！" }, Modal(() => Field<ToolStripItem>(form, "editItem1").PerformClick()));
+                Assert.Equal(new[] { "覆盖数据Wmonitor完成！" }, Modal(() => Field<ToolStripItem>(form, "editItem2").PerformClick()));
                 Assert.Equal("设计图", VisioImageDALTests.Scalar("SELECT PropValue FROM T_AssetsData WHERE DataName='Mashframe' AND PropName='ImageName'"));
 
                 // a drawing locked by another user is only viewed: nothing to save
                 Portal.gc.gIsLocked = true;
-                Assert.Equal(new[] { "当前系统不存在设计资源未提交修改,无需保存当前设计资源!" }, Modal(() => Call(form, "OnNormalOperate")));
+                Assert.Equal(new[] { "当前系统不存在设计资源未提交修改,无需保存当前设计资源!" }, Modal(() => Field<ToolStripItem>(form, "editItem1").PerformClick()));
             }
             finally
             {

@@ -134,7 +134,7 @@ namespace EDNMS.Tests
             Assert.True(Directory.Exists(root));
 
             // exit: yes; save the changes: no
-            Assert.Equal(new[] { "是否退出系统？", "unreadable_18654" }, Answer(form.Close, DialogResult.Yes, DialogResult.No));
+            Assert.Equal(new[] { "是否退出系统？", "是否保存对当前图纸的修改？" }, Answer(form.Close, DialogResult.Yes, DialogResult.No));
             Assert.True(form.IsDisposed);
             Assert.Equal(0, host.Documents.Count);
             Assert.False(Directory.Exists(root));

@@ -44,7 +44,7 @@ namespace MELNEMEX.EDNMS.UI
             rightItem13.Enabled = Portal.gc.HasAuthorized("unreadable_18454");
             rightItem14.Enabled = Portal.gc.HasAuthorized("unreadable_18480");
 
-            bool isEditable = Path.GetExtension(Portal.gc.gVisioTemplateFilePath).ToLower() == "unreadable_18512";
+            bool isEditable = Path.GetExtension(Portal.gc.gVisioTemplateFilePath).ToLower() == ".vsd";
             editItem1.Enabled = Portal.gc.HasAuthorized("unreadable_18522") && isEditable;
             editItem2.Enabled = isEditable;
             editItem3.Enabled = isEditable;
@@ -89,7 +89,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             catch
             {
-                lblStatus.Text = "unreadable_18576";
+                lblStatus.Text = "该命令无法执行！";
                 CtrlDrawing.Window.Activate();
             }
         }
@@ -151,7 +151,7 @@ namespace MELNEMEX.EDNMS.UI
             bool canSave = Portal.gc.HasAuthorized("unreadable_18616");
             if (!VisDocument.Saved && canSave)
             {
-                System.Windows.Forms.DialogResult result = MessageUtil.ShowYesNoCancelAndTips("unreadable_18654");
+                System.Windows.Forms.DialogResult result = MessageUtil.ShowYesNoCancelAndTips("是否保存对当前图纸的修改？");
                 if (result == System.Windows.Forms.DialogResult.Cancel)
                     return;
                 if (result == System.Windows.Forms.DialogResult.Yes)
