@@ -18,7 +18,7 @@ using Application = System.Windows.Forms.Application;
 
 namespace EDNMS.Tests
 {
-    /// <summary>The jobs of issues 9 to 14 as the main window's handlers and menus run them on a signed-in MainForm.</summary>
+    /// <summary>The jobs as the main window's handlers and menus run them on a signed-in MainForm.</summary>
     [Collection("DeviceTables")]   // uses Portal.gc and the program's windows: runs apart from the parallel tests
     public class MainFormJobsTests : IDisposable
     {
@@ -140,9 +140,9 @@ namespace EDNMS.Tests
             parameters.SaveLine("LGJ-" + model, 0.45m);
             parameters.SaveTransformer("S11-" + model, 0.2m, 1.5m);
             // the default template's line-loss masters: the feeder's breaker, a 2 km line of the model, a 400 kVA transformer
-            Shape breaker = Issue8.Drop(form.VisDocument, "线损设备.vss", "出线开关", 1, "Name", "1");
-            Shape line = Issue8.Drop(form.VisDocument, "线损设备.vss", "线损导线", 3, "Name", "1");
-            Shape former = Issue8.Drop(form.VisDocument, "线损设备.vss", "配电变压器", 5, "Name", "1");
+            Shape breaker = DrawingHelpers.Drop(form.VisDocument, "线损设备.vss", "出线开关", 1, "Name", "1");
+            Shape line = DrawingHelpers.Drop(form.VisDocument, "线损设备.vss", "线损导线", 3, "Name", "1");
+            Shape former = DrawingHelpers.Drop(form.VisDocument, "线损设备.vss", "配电变压器", 5, "Name", "1");
             VisioUtility.SetShapeProperty(line, "Spec", "LGJ-" + model);
             VisioUtility.SetShapeProperty(line, "Length", "2");
             VisioUtility.SetShapeProperty(former, "Spec", "S11-" + model);
@@ -247,10 +247,10 @@ namespace EDNMS.Tests
         [Fact]
         public void SavingWritesTheNewChangedAndDeletedShapesToTheEmendLog()
         {
-            Portal.gc.gStationId = Issue8.NewStation();
+            Portal.gc.gStationId = DrawingHelpers.NewStation();
             string name = "日志图" + Guid.NewGuid().ToString("N");
-            Issue8.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
-            Issue8.Drop(form.VisDocument, "线路杆塔.vss", "杆塔", 4, "Name", "T1");
+            DrawingHelpers.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
+            DrawingHelpers.Drop(form.VisDocument, "线路杆塔.vss", "杆塔", 4, "Name", "T1");
             Assert.Contains("保存画面成功！", Modal(() => form.SaveVisioImage(), f =>
             {
                 ((FrmNewImage)f).txtVisioName.Text = name;
@@ -289,7 +289,7 @@ namespace EDNMS.Tests
         [Fact]
         public void APlanDrawingsStepAsksItsTimeAndAShapeWithoutTowerIsRefusedTheSameTowerForm()
         {
-            Shape k1 = Issue8.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
+            Shape k1 = DrawingHelpers.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
             form.VisWindow.Select(k1, (short)VisSelectArgs.visSelect);
             Call(form.CtrlDrawing.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
             Assert.False(Field<ToolStripItem>(form, "计划步骤ToolStripMenuItem").Enabled);   // the default template's drawing is no plan
@@ -298,7 +298,7 @@ namespace EDNMS.Tests
             // a new drawing of the plan template (File > New): its steps ask their times and are listed
             ToolStripItem plan = Field<ToolStripMenuItem>(form, "uQpDYEmKSj").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "停电计划模板");
             Modal(() => plan.PerformClick(), null, DialogResult.No);   // the changed drawing is not saved
-            k1 = Issue8.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
+            k1 = DrawingHelpers.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
             form.VisWindow.Select(k1, (short)VisSelectArgs.visSelect);
             Call(form.CtrlDrawing.ContextMenuStrip, "OnOpening", new System.ComponentModel.CancelEventArgs());
             Assert.True(Field<ToolStripItem>(form, "计划步骤ToolStripMenuItem").Enabled);
@@ -362,8 +362,8 @@ namespace EDNMS.Tests
             Page mash = form.VisDocument.Pages.Add(), monitor = form.VisDocument.Pages.Add();
             mash.Name = "Mashframe";
             monitor.Name = "Wmonitor";
-            Shape frame = Issue13.Box(mash, 0, "1#", "Image", "1", "ImageName", "", "ImageID", "");
-            Shape signal = Issue13.Box(monitor, 0, "遥信", "Monitor", "1", "PageID", "");
+            Shape frame = PrintHelpers.Box(mash, 0, "1#", "Image", "1", "ImageName", "", "ImageID", "");
+            Shape signal = PrintHelpers.Box(monitor, 0, "遥信", "Monitor", "1", "PageID", "");
             try
             {
                 Assert.Single(Modal(() => Field<ToolStripItem>(form, "editItem3").PerformClick(), null, DialogResult.Yes));

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 12: the power cut of selected break points on a drawing of connected devices, its report, and the time input.</summary>
+    /// <summary>Power cut: the power cut of selected break points on a drawing of connected devices, its report, and the time input.</summary>
     [Collection("DeviceTables")]   // opens forms: runs apart from the parallel tests
     public class PowerCutTests
     {

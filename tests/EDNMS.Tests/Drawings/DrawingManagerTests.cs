@@ -12,7 +12,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 8: the drawing manager's jobs on the seeded default template, its stencils and device tables.</summary>
+    /// <summary>Drawings: the drawing manager's jobs on the seeded default template, its stencils and device tables.</summary>
     [Collection("DeviceTables")]
     public class DrawingManagerTests
     {
@@ -25,13 +25,13 @@ namespace EDNMS.Tests
 
         private static long Devices(string deviceType, string visioId)
         {
-            return Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM {0} WHERE VisioID='{1}'", Issue8.Table(deviceType), visioId));
+            return Convert.ToInt64(DrawingHelpers.Scalar("SELECT COUNT(*) FROM {0} WHERE VisioID='{1}'", DrawingHelpers.Table(deviceType), visioId));
         }
 
         [Fact]
         public void ATemplateItemOpensANewDrawingWithTheTemplatesStencilsAndTheirMenu()
         {
-            Issue8.OnMainWindow(main =>
+            DrawingHelpers.OnMainWindow(main =>
             {
                 FrmImageManage frm = new FrmImageManage();
                 UiTest.Modal(() => UiTest.Call(frm, "FrmImageManage_Load"), answer: DialogResult.Yes);
@@ -42,7 +42,7 @@ namespace EDNMS.Tests
                 Assert.NotEqual(before, image.VisioID);
                 Assert.Equal(VisioStatus.New, image.VisioStatus);
                 Assert.Equal("配网标准模板", image.Template.TemplateName);
-                Assert.True(bll.GetAllTemplates().Single(t => t.TemplateID == Issue8.Template).IsDefault);
+                Assert.True(bll.GetAllTemplates().Single(t => t.TemplateID == DrawingHelpers.Template).IsDefault);
                 Assert.Equal("图纸名称", main.VisDocument.Pages[1].Shapes.Cast<Shape>().Single(s => VisioUtility.GetShapeCellValue(s, "User.Type") == "PageName").Text);
 
                 Microsoft.Office.Interop.Visio.Application app = main.VisApplication;
@@ -51,7 +51,7 @@ namespace EDNMS.Tests
                 foreach (string type in new[] { "变压器", "开关" })
                 {
                     Assert.Equal(type, VisioUtility.GetShapeCellValue(app.Documents["配网设备.vss"].Masters[type].Shapes[1], "Prop.Type"));
-                    Assert.NotEqual("", Issue8.Table(type));
+                    Assert.NotEqual("", DrawingHelpers.Table(type));
                 }
 
                 // the stencil menu closes and opens a stencil by its file name
@@ -66,7 +66,7 @@ namespace EDNMS.Tests
         [Fact]
         public void ANewDrawingIsSavedUnderTheNameAndStationChosenWithItsDevices()
         {
-            string stationId = Issue8.NewStation(), name = NewName();
+            string stationId = DrawingHelpers.NewStation(), name = NewName();
             object preselected = null;
             int tries = 0;
             Action<Form> newImage = dialog =>
@@ -81,12 +81,12 @@ namespace EDNMS.Tests
                 frm.txtVisioName.Text = name;
                 UiTest.Field<Button>(frm, "btnSave").PerformClick();
             };
-            Issue8.OnMainWindow(main =>
+            DrawingHelpers.OnMainWindow(main =>
             {
-                main.CreateNewDocument(Issue8.Template);
+                main.CreateNewDocument(DrawingHelpers.Template);
                 Portal.gc.gStationId = stationId;
-                Shape transformer = Issue8.Drop(main.VisDocument, "配网设备.vss", "变压器", 2, "Name", "1#主变");
-                Issue8.Drop(main.VisDocument, "线路杆塔.vss", "导线", 4, "Length", "120");
+                Shape transformer = DrawingHelpers.Drop(main.VisDocument, "配网设备.vss", "变压器", 2, "Name", "1#主变");
+                DrawingHelpers.Drop(main.VisDocument, "线路杆塔.vss", "导线", 4, "Length", "120");
                 Assert.Equal(new[] { "请输入图名！", "保存画面成功！" }, UiTest.Modal(() => main.SaveVisioImage(), newImage, DialogResult.Yes));
 
                 VisioImage image = Portal.gc.gVisioImage;
@@ -97,8 +97,8 @@ namespace EDNMS.Tests
                 Assert.Equal(stationId, saved.StationID);
                 Assert.NotNull(UiTest.Field<TreeView>(UiTest.Field<FrmImageManage>(main, "jFudnSc6QK"), "tv_Main").Nodes[stationId].Nodes[image.VisioID]);
                 Assert.Equal(VisioUtility.GetShapeCellValue(transformer, "Prop.EquipGuid"),
-                    Issue8.Scalar("SELECT ID FROM {0} WHERE VisioID='{1}' AND Name='1#主变'", Issue8.Table("变压器"), image.VisioID));
-                Assert.Equal("120", Issue8.Scalar("SELECT Length FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID));
+                    DrawingHelpers.Scalar("SELECT ID FROM {0} WHERE VisioID='{1}' AND Name='1#主变'", DrawingHelpers.Table("变压器"), image.VisioID));
+                Assert.Equal("120", DrawingHelpers.Scalar("SELECT Length FROM {0} WHERE VisioID='{1}'", DrawingHelpers.Table("导线"), image.VisioID));
 
                 // saved again: the drawing's device rows are replaced
                 transformer.Delete();
@@ -108,22 +108,22 @@ namespace EDNMS.Tests
 
                 // a new drawing under a published name is not saved
                 new VisioImageDAL().ReleaseImage(image.VisioID, null);
-                main.CreateNewDocument(Issue8.Template);
+                main.CreateNewDocument(DrawingHelpers.Template);
                 UiTest.Modal(() => Assert.False(main.SaveVisioImage()), newImage, DialogResult.Yes);
-                Assert.Equal(1L, Convert.ToInt64(Issue8.Scalar("SELECT COUNT(*) FROM VisioImageInfo WHERE VisioName='{0}'", name)));
+                Assert.Equal(1L, Convert.ToInt64(DrawingHelpers.Scalar("SELECT COUNT(*) FROM VisioImageInfo WHERE VisioName='{0}'", name)));
             });
         }
 
         [Fact]
         public void ADrawingOpensLockedForTheUserOrReadOnlyWhenAnotherHoldsIt()
         {
-            string stationId = Issue8.NewStation();
+            string stationId = DrawingHelpers.NewStation();
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
-            VisioImage other = Issue8.SavedDrawing(stationId, NewName(), out doc);
-            Issue8.OnMainWindow(main =>
+            VisioImage image = DrawingHelpers.SavedDrawing(stationId, NewName(), out doc);
+            VisioImage other = DrawingHelpers.SavedDrawing(stationId, NewName(), out doc);
+            DrawingHelpers.OnMainWindow(main =>
             {
-                Assert.Empty(UiTest.Modal(() => UiTest.Call(Issue8.Manager(stationId, image.VisioID), "OpenImage_Click"), answer: DialogResult.Yes));
+                Assert.Empty(UiTest.Modal(() => UiTest.Call(DrawingHelpers.Manager(stationId, image.VisioID), "OpenImage_Click"), answer: DialogResult.Yes));
                 Assert.Equal(image.VisioID, Portal.gc.gVisioImage.VisioID);
                 Assert.Equal("admin", bll.GetLockedPerson(image.VisioID));
                 Assert.Equal("1#主变", VisioUtility.GetShapeProperty(main.VisDocument.Pages[1].Shapes["变压器"], "Name"));
@@ -131,7 +131,7 @@ namespace EDNMS.Tests
 
                 bll.LockImage(other.VisioID, "zhangsan");
                 main.VisDocument.Saved = true;
-                Assert.Equal(new[] { "该图纸已被zhangsan锁定，只能查看。" }, UiTest.Modal(() => UiTest.Call(Issue8.Manager(stationId, other.VisioID), "OpenImage_Click"), answer: DialogResult.Yes));
+                Assert.Equal(new[] { "该图纸已被zhangsan锁定，只能查看。" }, UiTest.Modal(() => UiTest.Call(DrawingHelpers.Manager(stationId, other.VisioID), "OpenImage_Click"), answer: DialogResult.Yes));
                 Assert.True(Portal.gc.gIsLocked);
                 Assert.Equal(other.VisioID, Portal.gc.gVisioImage.VisioID);
                 Assert.Equal("", bll.GetLockedPerson(image.VisioID));
@@ -142,11 +142,11 @@ namespace EDNMS.Tests
         [Fact]
         public void ADrawingIsRenamedWithItsDevicesAndAnEmptyOrPublishedNameIsRefused()
         {
-            string stationId = Issue8.NewStation(), published = NewName(), name = NewName(), shown = null;
+            string stationId = DrawingHelpers.NewStation(), published = NewName(), name = NewName(), shown = null;
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
-            new VisioImageDAL().ReleaseImage(Issue8.SavedDrawing(stationId, published, out doc).VisioID, null);
-            FrmImageManage frm = Issue8.Manager(stationId, image.VisioID);
+            VisioImage image = DrawingHelpers.SavedDrawing(stationId, NewName(), out doc);
+            new VisioImageDAL().ReleaseImage(DrawingHelpers.SavedDrawing(stationId, published, out doc).VisioID, null);
+            FrmImageManage frm = DrawingHelpers.Manager(stationId, image.VisioID);
             List<string> boxes = UiTest.Modal(() => UiTest.Call(frm, "RenameVisio_Click"), dialog =>
             {
                 FrmReNameVisioName rename = (FrmReNameVisioName)dialog;
@@ -159,10 +159,10 @@ namespace EDNMS.Tests
             Assert.Equal(image.VisioName, shown);
             Assert.Equal(new[] { "请输入新的图纸名称！", "重命名成功。" }, boxes);
             Assert.Equal(name, bll.SelectVisioById(image.VisioID).VisioName);
-            Assert.Equal(name, Issue8.Scalar("SELECT VisioName FROM {0} WHERE VisioID='{1}'", Issue8.Table("导线"), image.VisioID));
+            Assert.Equal(name, DrawingHelpers.Scalar("SELECT VisioName FROM {0} WHERE VisioID='{1}'", DrawingHelpers.Table("导线"), image.VisioID));
             Assert.Equal(name, UiTest.Field<TreeView>(frm, "tv_Main").Nodes[stationId].Nodes[image.VisioID].Text);
 
-            frm = Issue8.Manager(stationId, image.VisioID);
+            frm = DrawingHelpers.Manager(stationId, image.VisioID);
             Assert.Equal(new[] { "图档名称已经存在！" }, UiTest.Modal(() => UiTest.Call(frm, "RenameVisio_Click"), dialog =>
             {
                 ((FrmReNameVisioName)dialog).txtNewVisioName.Text = published;
@@ -173,10 +173,10 @@ namespace EDNMS.Tests
         [Fact]
         public void ADrawingIsMovedToTheStationChosen()
         {
-            string from = Issue8.NewStation(), to = Issue8.NewStation();
+            string from = DrawingHelpers.NewStation(), to = DrawingHelpers.NewStation();
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(from, NewName(), out doc);
-            FrmImageManage frm = Issue8.Manager(from, image.VisioID);
+            VisioImage image = DrawingHelpers.SavedDrawing(from, NewName(), out doc);
+            FrmImageManage frm = DrawingHelpers.Manager(from, image.VisioID);
             Assert.Equal(new[] { "图纸换站成功。" }, UiTest.Modal(() => UiTest.Call(frm, "MoveToSubstation_Click"), dialog =>
             {
                 ((FrmMoveToSubstation)dialog).cmbNewSubstation.SelectedValue = to;
@@ -191,10 +191,10 @@ namespace EDNMS.Tests
         [Fact]
         public void ADrawingIsDeletedWithItsDevices()
         {
-            string stationId = Issue8.NewStation();
+            string stationId = DrawingHelpers.NewStation();
             Document doc;
-            VisioImage image = Issue8.SavedDrawing(stationId, NewName(), out doc);
-            FrmImageManage frm = Issue8.Manager(stationId, image.VisioID);
+            VisioImage image = DrawingHelpers.SavedDrawing(stationId, NewName(), out doc);
+            FrmImageManage frm = DrawingHelpers.Manager(stationId, image.VisioID);
             Assert.Equal(new[] { "您确定要删除选定的图纸么？", "操作成功" }, UiTest.Modal(() => UiTest.Call(frm, "Delete_Click"), answer: DialogResult.Yes));
             Assert.Null(bll.SelectVisioById(image.VisioID));
             Assert.Equal(0, Devices("导线", image.VisioID));
@@ -204,12 +204,12 @@ namespace EDNMS.Tests
         [Fact]
         public void AStationIsDeletedWithItsDrawings()
         {
-            string stationId = Issue8.NewStation();
+            string stationId = DrawingHelpers.NewStation();
             Document doc;
-            VisioImage first = Issue8.SavedDrawing(stationId, NewName(), out doc);
-            VisioImage second = Issue8.SavedDrawing(stationId, NewName(), out doc);
-            FrmImageManage frm = Issue8.Manager(stationId);
-            Issue8.OnMainWindow(main => Assert.Equal("操作成功", UiTest.Modal(() => UiTest.Call(frm, "Delete_Click"), answer: DialogResult.Yes).Last()));   // the main window's station pane is listed again
+            VisioImage first = DrawingHelpers.SavedDrawing(stationId, NewName(), out doc);
+            VisioImage second = DrawingHelpers.SavedDrawing(stationId, NewName(), out doc);
+            FrmImageManage frm = DrawingHelpers.Manager(stationId);
+            DrawingHelpers.OnMainWindow(main => Assert.Equal("操作成功", UiTest.Modal(() => UiTest.Call(frm, "Delete_Click"), answer: DialogResult.Yes).Last()));   // the main window's station pane is listed again
             Assert.False(new SubStationDAL().ExistByID(stationId));
             Assert.Null(bll.SelectVisioById(first.VisioID));
             Assert.Null(bll.SelectVisioById(second.VisioID));
@@ -219,7 +219,7 @@ namespace EDNMS.Tests
         [Fact]
         public void ANewStationIsCreatedAndAnEmptyOrDuplicateNameIsRefused()
         {
-            string stationId = Issue8.NewStation();
+            string stationId = DrawingHelpers.NewStation();
             string existing = new SubstationBLL().GetAllSubstations().Single(s => s.StationID == stationId).StationName;
             FrmNewSubstation frm = new FrmNewSubstation();
             Assert.Equal(new[] { "请输入变电站名称." }, UiTest.Modal(() => UiTest.Call(frm, "reOk_Click"), answer: DialogResult.Yes));
@@ -239,11 +239,11 @@ namespace EDNMS.Tests
         [Fact]
         public void SelectByTypeSelectsTheShapesOfTheMastersChosen()
         {
-            Issue8.OnMainWindow(main =>
+            DrawingHelpers.OnMainWindow(main =>
             {
-                main.CreateNewDocument(Issue8.Template);
-                Shape transformer = Issue8.Drop(main.VisDocument, "配网设备.vss", "变压器", 2, "Name", "1#主变");
-                Issue8.Drop(main.VisDocument, "配网设备.vss", "开关", 4, "Name", "K1");
+                main.CreateNewDocument(DrawingHelpers.Template);
+                Shape transformer = DrawingHelpers.Drop(main.VisDocument, "配网设备.vss", "变压器", 2, "Name", "1#主变");
+                DrawingHelpers.Drop(main.VisDocument, "配网设备.vss", "开关", 4, "Name", "K1");
 
                 FrmSelectType frm = new FrmSelectType();
                 frm.Show();

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 9: the items of a list.</summary>
-    internal static class Issue9
+    /// <summary>Properties: the items of a list.</summary>
+    internal static class PropertyHelpers
     {
         internal static string[] Texts(ListView list)
         {

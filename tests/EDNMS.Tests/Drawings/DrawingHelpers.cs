@@ -12,8 +12,8 @@ using VisioLibrary;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 8: a main window of its own, the drawing manager, and a drawing made from the seeded default template.</summary>
-    internal static class Issue8
+    /// <summary>Drawings: a main window of its own, the drawing manager, and a drawing made from the seeded default template.</summary>
+    internal static class DrawingHelpers
     {
         /// <summary>The seeded default template (named, as other tests may add a default of their own for a while).</summary>
         internal const string Template = "5d0e7a3c-2b61-4f7e-9c1a-8e3b6d2f4a01";

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    [Collection("Issue14")]
+    [Collection("Settings")]
     public class FrmPasswordTests
     {
         private readonly LoginBLL loginBll = new LoginBLL();

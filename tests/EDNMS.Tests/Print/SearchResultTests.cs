@@ -16,7 +16,7 @@ namespace EDNMS.Tests
 
         private static Shape Device(Page page, double x, string type, string reference, string spec, string length, string capacity)
         {
-            return Issue13.Box(page, x, type, "Type", type, "Name", reference, "Spec", spec, "Length", length, "Capacity", capacity);
+            return PrintHelpers.Box(page, x, type, "Type", type, "Name", reference, "Spec", spec, "Length", length, "Capacity", capacity);
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace EDNMS.Tests
         private FrmAddProperty AddForm(string name, string type, string value)
         {
             FrmAddProperty frm = Open<FrmAddProperty>();
-            Issue9.Select(UiTest.Field<ListView>(frm, "lstProperty"), deviceType);
+            PropertyHelpers.Select(UiTest.Field<ListView>(frm, "lstProperty"), deviceType);
             UiTest.Call(frm, "btnAdd_Click");
             UiTest.Field<TextBox>(frm, "txt_Name").Text = name;
             UiTest.Field<ComboBox>(frm, "cbx_ClassType").SelectedItem = type;
@@ -128,8 +128,8 @@ namespace EDNMS.Tests
         {
             using (FrmEditProperty frm = Open<FrmEditProperty>())
             {
-                Issue9.Select(UiTest.Field<ListView>(frm, "lstMaster"), deviceType);
-                Issue9.Select(UiTest.Field<ListView>(frm, "lstProperty"), "名称");
+                PropertyHelpers.Select(UiTest.Field<ListView>(frm, "lstMaster"), deviceType);
+                PropertyHelpers.Select(UiTest.Field<ListView>(frm, "lstProperty"), "名称");
                 Assert.Equal("杆", UiTest.Field<TextBox>(frm, "txt_Value").Text);
                 Assert.Equal("1", UiTest.Field<TextBox>(frm, "txt_SortKey").Text);
                 UiTest.Field<TextBox>(frm, "TxtPrompt").Text = "杆号";

@@ -9,8 +9,8 @@ using VisioLibrary;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 11: what a background worker posts back, a save dialog, a drawing of one line.</summary>
-    internal static class Issue11
+    /// <summary>Line loss: what a background worker posts back, a save dialog, a drawing of one line.</summary>
+    internal static class LineLossHelpers
     {
         /// <summary>
         /// Runs action with a synchronization context of this thread, then runs what a background worker posts back

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    [Collection("Issue14")]
+    [Collection("Settings")]
     public class RegDlgTests
     {
         [Fact]

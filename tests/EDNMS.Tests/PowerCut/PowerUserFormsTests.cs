@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 12: the power users of a device through FrmPowerUser's handlers and the dialogs they open.</summary>
+    /// <summary>Power cut: the power users of a device through FrmPowerUser's handlers and the dialogs they open.</summary>
     [Collection("DeviceTables")]   // opens forms: runs apart from the parallel tests
     public class PowerUserFormsTests
     {

@@ -23,8 +23,8 @@ namespace EDNMS.Tests
             Document doc = new Application().Documents.Add("");
             Page page = doc.Pages.Add();
             page.Name = dataName;
-            Shape frame = Issue13.Box(page, 0, "1#", "Image", "1", "ImageName", "图纸一");
-            Shape other = Issue13.Box(doc.Pages[1], 0, "other", "ImageName", "不保存");
+            Shape frame = PrintHelpers.Box(page, 0, "1#", "Image", "1", "ImageName", "图纸一");
+            Shape other = PrintHelpers.Box(doc.Pages[1], 0, "other", "ImageName", "不保存");
             other.Name = "OtherPage";
 
             Assert.Equal(2, bll.SaveAssetsData(doc, false, dataName));
@@ -33,7 +33,7 @@ namespace EDNMS.Tests
 
             // added again: the saved values stay, a new property is added
             VisioUtility.SetShapeProperty(frame, "ImageName", "图纸二");
-            Issue13.Box(page, 2, "2#", "ImageID", "ID2");
+            PrintHelpers.Box(page, 2, "2#", "ImageID", "ID2");
             Assert.Equal(1, bll.SaveAssetsData(doc, false, dataName));
             Assert.Equal("图纸一", Value(dataName, frame.Name, "ImageName"));
 

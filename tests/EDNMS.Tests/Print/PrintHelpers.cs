@@ -3,8 +3,8 @@ using VisioLibrary;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 13: shapes with data.</summary>
-    internal static class Issue13
+    /// <summary>Print: shapes with data.</summary>
+    internal static class PrintHelpers
     {
         /// <summary>A box on the page with the given Prop cells (name, value as text).</summary>
         internal static Shape Box(Page page, double x, string text, params string[] props)

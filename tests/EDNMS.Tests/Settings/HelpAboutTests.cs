@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    [Collection("Issue14")]
+    [Collection("Settings")]
     public class HelpAboutTests
     {
         [Fact]

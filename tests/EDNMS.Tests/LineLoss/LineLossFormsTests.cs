@@ -35,7 +35,7 @@ namespace EDNMS.Tests
                 parameters.SaveHourDegree(hour, visioID, 120m, 90m);
             }
 
-            Microsoft.Office.Interop.Visio.Application app = Issue11.Drawing(lineModel, "2", formerModel, "400");
+            Microsoft.Office.Interop.Visio.Application app = LineLossHelpers.Drawing(lineModel, "2", formerModel, "400");
             // the line selected in search mode is this client's search result; the menu then builds the model of the drawing
             app.ActiveWindow.SelectAll();
             new VisioImageBLL().SaveSearchResult(ip, app.ActiveWindow);
@@ -171,8 +171,8 @@ namespace EDNMS.Tests
                 Assert.Equal("8", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems[1].Text);
 
                 Button export = UiTest.Field<Button>(form, "oy033XxPQW");
-                var done = UiTest.Modal(() => Issue11.Pump(() => UiTest.Call(form, "btnExport_Click"), () => export.Enabled),
-                                         f => Issue11.SaveAs(f, file), DialogResult.No);
+                var done = UiTest.Modal(() => LineLossHelpers.Pump(() => UiTest.Call(form, "btnExport_Click"), () => export.Enabled),
+                                         f => LineLossHelpers.SaveAs(f, file), DialogResult.No);
                 Assert.Equal(new[] { "数据导出成功！是否打开Excel文件？" }, done);
                 using (FileStream stream = File.OpenRead(file))
                 {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    /// <summary>Issue 12: same tower through FrmSameTower's handlers.</summary>
+    /// <summary>Power cut: same tower through FrmSameTower's handlers.</summary>
     [Collection("DeviceTables")]
     public class SameTowerFormTests
     {

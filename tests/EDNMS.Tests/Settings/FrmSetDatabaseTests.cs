@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EDNMS.Tests
 {
-    [Collection("Issue14")]
+    [Collection("Settings")]
     public class FrmSetDatabaseTests
     {
         [Fact]

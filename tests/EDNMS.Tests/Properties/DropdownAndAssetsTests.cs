@@ -30,7 +30,7 @@ namespace EDNMS.Tests
                     ListView fields = UiTest.Field<ListView>(frm, "lvItems"), values = UiTest.Field<ListView>(frm, "lvSelected");
                     TextBox value = UiTest.Field<TextBox>(frm, "txtValue");
                     types.SelectedItem = deviceType;
-                    Assert.Equal(new[] { "型号" }, Issue9.Texts(fields));
+                    Assert.Equal(new[] { "型号" }, PropertyHelpers.Texts(fields));
 
                     // an empty value is refused and adds nothing
                     Assert.Equal(new[] { "请选择属性并输入下拉列表值！" }, UiTest.Modal(() => UiTest.Call(frm, "copyButton_Click")));
@@ -42,10 +42,10 @@ namespace EDNMS.Tests
                         value.Text = v;
                         UiTest.Call(frm, "copyButton_Click");
                     }
-                    Assert.Equal(new[] { "S11-200", "S13-400" }, Issue9.Texts(values).OrderBy(v => v));
-                    Issue9.Select(values, "S11-200");
+                    Assert.Equal(new[] { "S11-200", "S13-400" }, PropertyHelpers.Texts(values).OrderBy(v => v));
+                    PropertyHelpers.Select(values, "S11-200");
                     UiTest.Call(frm, "cancelButton_Click");
-                    Assert.Equal(new[] { "S13-400" }, Issue9.Texts(values));
+                    Assert.Equal(new[] { "S13-400" }, PropertyHelpers.Texts(values));
                     Assert.True(frm.IsModified);
                 }
 
@@ -75,7 +75,7 @@ namespace EDNMS.Tests
                 {
                     frm.Show();
                     ListView devices = UiTest.Field<ListView>(frm, "lstDevice"), sum = UiTest.Field<ListView>(frm, "lstSum");
-                    Issue9.Select(devices, deviceType);
+                    PropertyHelpers.Select(devices, deviceType);
                     UiTest.Call(frm, "btnAdd_Click");
                     Assert.Null(devices.FindItemWithText(deviceType));
                     UiTest.Call(frm, "btnOK_Click");
@@ -88,8 +88,8 @@ namespace EDNMS.Tests
                 {
                     frm.Show();
                     ListView sum = UiTest.Field<ListView>(frm, "lstSum");
-                    Assert.Equal(bll.GetSumConfig(), Issue9.Texts(sum));
-                    Issue9.Select(sum, deviceType);
+                    Assert.Equal(bll.GetSumConfig(), PropertyHelpers.Texts(sum));
+                    PropertyHelpers.Select(sum, deviceType);
                     UiTest.Call(frm, "btnRemove_Click");
                     UiTest.Call(frm, "btnOK_Click");
                 }
