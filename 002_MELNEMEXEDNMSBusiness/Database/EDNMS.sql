@@ -698,7 +698,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
         <Row Section="243" Index="6" Name="Length">
-          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="1" Formula="&quot;长度(km)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
@@ -890,7 +890,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
         <Row Section="243" Index="6" Name="Length">
-          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="1" Formula="&quot;长度(km)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
@@ -1094,7 +1094,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
         <Row Section="243" Index="6" Name="Length">
-          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="1" Formula="&quot;长度(km)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
@@ -1292,7 +1292,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
         <Row Section="243" Index="6" Name="Length">
-          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="1" Formula="&quot;长度(km)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
@@ -1487,7 +1487,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
         <Row Section="243" Index="6" Name="Length">
-          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="1" Formula="&quot;长度(km)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
@@ -1721,7 +1721,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
         <Row Section="243" Index="6" Name="Length">
-          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="1" Formula="&quot;长度(km)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />
@@ -1949,7 +1949,7 @@ INSERT INTO TD_Stencils (StencilsGuid, StencilsName, TemplateId, StencilsData, D
           <Cell Column="0" Formula="&quot;&quot;" />
         </Row>
         <Row Section="243" Index="6" Name="Length">
-          <Cell Column="1" Formula="&quot;长度(m)&quot;" />
+          <Cell Column="1" Formula="&quot;长度(km)&quot;" />
           <Cell Column="2" Formula="&quot;Length&quot;" />
           <Cell Column="3" Formula="&quot;&quot;" />
           <Cell Column="4" Formula="&quot;06&quot;" />

@@ -28,6 +28,25 @@ namespace EDNMS.Tests
             }
         }
 
+        /// <summary>The rightmost dark column of the quarter as printed on an A4 sheet with 25 mm margins all round.</summary>
+        private static int PrintedRightEdge(FrmPrint frm)
+        {
+            PageSettings page = Portal.gc.MainDialog.PrintDocument.DefaultPageSettings;
+            page.Margins = new Margins(98, 98, 98, 98);
+            PageSettings sheetSettings = (PageSettings)page.Clone();   // the printer's page: its Bounds is the whole sheet
+            sheetSettings.PaperSize = new PaperSize("A4", 827, 1169);
+            sheetSettings.Margins = new Margins(0, 0, 0, 0);
+            using (Bitmap sheet = new Bitmap(827, 1169))
+            using (Graphics g = Graphics.FromImage(sheet))
+            {
+                UiTest.Call(frm, "pDoc_PrintPage", null, new PrintPageEventArgs(g, Rectangle.Empty, sheetSettings.Bounds, sheetSettings));
+                for (int x = sheet.Width - 1; x >= 0; x--)
+                    for (int y = 0; y < sheet.Height; y++)
+                        if (sheet.GetPixel(x, y).R < 128) return x;
+                return -1;
+            }
+        }
+
         [Fact]
         public void QuartersFittedPageAndSelectionArePreviewedAndTheRangePrintedToAFile()
         {
@@ -57,6 +76,7 @@ namespace EDNMS.Tests
                     Assert.Equal(picture.Width / 2, UiTest.Field<int>(frm, "leftstep"));
                     Assert.Equal(0, UiTest.Field<int>(frm, "topstep"));
                     Assert.True(QuarterShowsAShape(frm));
+                    Assert.InRange(PrintedRightEdge(frm), 827 / 2, 827 - 98 - 1);   // printed inside the right margin
                     UiTest.Field<RadioButton>(frm, "rbtnBottomLeft").PerformClick();
                     Assert.Equal(picture.Height / 2, UiTest.Field<int>(frm, "topstep"));
                     Assert.True(QuarterShowsAShape(frm));

@@ -145,6 +145,7 @@ namespace EDNMS.Tests
             Shape former = DrawingHelpers.Drop(form.VisDocument, "线损设备.vss", "配电变压器", 5, "Name", "1");
             VisioUtility.SetShapeProperty(line, "Spec", "LGJ-" + model);
             VisioUtility.SetShapeProperty(line, "Length", "2");
+            Assert.Equal("长度(km)", VisioUtility.GetShapeCellValue(line, "Prop.Length.Prompt"));   // the unit LineLossDAL computes in
             VisioUtility.SetShapeProperty(former, "Spec", "S11-" + model);
             VisioUtility.SetShapeProperty(former, "Capacity", "400");
             Glue(line, "BeginX", breaker);

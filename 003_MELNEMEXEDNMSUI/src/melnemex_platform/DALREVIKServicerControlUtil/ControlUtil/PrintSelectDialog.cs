@@ -223,7 +223,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             PrintDocument pDoc = Portal.gc.MainDialog.PrintDocument;
             Margins margins = pDoc.DefaultPageSettings.Margins;
-            Rectangle destRect = new Rectangle(margins.Left, margins.Top, e.PageSettings.Bounds.Width - margins.Right, e.PageSettings.Bounds.Height - margins.Bottom);
+            Rectangle destRect = new Rectangle(margins.Left, margins.Top, e.PageSettings.Bounds.Width - margins.Left - margins.Right, e.PageSettings.Bounds.Height - margins.Top - margins.Bottom);
             e.Graphics.Clear(Color.White);
             if (this.rbtnFitPage.Checked == true)
             {
