@@ -329,11 +329,11 @@ CREATE OR REPLACE TABLE t_LineLossConnection (
 );
 
 -- == Sign-in and function permissions (LoginDAL; GlobalControl.HasAuthorized) ==
--- The users who may sign in; Password holds the SHA-256 of the password in lower-case hex (LoginBLL).
+-- The users who may sign in; Password holds "salt:hash" in Base64, PBKDF2 with SHA-256 and 10000 rounds (LoginBLL).
 CREATE OR REPLACE TABLE T_SYS_USER (
     LoginName varchar(50) NOT NULL PRIMARY KEY,
     UserName nvarchar(50),
-    Password varchar(64) NOT NULL
+    Password varchar(128) NOT NULL
 );
 
 -- The function ids each user holds: the ids the program checks before it enables a command.
@@ -345,7 +345,7 @@ CREATE OR REPLACE TABLE T_SYS_USER_FUNCTION (
 
 -- The administrator (admin / admin) holds every id the code checks: AuthorizationConst (drawing manager),
 -- the string table's power-user ids, the drawing's save and the MainForm menu ids whose text was lost.
-INSERT INTO T_SYS_USER (LoginName, UserName, Password) VALUES ('admin', '系统管理员', SHA2('admin', 256));
+INSERT INTO T_SYS_USER (LoginName, UserName, Password) VALUES ('admin', '系统管理员', 'wZmXDy+Mp9to8J2Y/B+whQ==:zO2wk48aokxatNP6+PElVSmuRlNveXl9HlVVtTd1o+Y=');
 INSERT INTO T_SYS_USER_FUNCTION (LoginName, FunctionID) VALUES
     ('admin', 'ImageManage/NewImage'), ('admin', 'ImageManage/SaveImage'), ('admin', 'ImageManage/NewSubstation'),
     ('admin', 'ImageManage/DelImage'), ('admin', 'ImageManage/EditImageName'), ('admin', 'ImageManage/MoveImage'),

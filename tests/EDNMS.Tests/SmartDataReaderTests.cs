@@ -16,6 +16,7 @@ namespace EDNMS.Tests
             table.Columns.Add("B", typeof(bool));
             table.Columns.Add("T", typeof(DateTime));
             table.Columns.Add("G", typeof(string));
+            table.Columns.Add("X", typeof(byte[]));
             table.Rows.Add(row);
             SmartDataReader reader = new SmartDataReader(table.CreateDataReader());
             Assert.True(reader.Read());
@@ -25,7 +26,7 @@ namespace EDNMS.Tests
         [Fact]
         public void NullColumnsGiveTheDefaults()
         {
-            SmartDataReader reader = ReaderOf(new object[] { DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value });
+            SmartDataReader reader = ReaderOf(new object[] { DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value, DBNull.Value });
             Assert.Equal(0, reader.GetInt32("I"));
             Assert.Equal(0m, reader.GetDecimal("D"));
             Assert.Equal("", reader.GetString("S"));
@@ -33,6 +34,7 @@ namespace EDNMS.Tests
             Assert.Equal(new DateTime(2000, 1, 1), reader.GetDateTime("T"));
             Assert.Equal(Guid.Empty, reader.GetGuid("G"));
             Assert.Null(reader.GetBytes("S"));
+            Assert.Null(reader.GetBytes("X"));
         }
 
         [Fact]
@@ -40,7 +42,7 @@ namespace EDNMS.Tests
         {
             Guid id = Guid.NewGuid();
             DateTime when = new DateTime(2015, 6, 23, 8, 30, 0);
-            SmartDataReader reader = ReaderOf(new object[] { 42, 3.5m, "10kV", true, when, id.ToString() });
+            SmartDataReader reader = ReaderOf(new object[] { 42, 3.5m, "10kV", true, when, id.ToString(), new byte[] { 0xD0, 0xCF, 0x11 } });
             Assert.Equal(42, reader.GetInt32("I"));
             Assert.Equal(3.5m, reader.GetDecimal("D"));
             Assert.Equal(3.5d, reader.GetDouble("D"));
@@ -50,6 +52,7 @@ namespace EDNMS.Tests
             Assert.Equal(when, reader.GetDateTime("T"));
             Assert.Equal(id, reader.GetGuid("G"));
             Assert.Equal(new byte[] { 0x31, 0x30, 0x6B, 0x56 }, reader.GetBytes("S"));
+            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11 }, reader.GetBytes("X"));
             Assert.Throws<ArgumentException>(() => reader.GetString("Missing"));
         }
     }

@@ -137,10 +137,8 @@ namespace MELNEMEX.EDNMS.DAL
             Database database = DatabaseFactory.CreateDatabase();
             string strSql = @"SELECT COUNT(*) FROM EmendLog WHERE ID=@ID";
             DbCommand dbCommand = database.GetSqlStringCommand(strSql);
-            database.AddOutParameter(dbCommand, "count", DbType.Int32, 4);
             database.AddInParameter(dbCommand, "ID", DbType.Int32, ID);
-            database.ExecuteNonQuery(dbCommand);
-            int intValue = int.Parse(database.GetParameterValue(dbCommand, "count").ToString());
+            int intValue = Convert.ToInt32(database.ExecuteScalar(dbCommand));
             if (intValue > 0)
             {
                 return true;

@@ -81,6 +81,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             bool blnResult = false;
             DbTransaction transaction = DBHelper.CreateTransaction();
+            DbConnection cnn = transaction.Connection;
             try
             {
                 string strStatus = member_DAL.Approve(approveInfo, transaction);
@@ -95,6 +96,10 @@ namespace MELNEMEX.EDNMS.Business
                 transaction.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
+            }
+            finally
+            {
+                cnn.Close();
             }
             return blnResult;
         }

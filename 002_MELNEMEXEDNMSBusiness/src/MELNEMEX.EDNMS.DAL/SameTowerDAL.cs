@@ -144,6 +144,7 @@ namespace MELNEMEX.EDNMS.DAL
             }
             catch (Exception ex)
             {
+                LogTextHelper.Error(ex);
                 return false;
             }
         }
@@ -168,7 +169,8 @@ namespace MELNEMEX.EDNMS.DAL
             }
             catch (Exception ex)
             {
-                return false;
+                LogTextHelper.Error(ex);
+                throw;
             }
         }
     }

@@ -132,12 +132,12 @@ namespace MELNEMEX.EDNMS.DAL
         public byte[] GetBytes(string column)
         {
             int columnIndex = this.internalDataReader.GetOrdinal(column);
-            string result = this.internalDataReader.IsDBNull(columnIndex) ? null : this.internalDataReader[column].ToString();
+            object result = this.internalDataReader.IsDBNull(columnIndex) ? null : this.internalDataReader[column];
             if (result == null)
             {
                 return null;
             }
-            return System.Text.Encoding.UTF8.GetBytes(result);
+            return result as byte[] ?? System.Text.Encoding.UTF8.GetBytes(result.ToString());
         }
 
         /// <summary>

@@ -97,9 +97,15 @@ namespace EDNMS.Tests
             Assert.Equal("新增", emend.OperationType);
             Assert.Equal("管理员", emend.Operator);
 
-            // saved again: the row is updated
+            // saved again: the row is updated; each save gives its connection back, so saving opens no more connections
             pole2.Text = "2#杆改";
-            Assert.True(bll.SaveDrawing(image, doc, app.ActiveWindow, local, null, new List<string>(), new Dictionary<string, ShapeTypeLogInfo>(), user, ApproveType.未知));
+            Func<int> connections = () => Convert.ToInt32(VisioImageDALTests.Scalar("SELECT VARIABLE_VALUE FROM information_schema.GLOBAL_STATUS WHERE VARIABLE_NAME='THREADS_CONNECTED'"));
+            int before = connections();
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.True(bll.SaveDrawing(image, doc, app.ActiveWindow, local, null, new List<string>(), new Dictionary<string, ShapeTypeLogInfo>(), user, ApproveType.未知));
+            }
+            Assert.InRange(connections(), 0, before + 1);
 
             string opened = TempFile(".vsd");
             VisioImage again = bll.OpenDocument(opened, image.VisioID, stencils, true);

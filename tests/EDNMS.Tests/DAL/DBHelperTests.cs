@@ -15,6 +15,8 @@ namespace EDNMS.Tests
         {
             Assert.True(DBHelper.TestConnection(ConfigurationManager.ConnectionStrings["SDEConnection"].ConnectionString));
             Assert.True(DBHelper.TestConnection());
+            // a database that is not there: false, not an exception
+            Assert.False(DBHelper.TestConnection(ConfigurationManager.ConnectionStrings["SDEConnection"].ConnectionString.Replace("Database=dbo", "Database=nodb")));
         }
 
         [Fact]

@@ -69,7 +69,7 @@ namespace EDNMS.Tests
         [Fact]
         public void CreateAddSynchronizeAndDeleteProperties()
         {
-            string deviceType = "杆塔" + Guid.NewGuid().ToString("N");
+            string deviceType = "杆塔" + Guid.NewGuid().ToString("N"), failing = "杆塔" + Guid.NewGuid().ToString("N");
             List<StencilPropertyInfo> properties = TowerProperties();
             try
             {
@@ -112,10 +112,17 @@ namespace EDNMS.Tests
                 Assert.DoesNotContain("电压", Columns(tableName));
                 Assert.Null(Description(tableId, "电压", "ValueType"));
                 Assert.False(dal.SynchronizeDelete("无此设备" + Guid.NewGuid().ToString("N"), "电压", null));
+
+                // a table that cannot be made (a property named like its key column) fails and leaves no table row
+                List<StencilPropertyInfo> withKey = TowerProperties();
+                withKey.Add(Prop("ID", PropType.visPropTypeString, "DBString", 0));
+                Assert.ThrowsAny<Exception>(() => dal.Synchronize(failing, withKey));
+                Assert.Equal("", dal.GetTableName(failing));
             }
             finally
             {
                 DropDeviceType(deviceType);
+                DropDeviceType(failing);
             }
         }
 

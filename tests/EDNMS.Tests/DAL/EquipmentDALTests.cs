@@ -66,6 +66,12 @@ namespace EDNMS.Tests
                 Assert.Equal(0, Count(t1, "VisioID='" + v1 + "'"));
                 Assert.Equal(0, Count(t2, "VisioID='" + v1 + "'"));
 
+                // a drawing whose devices still have symbol points keeps them
+                string point = Guid.NewGuid().ToString();
+                DeviceTableDALTests.Exec("INSERT INTO p_DeviceSymbolPoint(ID,VisioID) VALUES ('" + point + "','" + v2 + "')");
+                InTransaction(tx => Assert.True(dal.DeleteNoUsedDevice(v2, tx)), true);
+                Assert.Equal(1, Count(t1, "1=1"));
+                DeviceTableDALTests.Exec("DELETE FROM p_DeviceSymbolPoint WHERE ID='" + point + "'");
                 InTransaction(tx => Assert.True(dal.DeleteNoUsedDevice(v2, tx)), true);
                 Assert.Equal(0, Count(t1, "1=1"));
                 Assert.Equal(0, Count(t2, "1=1"));

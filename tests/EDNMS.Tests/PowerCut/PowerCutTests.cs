@@ -65,6 +65,7 @@ namespace EDNMS.Tests
             Application app = new Application();
             Shape[] s = Network(app);
             Shape k2 = s[3], m3 = s[4], k4 = s[5], m4 = s[7];
+            k4.get_CellsU("Prop.EquipGuid").FormulaU = "\"开关'甲'" + Guid.NewGuid().ToString("N") + "\"";   // a device ID with a quote
             string[] users = { "PC" + Guid.NewGuid().ToString("N").Substring(0, 10), "PC" + Guid.NewGuid().ToString("N").Substring(0, 10), "PC" + Guid.NewGuid().ToString("N").Substring(0, 10) };
             PowerUserBLL userBll = new PowerUserBLL();
             foreach (string user in users)

@@ -141,7 +141,8 @@ namespace EDNMS.Tests
             StencilPropertyInfo onShape = bll.GetProperty(shape, "名称");
             Assert.Equal(new object[] { "杆号", true }, new object[] { onShape.Prompt, onShape.InVisible });
 
-            // a row put into the master later reaches the shape through FrmRefreshProperty
+            // a row put into the master later reaches the shape through FrmRefreshProperty; the shape keeps its own format
+            VisioUtility.SetShapeCellValue(shape, VisioUtility.ShapeField.Format, "名称", "0.00");
             using (FrmRefreshProperty frm = Open<FrmRefreshProperty>())
             {
                 new PropertyVOL().Insert(Master, new StencilPropertyInfo { Name = "高度", SortKey = "002", Value = "12" });
@@ -149,6 +150,7 @@ namespace EDNMS.Tests
                 frm.Close();
             }
             Assert.Equal("12", VisioUtility.GetShapeCellValue(shape, "Prop.高度"));
+            Assert.Equal("0.00", bll.GetProperty(shape, "名称").Format);
         }
     }
 }

@@ -49,6 +49,12 @@ namespace EDNMS.Tests
                 }
                 Assert.Null(loginBll.Login("pwuser", "old"));
                 Assert.Equal("改密码", loginBll.Login("pwuser", "new").UserName);
+
+                // the same password stored again is salted anew: another stored value, and it still signs in
+                string stored = (string)DeviceTableDALTests.Scalar("SELECT Password FROM T_SYS_USER WHERE LoginName = 'pwuser'");
+                Assert.True(loginBll.ChangePassword("pwuser", "new", "new"));
+                Assert.NotEqual(stored, DeviceTableDALTests.Scalar("SELECT Password FROM T_SYS_USER WHERE LoginName = 'pwuser'"));
+                Assert.NotNull(loginBll.Login("pwuser", "new"));
             }
             finally
             {

@@ -84,10 +84,8 @@ namespace MELNEMEX.EDNMS.DAL
 			Database db = DatabaseFactory.CreateDatabase();
 			string sql = "SELECT COUNT(*) FROM EDNMS_VarParameter WHERE [ID]=@ID";
 			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
-			db.AddOutParameter(objCommand, "@Count", System.Data.DbType.Int32, 4);
 			db.AddInParameter(objCommand, "@ID", System.Data.DbType.String, ID);
-			db.ExecuteNonQuery(objCommand);
-			int i = int.Parse(db.GetParameterValue(objCommand, "@Count").ToString());
+			int i = Convert.ToInt32(db.ExecuteScalar(objCommand));
 			bool result = !(i <= 0);
 			return result;
 		}

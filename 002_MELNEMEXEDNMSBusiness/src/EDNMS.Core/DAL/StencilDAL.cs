@@ -95,7 +95,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             List<StencilInfo> stencilList = new List<StencilInfo>();
             Database db = DatabaseFactory.CreateDatabase();
-            string sqlCommand = @"SELECT * FROM dbo.TD_Stencils where templateid like '%'||@tempID||'%'";
+            string sqlCommand = @"SELECT * FROM dbo.TD_Stencils where templateid like CONCAT('%',@tempID,'%')";
             DbCommand dbCommand = db.GetSqlStringCommand(sqlCommand);
             db.AddInParameter(dbCommand, "@tempID", DbType.String, templateID);
             StencilInfo stencil = null;

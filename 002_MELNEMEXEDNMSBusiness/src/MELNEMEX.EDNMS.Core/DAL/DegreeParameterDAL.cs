@@ -150,11 +150,9 @@ namespace MELNEMEX.EDNMS.DAL
             string sql = "select count(1) from [DegreeParameter] " +
                           "WHERE  VisioID = @VisioID and LogTime = @LogTime ";
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
-            db.AddOutParameter(dbCommand, "CNT", DbType.Int32, 4);
             db.AddInParameter(dbCommand, "@VisioID", DbType.String, VisioID);
             db.AddInParameter(dbCommand, "@LogTime", DbType.Int32, Hour);
-            db.ExecuteNonQuery(dbCommand);
-            int count = int.Parse(db.GetParameterValue(dbCommand, "CNT").ToString());
+            int count = Convert.ToInt32(db.ExecuteScalar(dbCommand));
             if (count > 0)
             {
                 flag = true;

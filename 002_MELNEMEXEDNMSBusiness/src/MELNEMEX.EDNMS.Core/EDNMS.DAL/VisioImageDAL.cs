@@ -132,10 +132,8 @@ namespace MELNEMEX.EDNMS.DAL
             database = (Database)DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageInfo WHERE VisioID =@VisioID";
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
-            database.AddOutParameter(dcmd, ADConstants.CountDBParm, DbType.Int32, 4);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
-            database.ExecuteNonQuery(dcmd);
-            count = int.Parse(database.GetParameterValue(dcmd, ADConstants.CountDBParm).ToString());
+            count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
             {
                 result = true;
@@ -163,10 +161,8 @@ namespace MELNEMEX.EDNMS.DAL
             database = (Database)DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioName =@VisioName";
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
-            database.AddOutParameter(dcmd, ADConstants.CountDBParm, DbType.Int32, 4);
             database.AddInParameter(dcmd, ADConstants.VisioNameDBParm, DbType.String, visioName);
-            database.ExecuteNonQuery(dcmd);
-            count = int.Parse(database.GetParameterValue(dcmd, ADConstants.CountDBParm).ToString());
+            count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
             {
                 result = true;
@@ -434,10 +430,8 @@ namespace MELNEMEX.EDNMS.DAL
             string sqlSelect = "SELECT COUNT(*) FROM TemplateInfo WHERE TemplateID =@" + ADConstants.TemplateIDDBField;
 
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
-            database.AddOutParameter(dcmd, ADConstants.CountDBParm, DbType.Int32, 4);
             database.AddInParameter(dcmd, ADConstants.TemplateIDDBParm, DbType.String, templateID);
-            database.ExecuteNonQuery(dcmd);
-            count = int.Parse(database.GetParameterValue(dcmd, ADConstants.CountDBParm).ToString());
+            count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
             {
                 result = true; 
@@ -719,10 +713,8 @@ namespace MELNEMEX.EDNMS.DAL
             database = (Database)DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioID =@VisioID";
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
-            database.AddOutParameter(dcmd, ADConstants.CountDBParm, DbType.Int32, 4);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
-            database.ExecuteNonQuery(dcmd);
-            count = int.Parse(database.GetParameterValue(dcmd, ADConstants.CountDBParm).ToString());
+            count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
             {
                 result = true;

@@ -54,11 +54,6 @@ namespace MELNEMEX.EDNMS.DAL
                 dbCmd = db.GetSqlStringCommand(delDeviceCmdSql);
                 db.AddInParameter(dbCmd, "@VisioID", DbType.String, visioID);
                 db.ExecuteNonQuery(dbCmd, transaction);
-
-                delDeviceCmdSql = string.Format("delete from {0} where VisioID = @VisioID", info.TableName);
-                dbCmd = db.GetSqlStringCommand(delDeviceCmdSql);
-                db.AddInParameter(dbCmd, "@VisioID", DbType.String, visioID);
-                db.ExecuteNonQuery(dbCmd, transaction);
             }
 
             returnFlag = true;

@@ -43,6 +43,7 @@ namespace MELNEMEX.EDNMS.Business
 
             //数据库事务
             DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbConnection cnn = cn.Connection;
 
             bool isSuccess = false;
             try
@@ -88,6 +89,10 @@ namespace MELNEMEX.EDNMS.Business
                 cn.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
+            }
+            finally
+            {
+                cnn.Close();
             }
             return isSuccess;
         }

@@ -250,6 +250,7 @@ namespace MELNEMEX.EDNMS.Business
             bool result = false;
             //数据库事务
             DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbConnection cnn = cn.Connection;
 
             try
             {
@@ -265,6 +266,10 @@ namespace MELNEMEX.EDNMS.Business
                 cn.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
+            }
+            finally
+            {
+                cnn.Close();
             }
             return result;
         }
@@ -297,6 +302,7 @@ namespace MELNEMEX.EDNMS.Business
             bool result = false;
             //数据库事务
             DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbConnection cnn = cn.Connection;
 
             try
             {
@@ -314,6 +320,10 @@ namespace MELNEMEX.EDNMS.Business
                 cn.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
+            }
+            finally
+            {
+                cnn.Close();
             }
             return result;
         }
@@ -506,6 +516,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             //数据库事务
             DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbConnection cnn = cn.Connection;
 
             bool isSuccess = false;
             try
@@ -539,6 +550,10 @@ namespace MELNEMEX.EDNMS.Business
                 cn.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
+            }
+            finally
+            {
+                cnn.Close();
             }
             return isSuccess;
         }

@@ -31,7 +31,14 @@ namespace MELNEMEX.EDNMS.Business
             DbConnection conn;
             using (conn = new MySqlConnection(connectionString))
             {
-                conn.Open();
+                try
+                {
+                    conn.Open();
+                }
+                catch (DbException)
+                {
+                    return false;
+                }
                 if (conn.State == ConnectionState.Open)
                 {
                     result = true;

@@ -38,7 +38,7 @@ namespace MELNEMEX.EDNMS.UI
         /// <summary>
         /// 按界面上的设置组成连接字符串(其余选项照配置文件)并测试连接
         /// </summary>
-        /// <returns>连接成功时为连接字符串; 连接失败时报告原因, 返回null</returns>
+        /// <returns>连接成功时为连接字符串; 连接失败时提示(设置本身有误时带上原因), 返回null</returns>
         private string TestConnectionString()
         {
             string error = string.Empty;

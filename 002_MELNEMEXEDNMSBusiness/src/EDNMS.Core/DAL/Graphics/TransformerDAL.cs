@@ -131,10 +131,8 @@ namespace MELNEMEX.EDNMS.DAL
 			string strSqlCommand = "SELECT COUNT(*) FROM T_FA_TRANSFORMER WHERE Model=@Model";
 			DbCommand dbCommand = database.GetSqlStringCommand(strSqlCommand);
 			
-			database.AddOutParameter(dbCommand, "Count", DbType.Int32, 4);
 			database.AddInParameter(dbCommand, "Model", DbType.String, Model);
-			database.ExecuteNonQuery(dbCommand);
-			int count = int.Parse(database.GetParameterValue(dbCommand, "Count").ToString());
+			int count = Convert.ToInt32(database.ExecuteScalar(dbCommand));
 			if (count > 0)
 			{
 				return true;

@@ -130,17 +130,22 @@ namespace MELNEMEX.EDNMS.DAL
             #endregion
 
             #region 修改属性
-            UpdateKey.Add(updatedPropertyInfo);
+            try
+            {
+                UpdateKey.Add(updatedPropertyInfo);
 
-            isSuccess = Update(deviceTableInfo);
+                isSuccess = Update(deviceTableInfo);
 
 
-            List<StencilPropertyInfo> property = new List<StencilPropertyInfo>();
-            property.AddRange(oldProperties);
-            property.Add(updatedPropertyInfo);
-            BLL_List.AddDropdownListField(deviceType, property);
-
-            Dispose();
+                List<StencilPropertyInfo> property = new List<StencilPropertyInfo>();
+                property.AddRange(oldProperties);
+                property.Add(updatedPropertyInfo);
+                BLL_List.AddDropdownListField(deviceType, property);
+            }
+            finally
+            {
+                Dispose();
+            }
 
             return isSuccess;
             #endregion
@@ -324,6 +329,8 @@ namespace MELNEMEX.EDNMS.DAL
                 catch
                 {
                     tran.Rollback();
+                    dataBase.ExecuteNonQuery(dataBase.GetSqlStringCommand(string.Format("delete from p_DeviceTable where TableID='{0}'", tableInfo.TableId)));
+                    throw;
                 }
                 dbConnection.Close();
             }
@@ -443,24 +450,29 @@ namespace MELNEMEX.EDNMS.DAL
             bool isSuccess = false;
             #region 如果数据为空准备添加新表的信息
             DeviceTableInfo deviceTableInfo = GetDeviceTableByType(deviceType);
-            if (deviceTableInfo != null)
+            try
             {
-                CacheTableInfo(deviceTableInfo.TableId, properties);
-                #region 检查是下需要修改或增加字段
-                isSuccess = Update(deviceTableInfo);
-                #endregion
+                if (deviceTableInfo != null)
+                {
+                    CacheTableInfo(deviceTableInfo.TableId, properties);
+                    #region 检查是下需要修改或增加字段
+                    isSuccess = Update(deviceTableInfo);
+                    #endregion
+                }
+                else
+                {
+                    deviceTableInfo = GetNewDeviceTableInfo(deviceType);
+                    isSuccess = CreateNewTable(deviceTableInfo, properties);
+                }
+
+                //属性表
+                BLL_List.AddDropdownListField(deviceType, properties);
             }
-            else
+            finally
             {
-                deviceTableInfo = GetNewDeviceTableInfo(deviceType);
-                isSuccess = CreateNewTable(deviceTableInfo, properties);
+                //释放
+                Dispose();
             }
-
-            //属性表
-            BLL_List.AddDropdownListField(deviceType, properties);
-
-            //释放
-            Dispose();
             #endregion
             return isSuccess;
         }

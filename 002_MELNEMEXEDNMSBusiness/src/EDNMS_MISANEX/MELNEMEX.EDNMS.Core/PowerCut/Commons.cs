@@ -106,10 +106,10 @@ namespace MELNEMEX.EDNMS.DAL
     FROM D_0002 WHERE SHAPE_ID={0} AND LOGIN_IP='{1}'";
 
             /// <summary>
-            /// 增加停电分析的设备 {0}=ID {1}=PID {2}=ModelId {3}=Type {4}=Length {5}=LoginIP {6}=GUID {7}=DeviceType {8}=BelongTo
+            /// 增加停电分析的设备
             /// </summary>
             public const string AddPowerCutEquipmentNoParamer_Access = @"INSERT INTO T_PowerCutEquipment(ID,PID,ModelId,Type,Length,LoginIP,GUID,DeviceType,BelongTo)
-    VALUES({0},{1},'{2}','{3}',{4},'{5}','{6}','{7}','{8}')";
+    VALUES(@ID,@PID,@ModelId,@Type,@Length,@LoginIP,@GUID,@DeviceType,@BelongTo)";
 
             #endregion
 
@@ -127,10 +127,10 @@ namespace MELNEMEX.EDNMS.DAL
             public const string GetCompareRectifierChargerCount_Access = "SELECT COUNT(*) FROM T_PowerCutInfo WHERE LoginIP='{0}' AND ID={1}";
 
             /// <summary>
-            /// 保存停电设备 {0}=ID {1}=保存时间 {2}=GUID {3}=DeviceType {4}=ModelId {5}=Length {6}=LoginIP
+            /// 保存停电设备 {0}=保存时间
             /// </summary>
             public const string InsertRectifierChargerDataPowerCutInfo_Access = @"INSERT INTO T_PowerCutInfo(ID,SaveTime,GUID,DeviceType,ModelId,Length,LoginIP)
-    VALUES({0},{1},'{2}','{3}','{4}',{5},'{6}')";
+    VALUES(@ID,{0},@GUID,@DeviceType,@ModelId,@Length,@LoginIP)";
 
             /// <summary>
             /// 再次保存停电设备 {0}=保存时间 {1}=LoginIP {2}=ID

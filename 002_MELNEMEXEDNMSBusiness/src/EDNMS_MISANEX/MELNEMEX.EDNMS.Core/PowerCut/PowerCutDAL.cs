@@ -238,10 +238,17 @@ namespace MELNEMEX.EDNMS.DAL
 
             foreach (PowerCutRelationInfo item in list)
             {
-                InsertSql = string.Format(Commons.PPSql.AddPowerCutEquipmentNoParamer_Access,
-                                     item.ID, item.PID, item.ModelId, item.Type, item.Length,
-                                     item.LoginIP, item.GUID, item.DeviceType, item.BelongTo);
+                InsertSql = Commons.PPSql.AddPowerCutEquipmentNoParamer_Access;
                 DbCommand dbcom = db.GetSqlStringCommand(InsertSql);
+                db.AddInParameter(dbcom, "ID", DbType.Int32, item.ID);
+                db.AddInParameter(dbcom, "PID", DbType.Int32, item.PID);
+                db.AddInParameter(dbcom, "ModelId", DbType.String, item.ModelId);
+                db.AddInParameter(dbcom, "Type", DbType.String, item.Type);
+                db.AddInParameter(dbcom, "Length", DbType.Decimal, item.Length);
+                db.AddInParameter(dbcom, "LoginIP", DbType.String, item.LoginIP);
+                db.AddInParameter(dbcom, "GUID", DbType.String, item.GUID);
+                db.AddInParameter(dbcom, "DeviceType", DbType.String, item.DeviceType);
+                db.AddInParameter(dbcom, "BelongTo", DbType.String, item.BelongTo);
                 db.ExecuteNonQuery(dbcom);
             }
         }
@@ -348,8 +355,7 @@ namespace MELNEMEX.EDNMS.DAL
             string SqlStatement = string.Empty;
             if (count <= 0)
             {
-                SqlStatement = string.Format(Commons.PPSql.InsertRectifierChargerDataPowerCutInfo_Access,
-                    model.ID, sql, model.GUID, model.DeviceType, model.ModelId, model.Length, ModeDB);
+                SqlStatement = string.Format(Commons.PPSql.InsertRectifierChargerDataPowerCutInfo_Access, sql);
             }
             else
             {
@@ -357,6 +363,12 @@ namespace MELNEMEX.EDNMS.DAL
                     sql, ModeDB, model.ID);
             }
             DbCommand dbs = db.GetSqlStringCommand(SqlStatement);
+            db.AddInParameter(dbs, "ID", DbType.Int32, model.ID);
+            db.AddInParameter(dbs, "GUID", DbType.String, model.GUID);
+            db.AddInParameter(dbs, "DeviceType", DbType.String, model.DeviceType);
+            db.AddInParameter(dbs, "ModelId", DbType.String, model.ModelId);
+            db.AddInParameter(dbs, "Length", DbType.Decimal, model.Length);
+            db.AddInParameter(dbs, "LoginIP", DbType.String, ModeDB);
             db.ExecuteNonQuery(dbs);
 
 

@@ -122,10 +122,8 @@ namespace MELNEMEX.EDNMS.DAL
             db = DatabaseFactory.CreateDatabase();
             sqlCmd = @"SELECT COUNT(*) FROM ED_LossHistory WHERE ID=@ID";
             dc = db.GetSqlStringCommand(sqlCmd);
-            db.AddOutParameter(dc, "@NUM", DbType.Int32, 4);
             db.AddInParameter(dc, "ID", DbType.String, ID);
-            db.ExecuteNonQuery(dc);
-            result = int.Parse(db.GetParameterValue(dc, "@NUM").ToString());
+            result = Convert.ToInt32(db.ExecuteScalar(dc));
             if (result <= 0)
             {
                 resultValue = false;

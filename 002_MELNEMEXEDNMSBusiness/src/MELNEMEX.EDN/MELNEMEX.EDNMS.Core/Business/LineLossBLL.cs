@@ -54,14 +54,14 @@ namespace MELNEMEX.EDNMS.Business
             bool result = false;
 
             lineLossDal.ClearConnectionModel();
-            visApp.ActiveWindow.SelectAll();
-
-            List<string> linelossSql = lineLossVol.SaveConnectionShape(visApp.ActiveWindow, localIP);
-
-            lineLossDal.ExecuteConnectionSql(linelossSql);
-
             try
             {
+                visApp.ActiveWindow.SelectAll();
+
+                List<string> linelossSql = lineLossVol.SaveConnectionShape(visApp.ActiveWindow, localIP);
+
+                lineLossDal.ExecuteConnectionSql(linelossSql);
+
                 result = lineLossDal.GenerateModel();
 
                 visApp.ActiveWindow.DeselectAll();

@@ -40,6 +40,21 @@ namespace MELNEMEX.EDNMS.DAL
         }
 
         /// <summary>
+        /// 用户已存的密码散列值
+        /// </summary>
+        /// <param name="loginName">登录名</param>
+        /// <returns>散列值，无此用户时为null</returns>
+        public string GetPassword(string loginName)
+        {
+            Database db = DatabaseFactory.CreateDatabase();
+            string sql = string.Format("select Password from T_SYS_USER where LoginName={0}", db.BuildParameterName("LoginName"));
+
+            DbCommand dbCommand = db.GetSqlStringCommand(sql);
+            db.AddInParameter(dbCommand, "LoginName", DbType.String, loginName);
+            return db.ExecuteScalar(dbCommand) as string;
+        }
+
+        /// <summary>
         /// 用户拥有的功能编号
         /// </summary>
         /// <param name="loginName">登录名</param>

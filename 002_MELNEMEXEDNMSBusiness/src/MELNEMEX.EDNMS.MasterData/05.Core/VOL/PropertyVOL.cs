@@ -238,7 +238,7 @@ namespace MELNEMEX.EDNMS.VOL
             {
                 VisioUtility.SetShapeCellValue(shape, VisioUtility.ShapeField.Type, origin.Name, ((int)(origin.PropType)).ToString());
             }
-            if (dest.Format != origin.Format)
+            if (containFormat && dest.Format != origin.Format)
             {
                 VisioUtility.SetShapeCellValue(shape, VisioUtility.ShapeField.Format, origin.Name, origin.Format);
             }

@@ -153,10 +153,8 @@ namespace MELNEMEX.EDNMS.DAL
             sqlCmd = "select count(*) from cux_nms_substation where StationID = @p_StationID";
 
             dbCmd = db.GetSqlStringCommand(sqlCmd);
-            db.AddOutParameter(dbCmd, "p_Count", DbType.Int32, 4);
             db.AddInParameter(dbCmd, "p_StationID", DbType.String, stationID);
-            db.ExecuteNonQuery(dbCmd);
-            iCount = int.Parse(db.GetParameterValue(dbCmd, "p_Count").ToString());
+            iCount = Convert.ToInt32(db.ExecuteScalar(dbCmd));
             if (iCount <= 0)
             {
                 opResult = false;
@@ -185,10 +183,8 @@ namespace MELNEMEX.EDNMS.DAL
             sqlCmd = "select count(*) from cux_nms_substation where StationName = @p_StationName";
 
             dbCmd = db.GetSqlStringCommand(sqlCmd);
-            db.AddOutParameter(dbCmd, "p_Count", DbType.Int32, 4);
             db.AddInParameter(dbCmd, "p_StationName", DbType.String, stationName);
-            db.ExecuteNonQuery(dbCmd);
-            iCount = int.Parse(db.GetParameterValue(dbCmd, "p_Count").ToString());
+            iCount = Convert.ToInt32(db.ExecuteScalar(dbCmd));
             if (iCount <= 0)
             {
                 opResult = false;
