@@ -27,9 +27,11 @@ namespace MELNEMEX.EDNMS.UI
                 MessageBox.Show("请输入日无功电量.");
                 return;
             }
-            busyHour = Convert.ToDecimal(this.H0m4g7cEHv.Text);
-            num3 = Convert.ToDecimal(this.mny4KXNWeV.Text);
-            num4 = Convert.ToDecimal(this.Vea4ncLSFE.Text);
+            if (!decimal.TryParse(this.H0m4g7cEHv.Text, out busyHour) || !decimal.TryParse(this.mny4KXNWeV.Text, out num3) || !decimal.TryParse(this.Vea4ncLSFE.Text, out num4))
+            {
+                MessageBox.Show("请输入正确的数值.");
+                return;
+            }
             decimal num5 = this.lineLossParameterBLL.GetIav(busyHour, num3, num4);
             this.QQ94FvkbBZ.Text = num5.ToString();
         }

@@ -251,8 +251,11 @@ namespace EDNMS.Tests
                 ListView all = UiTest.Field<ListView>(frm, "lstAll"), used = UiTest.Field<ListView>(frm, "lstUsed");
                 groups.SelectedItem = "配网设备";
                 Assert.Equal(new[] { "变压器", "开关" }, all.Items.Cast<ListViewItem>().Select(i => i.Text));
+                used.Items.Add("变压器乙");   // a master whose name begins with another's, chosen already
                 all.Items[0].Selected = all.Items[1].Selected = true;
                 UiTest.Field<Button>(frm, "btnAdd").PerformClick(); // 增加
+                Assert.Equal(new[] { "变压器乙", "变压器", "开关" }, used.Items.Cast<ListViewItem>().Select(i => i.Text));
+                used.Items.RemoveAt(0);
                 used.Items[1].Selected = true;
                 UiTest.Field<Button>(frm, "btnRemove").PerformClick(); // 移除
                 Assert.Equal(new[] { "变压器" }, used.Items.Cast<ListViewItem>().Select(i => i.Text));

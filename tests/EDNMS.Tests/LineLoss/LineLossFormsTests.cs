@@ -180,6 +180,21 @@ namespace EDNMS.Tests
                     Assert.Equal("计算时间", sheet.GetRow(0).GetCell(0).StringCellValue);
                     Assert.Equal(Constant.PJDLCalculateType, sheet.GetRow(1).GetCell(3).StringCellValue);
                 }
+
+                // a file that cannot be written: the error is shown and no file is offered
+                string unwritable = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "线损.xls");
+                done = UiTest.Modal(() => LineLossHelpers.Pump(() => UiTest.Call(form, "btnExport_Click"), () => export.Enabled),
+                                    f => LineLossHelpers.SaveAs(f, unwritable), DialogResult.No);
+                Assert.StartsWith("DataTableToExcel2:", Assert.Single(done));
+            }
+            // the result window's export of the same history reports it too
+            using (FrmLineLossResult result = new FrmLineLossResult())
+            {
+                result.Show();
+                Button export = UiTest.Field<Button>(result, "btnToExcel");
+                var done = UiTest.Modal(() => LineLossHelpers.Pump(() => UiTest.Call(result, "btnToExcel_Click"), () => export.Enabled),
+                                        f => LineLossHelpers.SaveAs(f, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "线损.xls")), DialogResult.No);
+                Assert.StartsWith("DataTableToExcel2:", Assert.Single(done));
             }
             File.Delete(file);
         }
@@ -192,6 +207,9 @@ namespace EDNMS.Tests
                 Set(form, "H0m4g7cEHv", "10", "mny4KXNWeV", "", "Vea4ncLSFE", "2160", "QQ94FvkbBZ", "10", "qWn4miKaUl", "16", "Iel4volffA", "4");
                 var messages = UiTest.Modal(() => UiTest.Call(form, "btnCalculate_Click"));
                 Assert.Equal(new[] { "请输入完整的线损参数!" }, messages);
+                // the average current's calculation takes only numbers: a lone decimal point (still being typed) is refused
+                Set(form, "mny4KXNWeV", ".");
+                Assert.Equal(new[] { "请输入正确的数值." }, UiTest.Modal(() => UiTest.Call(form, "btnCalc_Click")));
                 Assert.Null(parameters.GetVarParameter(visioID));
                 Assert.Empty(history.GetAllByVisio(visioID));
             }

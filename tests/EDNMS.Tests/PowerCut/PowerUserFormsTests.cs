@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
@@ -50,6 +51,12 @@ namespace EDNMS.Tests
                     });
                     Assert.Equal(new[] { added }, list.Items.Cast<ListViewItem>().Select(i => (string)i.Tag));
                     Assert.Equal("居民", bll.SelectByID(added).Type);
+
+                    // export to a file that cannot be written: the error is shown and no file is offered
+                    string unwritable = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "用户.xls");
+                    ToolStripButton export = UiTest.Field<ToolStripButton>(frm, "btnExport");
+                    Assert.StartsWith("DataTableToExcel2:", Assert.Single(UiTest.Modal(() => LineLossHelpers.Pump(() => UiTest.Call(frm, "btnExport_Click"), () => export.Enabled),
+                        f => LineLossHelpers.SaveAs(f, unwritable), DialogResult.No)));
 
                     // link: only the users not yet on the device are offered, found by name
                     UiTest.Modal(() => UiTest.Call(frm, "btnLink_Click"), f =>

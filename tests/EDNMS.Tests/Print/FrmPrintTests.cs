@@ -47,6 +47,21 @@ namespace EDNMS.Tests
             }
         }
 
+        /// <summary>Prints the main window's print document into a preview: does its page hold anything dark?</summary>
+        private static bool PrintsSomething(PrintDocument document)
+        {
+            PreviewPrintController preview = new PreviewPrintController();
+            document.PrintController = preview;
+            document.Print();
+            using (Bitmap page = new Bitmap(preview.GetPreviewPageInfo()[0].Image))
+            {
+                for (int y = 0; y < page.Height; y++)
+                    for (int x = 0; x < page.Width; x++)
+                        if (page.GetPixel(x, y).R < 128) return true;
+                return false;
+            }
+        }
+
         [Fact]
         public void QuartersFittedPageAndSelectionArePreviewedAndTheRangePrintedToAFile()
         {
@@ -108,7 +123,13 @@ namespace EDNMS.Tests
                     Assert.True(new FileInfo(all).Length > new FileInfo(selection).Length);
                     File.Delete(selection);
                     File.Delete(all);
+
+                    // a quarter through the main window's print document, which prints none of it once the dialog is closed
+                    UiTest.Field<RadioButton>(frm, "rbtnBottomLeft").PerformClick();
+                    Portal.gc.MainDialog.PrintDocument.PrintController = new PreviewPrintController();
+                    UiTest.Call(frm, "btnPrint_Click", null, EventArgs.Empty);
                 }
+                Assert.False(PrintsSomething(Portal.gc.MainDialog.PrintDocument));
             }
             finally
             {

@@ -41,6 +41,9 @@ namespace EDNMS.Tests
             SubstationInfo station = new SubstationInfo { StationID = Guid.NewGuid().ToString(), StationName = "打印站" + Guid.NewGuid().ToString("N") };
             new SubStationDAL().Insert(station);
             VisioImageInfo first = Drawing(station.StationID, "一号图", "已发布", "1#杆"), second = Drawing(station.StationID, "二号图", "", "2#杆");
+            SubstationInfo other = new SubstationInfo { StationID = Guid.NewGuid().ToString(), StationName = "打印站" + Guid.NewGuid().ToString("N") };
+            new SubStationDAL().Insert(other);
+            VisioImageInfo third = Drawing(other.StationID, "二号图乙", "", "3#杆");
 
             using (PrintAll frm = new PrintAll())
             {
@@ -90,9 +93,17 @@ namespace EDNMS.Tests
 
                 UiTest.Field<Button>(frm, "btnRemoveAll").PerformClick();
                 Assert.Empty(chosen.Items);
+
+                // a drawing is added even when the label of one chosen (from another station) begins with its own
+                stations.SelectedItem = stations.Items.Cast<CListItem>().Single(i => i.Value == other.StationID);
+                UiTest.Field<Button>(frm, "btnSelectAll").PerformClick();
+                stations.SelectedItem = stations.Items.Cast<CListItem>().Single(i => i.Value == station.StationID);
+                visios.SetSelected(visios.FindStringExact("二号图"), true);
+                UiTest.Field<Button>(frm, "btnSelectOne").PerformClick();
+                Assert.Equal(new[] { "二号图乙", "二号图" }, Texts(chosen));
             }
-            VisioImageDALTests.Scalar(string.Format("DELETE FROM VisioImageInfo WHERE VisioID IN ('{0}','{1}')", first.VisioID, second.VisioID));
-            VisioImageDALTests.Scalar("DELETE FROM cux_nms_substation WHERE StationID='" + station.StationID + "'");
+            VisioImageDALTests.Scalar(string.Format("DELETE FROM VisioImageInfo WHERE VisioID IN ('{0}','{1}','{2}')", first.VisioID, second.VisioID, third.VisioID));
+            VisioImageDALTests.Scalar(string.Format("DELETE FROM cux_nms_substation WHERE StationID IN ('{0}','{1}')", station.StationID, other.StationID));
         }
     }
 }

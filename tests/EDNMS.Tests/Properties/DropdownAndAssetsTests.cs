@@ -69,12 +69,16 @@ namespace EDNMS.Tests
             AssetsConfigBLL bll = new AssetsConfigBLL();
             List<string> before = bll.GetSumConfig();
             DeviceTableDALTests.Exec(string.Format("INSERT INTO p_DeviceTable(TableID,TableName,DeviceType) VALUES('{0}','TemplateT9','{1}')", tableId, deviceType));
+            // a device type whose name begins the first's, listed after it (table ids in order)
+            string shorter = deviceType.Substring(0, deviceType.Length - 1), shorterId = tableId.Substring(0, 35) + "~";
+            DeviceTableDALTests.Exec(string.Format("INSERT INTO p_DeviceTable(TableID,TableName,DeviceType) VALUES('{0}','TemplateT8','{1}')", shorterId, shorter));
             try
             {
                 using (FrmAssetsConfig frm = new FrmAssetsConfig())
                 {
                     frm.Show();
                     ListView devices = UiTest.Field<ListView>(frm, "lstDevice"), sum = UiTest.Field<ListView>(frm, "lstSum");
+                    Assert.Contains(shorter, PropertyHelpers.Texts(devices));
                     PropertyHelpers.Select(devices, deviceType);
                     UiTest.Call(frm, "btnAdd_Click");
                     Assert.Null(devices.FindItemWithText(deviceType));
@@ -98,7 +102,7 @@ namespace EDNMS.Tests
             finally
             {
                 bll.ChangeSumConfig(before);
-                DeviceTableDALTests.Exec("DELETE FROM p_DeviceTable WHERE TableID='" + tableId + "'");
+                DeviceTableDALTests.Exec("DELETE FROM p_DeviceTable WHERE TableID IN ('" + tableId + "','" + shorterId + "')");
             }
         }
     }

@@ -110,6 +110,16 @@ namespace EDNMS.Tests
         {
             using (FrmAddProperty frm = AddForm("", "Number", "12"))
             {
+                // a master goes back to the stencil's list even when that holds one whose name begins with its own
+                ListView masters = UiTest.Field<ListView>(frm, "lstProperty"), chosen = UiTest.Field<ListView>(frm, "lstModel");
+                ListViewItem longer = masters.Items.Add(deviceType + "乙");
+                PropertyHelpers.Select(chosen, deviceType);
+                UiTest.Call(frm, "btnRemove_Click");
+                Assert.Empty(chosen.Items);
+                masters.Items.Remove(longer);
+                PropertyHelpers.Select(masters, deviceType);
+                UiTest.Call(frm, "btnAdd_Click");
+
                 TextBox name = UiTest.Field<TextBox>(frm, "txt_Name");
                 Assert.Equal(new[] { "Please input the property name." }, UiTest.Modal(() => UiTest.Call(frm, "Btn_AddProperty")));
                 name.Text = "1号";

@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.Visio;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using VisioLibrary;
 using MELNEMEX.EDNMS.Business;
@@ -71,7 +72,7 @@ namespace MELNEMEX.EDNMS.UI
         private bool CurVisioHasMaster(ListView lv, string masName)
         {
             bool find = false;
-            if (lv.FindItemWithText(masName) != null)
+            if (lv.Items.Cast<ListViewItem>().Any(item => string.Equals(item.Text, masName, StringComparison.OrdinalIgnoreCase)))
             {
                 find = true;
             }

@@ -130,7 +130,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             string one = "0123456789";
             bool IsNumber;            
-            if (one.IndexOf(input.Substring(0, 1)) > -1)
+            if (input.Length > 0 && one.IndexOf(input.Substring(0, 1)) > -1)
             {
 
                 IsNumber = true;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
@@ -142,7 +143,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             bool flag = false;
 
-            if (lsv.FindItemWithText(text) != null)
+            if (lsv.Items.Cast<ListViewItem>().Any(item => string.Equals(item.Text, text, StringComparison.OrdinalIgnoreCase)))
             {
                 flag = true;
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
@@ -38,7 +39,7 @@ namespace MELNEMEX.EDNMS.UI
 
             foreach (DeviceTableInfo table in bllDeviceTable.GetDeviceTables())
             {
-                if (!sumConfig.Contains(table.DeviceName) && lstDevice.FindItemWithText(table.DeviceName) == null)
+                if (!sumConfig.Contains(table.DeviceName) && !lstDevice.Items.Cast<ListViewItem>().Any(item => string.Equals(item.Text, table.DeviceName, StringComparison.OrdinalIgnoreCase)))
                 {
                     lstDevice.Items.Add(table.DeviceName);
                 }

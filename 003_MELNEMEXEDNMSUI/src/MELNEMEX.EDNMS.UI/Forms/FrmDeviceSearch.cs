@@ -66,6 +66,10 @@ namespace MELNEMEX.EDNMS.UI
             string value = this.txtValue.Text.Trim();
             this.lvwResult.Items.Clear();
             List<Shape> found = new List<Shape>();
+            if (VisApplication.ActiveDocument == null)
+            {
+                return;
+            }
             foreach (Page page in VisApplication.ActiveDocument.Pages)
             {
                 foreach (Shape shape in page.Shapes)

@@ -347,11 +347,17 @@ namespace MELNEMEX.EDNMS.UI
             System.Data.DataTable table;
             table = dataViews[0].ToTable();
             MELNEMEX.Framework.ControlUtil.AsposeExcelTools.DataTableToExcel2(table, (string)e.Argument, out error);
+            e.Result = error;
         }
         private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             btnToExcel.Enabled = true;
             pbar.Visible = false;
+            if (e.Error != null || !string.IsNullOrEmpty((string)e.Result))
+            {
+                MessageUtil.ShowError(e.Error != null ? e.Error.Message : (string)e.Result);
+                return;
+            }
             if (MessageUtil.ShowYesNoAndTips("导出成功,是否打开文件？") != System.Windows.Forms.DialogResult.Yes)
             {
                 return;

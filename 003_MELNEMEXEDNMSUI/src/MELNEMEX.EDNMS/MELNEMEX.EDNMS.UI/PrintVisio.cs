@@ -11,6 +11,7 @@ namespace MELNEMEX.EDNMS.UI
         public PrintVisio()
         {
             this.axDrawingControl1 = new AxMicrosoft.Office.Interop.VisOcx.AxDrawingControl();
+            this.axDrawingControl1.CreateControl();
         }
         #region 打印多个系统图
         /// <summary>

@@ -240,6 +240,7 @@ namespace MELNEMEX.EDNMS.UI
             string error = "";
             DataTable dtMaster = (DataTable)this.dataViews[0].ToTable();
             AsposeExcelTools.DataTableToExcel2(dtMaster, (string)e.Argument, out error);
+            e.Result = error;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -247,6 +248,11 @@ namespace MELNEMEX.EDNMS.UI
         {
             this.btnExport.Enabled = true;
             this.tsProgressBar.Visible = false;
+            if (e.Error != null || !string.IsNullOrEmpty((string)e.Result))
+            {
+                MessageUtil.ShowError(e.Error != null ? e.Error.Message : (string)e.Result);
+                return;
+            }
             if (MessageUtil.ShowYesNoAndTips(fXkhfEVqs99LPvsL07.ykDKtidCIP(25592)) != DialogResult.Yes)
             {
                 return;

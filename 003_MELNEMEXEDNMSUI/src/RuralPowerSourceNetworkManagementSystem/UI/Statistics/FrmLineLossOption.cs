@@ -53,12 +53,18 @@ namespace MELNEMEX.EDNMS.UI
             DataTable dt = (DataTable)pXt35KcdpH[0].Table;
             string strError = "";
             AsposeExcelTools.DataTableToExcel2(dt, (string)e.Argument, out strError);
+            e.Result = strError;
         }
 
         private void OnExportComplete(object sender, RunWorkerCompletedEventArgs e)
         {
             oy033XxPQW.Enabled = true;
             aTr3jSNCMb.Visible = false;
+            if (e.Error != null || !string.IsNullOrEmpty((string)e.Result))
+            {
+                MessageBox.Show(e.Error != null ? e.Error.Message : (string)e.Result);
+                return;
+            }
             if (MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52640), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 System.Diagnostics.Process.Start(HXh3FMlTvT);

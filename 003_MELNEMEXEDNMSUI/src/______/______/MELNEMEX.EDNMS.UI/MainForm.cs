@@ -157,9 +157,9 @@ namespace MELNEMEX.EDNMS.UI
 
             this.CtrlDrawing.SelectionChanged += new AxMicrosoft.Office.Interop.VisOcx.EVisOcx_SelectionChangedEventHandler(this.ctrlDrawing_SelectionChanged);
             // 双击图元: 图元的信息窗体(visCommonV_CustomInfoEvent)
-            this.CtrlDrawing.DoubleClick += delegate (object sender, EventArgs e) {
+            this.CtrlDrawing.DoubleClick += delegate (object control, EventArgs args) {
                 if (VisWindow.Selection.Count == 1) {
-                    visCommonV_CustomInfoEvent(VisWindow.Selection[1], e);
+                    visCommonV_CustomInfoEvent(VisWindow.Selection[1], args);
                 }
             };
         }

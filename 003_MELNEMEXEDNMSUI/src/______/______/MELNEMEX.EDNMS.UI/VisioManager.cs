@@ -13,9 +13,9 @@ namespace MELNEMEX.EDNMS.UI
         /// <param name="visApplication">Visio实例</param>
         public void Release(Application visApplication)
         {
-            foreach (Document document in visApplication.Documents)
+            for (int i = visApplication.Documents.Count; i >= 1; i--)
             {
-                document.Close();
+                visApplication.Documents[i].Close();
             }
         }
     }

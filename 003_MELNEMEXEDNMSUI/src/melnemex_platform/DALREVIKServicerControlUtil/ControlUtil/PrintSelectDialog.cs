@@ -216,6 +216,7 @@ namespace MELNEMEX.EDNMS.UI
                 pDoc.PrintPage -= this.pDoc_PrintPage;
                 pDoc.PrintPage += this.pDoc_PrintPage;
                 pDoc.Print();
+                pDoc.PrintPage -= this.pDoc_PrintPage;
             }
         }
 

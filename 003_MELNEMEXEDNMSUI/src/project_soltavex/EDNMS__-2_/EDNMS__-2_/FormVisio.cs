@@ -55,6 +55,7 @@ namespace MELNEMEX.EDNMS.UI
         private void pd_PrintPage(Object e, PrintPageEventArgs n)
         {
             System.Drawing.Image myImage = VisioUtility.PictureDispToImage(this.m_visPage.Picture);
+            n.Graphics.DrawImage(myImage, n.MarginBounds);
             Form1 f = new Form1();
             f.pictureBox1.Image = myImage;
             f.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;

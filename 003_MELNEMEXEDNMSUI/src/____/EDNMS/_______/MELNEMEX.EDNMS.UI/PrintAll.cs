@@ -51,7 +51,7 @@ namespace MELNEMEX.EDNMS.UI
 			
 			foreach(CListItem i in this.lstVisio.Items)
 			{
-				if(this.lstSelected.FindString(i.ToString()) == -1)
+				if(this.lstSelected.FindStringExact(i.ToString()) == -1)
 				{
 					this.lstSelected.Items.Add(i);
 				}
@@ -61,7 +61,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             foreach (CListItem i in this.lstVisio.SelectedItems)
             {
-                if (this.lstSelected.FindString(i.ToString()) == -1)
+                if (this.lstSelected.FindStringExact(i.ToString()) == -1)
                 {
                     this.lstSelected.Items.Add(i);
                 }
