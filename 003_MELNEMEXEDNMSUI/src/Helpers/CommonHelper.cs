@@ -84,6 +84,7 @@ namespace MELNEMEX.EDNMS.UI
                 if (modal)
                 {
                     form.ShowDialog();
+                    form.Dispose();
                 }
                 else
                 {

@@ -62,7 +62,7 @@ namespace MELNEMEX.EDNMS.UI
                 lineLossParameterBLL.SavePJOtherParameters(visioName, p1, p2, p3, maxLength, length, powerFactor);
 
                 history += "选择配电线:" + Portal.gc.gVisioImage.VisioName;
-                history += string.Format("P1:{0}, P2:{1},P3:{2},最大线损:{3},导线长度:{4},功率因素倒小电力:{5}", p2, p3, p1, length, maxLength, powerFactor);
+                history += string.Format("P1:{0}, P2:{1},P3:{2},最大线损:{3},导线长度:{4},功率因素倒小电力:{5}", p1, p2, p3, maxLength, length, powerFactor);
                 LogTextHelper.Info(history);
 
                 loss = lineLossBLL.GetLineLoss_PJDL(p1, p2, p3, length, maxLength, powerFactor);
@@ -77,7 +77,7 @@ namespace MELNEMEX.EDNMS.UI
                 lineLossParameterBLL.SaveJGFOtherParameters(visioName, p1, p2, p3);
 
                 history += "选择配电线:" + Portal.gc.gVisioImage.VisioName;
-                history += string.Format("P1:{0}, P2:{1},P3:{2},JFG总数:{3}", p2, p3, p1, jfg);
+                history += string.Format("P1:{0}, P2:{1},P3:{2},JFG总数:{3}", p1, p2, p3, jfg);
                 LogTextHelper.Info(history);
 
                 loss = lineLossBLL.GetLineLoss_JFG(p1, jfg);
@@ -111,10 +111,11 @@ namespace MELNEMEX.EDNMS.UI
 
                 FrmLineLossResult frmLineLossResult = new FrmLineLossResult();
                 frmLineLossResult.lblLoss.Text = decimal.Round(decLoss, 4).ToString();
-                frmLineLossResult.lblRate.Text = rate.ToString("#.####");
+                frmLineLossResult.lblRate.Text = rate.ToString("0.####");
                 frmLineLossResult.lblVisioName.Text = Portal.gc.gVisioImage.VisioName;
                 frmLineLossResult.CalculateType = IsPJDL ? Constant.PJDLCalculateType : Constant.JFGCalculateType;
                 frmLineLossResult.ShowDialog();
+                frmLineLossResult.Dispose();
                 break;
             }
         }

@@ -101,7 +101,7 @@ namespace EDNMS.Tests
                 Assert.DoesNotContain(UiTest.Field<TabPage>(jfg, "z8x4Lg6bRN"), tabs.TabPages.Cast<TabPage>());
                 Set(jfg, "B6Q4iShmYY", "10", "d8C4ME691L", "2880", "AhJ4aYeiU9", "2160");
                 // Irms² = 24·(120² + 90²) / (3·24·10²) = 75: 3·75·0.9·24/1000 + (0.2 + 1.5·3·10²·75/400²)·24 = 4.86 + 9.8625
-                Assert.Equal(new[] { "14.7225", (14.7225m * 100 / 2880).ToString("#.####"), "线损图" }, Calculate(jfg));
+                Assert.Equal(new[] { "14.7225", (14.7225m * 100 / 2880).ToString("0.####"), "线损图" }, Calculate(jfg));
             }
             using (FrmLineLossOption pjdl = Open(true))
             {

@@ -17,12 +17,13 @@ namespace EDNMS.Tests
         /// <summary>Does the preview's quarter, painted as the picture box paints it, hold a shape?</summary>
         private static bool QuarterShowsAShape(FrmPrint frm)
         {
-            using (Bitmap box = new Bitmap(200, 200))
+            Rectangle client = UiTest.Field<PictureBox>(frm, "previewPictureBox").ClientRectangle;
+            using (Bitmap box = new Bitmap(client.Width, client.Height))
             using (Graphics g = Graphics.FromImage(box))
             {
-                UiTest.Call(frm, "pictureBox_Paint", null, new PaintEventArgs(g, new Rectangle(0, 0, 200, 200)));
-                for (int y = 0; y < 200; y++)
-                    for (int x = 0; x < 200; x++)
+                UiTest.Call(frm, "pictureBox_Paint", null, new PaintEventArgs(g, client));
+                for (int y = 0; y < client.Height; y++)
+                    for (int x = 0; x < client.Width; x++)
                         if (box.GetPixel(x, y).R < 128) return true;
                 return false;
             }

@@ -149,7 +149,7 @@ namespace MELNEMEX.EDNMS.UI
         /// <returns>判断结果</returns>   
         public static bool IsNumeric(string value)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(value, @"^[+-]?\d*[.]?\d*$");
+            return System.Text.RegularExpressions.Regex.IsMatch(value, @"^([+-]?(\d+[.]?\d*|[.]\d+))?$");
         }
 
         /// <summary>

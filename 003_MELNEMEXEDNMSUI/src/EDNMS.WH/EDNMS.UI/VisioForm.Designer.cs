@@ -13,7 +13,7 @@ namespace MELNEMEX.EDNMS.UI
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (ctrlDrawing != null)
+            if (disposing && ctrlDrawing != null)
             {
                 ctrlDrawing.Dispose();
             }

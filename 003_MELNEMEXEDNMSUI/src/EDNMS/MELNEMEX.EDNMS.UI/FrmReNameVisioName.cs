@@ -72,7 +72,7 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void txtNewVisioName_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && btnOK.Enabled)
             {
                 btnOK_Click(null, null);
             }

@@ -47,6 +47,7 @@ namespace MELNEMEX.EDNMS.UI
             {
                 BindData();
             }
+            transformer.Dispose();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -61,6 +62,7 @@ namespace MELNEMEX.EDNMS.UI
             {
                 BindData();
             }
+            transformer.Dispose();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

@@ -46,6 +46,7 @@ namespace MELNEMEX.EDNMS.UI
             {
                 BindData();
             }
+            line.Dispose();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -60,6 +61,7 @@ namespace MELNEMEX.EDNMS.UI
             {
                 BindData();
             }
+            line.Dispose();
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

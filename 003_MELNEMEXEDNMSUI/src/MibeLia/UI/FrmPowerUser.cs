@@ -68,6 +68,7 @@ namespace MELNEMEX.EDNMS.UI
             dlg.DeviceID = this.DeviceID;
             dlg.UserId = "";
             dlg.ShowDialog();
+            dlg.Dispose();
             this.BindData();
         }
 
@@ -90,6 +91,7 @@ namespace MELNEMEX.EDNMS.UI
                 dlg.DeviceID = this.DeviceID;
                 dlg.UserId = userId;
                 dlg.ShowDialog();
+                dlg.Dispose();
                 this.BindData();
             }
             else

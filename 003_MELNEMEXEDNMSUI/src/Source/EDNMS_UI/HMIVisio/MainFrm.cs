@@ -56,9 +56,11 @@ namespace MELNEMEX.EDNMS.UI
             string staName;
             if (result != DialogResult.OK)
             {
+                sta.Dispose();
                 return;
             }
             staName = sta.txtSubstation.Text.Trim();
+            sta.Dispose();
             try
             {
                 EJndxmbyPq.CreateSubstation(staName);
@@ -76,6 +78,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             FrmRefreshProperty frm = new FrmRefreshProperty();
             frm.ShowDialog();
+            frm.Dispose();
         }
         #endregion
 
@@ -85,6 +88,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             FrmDropdownList editForm = new FrmDropdownList();
             editForm.ShowDialog();
+            editForm.Dispose();
             if (!editForm.IsModified)
             {
                 return;
@@ -113,6 +117,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             FrmSelectType editForm = new FrmSelectType();
             editForm.ShowDialog();
+            editForm.Dispose();
         }
 
         #region 资产配置管理
@@ -120,6 +125,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             FrmAssetsConfig editForm = new FrmAssetsConfig();
             editForm.ShowDialog();
+            editForm.Dispose();
         }
         #endregion
 

@@ -151,10 +151,12 @@ namespace MELNEMEX.EDNMS.UI
 
         private void WriteCenter(Graphics g, string text)
         {
-            Font messageFont = new Font("黑体", 16F);
-            SolidBrush brush = new SolidBrush(Color.Black);
-            g.Clear(Color.White);
-            g.DrawString(text, messageFont, brush, new PointF(150F, 150F));
+            using (Font messageFont = new Font("黑体", 16F))
+            using (SolidBrush brush = new SolidBrush(Color.Black))
+            {
+                g.Clear(Color.White);
+                g.DrawString(text, messageFont, brush, new PointF(150F, 150F));
+            }
         }
 
         private void pictureBox_Paint(object sender, PaintEventArgs e)
@@ -177,7 +179,7 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            Rectangle destRect = new Rectangle(0, 0, e.ClipRectangle.Width, e.ClipRectangle.Height);
+            Rectangle destRect = this.previewPictureBox.ClientRectangle;
             Rectangle srcRect = new Rectangle(this.leftstep, this.topstep, this.bitmapImage.Width / 2, this.bitmapImage.Height / 2);
             e.Graphics.Clear(Color.White);
             e.Graphics.DrawImage(this.bitmapImage, destRect, srcRect, GraphicsUnit.Pixel);
