@@ -279,7 +279,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// </summary>
         /// <param name="tableInfo">表字表本身的信息</param>
         /// <param name="properties">字段的集合</param>
-        /// <returns>成功或失败</returns>
+        /// <returns>成功为true; 建表失败时删去其设备表记录并抛出异常</returns>
         public bool CreateNewTable(DeviceTableInfo tableInfo, List<StencilPropertyInfo> properties)
         {
             bool result = false;
