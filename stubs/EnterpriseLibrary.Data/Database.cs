@@ -1,10 +1,7 @@
 // Stand-in for Microsoft.Practices.EnterpriseLibrary.Data (Enterprise Library is not served by any registry).
 // Only the members that the DAL files call. It hands on to MySqlConnector (MariaDB), with the connection string
 // "SDEConnection" of the program's config. Parameter names get an '@' as EntLib's SQL Server database gave them.
-// A text command cannot set an output parameter on MariaDB: its output parameters take the first column of its
-// first row, as T-SQL's "SELECT @x = COUNT(*) ..." did.
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using MySqlConnector;
@@ -78,28 +75,7 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 
         public int ExecuteNonQuery(DbCommand command, DbTransaction transaction)
         {
-            return Run(command, transaction, c =>
-            {
-                List<DbParameter> outputs = TakeTextOutputs(c);
-                if (outputs.Count == 0)
-                {
-                    return c.ExecuteNonQuery();
-                }
-                object first;
-                int affected;
-                using (DbDataReader reader = c.ExecuteReader())
-                {
-                    first = reader.Read() ? reader.GetValue(0) : DBNull.Value;
-                    while (reader.NextResult()) { }
-                    affected = reader.RecordsAffected;
-                }
-                foreach (DbParameter output in outputs)
-                {
-                    output.Value = first;
-                    c.Parameters.Add(output);
-                }
-                return affected;
-            });
+            return Run(command, transaction, c => c.ExecuteNonQuery());
         }
 
         public object ExecuteScalar(DbCommand command)
@@ -162,27 +138,6 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
                 command.Connection = connection;
                 return action(command);
             }
-        }
-
-        private static List<DbParameter> TakeTextOutputs(DbCommand command)
-        {
-            List<DbParameter> outputs = new List<DbParameter>();
-            if (command.CommandType != CommandType.Text)
-            {
-                return outputs;
-            }
-            foreach (DbParameter parameter in command.Parameters)
-            {
-                if (parameter.Direction == ParameterDirection.Output)
-                {
-                    outputs.Add(parameter);
-                }
-            }
-            foreach (DbParameter output in outputs)
-            {
-                command.Parameters.Remove(output);
-            }
-            return outputs;
         }
     }
 }
