@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MELNEMEX.EDNMS.Entity;
-using MELNEMEX.Framework.Commons;
 using System.Data;
 
 namespace MELNEMEX.EDNMS.Business

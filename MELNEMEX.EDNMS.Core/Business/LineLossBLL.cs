@@ -1,9 +1,7 @@
-using Microsoft.Office.Interop.Visio;
 using System;
 using System.Collections.Generic;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.EDNMS.DAL;
-using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.VOL;
 
 namespace MELNEMEX.EDNMS.Business

@@ -54,7 +54,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             DegreeParameterInfo _eDegree;
 
-            _eDegree = (DegreeParameterInfo)this.dpDAL.SelectByID(visioID, Hour);
+            _eDegree = this.dpDAL.SelectByID(visioID, Hour);
 
             if (_eDegree == null)
             {
@@ -87,7 +87,7 @@ namespace MELNEMEX.EDNMS.Business
         public bool SaveLine(string modelId, decimal resistivity)
         {
             LineInfo _eLine;
-            _eLine = (LineInfo)this.lDAL.SelectByID(modelId);
+            _eLine = this.lDAL.SelectByID(modelId);
 
             if (_eLine == null)
             {
@@ -118,7 +118,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             TransformerInfo _eTran;
 
-            _eTran = (TransformerInfo)this.tDAL.SelectByID(modelId);
+            _eTran = this.tDAL.SelectByID(modelId);
 
             if (_eTran == null)
             {
@@ -152,7 +152,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             VarParameterInfo _eVar;
 
-            _eVar = (VarParameterInfo)this.vDAL.GetParametersByVisioID(visioID);
+            _eVar = this.vDAL.GetParametersByVisioID(visioID);
 
             if (_eVar == null)
             {
@@ -191,7 +191,7 @@ namespace MELNEMEX.EDNMS.Business
         {
             VarParameterInfo _eVar;
 
-            _eVar = (VarParameterInfo)this.vDAL.GetParametersByVisioID(visioID);
+            _eVar = this.vDAL.GetParametersByVisioID(visioID);
 
             if (_eVar == null)
             {
@@ -307,7 +307,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns>线路实体</returns>
         public LineInfo GetLine(string modelID)
         {
-            return (LineInfo)this.lDAL.SelectByID(modelID);
+            return this.lDAL.SelectByID(modelID);
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns>变压器实体</returns>
         public TransformerInfo GetTransfomer(string modelID)
         {
-            return (TransformerInfo)this.tDAL.SelectByID(modelID);
+            return this.tDAL.SelectByID(modelID);
         }
         #endregion
         #region 删除相关
@@ -379,7 +379,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns>结果</returns>
         public DegreeParameterInfo GetHourElectDegree(string visioID, int hour)
         {
-            return (DegreeParameterInfo)this.dpDAL.SelectByID(visioID, hour);
+            return this.dpDAL.SelectByID(visioID, hour);
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns>结果</returns>
         public VarParameterInfo GetVarParameter(string visioID)
         {
-            return (VarParameterInfo)this.vDAL.GetParametersByVisioID(visioID);
+            return this.vDAL.GetParametersByVisioID(visioID);
         }
         #endregion
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
 using MELNEMEX.EDNMS.DAL;
-using MELNEMEX.EDNMS.VOL;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.Framework.Commons;
 

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.DAL;
@@ -37,7 +36,7 @@ namespace MELNEMEX.EDNMS.Business
 
         public LossHistoryInfo GetLossHistory(string id)
         {
-            return (LossHistoryInfo)_lossHistoryDAL.SelectByID(id);
+            return _lossHistoryDAL.SelectByID(id);
         }
 
         /// <summary>
@@ -62,7 +61,7 @@ namespace MELNEMEX.EDNMS.Business
 
         public DataTable GetSearchData(string condition)
         {
-            return (DataTable)_lossHistoryDAL.GetSearchData(condition);
+            return _lossHistoryDAL.GetSearchData(condition);
         }
 
     }

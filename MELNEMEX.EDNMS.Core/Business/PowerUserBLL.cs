@@ -156,8 +156,8 @@ namespace MELNEMEX.EDNMS.Business
         {
             try
             {
-                bool bo = dalUserInfo.IsPowerUserExist(userInfo.UserID);
-                if (bo)
+                bool exists = dalUserInfo.IsPowerUserExist(userInfo.UserID);
+                if (exists)
                 {
                     dalUserInfo.Update(userInfo);
                 }

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.VOL;
 using Microsoft.Office.Interop.Visio;
-using System.Data.SqlClient;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 using MELNEMEX.EDNMS.DAL;
-using MELNEMEX.EDNMS.Business;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Framework.ControlUtil;
 
 namespace MELNEMEX.EDNMS.Business
 {

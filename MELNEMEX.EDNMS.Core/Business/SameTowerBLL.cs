@@ -1,6 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Linq;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.DAL;
 using System.Data.Common;

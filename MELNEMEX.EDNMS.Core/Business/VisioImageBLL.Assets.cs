@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 
@@ -34,7 +33,7 @@ namespace MELNEMEX.EDNMS.Business
             PropertyVOL propertyVol = new PropertyVOL();
             Database db = DatabaseFactory.CreateDatabase();
             //数据库事务
-            DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbTransaction cn = DBHelper.CreateTransaction();
             DbConnection cnn = cn.Connection;
             int count = 0;
             try

@@ -42,7 +42,7 @@ namespace MELNEMEX.EDNMS.Business
             info.VisioImage = System.IO.File.ReadAllBytes(strLocalPath);
 
             //数据库事务
-            DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbTransaction cn = DBHelper.CreateTransaction();
             DbConnection cnn = cn.Connection;
 
             bool isSuccess = false;
@@ -74,7 +74,7 @@ namespace MELNEMEX.EDNMS.Business
                         if (shapeLog.ShapeStatus == ShapeStatus.DeleteShape)
                         {
                             m_SameTowerBll.RemoveSameTowerRelation(shapeLog.ShapeGuid, cn);
-                            m_PowerLineBll.DeleteAttachmentWithCheck(shapeLog.ShapeGuid, cn);
+                            m_PowerUserBll.DeleteAttachmentWithCheck(shapeLog.ShapeGuid, cn);
                         }
                     }
                 }

@@ -25,7 +25,7 @@ namespace MELNEMEX.EDNMS.Business
         private MELNEMEX.EDNMS.DAL.DeviceTableDAL m_DeviceTableDal = new MELNEMEX.EDNMS.DAL.DeviceTableDAL();
         private MELNEMEX.EDNMS.DAL.ApproveDAL m_ApproveDal = new MELNEMEX.EDNMS.DAL.ApproveDAL();
         private SameTowerBLL m_SameTowerBll = new SameTowerBLL();
-        private PowerUserBLL m_PowerLineBll = new PowerUserBLL();
+        private PowerUserBLL m_PowerUserBll = new PowerUserBLL();
         private EmendLogBLL m_EmendLogBll = new EmendLogBLL();
         private Dictionary<string, DataTable> deviceTableList = new Dictionary<string, DataTable>();
 
@@ -87,18 +87,18 @@ namespace MELNEMEX.EDNMS.Business
                     throw new Exception("Visio图已经不存在，请与系统管理员联系！");
                 }
 
-                List<StencilInfo> ls = m_StencilDal.DownloadStencils(visioInfo.TemplateID, gStencileFileBasePath, overwriteIfExist);
+                List<StencilInfo> stencils = m_StencilDal.DownloadStencils(visioInfo.TemplateID, gStencileFileBasePath, overwriteIfExist);
                 MELNEMEX.EDNMS.Entity.TemplateInfo tempInfo = m_VisioDal.GetTemplateByID(visioInfo.TemplateID);
                 SubstationInfo substationInfo = m_SubStationDal.SelectByID(visioInfo.StationID);
 
-                MELNEMEX.EDNMS.Entity.VisioImage v = new VisioImage(visioInfo);
-                v.VisioStatus = Entity.VisioStatus.Open;
-                v.IsPublished = m_VisioDal.HasVisioImagePublished(visioId);
-                v.Template = tempInfo;
-                v.Stencils = ls;
-                v.Substation = substationInfo;
+                MELNEMEX.EDNMS.Entity.VisioImage image = new VisioImage(visioInfo);
+                image.VisioStatus = Entity.VisioStatus.Open;
+                image.IsPublished = m_VisioDal.HasVisioImagePublished(visioId);
+                image.Template = tempInfo;
+                image.Stencils = stencils;
+                image.Substation = substationInfo;
 
-                return v;
+                return image;
             }
             catch (Exception ex)
             {
@@ -116,14 +116,14 @@ namespace MELNEMEX.EDNMS.Business
             try
             {
                 MELNEMEX.EDNMS.Entity.TemplateInfo tempInfo = m_VisioDal.DownloadTemplate(gVisioTemplateFilePath, templateID);
-                List<StencilInfo> ls = m_StencilDal.DownloadStencils(tempInfo.TemplateID, gStencileFileBasePath, overwriteIfExist);
+                List<StencilInfo> stencils = m_StencilDal.DownloadStencils(tempInfo.TemplateID, gStencileFileBasePath, overwriteIfExist);
 
                 MELNEMEX.EDNMS.Entity.VisioImage image = new VisioImage();
                 image.VisioID = Guid.NewGuid().ToString();
                 image.VisioName = string.Empty;
                 image.VisioStatus = Entity.VisioStatus.New;
                 image.Template = tempInfo;
-                image.Stencils = ls;
+                image.Stencils = stencils;
 
                 return image;
             }
@@ -183,15 +183,15 @@ namespace MELNEMEX.EDNMS.Business
         }
         public bool ChangeSubstation(string visioID, string newStationID)
         {
-            string ls = null;
+            string lockedPerson = null;
             if (string.IsNullOrEmpty(visioID) || string.IsNullOrEmpty(newStationID))
             {
                 throw new ArgumentException("参数不能为空！");
             }
 
-            ls = (string)m_VisioDal.GetLockedPerson(visioID);
+            lockedPerson = m_VisioDal.GetLockedPerson(visioID);
 
-            if (!string.IsNullOrEmpty(ls))
+            if (!string.IsNullOrEmpty(lockedPerson))
             {
                 throw new Exception("图纸已被锁定，不能换站！");
             }
@@ -201,9 +201,9 @@ namespace MELNEMEX.EDNMS.Business
                 throw new Exception("改变对象不存在！");
             }
 
-            bool flag = m_SubStationDal.ExistByID(newStationID);
+            bool stationExists = m_SubStationDal.ExistByID(newStationID);
 
-            if (!flag)
+            if (!stationExists)
             {
                 throw new Exception("变电站不存在");
             }
@@ -224,15 +224,15 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns>是否成功</returns>
         public bool ReNameVisioName(string visioID, string newVisioName)
         {
-            string ls = null;
+            string lockedPerson = null;
             if (string.IsNullOrEmpty(visioID) || string.IsNullOrEmpty(newVisioName))
             {
                 throw new ArgumentException("参数不能为空！");
             }
 
-            ls = (string)m_VisioDal.GetLockedPerson(visioID);
+            lockedPerson = m_VisioDal.GetLockedPerson(visioID);
 
-            if (!string.IsNullOrEmpty(ls))
+            if (!string.IsNullOrEmpty(lockedPerson))
             {
                 throw new Exception("图纸已被锁定，不能重命名！");
             }
@@ -249,7 +249,7 @@ namespace MELNEMEX.EDNMS.Business
 
             bool result = false;
             //数据库事务
-            DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbTransaction cn = DBHelper.CreateTransaction();
             DbConnection cnn = cn.Connection;
 
             try
@@ -281,15 +281,15 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns>是否成功</returns>
         public bool DeleteDocument(string visioID)
         {
-            string ls = null;
+            string lockedPerson = null;
             if (string.IsNullOrEmpty(visioID))
             {
                 throw new ArgumentException("参数不能为空！");
             }
 
-            ls = (string)m_VisioDal.GetLockedPerson(visioID);
+            lockedPerson = m_VisioDal.GetLockedPerson(visioID);
 
-            if (!string.IsNullOrEmpty(ls))
+            if (!string.IsNullOrEmpty(lockedPerson))
             {
                 throw new Exception("图纸已被锁定，不能删除！");
             }
@@ -301,7 +301,7 @@ namespace MELNEMEX.EDNMS.Business
 
             bool result = false;
             //数据库事务
-            DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbTransaction cn = DBHelper.CreateTransaction();
             DbConnection cnn = cn.Connection;
 
             try
@@ -335,7 +335,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <returns></returns>
         public bool DeleteDocumentByStation(string stationID)
         {
-            string ls = null;
+            string lockedPerson = null;
 
             if (string.IsNullOrEmpty(stationID))
             {
@@ -344,14 +344,14 @@ namespace MELNEMEX.EDNMS.Business
 
             if (m_SubStationDal.ExistByID(stationID))
             {
-                ls = (string)m_SubStationDal.GetLockedPerson(stationID);
+                lockedPerson = m_SubStationDal.GetLockedPerson(stationID);
             }
             else
             {
                 throw new Exception("改变对象不存在！");
             }
 
-            if (!string.IsNullOrEmpty(ls))
+            if (!string.IsNullOrEmpty(lockedPerson))
             {
                 throw new Exception("变电站已被锁定，不能删除！");
             }
@@ -363,11 +363,11 @@ namespace MELNEMEX.EDNMS.Business
 
             try
             {
-                cnn = (DbConnection)db.CreateConnection();
+                cnn = db.CreateConnection();
                 cnn.Open();
 
                 //数据库事务
-                DbTransaction cn = (DbTransaction)cnn.BeginTransaction();
+                DbTransaction cn = cnn.BeginTransaction();
                 try
                 {
 
@@ -515,7 +515,7 @@ namespace MELNEMEX.EDNMS.Business
             Microsoft.Office.Interop.Visio.Window visWindow, ApproveProcessInfo approveInfo)
         {
             //数据库事务
-            DbTransaction cn = (DbTransaction)DBHelper.CreateTransaction();
+            DbTransaction cn = DBHelper.CreateTransaction();
             DbConnection cnn = cn.Connection;
 
             bool isSuccess = false;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Text;
 using System.Data.Common;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using MELNEMEX.EDNMS.Entity;
-using System.Data.OleDb;
 
 namespace MELNEMEX.EDNMS.DAL
 {
@@ -14,11 +12,11 @@ namespace MELNEMEX.EDNMS.DAL
     /// </summary>
     public class ApproveDAL
     {
-        private ApproveProcessInfo GetApproveInfo(IDataReader r)
+        private ApproveProcessInfo GetApproveInfo(IDataReader reader)
         {
             ApproveProcessInfo approveInfo = new ApproveProcessInfo();
 
-            SmartDataReader dr = new SmartDataReader(r);
+            SmartDataReader dr = new SmartDataReader(reader);
 
             approveInfo.ID = dr.GetInt32(ApproveProcessInfo.__ID);
             approveInfo.VisioID = dr.GetString(ApproveProcessInfo.__VisioID);
@@ -294,8 +292,7 @@ namespace MELNEMEX.EDNMS.DAL
             String strSql = string.Format(@"SELECT Count(ID) FROM MELNEMEX_APPROVE_PROCESS
             WHERE VISID_ID=@VisioID AND APPROVER_TYPE='{0}'", (int)ApproveType.提交);
 
-            bool result = CheckStatus(strSql, visioID);
-            return result;
+            return CheckStatus(strSql, visioID);
         }
 
 

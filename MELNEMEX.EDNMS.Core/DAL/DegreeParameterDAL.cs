@@ -7,7 +7,6 @@ namespace MELNEMEX.EDNMS.DAL
     using Microsoft.Practices.EnterpriseLibrary.Data;
     using MELNEMEX.EDNMS.Entity;
     using System.Data.Common;
-    using MELNEMEX.Framework.Commons;
 
     /// <summary>
     /// 度能量重用关系表(DegreeParameter)数据访问类（基础域）
@@ -301,8 +300,7 @@ namespace MELNEMEX.EDNMS.DAL
             string sql = @"SELECT COUNT(VisioID) FROM DegreeParameter where VisioID=@VisioID";
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             db.AddInParameter(dbCommand, "@VisioID", DbType.String, visioID);
-            int count = Convert.ToInt32(db.ExecuteScalar(dbCommand));
-            return count;
+            return Convert.ToInt32(db.ExecuteScalar(dbCommand));
         }
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Data;
 using System.Data.Common;
 using MELNEMEX.EDNMS.Entity;
@@ -173,18 +172,18 @@ namespace MELNEMEX.EDNMS.DAL
 
             Microsoft.Practices.EnterpriseLibrary.Data.Database dataBase = DatabaseFactory.CreateDatabase();
 
-            DbCommand picCommand = dataBase.GetSqlStringCommand(sqlCommand);
-            dataBase.AddInParameter(picCommand, "@tableId", DbType.String, deviceTableInfo.TableId);
-            dataBase.AddInParameter(picCommand, "@propName", DbType.String, propName);
+            DbCommand deleteDesCommand = dataBase.GetSqlStringCommand(sqlCommand);
+            dataBase.AddInParameter(deleteDesCommand, "@tableId", DbType.String, deviceTableInfo.TableId);
+            dataBase.AddInParameter(deleteDesCommand, "@propName", DbType.String, propName);
 
-            DbCommand updateCommand = dataBase.GetStoredProcCommand("sp_DeleteDeviceProperty");
+            DbCommand dropColumnCommand = dataBase.GetStoredProcCommand("sp_DeleteDeviceProperty");
 
-            dataBase.AddInParameter(updateCommand, "@tableName", DbType.String, deviceTableInfo.TableName);
-            dataBase.AddInParameter(updateCommand, "@name", DbType.String, propName);
+            dataBase.AddInParameter(dropColumnCommand, "@tableName", DbType.String, deviceTableInfo.TableName);
+            dataBase.AddInParameter(dropColumnCommand, "@name", DbType.String, propName);
 
-            dataBase.ExecuteNonQuery(picCommand, transaction);
+            dataBase.ExecuteNonQuery(deleteDesCommand, transaction);
 
-            dataBase.ExecuteNonQuery(updateCommand, transaction);
+            dataBase.ExecuteNonQuery(dropColumnCommand, transaction);
 
             return true;
             #endregion
@@ -486,10 +485,10 @@ namespace MELNEMEX.EDNMS.DAL
 
             Microsoft.Practices.EnterpriseLibrary.Data.Database dataBase = DatabaseFactory.CreateDatabase();
 
-            DbCommand updateCommand = dataBase.GetSqlStringCommand(sql);
-            dataBase.AddInParameter(updateCommand, "@tableId", DbType.String, tableId);
+            DbCommand selectCommand = dataBase.GetSqlStringCommand(sql);
+            dataBase.AddInParameter(selectCommand, "@tableId", DbType.String, tableId);
 
-            DataTable dataTable = dataBase.ExecuteDataSet(updateCommand).Tables[0];
+            DataTable dataTable = dataBase.ExecuteDataSet(selectCommand).Tables[0];
 
             try
             {
@@ -644,8 +643,7 @@ namespace MELNEMEX.EDNMS.DAL
             sql = sql + conditionSql;
             Microsoft.Practices.EnterpriseLibrary.Data.Database dataBase = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand = dataBase.GetSqlStringCommand(sql);
-            DataSet ds = dataBase.ExecuteDataSet(dbCommand);
-            return ds;
+            return dataBase.ExecuteDataSet(dbCommand);
         }
 
 
@@ -655,8 +653,7 @@ namespace MELNEMEX.EDNMS.DAL
             sql = sql + conditionSql;
             Microsoft.Practices.EnterpriseLibrary.Data.Database dataBase = DatabaseFactory.CreateDatabase();
             DbCommand dbCommand = dataBase.GetSqlStringCommand(sql);
-            DataSet ds = dataBase.ExecuteDataSet(dbCommand);
-            return ds;
+            return dataBase.ExecuteDataSet(dbCommand);
         }
 
 
@@ -685,7 +682,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             DataTable dataTable = new DataTable();
             List<string> colListName = new List<string>();
-            colListName = GetColumnNameAndTypes(tableName);
+            colListName = GetColumnNames(tableName);
             if (colListName.Count > 0)
             {
                 foreach (string item in colListName)
@@ -704,7 +701,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// </summary>
         /// <param name="tableName"></param>
         /// <returns></returns>
-        private List<string> GetColumnNameAndTypes(string tableName)
+        private List<string> GetColumnNames(string tableName)
         {
             if (tableName == null)
             {

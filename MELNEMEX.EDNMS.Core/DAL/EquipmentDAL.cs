@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Data.SqlClient;
 
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.Framework.Commons;
@@ -21,7 +20,7 @@ namespace MELNEMEX.EDNMS.DAL
         }
         public bool RenameDeviceVisioName(string visioID, string newVisioName, DbTransaction transaction)
         {
-            string delDeviceCmdSql = String.Empty;
+            string renameDeviceCmdSql = String.Empty;
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbCmd;
             List<DeviceTableInfo> lstDeviceTableInfo = deviceTableDAL.GetDeviceTables();
@@ -29,8 +28,8 @@ namespace MELNEMEX.EDNMS.DAL
             foreach (DeviceTableInfo info in lstDeviceTableInfo)
             {
 
-                delDeviceCmdSql = string.Format("update {0} set VisioName = @NewVisioName where VisioID = @VisioID ", info.TableName);
-                dbCmd = db.GetSqlStringCommand(delDeviceCmdSql);
+                renameDeviceCmdSql = string.Format("update {0} set VisioName = @NewVisioName where VisioID = @VisioID ", info.TableName);
+                dbCmd = db.GetSqlStringCommand(renameDeviceCmdSql);
                 db.AddInParameter(dbCmd, "@VisioID", DbType.String, visioID);
                 db.AddInParameter(dbCmd, "@NewVisioName", DbType.String, newVisioName);
                 db.ExecuteNonQuery(dbCmd, transaction);
@@ -76,8 +75,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dbCmd = db.GetSqlStringCommand(delDeviceCmdSql);
             db.AddInParameter(dbCmd, "@VisioID", DbType.String, visioID);
             db.ExecuteNonQuery(dbCmd, transaction);
-            bool returnFlag = true;
-            return returnFlag;
+            return true;
 
         }
         public void ExecuteAddSql(List<string> addSqlList, DbTransaction transaction)

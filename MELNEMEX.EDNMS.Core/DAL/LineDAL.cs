@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
-using System.Data.SqlClient;
 using MELNEMEX.EDNMS.Entity;
 
 namespace MELNEMEX.EDNMS.DAL
@@ -106,16 +104,16 @@ namespace MELNEMEX.EDNMS.DAL
 			string sqlCommand = "EXIST_LINE";      
 			DbCommand dbCommand = db.GetStoredProcCommand(sqlCommand);
             bool bReturn;
-            bool tempResistance;
+            bool notExist;
 			db.AddOutParameter(dbCommand,"Fcnt",DbType.Int32,4);
             db.AddInParameter(dbCommand, "Model", DbType.String, Model);
 			
 			db.ExecuteNonQuery(dbCommand);
 			int Count = int.Parse(db.GetParameterValue(dbCommand, "Fcnt").ToString());
 			
-			tempResistance = (Count <= 0);
+			notExist = (Count <= 0);
 			
-			if(tempResistance) bReturn = false; else bReturn = true;
+			if(notExist) bReturn = false; else bReturn = true;
 			return bReturn;
 				  
 		}

@@ -181,16 +181,16 @@ namespace MELNEMEX.EDNMS.DAL
                     return;
                 }
             }
-            using (System.IO.FileStream strForRead = new System.IO.FileStream(savePathName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+            using (System.IO.FileStream fileStream = new System.IO.FileStream(savePathName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
             {
-                using (System.IO.BinaryWriter writer = new System.IO.BinaryWriter(strForRead))
+                using (System.IO.BinaryWriter writer = new System.IO.BinaryWriter(fileStream))
                 {
 
                     writer.Write(stencilData);
                     writer.Flush();
                     writer.Close();
                 }
-                strForRead.Close();
+                fileStream.Close();
             }
         }
 

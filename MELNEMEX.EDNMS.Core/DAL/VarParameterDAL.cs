@@ -41,7 +41,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{
 			Database db = DatabaseFactory.CreateDatabase();
 			string sql = "INSERT INTO EDNMS_VarParameter(ID,VisioID,AverageVoltage,DailyElectDegree,DailyNoElectDegree,MaxCurrentValue,MinCurrentValue,AverageCurrentValue) VALUES(@ID,@VisioID,@AverageVoltage,@DailyElectDegree,@DailyNoElectDegree,@MaxCurrentValue,@MinCurrentValue,@AverageCurrentValue);";
-			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
+			DbCommand objCommand = db.GetSqlStringCommand( sql );
 			this.AddInParameter(db, objCommand, entity);
 			db.ExecuteNonQuery(objCommand);
 			return true;
@@ -55,7 +55,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{
 			Database db = DatabaseFactory.CreateDatabase();
 			string sql = "UPDATE EDNMS_VarParameter SET VisioID=@VisioID,AverageVoltage=@AverageVoltage,DailyElectDegree=@DailyElectDegree,DailyNoElectDegree=@DailyNoElectDegree,MaxCurrentValue=@MaxCurrentValue,MinCurrentValue=@MinCurrentValue,AverageCurrentValue=@AverageCurrentValue WHERE ID=@ID;";
-			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
+			DbCommand objCommand = db.GetSqlStringCommand( sql );
 			this.AddInParameter(db, objCommand, entity);
 			db.ExecuteNonQuery(objCommand);
 			return true;
@@ -69,7 +69,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{
 			Database db = DatabaseFactory.CreateDatabase();
 			string sql = "DELETE FROM EDNMS_VarParameter WHERE ID=@ID";
-			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
+			DbCommand objCommand = db.GetSqlStringCommand( sql );
 			db.AddInParameter(objCommand, "@ID", System.Data.DbType.String, ID);
 			db.ExecuteNonQuery(objCommand);
 			return true;
@@ -83,7 +83,7 @@ namespace MELNEMEX.EDNMS.DAL
 		{
 			Database db = DatabaseFactory.CreateDatabase();
 			string sql = "SELECT COUNT(*) FROM EDNMS_VarParameter WHERE [ID]=@ID";
-			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
+			DbCommand objCommand = db.GetSqlStringCommand( sql );
 			db.AddInParameter(objCommand, "@ID", System.Data.DbType.String, ID);
 			int i = Convert.ToInt32(db.ExecuteScalar(objCommand));
 			bool result = !(i <= 0);
@@ -99,7 +99,7 @@ namespace MELNEMEX.EDNMS.DAL
             Entity.VarParameterInfo entity = null;
 			Database db = DatabaseFactory.CreateDatabase();
 			string sql = "SELECT * FROM EDNMS_VarParameter WHERE [ID]=@ID";
-			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
+			DbCommand objCommand = db.GetSqlStringCommand( sql );
 			db.AddInParameter(objCommand, "@ID", System.Data.DbType.String, ID);
 			using (IDataReader dr = db.ExecuteReader(objCommand))
 			{
@@ -123,7 +123,7 @@ namespace MELNEMEX.EDNMS.DAL
 			}
 			Database db = DatabaseFactory.CreateDatabase();
 			string sql = string.Format("DELETE FROM EDNMS_VarParameter WHERE {0}", condition);
-			DbCommand objCommand = (DbCommand)db.GetSqlStringCommand( sql );
+			DbCommand objCommand = db.GetSqlStringCommand( sql );
 			db.ExecuteNonQuery(objCommand);
 			return true;
 		}

@@ -52,10 +52,12 @@ namespace MELNEMEX.EDNMS.DAL
 
         public bool Insert(VisioImageInfo entity, DbTransaction transaction)
         {
-            Database database; string sqlCommand; DbCommand dcmd;
+            Database database;
+            string sqlCommand;
+            DbCommand dcmd;
             bool result;
 
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlCommand = InsertVisioSql;
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
             UpdateVisioParameters(database, dcmd, entity);
@@ -66,10 +68,12 @@ namespace MELNEMEX.EDNMS.DAL
 
         public bool UpdateHasApproveStatus(VisioImageInfo entity, DbTransaction transaction)
         {
-            Database database; string sqlCommand; DbCommand dcmd;
+            Database database;
+            string sqlCommand;
+            DbCommand dcmd;
 
             bool result;
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlCommand = UpdateVisioApproveTimeSql;
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
             UpdateVisioParameters(database, dcmd, entity);
@@ -80,10 +84,12 @@ namespace MELNEMEX.EDNMS.DAL
 
         public bool UpdateNoApproveStatus(VisioImageInfo entity, DbTransaction transaction)
         {
-            Database database; string sqlCommand; DbCommand dcmd;
+            Database database;
+            string sqlCommand;
+            DbCommand dcmd;
 
             bool result;
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlCommand = UpdateVisioNoApprpveTimeSql;
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
             UpdateVisioParameters(database, dcmd, entity);
@@ -94,28 +100,28 @@ namespace MELNEMEX.EDNMS.DAL
 
         public bool DeleteByID(string VisioID, DbTransaction transaction)
         {
-            string sqlDelete, sqlSelect;
+            string sqlDelete, sqlDeleteRelease;
             Database database;
-            DbCommand selectDmcd, deleteDmcd;
+            DbCommand deleteReleaseDmcd, deleteDmcd;
             bool result;
 
             sqlDelete = "DELETE FROM VisioImageInfo WHERE VisioID =@VisioID";
-            sqlSelect = "DELETE FROM VisioImageReleaseInfo WHERE VisioID =@VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            sqlDeleteRelease = "DELETE FROM VisioImageReleaseInfo WHERE VisioID =@VisioID";
+            database = DatabaseFactory.CreateDatabase();
             deleteDmcd = (DbCommand)database.GetSqlStringCommand(sqlDelete);
             database.AddInParameter(deleteDmcd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
-            selectDmcd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
-            database.AddInParameter(selectDmcd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
+            deleteReleaseDmcd = (DbCommand)database.GetSqlStringCommand(sqlDeleteRelease);
+            database.AddInParameter(deleteReleaseDmcd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
 
             if (transaction == null)
             {
                 database.ExecuteNonQuery(deleteDmcd);
-                database.ExecuteNonQuery(selectDmcd);
+                database.ExecuteNonQuery(deleteReleaseDmcd);
             }
             else
             {
                 database.ExecuteNonQuery(deleteDmcd, transaction);
-                database.ExecuteNonQuery(selectDmcd, transaction);
+                database.ExecuteNonQuery(deleteReleaseDmcd, transaction);
             }
             result = true;
             return result;
@@ -129,7 +135,7 @@ namespace MELNEMEX.EDNMS.DAL
             int count;
             bool result;
 
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageInfo WHERE VisioID =@VisioID";
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
@@ -158,7 +164,7 @@ namespace MELNEMEX.EDNMS.DAL
             int count;
             bool result;
 
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioName =@VisioName";
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioNameDBParm, DbType.String, visioName);
@@ -189,11 +195,11 @@ namespace MELNEMEX.EDNMS.DAL
             VisioImageInfo result;
 
             entity = null;
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT * FROM VisioImageInfo WHERE VisioID = @VisioID";
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
-            dr = (IDataReader)database.ExecuteReader(dcmd);
+            dr = database.ExecuteReader(dcmd);
             try
             {
                 if (dr.Read())
@@ -268,9 +274,9 @@ namespace MELNEMEX.EDNMS.DAL
         /// <returns></returns>
         public bool DeleteByCondition(string condition, DbTransaction transaction)
         {
-            string sqlDelete, sqlSelect = string.Empty;
+            string sqlDelete, sqlDeleteRelease = string.Empty;
             Database database;
-            DbCommand selectDmcd, deleteDmcd;
+            DbCommand deleteReleaseDmcd, deleteDmcd;
             bool result;
 
 
@@ -281,20 +287,20 @@ namespace MELNEMEX.EDNMS.DAL
             }
 
             sqlDelete = string.Format("DELETE FROM VisioImageInfo WHERE {0}", condition);
-            sqlSelect = string.Format("DELETE FROM VisioImageReleaseInfo WHERE {0}", condition);
-            database = (Database)DatabaseFactory.CreateDatabase();
+            sqlDeleteRelease = string.Format("DELETE FROM VisioImageReleaseInfo WHERE {0}", condition);
+            database = DatabaseFactory.CreateDatabase();
             deleteDmcd = (DbCommand)database.GetSqlStringCommand(sqlDelete);
-            selectDmcd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            deleteReleaseDmcd = (DbCommand)database.GetSqlStringCommand(sqlDeleteRelease);
 
             if (transaction == null)
             {
                 database.ExecuteNonQuery(deleteDmcd);
-                database.ExecuteNonQuery(selectDmcd);
+                database.ExecuteNonQuery(deleteReleaseDmcd);
             }
             else
             {
                 database.ExecuteNonQuery(deleteDmcd, transaction);
-                database.ExecuteNonQuery(selectDmcd, transaction);
+                database.ExecuteNonQuery(deleteReleaseDmcd, transaction);
             }
             result = true;
             return result;
@@ -330,11 +336,11 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dcmd;
             DataTable dataTable;
 
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlSelect = "Get_BusinessProcess_OrgStation_VisioID";
 
             dcmd = (DbCommand)database.GetStoredProcCommand(sqlSelect);
-            dataTable = (DataTable)database.ExecuteDataSet(dcmd).Tables[0];
+            dataTable = database.ExecuteDataSet(dcmd).Tables[0];
 
             return dataTable;
         }
@@ -355,11 +361,11 @@ namespace MELNEMEX.EDNMS.DAL
             IDataReader dr;
 
             sqlSelect = "SELECT * FROM VisioImageInfo WHERE VisioID = @VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
 
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
-            dr = (IDataReader)database.ExecuteReader(dcmd);
+            dr = database.ExecuteReader(dcmd);
 
             try
             {
@@ -426,7 +432,7 @@ namespace MELNEMEX.EDNMS.DAL
             int count;
             bool result;
 
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             string sqlSelect = "SELECT COUNT(*) FROM TemplateInfo WHERE TemplateID =@" + ADConstants.TemplateIDDBField;
 
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
@@ -457,12 +463,12 @@ namespace MELNEMEX.EDNMS.DAL
 
             templateEntity = new TemplateInfo();
             sqlSelect = "SELECT TemplateID,TemplateName,TemplateContent,IsDefault   FROM TemplateInfo WHERE TemplateID = @"+ADConstants.TemplateIDDBField;
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             
 
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.TemplateIDDBParm, DbType.String, templateID);
-            dr = (IDataReader)database.ExecuteReader(dcmd);
+            dr = database.ExecuteReader(dcmd);
 
             try
             {
@@ -505,11 +511,11 @@ namespace MELNEMEX.EDNMS.DAL
             {
                 sqlSelect = "SELECT TemplateID,TemplateName,IsDefault,TemplateContent FROM TemplateInfo WHERE TemplateID=@" + ADConstants.TemplateIDDBField;
             }
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.TemplateIDDBParm, DbType.String, templateID);
-            dr = (IDataReader)database.ExecuteReader(dcmd);
+            dr = database.ExecuteReader(dcmd);
 
             try
             {
@@ -559,7 +565,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dcmd;
 
             sqlCommand = "UPDATE VisioImageInfo SET LockPerson=@LockPerson WHERE VisioID=@VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
             database.AddInParameter(dcmd, ADConstants.LockPersonDBParm, DbType.String, loginName);
@@ -581,7 +587,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dcmd;
 
             sqlCommand = "UPDATE VisioImageInfo SET LockPerson=NULL WHERE VisioID=@VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
             database.ExecuteNonQuery(dcmd);
@@ -604,7 +610,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             retStr = string.Empty;
             sqlCommand = "SELECT LockPerson FROM VisioImageInfo WHERE VisioID=@VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
             using (IDataReader dr = database.ExecuteReader(dcmd))
@@ -629,7 +635,7 @@ namespace MELNEMEX.EDNMS.DAL
             DbCommand dbCommand;
             bool result;
 
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlCommand = "UPDATE VisioImageInfo SET StationID=@StationID WHERE VisioID=@VisioID";
             dbCommand = database.GetSqlStringCommand(sqlCommand);
 
@@ -658,7 +664,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             sql = "UPDATE VisioImageInfo SET VisioName=@VisioName WHERE VisioID=@VisioID";
             sqlTemp = "UPDATE VisioImageReleaseInfo SET VisioName=@VisioName WHERE VisioID=@VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dbCommandOriginal = (DbCommand)database.GetSqlStringCommand(sql);
             database.AddInParameter(dbCommandOriginal, ADConstants.VisioIDDBParm, DbType.String, visioID);
             database.AddInParameter(dbCommandOriginal, ADConstants.VisioNameDBParm, DbType.String, newVisioName);
@@ -687,7 +693,7 @@ namespace MELNEMEX.EDNMS.DAL
             bool result;
 
             retVal = false;
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlCommand = "ReleaseVisioImage";
             dcmd = (DbCommand)database.GetStoredProcCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioID);
@@ -710,7 +716,7 @@ namespace MELNEMEX.EDNMS.DAL
             int count;
             bool result;
 
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioID =@VisioID";
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
@@ -738,14 +744,14 @@ namespace MELNEMEX.EDNMS.DAL
             string sqlDelete;
             Database database;
             DbCommand dbCommand;
-            bool inTransaction, result;
+            bool noTransaction, result;
 
             sqlDelete = "DELETE FROM VisioImageReleaseInfo WHERE VisioID = @VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dbCommand = (DbCommand)database.GetSqlStringCommand(sqlDelete);
             database.AddInParameter(dbCommand, ADConstants.VisioIDDBParm, DbType.String, VisioID);
-            inTransaction = transaction == null;
-            if (inTransaction)
+            noTransaction = transaction == null;
+            if (noTransaction)
                 database.ExecuteNonQuery(dbCommand);
             else
                 database.ExecuteNonQuery(dbCommand, transaction);
@@ -766,7 +772,7 @@ namespace MELNEMEX.EDNMS.DAL
             bool result;
 
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE StationID=@StationID ";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, "@StationID", DbType.String, StationID);
             result = Convert.ToInt32(database.ExecuteScalar(dcmd)) > 0;
@@ -786,7 +792,7 @@ namespace MELNEMEX.EDNMS.DAL
             bool result;
 
             sqlSelect = "SELECT COUNT(*) FROM VisioImageInfo WHERE StationID=@StationID  AND ApproveStatus  IN ('已创建','已变模','发布文件打回','未发布文件打回')";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, "@StationID", DbType.String, StationID);
             result = Convert.ToInt32(database.ExecuteScalar(dcmd)) > 0;
@@ -806,7 +812,7 @@ namespace MELNEMEX.EDNMS.DAL
             bool result;
 
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioID=@VisioID";
-            database = (Database)DatabaseFactory.CreateDatabase();
+            database = DatabaseFactory.CreateDatabase();
             dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioID);
 

@@ -1,6 +1,4 @@
 using System;
-using System.Data.OleDb;
-using System.Data.SqlClient;
 
 namespace MELNEMEX.EDNMS.Entity
 {

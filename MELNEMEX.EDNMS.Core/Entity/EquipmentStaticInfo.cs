@@ -1,5 +1,3 @@
-using MELNEMEX.EDNMS.Entity;
-
 namespace MELNEMEX.EDNMS.Entity
 {
     /// <summary>

@@ -1,7 +1,6 @@
 namespace MELNEMEX.EDNMS.Entity
 {
     using System;
-    using System.Runtime.CompilerServices;
 
     [Serializable]
     public class LineLossInfo
@@ -23,12 +22,10 @@ namespace MELNEMEX.EDNMS.Entity
 
         public virtual int ID
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.id;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.id = value;
@@ -37,12 +34,10 @@ namespace MELNEMEX.EDNMS.Entity
 
         public virtual int PID
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.pid;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.pid = value;
@@ -51,12 +46,10 @@ namespace MELNEMEX.EDNMS.Entity
 
         public virtual string Model_ID
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.modelId;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.modelId = value;
@@ -65,12 +58,10 @@ namespace MELNEMEX.EDNMS.Entity
 
         public virtual string Type
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.type;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.type = value;
@@ -79,12 +70,10 @@ namespace MELNEMEX.EDNMS.Entity
 
         public virtual decimal Length
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.length;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 this.length = value;

@@ -12,7 +12,7 @@ namespace MELNEMEX.EDNMS.Entity
         private string _lossrate = "";
         private DateTime _addtime = DateTime.Now;
         private string _operator = "";
-        private string visioType = string.Empty;
+        private string calculateType = string.Empty;
         public virtual string ID
         {
             set { _id = value; }
@@ -45,8 +45,8 @@ namespace MELNEMEX.EDNMS.Entity
         }
         public virtual string CalculateType
         {
-            set { visioType = value; }
-            get { return visioType; }
+            set { calculateType = value; }
+            get { return calculateType; }
         }
         #endregion Model
     }

@@ -1,5 +1,3 @@
-using System;
-
 namespace MELNEMEX.EDNMS.Entity
 {
     public class PowerUserInfo

@@ -1,7 +1,3 @@
-using System;
-using System.Linq;
-using Microsoft.Office.Interop.Visio;
-
 namespace MELNEMEX.EDNMS.Entity
 {
     public enum PropType
@@ -16,4 +12,3 @@ namespace MELNEMEX.EDNMS.Entity
         visPropTypeCurrency
     }
 }
-// IVDocument, IVShape and IVWindow (namespace Microsoft.Office.Interop.Visio) moved to the Visio stand-in, stubs/Visio/Interfaces.cs.

@@ -1,6 +1,3 @@
-using System;
-using MELNEMEX.EDNMS.Entity;
-
 namespace MELNEMEX.EDNMS.Entity
 {
     /// <summary>

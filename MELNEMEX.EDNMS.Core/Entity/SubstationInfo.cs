@@ -1,7 +1,3 @@
-using System.Data.SqlClient;
-using Microsoft.Practices.EnterpriseLibrary.Data;
-using MELNEMEX.Framework.Commons;
-
 namespace MELNEMEX.EDNMS.Entity
 {
     public class SubstationInfo

@@ -1,7 +1,4 @@
 using System;
-using System.ComponentModel;
-using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Framework.Commons;
 using System.Collections.Generic;
 
 namespace MELNEMEX.EDNMS.Entity

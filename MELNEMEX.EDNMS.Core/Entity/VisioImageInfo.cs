@@ -1,5 +1,3 @@
-using System.Xml.Serialization;
-
 namespace MELNEMEX.EDNMS.Entity
 {
     public class VisioImageInfo

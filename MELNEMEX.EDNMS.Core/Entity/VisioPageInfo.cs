@@ -1,5 +1,3 @@
-using Microsoft.Office.Interop.Visio;
-
 namespace MELNEMEX.EDNMS.Entity
 {
     /// <summary>

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MELNEMEX.EDNMS.DAL;
 using Microsoft.Office.Interop.Visio;
-using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Framework.Commons;
-using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace MELNEMEX.EDNMS.VOL
 {
@@ -45,7 +41,7 @@ namespace MELNEMEX.EDNMS.VOL
         /// <returns>属于给定类型返回true,反之返回false</returns>
         public bool IsSpecialEquipTypeInShape(Shape shape)
         {
-            string equipTypeGuid = (string)shape.get_CellsU("Prop.EquipTypeCode").ResultStr[VisUnitCodes.visUnitsString];
+            string equipTypeGuid = shape.get_CellsU("Prop.EquipTypeCode").ResultStr[VisUnitCodes.visUnitsString];
             return equipTypeGuidList.Contains(equipTypeGuid);
         }
 
@@ -58,7 +54,7 @@ namespace MELNEMEX.EDNMS.VOL
         private string GetConnectedShapeId(Shape shape, Shape connectedShape)
         {
             string strResult = string.Empty;
-            bool hasEquipGuid = connectedShape != null && connectedShape.get_CellExistsU("Prop.EquipGuid", 0) != 0;
+            bool hasEquipGuid = connectedShape != null && connectedShape.get_CellExistsU("Prop.EquipGuid", (short)VisExistsFlags.visExistsAnywhere) != 0;
             bool isSpecialEquipType = hasEquipGuid && IsSpecialEquipTypeInShape(connectedShape);
             if (connectedShape == null || !hasEquipGuid || !isSpecialEquipType)
             {
@@ -145,7 +141,7 @@ namespace MELNEMEX.EDNMS.VOL
             string powerCutForm;
             string equipGuid, fromName, toName, fromPowerChangePointName;
 
-            if (shape.get_CellExistsU("Prop.EquipGuid", 0) == 0)
+            if (shape.get_CellExistsU("Prop.EquipGuid", (short)VisExistsFlags.visExistsAnywhere) == 0)
             {
                 return strSql;
             }

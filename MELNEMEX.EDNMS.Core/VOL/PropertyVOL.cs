@@ -14,7 +14,7 @@ namespace MELNEMEX.EDNMS.VOL
         /// </summary>
         private void SetPropTypeDB(StencilPropertyInfo propertyInfo)
         {
-            switch ((PropType)propertyInfo.PropType)
+            switch (propertyInfo.PropType)
             {
                 case PropType.visPropTypeString:
                 case PropType.visPropTypeListFix:
@@ -248,7 +248,7 @@ namespace MELNEMEX.EDNMS.VOL
             }
             if (dest.InVisible != origin.InVisible)
             {
-                VisioUtility.SetShapeCellValue(shape, VisioUtility.ShapeField.Invisible, origin.Name, ((bool)(origin.InVisible)).ToString().ToUpper());
+                VisioUtility.SetShapeCellValue(shape, VisioUtility.ShapeField.Invisible, origin.Name, origin.InVisible.ToString().ToUpper());
             }
         }
         #endregion

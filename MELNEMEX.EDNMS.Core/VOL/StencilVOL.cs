@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 namespace MELNEMEX.EDNMS.VOL
 {
@@ -15,7 +14,6 @@ namespace MELNEMEX.EDNMS.VOL
         /// <param name="visApp">Visio应用程序对象</param>
         /// <param name="fileNames">要关闭的模具文档名称列表</param>
         /// <returns>成功返回true</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool CloseStencileDocument(Microsoft.Office.Interop.Visio.Application visApp, List<string> fileNames)
         {
             Microsoft.Office.Interop.Visio.Document currentMasterDoc;

@@ -23,28 +23,28 @@ namespace MELNEMEX.EDNMS.VOL
             string tempStr = "";
             int pageNo = 1;
 
-            foreach (Shape skape in page.Shapes)
+            foreach (Shape shape in page.Shapes)
             {
-                tempStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
+                tempStr = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.Type");
                 if (tempStr == "TotalPages")
                 {
                     pageNo++;
-                    skape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
+                    shape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
                 }
                 else if (tempStr == "NumberPages")
                 {
                     pageNo++;
                     if ("R" == visiopageInfo.Direction && visiopageInfo.TotalPages >= 2)
                     {
-                        skape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
+                        shape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
                     }
                     else if (visiopageInfo.Direction == "L" && visiopageInfo.TotalPages >= 3)
                     {
-                        skape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
+                        shape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
                     }
                     else
                     {
-                        skape.Text = "";
+                        shape.Text = "";
                     }
                 }
                 else if (tempStr == "PageNumber")
@@ -52,15 +52,15 @@ namespace MELNEMEX.EDNMS.VOL
                     pageNo++;
                     if (visiopageInfo.Direction == "L" && visiopageInfo.TotalPages >= 3)
                     {
-                        skape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
+                        shape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
                     }
                     else if (visiopageInfo.Direction == "R" && visiopageInfo.TotalPages >= 2)
                     {
-                        skape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
+                        shape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
                     }
                     else
                     {
-                        skape.Text = "";
+                        shape.Text = "";
                     }
                 }
                 else if (tempStr == "PageCount")
@@ -68,7 +68,7 @@ namespace MELNEMEX.EDNMS.VOL
                     pageNo++;
                     if (visiopageInfo.TotalPages >= 4)
                     {
-                        skape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
+                        shape.Text = string.Format("{0}页，共{1}页", zone, visiopageInfo.TotalPages);
                     }
                 }
 
@@ -89,53 +89,53 @@ namespace MELNEMEX.EDNMS.VOL
         {
             
             AppConfig appConfig=new AppConfig();
-            foreach (Shape skape in page.Shapes)
+            foreach (Shape shape in page.Shapes)
             {
-                SetPageShape(skape, ImageName, visiopageInfo, appConfig.Manufacturer);
+                SetPageShape(shape, ImageName, visiopageInfo, appConfig.Manufacturer);
 
             }
         }
         /// <summary>
         /// 替换页面Shape的数据
         /// </summary>
-        /// <param name="skape"></param>
+        /// <param name="shape"></param>
         /// <param name="imageName"></param>
         /// <param name="visiopageInfo"></param>
         /// <param name="manufacturer"></param>
-        private void SetPageShape(Shape skape, string imageName, VisioPageInfo visiopageInfo, string manufacturer)
+        private void SetPageShape(Shape shape, string imageName, VisioPageInfo visiopageInfo, string manufacturer)
         {
-            string tempStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
+            string tempStr = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.Type");
             switch (tempStr)
             {
                 //页生产日期
                 case "ProductionDate":
-                    skape.Text = DateTime.Now.ToString("yyyy年MM月dd日");
+                    shape.Text = DateTime.Now.ToString("yyyy年MM月dd日");
                     break;
 
                 //页默认信息
                 case "PageName":
-                    skape.Text = imageName;
+                    shape.Text = imageName;
                     break;
 
                 //页电压等级/类型
                 case "DrawingVoltageType":
                     if (!string.IsNullOrEmpty(visiopageInfo.DrawingVoltageType))
                     {
-                        skape.Text = visiopageInfo.DrawingVoltageType;
+                        shape.Text = visiopageInfo.DrawingVoltageType;
                     }
                     break;
 
                 //页是否低压带线信息
                 case "IsLLX":
-                    skape.Text = visiopageInfo.IsLLX;
+                    shape.Text = visiopageInfo.IsLLX;
                     break;
                 case "LLXName":
-                    skape.Text = visiopageInfo.LLXName;
+                    shape.Text = visiopageInfo.LLXName;
                     break;
 
                 //页制作单位信息
                 case "GXDWName":
-                    skape.Text = manufacturer + visiopageInfo.GXDWName;
+                    shape.Text = manufacturer + visiopageInfo.GXDWName;
                     break;
             }
         }
@@ -149,7 +149,7 @@ namespace MELNEMEX.EDNMS.VOL
         {
             Microsoft.Office.Interop.Visio.Page foreachpage;
 
-            foreachpage = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(doc, "VisioImage_TempPage");
+            foreachpage = VisioLibrary.VisioUtility.GetPage(doc, "VisioImage_TempPage");
             if (foreachpage == null)
             {
                 return;
@@ -169,20 +169,20 @@ namespace MELNEMEX.EDNMS.VOL
         {
             string cellValue;
             string cellId;
-            bool hasLengthCell;
-            hasLengthCell = shape.get_CellExistsU("User.StationName", 0) != 0;
-            if (!hasLengthCell)
+            bool hasStationNameCell;
+            hasStationNameCell = shape.get_CellExistsU("User.StationName", (short)VisExistsFlags.visExistsAnywhere) != 0;
+            if (!hasStationNameCell)
             {
                 return;
             }
-            cellValue = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.StationName");
-            cellId = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.ID");
+            cellValue = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.StationName");
+            cellId = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.ID");
             //CellValue不为草图文件名，变电站名
             if (cellValue != visioImage.VisioName || cellId != visioImage.VisioID)
             {
                 SetCellValue(shape, "User.StationName", visioImage.VisioName);
                 SetCellValue(shape, "User.ID", visioImage.VisioID);
-                if (shape.get_CellExistsU("User.OldStationName", 0) != 0)
+                if (shape.get_CellExistsU("User.OldStationName", (short)VisExistsFlags.visExistsAnywhere) != 0)
                 {
                     SetCellValue(shape, "User.OldStationName", cellValue);
                 }
@@ -204,7 +204,7 @@ namespace MELNEMEX.EDNMS.VOL
         {
             Microsoft.Office.Interop.Visio.Page visioPage;
             //页签名处理（如果该页无此属性将不会发生变化）
-            visioPage = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(visDocument, "VisioImage_TempPage");
+            visioPage = VisioLibrary.VisioUtility.GetPage(visDocument, "VisioImage_TempPage");
             if (visioPage == null)
             {
                 return;
@@ -230,7 +230,7 @@ namespace MELNEMEX.EDNMS.VOL
                     break;
             }
 
-            visioPage = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(visDocument, "VisioImage_TempPage");
+            visioPage = VisioLibrary.VisioUtility.GetPage(visDocument, "VisioImage_TempPage");
             if (visioPage != null)
             {
                 visDocument.Application.ActiveWindow.Page = visioPage;
@@ -246,12 +246,12 @@ namespace MELNEMEX.EDNMS.VOL
         private void  SetPageSigning(Microsoft.Office.Interop.Visio.Page page, string data2, string newText)
         {
             string tmpStr = string.Empty;
-            foreach (Shape skape in page.Shapes)
+            foreach (Shape shape in page.Shapes)
             {
-                tmpStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
+                tmpStr = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.Type");
                 if (tmpStr == data2)
                 {
-                    skape.Text = newText;
+                    shape.Text = newText;
                 }
             }
         }
@@ -264,12 +264,12 @@ namespace MELNEMEX.EDNMS.VOL
         private void SetPageSigningByIndex(Microsoft.Office.Interop.Visio.Page page, string newText)
         {
             string tmpStr = string.Empty;
-            foreach (Shape skape in page.Shapes)
+            foreach (Shape shape in page.Shapes)
             {
-                tmpStr = (string)VisioLibrary.VisioUtility.GetShapeCellValue(skape, "User.Type");
-                if (tmpStr == "ManufacturerUserName" && skape.Text.Trim() == "")
+                tmpStr = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.Type");
+                if (tmpStr == "ManufacturerUserName" && shape.Text.Trim() == "")
                 {
-                    skape.Text = newText;
+                    shape.Text = newText;
                 }
             }
         }
@@ -374,26 +374,26 @@ namespace MELNEMEX.EDNMS.VOL
             VisioPageInfo visPageInfo = null;
             Microsoft.Office.Interop.Visio.Page visPageSetting;
             string val;
-            visPageSetting = (Microsoft.Office.Interop.Visio.Page)VisioLibrary.VisioUtility.GetPage(visDocument, "StationDetailInformation");
+            visPageSetting = VisioLibrary.VisioUtility.GetPage(visDocument, "StationDetailInformation");
             if (visPageSetting != null)
             {
                 visPageInfo = new VisioPageInfo();
                 //关口点数量
-                val = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.TotalPages");
+                val = VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.TotalPages");
                 if (!string.IsNullOrEmpty(val))
                 {
                     visPageInfo.TotalPages = Convert.ToInt32(val);
                 }
                 //方向
-                visPageInfo.Direction = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.Direction");
+                visPageInfo.Direction = VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.Direction");
                 //压板
-                visPageInfo.IsLLX = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.IsLLX");
+                visPageInfo.IsLLX = VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.IsLLX");
                 //低压带线名称
-                visPageInfo.LLXName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.LLXName");
+                visPageInfo.LLXName = VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.LLXName");
                 //下级变电站名称
-                visPageInfo.GXDWName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.GXDWName");
+                visPageInfo.GXDWName = VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.GXDWName");
                 //编码电压等级类型
-                visPageInfo.DrawingVoltageType = (string)VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.DrawingVoltageType");
+                visPageInfo.DrawingVoltageType = VisioLibrary.VisioUtility.GetShapeCellValue(visPageSetting.PageSheet, "Prop.DrawingVoltageType");
             }
             return visPageInfo;
         }
