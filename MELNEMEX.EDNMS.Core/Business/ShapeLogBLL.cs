@@ -47,9 +47,9 @@ namespace MELNEMEX.EDNMS.Business
         /// </summary>
         /// <param name="shape">图元类</param>
         /// <returns>是否存在</returns>
-        public bool IsNewShape(ShapeLogInfo shape)
+        public bool IsLogged(ShapeLogInfo shape)
         {
-            return shapeLog.IsNewShape(shape);
+            return shapeLog.IsLogged(shape);
         }
 
         /// <summary>

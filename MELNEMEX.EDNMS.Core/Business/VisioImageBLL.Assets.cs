@@ -33,8 +33,8 @@ namespace MELNEMEX.EDNMS.Business
             PropertyVOL propertyVol = new PropertyVOL();
             Database db = DatabaseFactory.CreateDatabase();
             //数据库事务
-            DbTransaction cn = DBHelper.CreateTransaction();
-            DbConnection cnn = cn.Connection;
+            DbTransaction transaction = DBHelper.CreateTransaction();
+            DbConnection cnn = transaction.Connection;
             int count = 0;
             try
             {
@@ -43,7 +43,7 @@ namespace MELNEMEX.EDNMS.Business
                 {
                     dbCommand = db.GetSqlStringCommand("DELETE FROM T_AssetsData WHERE DataName=@DataName");
                     db.AddInParameter(dbCommand, "DataName", DbType.String, dataName);
-                    db.ExecuteNonQuery(dbCommand, cn);
+                    db.ExecuteNonQuery(dbCommand, transaction);
                 }
 
                 foreach (Shape shape in page.Shapes)
@@ -56,15 +56,15 @@ VALUES(@DataName,@ShapeName,@PropName,@PropValue)");
                         db.AddInParameter(dbCommand, "ShapeName", DbType.String, shape.Name);
                         db.AddInParameter(dbCommand, "PropName", DbType.String, info.Name);
                         db.AddInParameter(dbCommand, "PropValue", DbType.String, info.Value);
-                        count += db.ExecuteNonQuery(dbCommand, cn);
+                        count += db.ExecuteNonQuery(dbCommand, transaction);
                     }
                 }
 
-                cn.Commit();
+                transaction.Commit();
             }
             catch (Exception ex)
             {
-                cn.Rollback();
+                transaction.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
             }

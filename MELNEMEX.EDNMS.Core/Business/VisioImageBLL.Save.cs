@@ -42,51 +42,51 @@ namespace MELNEMEX.EDNMS.Business
             info.VisioImage = System.IO.File.ReadAllBytes(strLocalPath);
 
             //数据库事务
-            DbTransaction cn = DBHelper.CreateTransaction();
-            DbConnection cnn = cn.Connection;
+            DbTransaction transaction = DBHelper.CreateTransaction();
+            DbConnection cnn = transaction.Connection;
 
             bool isSuccess = false;
             try
             {
                 if (visioImage.VisioStatus == VisioStatus.New)
                 {
-                    m_VisioDal.Insert(info, cn);
+                    m_VisioDal.Insert(info, transaction);
                 }
                 else if (approveType == ApproveType.未知)
                 {
-                    m_VisioDal.UpdateNoApproveStatus(info, cn);
+                    m_VisioDal.UpdateNoApproveStatus(info, transaction);
                 }
                 else
                 {
-                    m_VisioDal.UpdateHasApproveStatus(info, cn);
+                    m_VisioDal.UpdateHasApproveStatus(info, transaction);
                 }
 
                 //设备表中本图纸的设备
-                m_EquipmentDal.RemoveAllDevice(visioImage.VisioID, cn);
-                m_EquipmentDal.ExecuteAddSql(GetUnUsedDevice(visWindow, m_DeviceTableDal.GetDeviceTables(), info), cn);
+                m_EquipmentDal.RemoveAllDevice(visioImage.VisioID, transaction);
+                m_EquipmentDal.ExecuteAddSql(GetAddDeviceScript(visWindow, m_DeviceTableDal.GetDeviceTables(), info), transaction);
 
                 foreach (ShapeTypeLogInfo shapeType in shapeTypeCollection.Values)
                 {
                     foreach (ShapeLogInfo shapeLog in shapeType.ShapeColloction.Values)
                     {
-                        m_EmendLogBll.ModifyEmendLog(GetEmendLog(visioImage, shapeType, shapeLog, loginUser), cn);
+                        m_EmendLogBll.ModifyEmendLog(GetEmendLog(visioImage, shapeType, shapeLog, loginUser), transaction);
 
                         if (shapeLog.ShapeStatus == ShapeStatus.DeleteShape)
                         {
-                            m_SameTowerBll.RemoveSameTowerRelation(shapeLog.ShapeGuid, cn);
-                            m_PowerUserBll.DeleteAttachmentWithCheck(shapeLog.ShapeGuid, cn);
+                            m_SameTowerBll.RemoveSameTowerRelation(shapeLog.ShapeGuid, transaction);
+                            m_PowerUserBll.DeleteAttachmentWithCheck(shapeLog.ShapeGuid, transaction);
                         }
                     }
                 }
 
-                cn.Commit();
+                transaction.Commit();
 
                 visioImage.VisioStatus = VisioStatus.Open;
                 isSuccess = true;
             }
             catch (Exception ex)
             {
-                cn.Rollback();
+                transaction.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
             }
@@ -179,7 +179,7 @@ namespace MELNEMEX.EDNMS.Business
         /// <param name="deviceTables">已登记的设备表</param>
         /// <param name="visioInfo">图纸(设备行的VisioID、VisioName)</param>
         /// <returns>INSERT语句</returns>
-        private List<string> GetUnUsedDevice(Window visWindow, List<DeviceTableInfo> deviceTables, VisioImageInfo visioInfo)
+        private List<string> GetAddDeviceScript(Window visWindow, List<DeviceTableInfo> deviceTables, VisioImageInfo visioInfo)
         {
             List<string> script = new List<string>();
             string deviceType;

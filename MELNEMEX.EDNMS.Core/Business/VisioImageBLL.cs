@@ -249,21 +249,21 @@ namespace MELNEMEX.EDNMS.Business
 
             bool result = false;
             //数据库事务
-            DbTransaction cn = DBHelper.CreateTransaction();
-            DbConnection cnn = cn.Connection;
+            DbTransaction transaction = DBHelper.CreateTransaction();
+            DbConnection cnn = transaction.Connection;
 
             try
             {
-                m_VisioDal.ReNameVisioName(visioID, newVisioName, cn);
+                m_VisioDal.ReNameVisioName(visioID, newVisioName, transaction);
 
-                m_EquipmentDal.RenameDeviceVisioName(visioID, newVisioName, cn);
+                m_EquipmentDal.RenameDeviceVisioName(visioID, newVisioName, transaction);
 
-                cn.Commit();
+                transaction.Commit();
                 result = true;
             }
             catch (Exception ex)
             {
-                cn.Rollback();
+                transaction.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
             }
@@ -301,23 +301,23 @@ namespace MELNEMEX.EDNMS.Business
 
             bool result = false;
             //数据库事务
-            DbTransaction cn = DBHelper.CreateTransaction();
-            DbConnection cnn = cn.Connection;
+            DbTransaction transaction = DBHelper.CreateTransaction();
+            DbConnection cnn = transaction.Connection;
 
             try
             {
-                m_ApproveDal.DeleteApproveInfo(visioID, cn);
+                m_ApproveDal.DeleteApproveInfo(visioID, transaction);
 
-                m_EquipmentDal.DeleteNoUsedDevice(visioID, cn);
+                m_EquipmentDal.DeleteNoUsedDevice(visioID, transaction);
 
-                m_VisioDal.DeleteByID(visioID, cn);
+                m_VisioDal.DeleteByID(visioID, transaction);
 
-                cn.Commit();
+                transaction.Commit();
                 result = true;
             }
             catch (Exception ex)
             {
-                cn.Rollback();
+                transaction.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
             }
@@ -367,7 +367,7 @@ namespace MELNEMEX.EDNMS.Business
                 cnn.Open();
 
                 //数据库事务
-                DbTransaction cn = cnn.BeginTransaction();
+                DbTransaction transaction = cnn.BeginTransaction();
                 try
                 {
 
@@ -375,17 +375,17 @@ namespace MELNEMEX.EDNMS.Business
 
                     foreach (var item in info)
                     {
-                        m_VisioDal.DeleteByID(item.VisioID, cn);
+                        m_VisioDal.DeleteByID(item.VisioID, transaction);
                     }
 
-                    m_SubStationDal.DeleteByID(stationID, cn);
+                    m_SubStationDal.DeleteByID(stationID, transaction);
 
-                    cn.Commit();
+                    transaction.Commit();
                     result = true;
                 }
                 catch (Exception ex)
                 {
-                    cn.Rollback();
+                    transaction.Rollback();
                     LogTextHelper.Error(ex);
                     throw;
                 }
@@ -515,39 +515,39 @@ namespace MELNEMEX.EDNMS.Business
             Microsoft.Office.Interop.Visio.Window visWindow, ApproveProcessInfo approveInfo)
         {
             //数据库事务
-            DbTransaction cn = DBHelper.CreateTransaction();
-            DbConnection cnn = cn.Connection;
+            DbTransaction transaction = DBHelper.CreateTransaction();
+            DbConnection cnn = transaction.Connection;
 
             bool isSuccess = false;
             try
             {
-                m_EquipmentDal.RemoveAllDevice(approveInfo.VisioID, cn);
+                m_EquipmentDal.RemoveAllDevice(approveInfo.VisioID, transaction);
 
                 List<DeviceTableInfo> deviceTable = m_DeviceTableDal.GetDeviceTables();
 
                 //设置不再启用的设备
-                List<string> script = GetUnUsedDevice(visWindow, deviceTable, m_VisioDal.SelectByID(approveInfo.VisioID));
+                List<string> script = GetAddDeviceScript(visWindow, deviceTable, m_VisioDal.SelectByID(approveInfo.VisioID));
 
-                m_EquipmentDal.ExecuteAddSql(script, cn);
+                m_EquipmentDal.ExecuteAddSql(script, transaction);
 
                 if (m_VisioDal.ReleaseExistByID(approveInfo.VisioID))
                 {
-                    m_VisioDal.ReleaseDeleteByID(approveInfo.VisioID, cn);
+                    m_VisioDal.ReleaseDeleteByID(approveInfo.VisioID, transaction);
                 }
 
-                m_VisioDal.ReleaseImage(approveInfo.VisioID, cn);
+                m_VisioDal.ReleaseImage(approveInfo.VisioID, transaction);
 
-                m_ApproveDal.Approve(approveInfo, cn);
+                m_ApproveDal.Approve(approveInfo, transaction);
 
-                m_EmendLogBll.DeleteEmendLog(approveInfo.VisioID, cn);
+                m_EmendLogBll.DeleteEmendLog(approveInfo.VisioID, transaction);
 
-                cn.Commit();
+                transaction.Commit();
 
                 isSuccess = true;
             }
             catch (Exception ex)
             {
-                cn.Rollback();
+                transaction.Rollback();
                 LogTextHelper.Error(ex);
                 throw;
             }

@@ -560,10 +560,10 @@ namespace MELNEMEX.EDNMS.DAL
 
             string sql = string.Format("Select count(*) from p_DeviceTable");
             Microsoft.Practices.EnterpriseLibrary.Data.Database dataBase = DatabaseFactory.CreateDatabase();
-            DbCommand maxIdCommand = dataBase.GetSqlStringCommand(sql);
+            DbCommand countCommand = dataBase.GetSqlStringCommand(sql);
 
-            int maxId = Convert.ToInt32(dataBase.ExecuteScalar(maxIdCommand));
-            int tableID = maxId + 1;
+            int tableCount = Convert.ToInt32(dataBase.ExecuteScalar(countCommand));
+            int tableID = tableCount + 1;
 
             while (true)
             {

@@ -11,7 +11,7 @@ namespace MELNEMEX.EDNMS.DAL
     /// 线损分析: 本客户端(登录IP)的连接模型, 及模型中导线、变压器的线损计算
     /// </summary>
     /// <remarks>
-    /// 连接模型是LineLossVOL写入t_LineLossConnection的图元(VisioHelper.SVGA.Utm), 每条配电线从一个电源
+    /// 连接模型是LineLossVOL写入t_LineLossConnection的图元(VisioHelper.LineLossModel.InsertConnectionSql), 每条配电线从一个电源
     /// (变电站内的特殊设备)出发; 模型中的导线和变压器是本客户端选中的设备(T_SearchResult):
     /// 导线按型号取单位长度电阻(Line.Resistance, Ω/km)乘长度(km), 变压器按型号取铁损(空载损耗P0, kW)
     /// 和铜损(额定负载损耗Pk, kW), 容量(kVA)取自图元。
@@ -67,7 +67,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// </summary>
         private const decimal Sqrt3 = 1.7320508075688772935274463415m;
 
-        private string ModeDB;
+        private string clientIP;
 
         /// <summary>
         /// 线损分析
@@ -76,9 +76,9 @@ namespace MELNEMEX.EDNMS.DAL
         /// <remarks>同PowerCutDAL: 构造时清除的是未记客户端IP的连接(ModeDB为空), 本客户端已生成的模型保留给随后打开的线损窗口</remarks>
         public LineLossDAL(string LoginIP)
         {
-            ModeDB = string.Empty;
+            clientIP = string.Empty;
             ClearConnectionModel();
-            ModeDB = LoginIP;
+            clientIP = LoginIP;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace MELNEMEX.EDNMS.DAL
         public void ClearConnectionModel()
         {
             Database db = DatabaseFactory.CreateDatabase();
-            DbCommand dbc = db.GetSqlStringCommand(string.Format(ClearConnectionSql, ModeDB));
+            DbCommand dbc = db.GetSqlStringCommand(string.Format(ClearConnectionSql, clientIP));
             db.ExecuteNonQuery(dbc);
         }
 
@@ -134,7 +134,7 @@ namespace MELNEMEX.EDNMS.DAL
             {
                 if (!reached.Contains(id))
                 {
-                    db.ExecuteNonQuery(db.GetSqlStringCommand(string.Format(DeleteShapeSql, ModeDB, id)));
+                    db.ExecuteNonQuery(db.GetSqlStringCommand(string.Format(DeleteShapeSql, clientIP, id)));
                 }
             }
 
@@ -209,7 +209,7 @@ namespace MELNEMEX.EDNMS.DAL
             Database db = DatabaseFactory.CreateDatabase();
 
             decimal resistance = 0m;
-            using (IDataReader dr = db.ExecuteReader(db.GetSqlStringCommand(string.Format(LineSql, ModeDB))))
+            using (IDataReader dr = db.ExecuteReader(db.GetSqlStringCommand(string.Format(LineSql, clientIP))))
             {
                 while (dr.Read())
                 {
@@ -219,7 +219,7 @@ namespace MELNEMEX.EDNMS.DAL
             decimal lineLoss = 3 * k2 * current * current * resistance * Hours / 1000;
 
             decimal capacity = 0m, tieLoss = 0m, tongLoss = 0m;
-            using (IDataReader dr = db.ExecuteReader(db.GetSqlStringCommand(string.Format(TransformerSql, ModeDB))))
+            using (IDataReader dr = db.ExecuteReader(db.GetSqlStringCommand(string.Format(TransformerSql, clientIP))))
             {
                 while (dr.Read())
                 {
@@ -254,14 +254,14 @@ namespace MELNEMEX.EDNMS.DAL
             List<int> sources = new List<int>();
 
             Database db = DatabaseFactory.CreateDatabase();
-            using (IDataReader dr = db.ExecuteReader(db.GetSqlStringCommand(string.Format(ConnectionSql, ModeDB))))
+            using (IDataReader dr = db.ExecuteReader(db.GetSqlStringCommand(string.Format(ConnectionSql, clientIP))))
             {
                 while (dr.Read())
                 {
                     int id = Convert.ToInt32(dr["ShapeID"]);
                     links[id] = new List<int>();
                     connects[id] = dr["ConnectShapes"].ToString();
-                    if (dr["TypeCode"].ToString() == VisioHelper.SVGA.Und)
+                    if (dr["TypeCode"].ToString() == VisioHelper.LineLossModel.PowerSource)
                     {
                         sources.Add(id);
                     }

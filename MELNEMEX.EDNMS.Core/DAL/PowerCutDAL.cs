@@ -12,7 +12,7 @@ namespace MELNEMEX.EDNMS.DAL
     /// </summary>
     public class PowerCutDAL
     {   
-        private string ModeDB;
+        private string clientIP;
 
         /// <summary>
         /// 停电分析
@@ -20,7 +20,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// <param name="LoginIP"></param>
         public PowerCutDAL(string LoginIP)
         {
-            ModeDB = LoginIP;
+            clientIP = LoginIP;
             ClearConnectionModel();
         }
 
@@ -33,11 +33,11 @@ namespace MELNEMEX.EDNMS.DAL
             Database db = DatabaseFactory.CreateDatabase();
             string ClearModelSql = string.Empty;
 
-            ClearModelSql = string.Format(Commons.PPSql.GetCompareClearConnectionSql_Access, ModeDB);
+            ClearModelSql = string.Format(Commons.PPSql.GetCompareClearConnectionSql_Access, clientIP);
             DbCommand dbc = db.GetSqlStringCommand(ClearModelSql);
             db.ExecuteNonQuery(dbc);
 
-            ClearModelSql = string.Format(Commons.PPSql.GetPowerCutClearConnectionSql, ModeDB);
+            ClearModelSql = string.Format(Commons.PPSql.GetPowerCutClearConnectionSql, clientIP);
             dbc = db.GetSqlStringCommand(ClearModelSql);
             db.ExecuteNonQuery(dbc);
         }
@@ -97,7 +97,7 @@ namespace MELNEMEX.EDNMS.DAL
                 firstPoint = new PowerCutRelationInfo();
                 firstPoint.ID = FPId;
                 firstPoint.PID = -1;
-                firstPoint.LoginIP = ModeDB;
+                firstPoint.LoginIP = clientIP;
                 firstPoint.Type = Commons.PPSql.BreakPointType;
                 firstPoint.DeviceType = Commons.PPSql.BreakPointDeviceType;
                 firstPoint.BelongTo = FPId.ToString();
@@ -122,7 +122,7 @@ namespace MELNEMEX.EDNMS.DAL
         private List<int> GetBreakPointIdList()
         {
 
-            string SQLString = string.Format(Commons.PPSql.GetBreakPointIdList, ModeDB);
+            string SQLString = string.Format(Commons.PPSql.GetBreakPointIdList, clientIP);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
             List<int> list = new List<int>();
@@ -151,7 +151,7 @@ namespace MELNEMEX.EDNMS.DAL
             PowerCutRelationInfo model = null;
             string SQLString = string.Empty;
 
-            SQLString = string.Format(Commons.PPSql.GetCompareSubEquipmentSearch_Access, parentid, ModeDB);
+            SQLString = string.Format(Commons.PPSql.GetCompareSubEquipmentSearch_Access, parentid, clientIP);
 
 
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
@@ -200,7 +200,7 @@ namespace MELNEMEX.EDNMS.DAL
         private PowerCutRelationInfo GetPowerCutEquipment(int id)
         {
             PowerCutRelationInfo model = null;
-            string SQLString = string.Format(Commons.PPSql.GetComparePowerCutEquipment_Access, id, ModeDB);
+            string SQLString = string.Format(Commons.PPSql.GetComparePowerCutEquipment_Access, id, clientIP);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
             using (IDataReader dr = db.ExecuteReader(dbc))
@@ -279,7 +279,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// <returns></returns>
         public List<string> GetHasElectEquipmentIds()
         {
-            string SQLString = string.Format(Commons.PPSql.GetCompareHasElectEquipment, ModeDB);
+            string SQLString = string.Format(Commons.PPSql.GetCompareHasElectEquipment, clientIP);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
             List<string> list = new List<string>();
@@ -300,7 +300,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// <returns></returns>
         public List<PowerCutRelationInfo> GetHasElectEquipment()
         {
-            string SQLString = string.Format(Commons.PPSql.GetCompareHasElectEquipment, ModeDB);
+            string SQLString = string.Format(Commons.PPSql.GetCompareHasElectEquipment, clientIP);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
             List<PowerCutRelationInfo> list = new List<PowerCutRelationInfo>();
@@ -348,7 +348,7 @@ namespace MELNEMEX.EDNMS.DAL
         {
             if (Commons.CurrProjectVersion == (int)EnumProjectVersion.OPERATOR)
                 return;
-            string SQLString = string.Format(Commons.PPSql.GetCompareRectifierChargerCount_Access, ModeDB, model.ID);
+            string SQLString = string.Format(Commons.PPSql.GetCompareRectifierChargerCount_Access, clientIP, model.ID);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
             int count = Convert.ToInt32(db.ExecuteScalar(dbc));
@@ -360,7 +360,7 @@ namespace MELNEMEX.EDNMS.DAL
             else
             {
                 SqlStatement = string.Format(Commons.PPSql.UpdateRectifierChargerDataPowerCutInfo_Access,
-                    sql, ModeDB, model.ID);
+                    sql, clientIP, model.ID);
             }
             DbCommand dbs = db.GetSqlStringCommand(SqlStatement);
             db.AddInParameter(dbs, "ID", DbType.Int32, model.ID);
@@ -368,7 +368,7 @@ namespace MELNEMEX.EDNMS.DAL
             db.AddInParameter(dbs, "DeviceType", DbType.String, model.DeviceType);
             db.AddInParameter(dbs, "ModelId", DbType.String, model.ModelId);
             db.AddInParameter(dbs, "Length", DbType.Decimal, model.Length);
-            db.AddInParameter(dbs, "LoginIP", DbType.String, ModeDB);
+            db.AddInParameter(dbs, "LoginIP", DbType.String, clientIP);
             db.ExecuteNonQuery(dbs);
 
 
@@ -381,7 +381,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// <returns></returns>
         public List<EquipmentStaticInfo> GetPowerCutAffectEquipment()
         {
-            string SQLString = string.Format(Commons.PPSql.GetCompareConnectionSqlString, ModeDB);
+            string SQLString = string.Format(Commons.PPSql.GetCompareConnectionSqlString, clientIP);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
             List<EquipmentStaticInfo> list = new List<EquipmentStaticInfo>();
@@ -407,7 +407,7 @@ namespace MELNEMEX.EDNMS.DAL
         /// <returns></returns>
         public List<string> GetPowerCutAffectEquipmentIDs()
         {
-            string SQLString = string.Format(Commons.PPSql.GetCompareConnectionSqlString, ModeDB);
+            string SQLString = string.Format(Commons.PPSql.GetCompareConnectionSqlString, clientIP);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(SQLString);
             List<string> list = new List<string>();
@@ -432,7 +432,7 @@ namespace MELNEMEX.EDNMS.DAL
         public void ClearPowerCutPlanData()
         {
             string sql = string.Empty;
-            sql = string.Format(Commons.PPSql.DeleteCompareConnectionSqlString_Access, ModeDB);
+            sql = string.Format(Commons.PPSql.DeleteCompareConnectionSqlString_Access, clientIP);
             Database db = DatabaseFactory.CreateDatabase();
             DbCommand dbc = db.GetSqlStringCommand(sql);
             db.ExecuteNonQuery(dbc);

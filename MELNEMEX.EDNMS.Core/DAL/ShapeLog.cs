@@ -94,13 +94,13 @@ namespace MELNEMEX.EDNMS.DAL
         /// </summary>
         /// <param name="shape">图元类</param>
         /// <returns>是否存在</returns>
-        public bool IsNewShape(ShapeLogInfo shape)
+        public bool IsLogged(ShapeLogInfo shape)
         {
-            bool isNewShape;
+            bool isLogged;
             if (this.shapeTypeCollection.ContainsKey(shape.ShapeType) && this.shapeTypeCollection[shape.ShapeType].ShapeColloction.ContainsKey(shape.ShapeGuid))
-                isNewShape = true;
-            else isNewShape = false;
-            return isNewShape;
+                isLogged = true;
+            else isLogged = false;
+            return isLogged;
         }
 
         /// <summary>

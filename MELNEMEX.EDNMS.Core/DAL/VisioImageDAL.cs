@@ -59,7 +59,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             database = DatabaseFactory.CreateDatabase();
             sqlCommand = InsertVisioSql;
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
+            dcmd = database.GetSqlStringCommand(sqlCommand);
             UpdateVisioParameters(database, dcmd, entity);
             database.ExecuteNonQuery(dcmd, transaction);
             result = true;
@@ -75,7 +75,7 @@ namespace MELNEMEX.EDNMS.DAL
             bool result;
             database = DatabaseFactory.CreateDatabase();
             sqlCommand = UpdateVisioApproveTimeSql;
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
+            dcmd = database.GetSqlStringCommand(sqlCommand);
             UpdateVisioParameters(database, dcmd, entity);
             database.ExecuteNonQuery(dcmd, transaction);
             result = true;
@@ -91,7 +91,7 @@ namespace MELNEMEX.EDNMS.DAL
             bool result;
             database = DatabaseFactory.CreateDatabase();
             sqlCommand = UpdateVisioNoApprpveTimeSql;
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
+            dcmd = database.GetSqlStringCommand(sqlCommand);
             UpdateVisioParameters(database, dcmd, entity);
             database.ExecuteNonQuery(dcmd, transaction);
             result = true;
@@ -108,9 +108,9 @@ namespace MELNEMEX.EDNMS.DAL
             sqlDelete = "DELETE FROM VisioImageInfo WHERE VisioID =@VisioID";
             sqlDeleteRelease = "DELETE FROM VisioImageReleaseInfo WHERE VisioID =@VisioID";
             database = DatabaseFactory.CreateDatabase();
-            deleteDmcd = (DbCommand)database.GetSqlStringCommand(sqlDelete);
+            deleteDmcd = database.GetSqlStringCommand(sqlDelete);
             database.AddInParameter(deleteDmcd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
-            deleteReleaseDmcd = (DbCommand)database.GetSqlStringCommand(sqlDeleteRelease);
+            deleteReleaseDmcd = database.GetSqlStringCommand(sqlDeleteRelease);
             database.AddInParameter(deleteReleaseDmcd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
 
             if (transaction == null)
@@ -137,7 +137,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageInfo WHERE VisioID =@VisioID";
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
             count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
@@ -166,7 +166,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioName =@VisioName";
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioNameDBParm, DbType.String, visioName);
             count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
@@ -197,7 +197,7 @@ namespace MELNEMEX.EDNMS.DAL
             entity = null;
             database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT * FROM VisioImageInfo WHERE VisioID = @VisioID";
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
             dr = database.ExecuteReader(dcmd);
             try
@@ -289,8 +289,8 @@ namespace MELNEMEX.EDNMS.DAL
             sqlDelete = string.Format("DELETE FROM VisioImageInfo WHERE {0}", condition);
             sqlDeleteRelease = string.Format("DELETE FROM VisioImageReleaseInfo WHERE {0}", condition);
             database = DatabaseFactory.CreateDatabase();
-            deleteDmcd = (DbCommand)database.GetSqlStringCommand(sqlDelete);
-            deleteReleaseDmcd = (DbCommand)database.GetSqlStringCommand(sqlDeleteRelease);
+            deleteDmcd = database.GetSqlStringCommand(sqlDelete);
+            deleteReleaseDmcd = database.GetSqlStringCommand(sqlDeleteRelease);
 
             if (transaction == null)
             {
@@ -339,7 +339,7 @@ namespace MELNEMEX.EDNMS.DAL
             database = DatabaseFactory.CreateDatabase();
             sqlSelect = "Get_BusinessProcess_OrgStation_VisioID";
 
-            dcmd = (DbCommand)database.GetStoredProcCommand(sqlSelect);
+            dcmd = database.GetStoredProcCommand(sqlSelect);
             dataTable = database.ExecuteDataSet(dcmd).Tables[0];
 
             return dataTable;
@@ -363,7 +363,7 @@ namespace MELNEMEX.EDNMS.DAL
             sqlSelect = "SELECT * FROM VisioImageInfo WHERE VisioID = @VisioID";
             database = DatabaseFactory.CreateDatabase();
 
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
             dr = database.ExecuteReader(dcmd);
 
@@ -435,7 +435,7 @@ namespace MELNEMEX.EDNMS.DAL
             database = DatabaseFactory.CreateDatabase();
             string sqlSelect = "SELECT COUNT(*) FROM TemplateInfo WHERE TemplateID =@" + ADConstants.TemplateIDDBField;
 
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.TemplateIDDBParm, DbType.String, templateID);
             count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
@@ -466,7 +466,7 @@ namespace MELNEMEX.EDNMS.DAL
             database = DatabaseFactory.CreateDatabase();
             
 
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.TemplateIDDBParm, DbType.String, templateID);
             dr = database.ExecuteReader(dcmd);
 
@@ -513,7 +513,7 @@ namespace MELNEMEX.EDNMS.DAL
             }
             database = DatabaseFactory.CreateDatabase();
             
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.TemplateIDDBParm, DbType.String, templateID);
             dr = database.ExecuteReader(dcmd);
 
@@ -566,7 +566,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             sqlCommand = "UPDATE VisioImageInfo SET LockPerson=@LockPerson WHERE VisioID=@VisioID";
             database = DatabaseFactory.CreateDatabase();
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
+            dcmd = database.GetSqlStringCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
             database.AddInParameter(dcmd, ADConstants.LockPersonDBParm, DbType.String, loginName);
             database.ExecuteNonQuery(dcmd);
@@ -588,7 +588,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             sqlCommand = "UPDATE VisioImageInfo SET LockPerson=NULL WHERE VisioID=@VisioID";
             database = DatabaseFactory.CreateDatabase();
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
+            dcmd = database.GetSqlStringCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
             database.ExecuteNonQuery(dcmd);
             result = true;
@@ -611,7 +611,7 @@ namespace MELNEMEX.EDNMS.DAL
             retStr = string.Empty;
             sqlCommand = "SELECT LockPerson FROM VisioImageInfo WHERE VisioID=@VisioID";
             database = DatabaseFactory.CreateDatabase();
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlCommand);
+            dcmd = database.GetSqlStringCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioId);
             using (IDataReader dr = database.ExecuteReader(dcmd))
             {
@@ -665,10 +665,10 @@ namespace MELNEMEX.EDNMS.DAL
             sql = "UPDATE VisioImageInfo SET VisioName=@VisioName WHERE VisioID=@VisioID";
             sqlTemp = "UPDATE VisioImageReleaseInfo SET VisioName=@VisioName WHERE VisioID=@VisioID";
             database = DatabaseFactory.CreateDatabase();
-            dbCommandOriginal = (DbCommand)database.GetSqlStringCommand(sql);
+            dbCommandOriginal = database.GetSqlStringCommand(sql);
             database.AddInParameter(dbCommandOriginal, ADConstants.VisioIDDBParm, DbType.String, visioID);
             database.AddInParameter(dbCommandOriginal, ADConstants.VisioNameDBParm, DbType.String, newVisioName);
-            dbCommandCopy = (DbCommand)database.GetSqlStringCommand(sqlTemp);
+            dbCommandCopy = database.GetSqlStringCommand(sqlTemp);
             database.AddInParameter(dbCommandCopy, ADConstants.VisioIDDBParm, DbType.String, visioID);
             database.AddInParameter(dbCommandCopy, ADConstants.VisioNameDBParm, DbType.String, newVisioName);
             database.ExecuteNonQuery(dbCommandOriginal, transaction);
@@ -695,7 +695,7 @@ namespace MELNEMEX.EDNMS.DAL
             retVal = false;
             database = DatabaseFactory.CreateDatabase();
             sqlCommand = "ReleaseVisioImage";
-            dcmd = (DbCommand)database.GetStoredProcCommand(sqlCommand);
+            dcmd = database.GetStoredProcCommand(sqlCommand);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioID);
             retVal = database.ExecuteNonQuery(dcmd, transaction) > 0;
             result = retVal;
@@ -718,7 +718,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             database = DatabaseFactory.CreateDatabase();
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioID =@VisioID";
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, VisioID);
             count = Convert.ToInt32(database.ExecuteScalar(dcmd));
             if (count > 0)
@@ -748,7 +748,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             sqlDelete = "DELETE FROM VisioImageReleaseInfo WHERE VisioID = @VisioID";
             database = DatabaseFactory.CreateDatabase();
-            dbCommand = (DbCommand)database.GetSqlStringCommand(sqlDelete);
+            dbCommand = database.GetSqlStringCommand(sqlDelete);
             database.AddInParameter(dbCommand, ADConstants.VisioIDDBParm, DbType.String, VisioID);
             noTransaction = transaction == null;
             if (noTransaction)
@@ -773,7 +773,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE StationID=@StationID ";
             database = DatabaseFactory.CreateDatabase();
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, "@StationID", DbType.String, StationID);
             result = Convert.ToInt32(database.ExecuteScalar(dcmd)) > 0;
             return result;
@@ -793,7 +793,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             sqlSelect = "SELECT COUNT(*) FROM VisioImageInfo WHERE StationID=@StationID  AND ApproveStatus  IN ('已创建','已变模','发布文件打回','未发布文件打回')";
             database = DatabaseFactory.CreateDatabase();
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, "@StationID", DbType.String, StationID);
             result = Convert.ToInt32(database.ExecuteScalar(dcmd)) > 0;
             return result;
@@ -813,7 +813,7 @@ namespace MELNEMEX.EDNMS.DAL
 
             sqlSelect = "SELECT COUNT(*) FROM VisioImageReleaseInfo WHERE VisioID=@VisioID";
             database = DatabaseFactory.CreateDatabase();
-            dcmd = (DbCommand)database.GetSqlStringCommand(sqlSelect);
+            dcmd = database.GetSqlStringCommand(sqlSelect);
             database.AddInParameter(dcmd, ADConstants.VisioIDDBParm, DbType.String, visioID);
 
             result = Convert.ToInt32(database.ExecuteScalar(dcmd)) > 0;

@@ -314,7 +314,7 @@ BEGIN
 END //
 DELIMITER ;
 
--- == Line-loss connection model (VisioHelper.SVGA.Utm) ==
+-- == Line-loss connection model (VisioHelper.LineLossModel.InsertConnectionSql) ==
 -- One row per shape of the selection that LineLossVOL.SaveConnectionShape puts in a client's (LoginIP) model:
 -- ConnectShapes lists the connected special devices as SH<id>, SH<id>, ...
 CREATE OR REPLACE TABLE t_LineLossConnection (

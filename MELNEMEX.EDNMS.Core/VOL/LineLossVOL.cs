@@ -62,7 +62,7 @@ namespace MELNEMEX.EDNMS.VOL
         /// </summary>
         public bool IsSpecialEquipTypeInShape(Shape shape)
         {
-            string equipCode = (string)GetShapeCellValue(shape, VisioHelper.SVGA.EquipCode);
+            string equipCode = (string)GetShapeCellValue(shape, VisioHelper.LineLossModel.EquipCode);
             return equipTypeList.Contains(equipCode);
         }
 
@@ -90,11 +90,11 @@ namespace MELNEMEX.EDNMS.VOL
         private string GetConnectedShapeCode(Shape shape, Shape connectedShape)
         {
             string result = string.Empty;
-            bool hasCell = ShapeCellExists(connectedShape, VisioHelper.SVGA.Prevention);
+            bool hasCell = ShapeCellExists(connectedShape, VisioHelper.LineLossModel.EquipGuid);
             bool isSpecial = IsSpecialEquipTypeInShape(connectedShape);
             if (connectedShape != null && hasCell && isSpecial && shape.ID != connectedShape.ID)
             {
-                result += string.Format(VisioHelper.SVGA.Sdjm, connectedShape.ID);
+                result += string.Format(VisioHelper.LineLossModel.ConnectedShapeFormat, connectedShape.ID);
             }
             return result;
         }
@@ -105,7 +105,7 @@ namespace MELNEMEX.EDNMS.VOL
         private string BuildShapeGuidCode(Shape shape, string loginIP)
         {
             string result = string.Empty;
-            if (!ShapeCellExists(shape, VisioHelper.SVGA.PositionLocat))
+            if (!ShapeCellExists(shape, VisioHelper.LineLossModel.Position))
             {
                 return result;
             }
@@ -127,23 +127,23 @@ namespace MELNEMEX.EDNMS.VOL
             }
 
             string typeCode = GetShapeTypeCode(shape);
-            string equipCategory = (string)GetShapeCellValue(shape, VisioHelper.SVGA.EquipCategory);
-            string pointCode = (string)GetShapeCellValue(shape, VisioHelper.SVGA.UpPoint) +
-                               (string)GetShapeCellValue(shape, VisioHelper.SVGA.DownPoint);
-            string groupCode = (string)GetShapeCellValue(shape, VisioHelper.SVGA.JingDianZuSa);
+            string equipCategory = (string)GetShapeCellValue(shape, VisioHelper.LineLossModel.EquipCategory);
+            string pointCode = (string)GetShapeCellValue(shape, VisioHelper.LineLossModel.UpPoint) +
+                               (string)GetShapeCellValue(shape, VisioHelper.LineLossModel.DownPoint);
+            string groupCode = (string)GetShapeCellValue(shape, VisioHelper.LineLossModel.GroupCode);
 
             if (typeCode == "")
             {
                 return result;
             }
 
-            if ((string)GetShapeCellValue(shape, VisioHelper.SVGA.LocationName) != VisioHelper.SVGA.SubStation &&
+            if ((string)GetShapeCellValue(shape, VisioHelper.LineLossModel.LocationName) != VisioHelper.LineLossModel.SubStation &&
                 connectCode == "")
             {
                 return result;
             }
 
-            result = string.Format(VisioHelper.SVGA.Utm, Guid.NewGuid().ToString(), shape.ID, connectCode, loginIP,
+            result = string.Format(VisioHelper.LineLossModel.InsertConnectionSql, Guid.NewGuid().ToString(), shape.ID, connectCode, loginIP,
                                    typeCode, equipCategory, pointCode, groupCode);
             return result;
         }
@@ -154,17 +154,17 @@ namespace MELNEMEX.EDNMS.VOL
         private string GetShapeTypeCode(Shape shape)
         {
             string code = string.Empty;
-            string equipCategory = (string)GetShapeCellValue(shape, VisioHelper.SVGA.XH);
+            string equipCategory = (string)GetShapeCellValue(shape, VisioHelper.LineLossModel.EquipType);
 
             switch (equipCategory)
             {
-                case VisioHelper.SVGA.SfCable:
-                case VisioHelper.SVGA.SfZKG:
-                case VisioHelper.SVGA.StaticVar:
+                case VisioHelper.LineLossModel.Cable:
+                case VisioHelper.LineLossModel.PoleSwitch:
+                case VisioHelper.LineLossModel.ReactiveCompensation:
                     code = equipCategory;
                     return code;
-                case VisioHelper.SVGA.FuHe:
-                    if ((string)GetShapeCellValue(shape, VisioHelper.SVGA.LocationName) == VisioHelper.SVGA.SubStation)
+                case VisioHelper.LineLossModel.FuHe:
+                    if ((string)GetShapeCellValue(shape, VisioHelper.LineLossModel.LocationName) == VisioHelper.LineLossModel.SubStation)
                     {
                         code = string.Empty;
                     }
@@ -173,9 +173,9 @@ namespace MELNEMEX.EDNMS.VOL
                         code = equipCategory;
                     }
                     return code;
-                case VisioHelper.SVGA.JieDian:
-                case VisioHelper.SVGA.ZhiChi:
-                    code = VisioHelper.SVGA.SfBranch;
+                case VisioHelper.LineLossModel.JieDian:
+                case VisioHelper.LineLossModel.Tower:
+                    code = VisioHelper.LineLossModel.Branch;
                     return code;
             }
 
@@ -184,13 +184,13 @@ namespace MELNEMEX.EDNMS.VOL
                 return code;
             }
 
-            if ((string)GetShapeCellValue(shape, VisioHelper.SVGA.PositionLocat) == VisioHelper.SVGA.SubStation)
+            if ((string)GetShapeCellValue(shape, VisioHelper.LineLossModel.Position) == VisioHelper.LineLossModel.SubStation)
             {
-                code = VisioHelper.SVGA.Und;
+                code = VisioHelper.LineLossModel.PowerSource;
             }
             else
             {
-                code = VisioHelper.SVGA.Bambi;
+                code = VisioHelper.LineLossModel.OutgoingLine;
             }
             return code;
         }

@@ -42,7 +42,7 @@ namespace MELNEMEX.EDNMS.VOL
         /// </summary>
         /// <param name="shape"></param>
         /// <returns></returns>
-        public Dictionary<string, StencilPropertyInfo> GetPropertyCollection2(Shape shape)
+        public Dictionary<string, StencilPropertyInfo> GetPropertyDictionary(Shape shape)
         {
             Dictionary<string, StencilPropertyInfo> dic = new Dictionary<string, StencilPropertyInfo>(StringComparer.OrdinalIgnoreCase);
             foreach (StencilPropertyInfo info in this.GetPropertyCollection(shape))

@@ -54,13 +54,13 @@ namespace MELNEMEX.EDNMS.VOL
             List<StencilPropertyInfo> list = this.GetPropertyCollection(shape);
             StencilPropertyInfo rst = null;
 
-            foreach (StencilPropertyInfo obj in list)
+            foreach (StencilPropertyInfo property in list)
             {
-                if (obj.Name != propertyName)
+                if (property.Name != propertyName)
                 {
                     continue;
                 }
-                rst = obj;
+                rst = property;
                 break;
             }
 
@@ -199,8 +199,8 @@ namespace MELNEMEX.EDNMS.VOL
         }
         public void SubConductProperties(Shape srcShape, Shape destShape, bool containFormat)
         {
-            var srcDic = this.GetPropertyCollection2(srcShape);
-            var desDic = this.GetPropertyCollection2(destShape);
+            var srcDic = this.GetPropertyDictionary(srcShape);
+            var desDic = this.GetPropertyDictionary(destShape);
             //删除destshape中不存在于srcshape建立的属性
             foreach (var p in desDic.Values)
             {
@@ -218,7 +218,7 @@ namespace MELNEMEX.EDNMS.VOL
                 }
             }
 
-            desDic = this.GetPropertyCollection2(destShape);
+            desDic = this.GetPropertyDictionary(destShape);
             foreach (var p in srcDic.Keys)
             {
                 if (!desDic.ContainsKey(p))

@@ -241,15 +241,15 @@ namespace MELNEMEX.EDNMS.VOL
         /// 把页Shape签字(采用Shape属性值来进行判断)更换
         /// </summary>
         /// <param name="page"></param>
-        /// <param name="data2"></param>
+        /// <param name="userType"></param>
         /// <param name="newText"></param>
-        private void  SetPageSigning(Microsoft.Office.Interop.Visio.Page page, string data2, string newText)
+        private void  SetPageSigning(Microsoft.Office.Interop.Visio.Page page, string userType, string newText)
         {
             string tmpStr = string.Empty;
             foreach (Shape shape in page.Shapes)
             {
                 tmpStr = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "User.Type");
-                if (tmpStr == data2)
+                if (tmpStr == userType)
                 {
                     shape.Text = newText;
                 }

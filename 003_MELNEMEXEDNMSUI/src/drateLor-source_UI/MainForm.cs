@@ -101,7 +101,7 @@ namespace MELNEMEX.EDNMS.UI
             else
             {
                 shapeLogInfo.ShapeGuid = CommonHelper.ShapeHelper.GetShapeProperty(shape, "ShapeKey");
-                bool isLogged = Portal.gc.gOperationLog.IsNewShape(shapeLogInfo);
+                bool isLogged = Portal.gc.gOperationLog.IsLogged(shapeLogInfo);
                 if (!isLogged)
                 {
                     shapeLogInfo.ShapeStatus = ShapeStatus.DirtyShape;

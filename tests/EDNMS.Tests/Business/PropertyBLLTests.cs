@@ -101,7 +101,7 @@ namespace EDNMS.Tests
             Assert.Equal(1, changed.PropRowID);
             Assert.Equal("开关", changed.DeviceName);
 
-            Dictionary<string, StencilPropertyInfo> byName = vol.GetPropertyCollection2(shape);
+            Dictionary<string, StencilPropertyInfo> byName = vol.GetPropertyDictionary(shape);
             Assert.Equal(2, byName.Count);
             Assert.Equal("新型号", byName["型号"].Prompt);
             Assert.Equal(PropType.visPropTypeString, byName["型号"].PropType);

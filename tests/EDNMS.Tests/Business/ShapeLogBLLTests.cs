@@ -14,10 +14,10 @@ namespace EDNMS.Tests
             ShapeLogBLL log = new ShapeLogBLL();
             ShapeLogInfo shape = new ShapeLogInfo { ShapeType = shapeType, ShapeID = "Sheet.7", ShapeGuid = Guid.NewGuid().ToString() };
 
-            // IsNewShape answers whether the log holds the shape (its callers ask "is it logged?")
-            Assert.False(log.IsNewShape(shape));
+            // IsLogged answers whether the log holds the shape (its callers ask "is it logged?")
+            Assert.False(log.IsLogged(shape));
             log.AddLog(shape);
-            Assert.True(log.IsNewShape(shape));
+            Assert.True(log.IsLogged(shape));
             Assert.Equal(ShapeStatus.NewShape, log.GetShape(shapeType, "Sheet.7").ShapeStatus);
 
             ShapeLogInfo again = new ShapeLogInfo { ShapeType = shapeType, ShapeID = "Sheet.7", ShapeGuid = shape.ShapeGuid, ShapeStatus = ShapeStatus.DeleteShape };
@@ -28,7 +28,7 @@ namespace EDNMS.Tests
 
             // a shape type without a device table is logged with no table name
             Assert.Equal(string.Empty, log.ShapeTypeCollection[shapeType].ShapeTableName);
-            Assert.False(log.IsNewShape(new ShapeLogInfo { ShapeType = "其他", ShapeGuid = shape.ShapeGuid }));
+            Assert.False(log.IsLogged(new ShapeLogInfo { ShapeType = "其他", ShapeGuid = shape.ShapeGuid }));
             Assert.Null(log.GetShape("其他", "Sheet.7"));
         }
     }

@@ -137,7 +137,7 @@ namespace EDNMS.Tests
                 ShapeLogInfo shape = new ShapeLogInfo { ShapeType = deviceType, ShapeID = "Sheet.5", ShapeGuid = Guid.NewGuid().ToString() };
                 log.AddLog(shape);
                 Assert.Equal(dal.GetTableName(deviceType), log.ShapeTypeCollection[deviceType].ShapeTableName);
-                Assert.True(log.IsNewShape(shape));
+                Assert.True(log.IsLogged(shape));
                 Assert.Same(shape, log.GetShape(deviceType, "Sheet.5"));
                 Assert.Null(dal.GetDeviceTable("DeviceType='无此设备'"));
             }

@@ -12,7 +12,7 @@ namespace EDNMS.Tests
     {
         private static string Row(string ip, int shapeID, string connects, string typeCode)
         {
-            return string.Format(VisioHelper.SVGA.Utm, Guid.NewGuid(), shapeID, connects, ip, typeCode, "10kV", "", "");
+            return string.Format(VisioHelper.LineLossModel.InsertConnectionSql, Guid.NewGuid(), shapeID, connects, ip, typeCode, "10kV", "", "");
         }
 
         [Fact]

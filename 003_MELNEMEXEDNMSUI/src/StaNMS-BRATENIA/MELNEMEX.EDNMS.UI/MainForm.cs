@@ -90,7 +90,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             log.ShapeType = masterName;
 
-            if (!Portal.gc.gOperationLog.IsNewShape(log))
+            if (!Portal.gc.gOperationLog.IsLogged(log))
             {
                 // 保存图纸时新图元才得到设备GUID(VisioImageBLL.SetDeviceGuid)
                 log.ShapeStatus = cell.Name == "Prop.EquipGuid" ? ShapeStatus.NewShape : ShapeStatus.DirtyShape;

@@ -147,8 +147,8 @@ namespace MELNEMEX.EDNMS.UI
             }
             foreach (Shape shape in window.Selection)
             {
-                if (shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.SVGA.Prevention, 0) == 0
-                    || shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.SVGA.EquipCode, 0) == 0)
+                if (shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.LineLossModel.EquipGuid, 0) == 0
+                    || shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.LineLossModel.EquipCode, 0) == 0)
                 {
                     return false;
                 }
