@@ -211,7 +211,7 @@ namespace MELNEMEX.EDNMS.DAL
                     model.ID = id;
                     model.ModelId = dr[Commons.PPSql.ModelId].ToString();
                     model.Type = dr[Commons.PPSql.Type].ToString();
-                    model.Length = SafeConvertStringToDouble(dr[Commons.PPSql.Length].ToString());
+                    model.Length = SafeConvertStringToDecimal(dr[Commons.PPSql.Length].ToString());
                     model.LoginIP = dr["LoginIP"].ToString();
                     model.GUID = dr[Commons.PPSql.GUID].ToString();
                     model.DeviceType = dr[Commons.PPSql.DeviceType].ToString();
@@ -254,23 +254,23 @@ namespace MELNEMEX.EDNMS.DAL
         }
 
         /// <summary>
-        /// 将Double类型的字符串转为Double型
+        /// 将数值字符串转为Decimal型
         /// </summary>
-        /// <param name="strmi"></param>
+        /// <param name="text"></param>
         /// <returns></returns>
-        private decimal SafeConvertStringToDouble(string strmi)
+        private decimal SafeConvertStringToDecimal(string text)
         {
-            decimal datamaindis = 0.0m;
-            decimal datami = 0.0m;
+            decimal parsed = 0.0m;
+            decimal result = 0.0m;
             try
             {
-                datamaindis = Convert.ToDecimal(strmi);
-                datami = datamaindis;
+                parsed = Convert.ToDecimal(text);
+                result = parsed;
             }
             catch
             {
             }
-            return datami;
+            return result;
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ namespace MELNEMEX.EDNMS.DAL
                     model.ModelId = dr[Commons.PPSql.ModelId].ToString();
                     model.GUID = dr[Commons.PPSql.GUID].ToString();
                     model.Count = Convert.ToInt32(dr[Commons.PPSql.Num]);
-                    model.Length = SafeConvertStringToDouble(dr[Commons.PPSql.Length].ToString());
+                    model.Length = SafeConvertStringToDecimal(dr[Commons.PPSql.Length].ToString());
                     list.Add(model);
                 }
             }
