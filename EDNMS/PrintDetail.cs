@@ -23,20 +23,20 @@ namespace MELNEMEX.EDNMS.UI
         public PrintDetail(Microsoft.Office.Interop.Visio.Page m_visPage)
         {
             this.m_visPage = m_visPage;
-            this.printpageheight = 0;
-            this.printpagewight = 0;
+            printpageheight = 0;
+            printpagewight = 0;
 
-            this.pictureheight = m_visPage.Picture.Height;
-            this.picturewidth = m_visPage.Picture.Width;
+            pictureheight = m_visPage.Picture.Height;
+            picturewidth = m_visPage.Picture.Width;
 
-            this.pageheight = m_visPage.Picture.Height / 2;
-            this.pagewidth = m_visPage.Picture.Width / 2;
+            pageheight = m_visPage.Picture.Height / 2;
+            pagewidth = m_visPage.Picture.Width / 2;
         }
 
         public void PrintFirst()
         {
-            this.printpagewight = 0;
-            this.printpageheight = 0;
+            printpagewight = 0;
+            printpageheight = 0;
             printfirst();
         }
 
