@@ -157,40 +157,40 @@ namespace MELNEMEX.EDNMS.UI
       this.copyButton.Name = "copyButton";
       this.copyButton.Size = new Size(61, 23);
       this.copyButton.TabIndex = 7;
-      this.copyButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26544);
+      this.copyButton.Text = StringTable.GetText(26544);
       this.copyButton.Click += new EventHandler(this.copyButton_Click);
 
       this.cancelButton.Location = new Point(217, 151);
       this.cancelButton.Name = "cancelButton";
       this.cancelButton.Size = new Size(61, 23);
       this.cancelButton.TabIndex = 6;
-      this.cancelButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26578);
+      this.cancelButton.Text = StringTable.GetText(26578);
       this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
 
       this.moveToEndButton.Location = new Point(217, 112);
       this.moveToEndButton.Name = "moveToEndButton";
       this.moveToEndButton.Size = new Size(61, 23);
       this.moveToEndButton.TabIndex = 8;
-      this.moveToEndButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26608);
+      this.moveToEndButton.Text = StringTable.GetText(26608);
       this.moveToEndButton.Visible = false;
 
       this.groupSelected.Controls.Add(this.lvSelected);
       this.groupSelected.Location = new Point(284, 34);
-      this.groupSelected.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26616);
+      this.groupSelected.Name = StringTable.GetText(26616);
       this.groupSelected.Size = new Size(198, 349);
       this.groupSelected.TabIndex = 4;
       this.groupSelected.TabStop = false;
-      this.groupSelected.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26638);
+      this.groupSelected.Text = StringTable.GetText(26638);
 
       this.lvSelected.Location = new Point(7, 21);
-      this.lvSelected.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26662);
+      this.lvSelected.Name = StringTable.GetText(26662);
       this.lvSelected.Size = new Size(185, 322);
       this.lvSelected.TabIndex = 0;
       this.lvSelected.UseCompatibleStateImageBehavior = false;
       this.lvSelected.View = System.Windows.Forms.View.List;
 
       this.lvItems.Location = new Point(7, 21);
-      this.lvItems.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26688);
+      this.lvItems.Name = StringTable.GetText(26688);
       this.lvItems.Size = new Size(185, 322);
       this.lvItems.TabIndex = 0;
       this.lvItems.UseCompatibleStateImageBehavior = false;
@@ -203,12 +203,12 @@ namespace MELNEMEX.EDNMS.UI
       this.moveToFrontButton.Name = "moveToFrontButton";
       this.moveToFrontButton.Size = new Size(61, 23);
       this.moveToFrontButton.TabIndex = 9;
-      this.moveToFrontButton.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26726);
+      this.moveToFrontButton.Text = StringTable.GetText(26726);
       this.moveToFrontButton.Visible = false;
 
       this.groupItems.Controls.Add(this.lvItems);
       this.groupItems.Location = new Point(12, 34);
-      this.groupItems.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26732);
+      this.groupItems.Name = StringTable.GetText(26732);
       this.groupItems.Size = new Size(198, 349);
       this.groupItems.TabIndex = 5;
       this.groupItems.TabStop = false;
@@ -216,7 +216,7 @@ namespace MELNEMEX.EDNMS.UI
 
       this.comboBox.FormattingEnabled = true;
       this.comboBox.Location = new Point(12, 8);
-      this.comboBox.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26770);
+      this.comboBox.Name = StringTable.GetText(26770);
       this.comboBox.Size = new Size(198, 20);
       this.comboBox.TabIndex = 3;
       this.comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -229,14 +229,14 @@ namespace MELNEMEX.EDNMS.UI
 
       this.btnCancel.DialogResult = DialogResult.Cancel;
       this.btnCancel.Location = new Point(406, 394);
-      this.btnCancel.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26788);
+      this.btnCancel.Name = StringTable.GetText(26788);
       this.btnCancel.Size = new Size(75, 23);
       this.btnCancel.TabIndex = 10;
       this.btnCancel.Text = "取消";
 
       this.btnOK.DialogResult = DialogResult.OK;
       this.btnOK.Location = new Point(314, 394);
-      this.btnOK.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26818);
+      this.btnOK.Name = StringTable.GetText(26818);
       this.btnOK.Size = new Size(75, 23);
       this.btnOK.TabIndex = 10;
       this.btnOK.Text = "确定";
@@ -257,9 +257,9 @@ namespace MELNEMEX.EDNMS.UI
       this.Icon = ((Icon) resources.GetObject("$this.Icon"));
       this.MaximizeBox = false;
       this.MinimizeBox = false;
-      this.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26864);
+      this.Name = StringTable.GetText(26864);
       this.StartPosition = FormStartPosition.CenterScreen;
-      this.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(26898);
+      this.Text = StringTable.GetText(26898);
       this.Load += new EventHandler(this.FrmDropdownList_Load);
       this.groupSelected.ResumeLayout(false);
       this.groupItems.ResumeLayout(false);

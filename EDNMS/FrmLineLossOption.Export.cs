@@ -21,22 +21,22 @@ namespace MELNEMEX.EDNMS.UI
         private void btnExport_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.SaveFileDialog saveXls = new System.Windows.Forms.SaveFileDialog();
-            saveXls.Filter = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52538);
+            saveXls.Filter = StringTable.GetText(52538);
             System.IO.FileInfo targetXls;
             if (saveXls.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 if (string.IsNullOrEmpty(saveXls.FileName))
                 {
-                    MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52610));
+                    MessageBox.Show(StringTable.GetText(52610));
                     return;
                 }
                 HXh3FMlTvT = saveXls.FileName;
                 pXt35KcdpH = new List<DataView>();
                 pXt35KcdpH.Add(Helper.GetDataViewByListView(xd63TG7Vcl));
                 targetXls = new System.IO.FileInfo(saveXls.FileName);
-                if (targetXls.Extension != QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52580))
+                if (targetXls.Extension != StringTable.GetText(52580))
                 {
-                    MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52592));
+                    MessageBox.Show(StringTable.GetText(52592));
                     return;
                 }
                 oy033XxPQW.Enabled = false;
@@ -65,7 +65,7 @@ namespace MELNEMEX.EDNMS.UI
                 MessageBox.Show(e.Error != null ? e.Error.Message : (string)e.Result);
                 return;
             }
-            if (MessageBox.Show(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(52640), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+            if (MessageBox.Show(StringTable.GetText(52640), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
                 System.Diagnostics.Process.Start(HXh3FMlTvT);
             }

@@ -13,7 +13,6 @@ namespace MELNEMEX.EDNMS.UI
     using MELNEMEX.EDNMS.Entity;
     using MELNEMEX.Framework.ControlUtil;
     using MELNEMEX.Framework.Commons;
-    using QHHRDAOZcYfWlxUGJv;
 
     public class FrmPowerUser : BaseForm
     {
@@ -56,7 +55,7 @@ namespace MELNEMEX.EDNMS.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FrmPowerUser_Load(object sender, EventArgs e)
         {
-            this.groupBox1.Text = this.groupBox1.Text + fXkhfEVqs99LPvsL07.ykDKtidCIP(25350) + this.DeviceName;
+            this.groupBox1.Text = this.groupBox1.Text + StringTable.GetText(25350) + this.DeviceName;
             this.BindData();
             this.InitAuthorizedFunction();
         }
@@ -96,7 +95,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                MessageUtil.ShowWarning(fXkhfEVqs99LPvsL07.ykDKtidCIP(25358));
+                MessageUtil.ShowWarning(StringTable.GetText(25358));
             }
         }
 
@@ -118,7 +117,7 @@ namespace MELNEMEX.EDNMS.UI
                     continue;
                 }
 
-                if (MessageUtil.ShowYesNoAndTips(fXkhfEVqs99LPvsL07.ykDKtidCIP(25388)) == DialogResult.Yes)
+                if (MessageUtil.ShowYesNoAndTips(StringTable.GetText(25388)) == DialogResult.Yes)
                 {
                     this.bll.DeleteUser(userId);
                 }
@@ -131,7 +130,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                MessageUtil.ShowWarning(fXkhfEVqs99LPvsL07.ykDKtidCIP(25454));
+                MessageUtil.ShowWarning(StringTable.GetText(25454));
             }
         }
 
@@ -163,7 +162,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                MessageUtil.ShowWarning(fXkhfEVqs99LPvsL07.ykDKtidCIP(25472));
+                MessageUtil.ShowWarning(StringTable.GetText(25472));
             }
         }
 
@@ -205,7 +204,7 @@ namespace MELNEMEX.EDNMS.UI
         private void btnExport_Click(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog();
-            dialog.Filter = fXkhfEVqs99LPvsL07.ykDKtidCIP(25490);
+            dialog.Filter = StringTable.GetText(25490);
             if (dialog.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -213,7 +212,7 @@ namespace MELNEMEX.EDNMS.UI
 
             if (string.IsNullOrEmpty(dialog.FileName))
             {
-                MessageBox.Show(fXkhfEVqs99LPvsL07.ykDKtidCIP(25562));
+                MessageBox.Show(StringTable.GetText(25562));
                 return;
             }
 
@@ -222,9 +221,9 @@ namespace MELNEMEX.EDNMS.UI
             this.dataViews.Add((DataView)Helper.GetDataViewByListView(this.listView1));
 
             FileInfo fileInfo = new FileInfo(dialog.FileName);
-            if (!fileInfo.Extension.Equals(fXkhfEVqs99LPvsL07.ykDKtidCIP(25532)))
+            if (!fileInfo.Extension.Equals(StringTable.GetText(25532)))
             {
-                MessageBox.Show(fXkhfEVqs99LPvsL07.ykDKtidCIP(25544));
+                MessageBox.Show(StringTable.GetText(25544));
                 return;
             }
 
@@ -255,7 +254,7 @@ namespace MELNEMEX.EDNMS.UI
                 MessageUtil.ShowError(e.Error != null ? e.Error.Message : (string)e.Result);
                 return;
             }
-            if (MessageUtil.ShowYesNoAndTips(fXkhfEVqs99LPvsL07.ykDKtidCIP(25592)) != DialogResult.Yes)
+            if (MessageUtil.ShowYesNoAndTips(StringTable.GetText(25592)) != DialogResult.Yes)
             {
                 return;
             }
@@ -265,11 +264,11 @@ namespace MELNEMEX.EDNMS.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitAuthorizedFunction()
         {
-            this.btnAdd.Enabled = Portal.gc.HasAuthorized(fXkhfEVqs99LPvsL07.ykDKtidCIP(25634));
-            this.btnDelete.Enabled = Portal.gc.HasAuthorized(fXkhfEVqs99LPvsL07.ykDKtidCIP(25664));
-            this.btnEdit.Enabled = Portal.gc.HasAuthorized(fXkhfEVqs99LPvsL07.ykDKtidCIP(25700));
-            this.btnLink.Enabled = Portal.gc.HasAuthorized(fXkhfEVqs99LPvsL07.ykDKtidCIP(25736));
-            this.btnUnlink.Enabled = Portal.gc.HasAuthorized(fXkhfEVqs99LPvsL07.ykDKtidCIP(25794));
+            this.btnAdd.Enabled = Portal.gc.HasAuthorized(StringTable.GetText(25634));
+            this.btnDelete.Enabled = Portal.gc.HasAuthorized(StringTable.GetText(25664));
+            this.btnEdit.Enabled = Portal.gc.HasAuthorized(StringTable.GetText(25700));
+            this.btnLink.Enabled = Portal.gc.HasAuthorized(StringTable.GetText(25736));
+            this.btnUnlink.Enabled = Portal.gc.HasAuthorized(StringTable.GetText(25794));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -315,93 +314,93 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.btnAdd, this.btnEdit, this.btnDelete, this.toolStripSeparator1, this.btnLink, this.btnUnlink, this.toolStripSeparator2, this.btnExport, this.btnClose });
             this.toolStrip1.Location = new Point(0, 0);
-            this.toolStrip1.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(25852);
+            this.toolStrip1.Name = StringTable.GetText(25852);
             this.toolStrip1.Size = new Size(620, 25);
             this.toolStrip1.TabIndex = 0;
-            this.toolStrip1.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(25876);
+            this.toolStrip1.Text = StringTable.GetText(25876);
             // 
             // btnAdd
             // 
             this.btnAdd.Image = Properties.Resources.NEW;
             this.btnAdd.ImageTransparentColor = Color.Silver;
-            this.btnAdd.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(25900);
+            this.btnAdd.Name = StringTable.GetText(25900);
             this.btnAdd.Size = new Size(49, 22);
-            this.btnAdd.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(25918);
+            this.btnAdd.Text = StringTable.GetText(25918);
             this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             // 
             // btnEdit
             // 
             this.btnEdit.Image = Properties.Resources.DATA;
             this.btnEdit.ImageTransparentColor = Color.White;
-            this.btnEdit.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(25926);
+            this.btnEdit.Name = StringTable.GetText(25926);
             this.btnEdit.Size = new Size(49, 22);
-            this.btnEdit.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(25950);
+            this.btnEdit.Text = StringTable.GetText(25950);
             this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
             // 
             // btnDelete
             // 
             this.btnDelete.Image = Properties.Resources.DELETE;
             this.btnDelete.ImageTransparentColor = Color.Silver;
-            this.btnDelete.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(25958);
+            this.btnDelete.Name = StringTable.GetText(25958);
             this.btnDelete.Size = new Size(49, 22);
-            this.btnDelete.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(25982);
+            this.btnDelete.Text = StringTable.GetText(25982);
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             // 
             // toolStripSeparator1
             // 
-            this.toolStripSeparator1.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(25990);
+            this.toolStripSeparator1.Name = StringTable.GetText(25990);
             this.toolStripSeparator1.Size = new Size(6, 25);
             // 
             // btnLink
             // 
             this.btnLink.Image = Properties.Resources.Add;
             this.btnLink.ImageTransparentColor = Color.Silver;
-            this.btnLink.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26032);
+            this.btnLink.Name = StringTable.GetText(26032);
             this.btnLink.Size = new Size(73, 22);
-            this.btnLink.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26066);
+            this.btnLink.Text = StringTable.GetText(26066);
             this.btnLink.Click += new EventHandler(this.btnLink_Click);
             // 
             // btnUnlink
             // 
             this.btnUnlink.Image = Properties.Resources.Remove;
             this.btnUnlink.ImageTransparentColor = Color.Silver;
-            this.btnUnlink.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26078);
+            this.btnUnlink.Name = StringTable.GetText(26078);
             this.btnUnlink.Size = new Size(73, 22);
-            this.btnUnlink.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26118);
+            this.btnUnlink.Text = StringTable.GetText(26118);
             this.btnUnlink.Click += new EventHandler(this.btnUnlink_Click);
             // 
             // toolStripSeparator2
             // 
-            this.toolStripSeparator2.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26130);
+            this.toolStripSeparator2.Name = StringTable.GetText(26130);
             this.toolStripSeparator2.Size = new Size(6, 25);
             // 
             // btnExport
             // 
             this.btnExport.Image = Properties.Resources.DATABASE;
             this.btnExport.ImageTransparentColor = Color.White;
-            this.btnExport.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26172);
+            this.btnExport.Name = StringTable.GetText(26172);
             this.btnExport.Size = new Size(79, 22);
-            this.btnExport.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26196);
+            this.btnExport.Text = StringTable.GetText(26196);
             this.btnExport.Click += new EventHandler(this.btnExport_Click);
             // 
             // btnClose
             // 
             this.btnClose.Image = Properties.Resources.CLOSE;
             this.btnClose.ImageTransparentColor = Color.Silver;
-            this.btnClose.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26214);
+            this.btnClose.Name = StringTable.GetText(26214);
             this.btnClose.Size = new Size(49, 22);
-            this.btnClose.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26236);
+            this.btnClose.Text = StringTable.GetText(26236);
             this.btnClose.Click += new EventHandler(this.btnClose_Click);
             // 
             // listView1
             // 
             this.listView1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.listView1.Columns.AddRange(new ColumnHeader[] { this.colNo, this.colName, this.colCurrentName, this.colType, this.colTelephone, this.colAddress });
-            this.listView1.Font = new Font(fXkhfEVqs99LPvsL07.ykDKtidCIP(26244), 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.listView1.Font = new Font(StringTable.GetText(26244), 9f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.listView1.FullRowSelect = true;
             this.listView1.GridLines = true;
             this.listView1.Location = new Point(10, 20);
-            this.listView1.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26252);
+            this.listView1.Name = StringTable.GetText(26252);
             this.listView1.Size = new Size(602, 403);
             this.listView1.TabIndex = 0;
             this.listView1.UseCompatibleStateImageBehavior = false;
@@ -410,31 +409,31 @@ namespace MELNEMEX.EDNMS.UI
             // 
             // colNo
             // 
-            this.colNo.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26274);
+            this.colNo.Text = StringTable.GetText(26274);
             // 
             // colName
             // 
-            this.colName.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26282);
+            this.colName.Text = StringTable.GetText(26282);
             this.colName.Width = 100;
             // 
             // colCurrentName
             // 
-            this.colCurrentName.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26292);
+            this.colCurrentName.Text = StringTable.GetText(26292);
             this.colCurrentName.Width = 100;
             // 
             // colType
             // 
-            this.colType.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26302);
+            this.colType.Text = StringTable.GetText(26302);
             this.colType.Width = 80;
             // 
             // colTelephone
             // 
-            this.colTelephone.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26314);
+            this.colTelephone.Text = StringTable.GetText(26314);
             this.colTelephone.Width = 100;
             // 
             // colAddress
             // 
-            this.colAddress.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26322);
+            this.colAddress.Text = StringTable.GetText(26322);
             this.colAddress.Width = 150;
             // 
             // groupBox1
@@ -442,24 +441,24 @@ namespace MELNEMEX.EDNMS.UI
             this.groupBox1.Controls.Add(this.listView1);
             this.groupBox1.Dock = DockStyle.Fill;
             this.groupBox1.Location = new Point(0, 25);
-            this.groupBox1.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26330);
+            this.groupBox1.Name = StringTable.GetText(26330);
             this.groupBox1.Size = new Size(620, 448);
             this.groupBox1.TabIndex = 1;
             this.groupBox1.TabStop = false;
-            this.groupBox1.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26352);
+            this.groupBox1.Text = StringTable.GetText(26352);
             // 
             // statusStrip1
             // 
             this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.tsProgressBar });
             this.statusStrip1.Location = new Point(0, 451);
-            this.statusStrip1.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26368);
+            this.statusStrip1.Name = StringTable.GetText(26368);
             this.statusStrip1.Size = new Size(620, 22);
             this.statusStrip1.TabIndex = 7;
-            this.statusStrip1.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26396);
+            this.statusStrip1.Text = StringTable.GetText(26396);
             // 
             // tsProgressBar
             // 
-            this.tsProgressBar.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26424);
+            this.tsProgressBar.Name = StringTable.GetText(26424);
             this.tsProgressBar.Size = new Size(200, 16);
             this.tsProgressBar.Visible = false;
             // 
@@ -471,10 +470,10 @@ namespace MELNEMEX.EDNMS.UI
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.toolStrip1);
-            this.Icon = (Icon)resources.GetObject(fXkhfEVqs99LPvsL07.ykDKtidCIP(26454));
-            this.Name = fXkhfEVqs99LPvsL07.ykDKtidCIP(26478);
+            this.Icon = (Icon)resources.GetObject(StringTable.GetText(26454));
+            this.Name = StringTable.GetText(26478);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = fXkhfEVqs99LPvsL07.ykDKtidCIP(26506);
+            this.Text = StringTable.GetText(26506);
             this.Load += new EventHandler(this.FrmPowerUser_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

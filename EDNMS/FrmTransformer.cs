@@ -103,7 +103,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                MessageUtil.ShowTips(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33558));
+                MessageUtil.ShowTips(StringTable.GetText(33558));
             }
         }
 
@@ -135,15 +135,15 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.lblModelCode.AutoSize = true;
             this.lblModelCode.Location = new System.Drawing.Point(17, 32);
-            this.lblModelCode.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33576);
+            this.lblModelCode.Name = StringTable.GetText(33576);
             this.lblModelCode.Size = new System.Drawing.Size(29, 12);
             this.lblModelCode.TabIndex = 0;
-            this.lblModelCode.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33592);
+            this.lblModelCode.Text = StringTable.GetText(33592);
             // 
             // txtModelCode
             // 
             this.txtModelCode.Location = new System.Drawing.Point(76, 29);
-            this.txtModelCode.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33600);
+            this.txtModelCode.Name = StringTable.GetText(33600);
             this.txtModelCode.Size = new System.Drawing.Size(242, 21);
             this.txtModelCode.TabIndex = 0;
             // 
@@ -156,35 +156,35 @@ namespace MELNEMEX.EDNMS.UI
             this.groupBox1.Controls.Add(this.txtTieLoss);
             this.groupBox1.Controls.Add(this.txtModelCode);
             this.groupBox1.Location = new System.Drawing.Point(12, 12);
-            this.groupBox1.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33620);
+            this.groupBox1.Name = StringTable.GetText(33620);
             this.groupBox1.Size = new System.Drawing.Size(346, 157);
             this.groupBox1.TabIndex = 2;
             this.groupBox1.TabStop = false;
-            this.groupBox1.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33642);
+            this.groupBox1.Text = StringTable.GetText(33642);
             // 
             // lblTongLoss
             // 
             this.lblTongLoss.AutoSize = true;
             this.lblTongLoss.Location = new System.Drawing.Point(17, 104);
-            this.lblTongLoss.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33656);
+            this.lblTongLoss.Name = StringTable.GetText(33656);
             this.lblTongLoss.Size = new System.Drawing.Size(53, 12);
             this.lblTongLoss.TabIndex = 0;
-            this.lblTongLoss.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33672);
+            this.lblTongLoss.Text = StringTable.GetText(33672);
             // 
             // lblTieLoss
             // 
             this.lblTieLoss.AutoSize = true;
             this.lblTieLoss.Location = new System.Drawing.Point(17, 68);
-            this.lblTieLoss.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33688);
+            this.lblTieLoss.Name = StringTable.GetText(33688);
             this.lblTieLoss.Size = new System.Drawing.Size(53, 12);
             this.lblTieLoss.TabIndex = 0;
-            this.lblTieLoss.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33704);
+            this.lblTieLoss.Text = StringTable.GetText(33704);
             // 
             // txtTongLoss
             // 
             this.txtTongLoss.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
             this.txtTongLoss.Location = new System.Drawing.Point(76, 101);
-            this.txtTongLoss.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33720);
+            this.txtTongLoss.Name = StringTable.GetText(33720);
             this.txtTongLoss.Size = new System.Drawing.Size(242, 21);
             this.txtTongLoss.TabIndex = 2;
             // 
@@ -192,7 +192,7 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.txtTieLoss.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
             this.txtTieLoss.Location = new System.Drawing.Point(76, 65);
-            this.txtTieLoss.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33746);
+            this.txtTieLoss.Name = StringTable.GetText(33746);
             this.txtTieLoss.Size = new System.Drawing.Size(242, 21);
             this.txtTieLoss.TabIndex = 1;
             // 
@@ -200,20 +200,20 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(283, 192);
-            this.btnCancel.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33770);
+            this.btnCancel.Name = StringTable.GetText(33770);
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 1;
-            this.btnCancel.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33792);
+            this.btnCancel.Text = StringTable.GetText(33792);
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // btnOK
             // 
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(185, 192);
-            this.btnOK.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33800);
+            this.btnOK.Name = StringTable.GetText(33800);
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 0;
-            this.btnOK.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33814);
+            this.btnOK.Text = StringTable.GetText(33814);
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
@@ -225,13 +225,13 @@ namespace MELNEMEX.EDNMS.UI
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.groupBox1);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33822))));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.GetText(33822))));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(387, 270);
-            this.Name = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33846);
+            this.Name = StringTable.GetText(33846);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(33878);
+            this.Text = StringTable.GetText(33878);
             this.Load += new System.EventHandler(this.FrmTransformer_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

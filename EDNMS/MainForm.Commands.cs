@@ -28,16 +28,16 @@ namespace MELNEMEX.EDNMS.UI
             if (zoomOptions == null)
             {
                 Dictionary<string, int> options = new Dictionary<string, int>(10);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18688), 0);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18700), 1);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18712), 2);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18724), 3);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18736), 4);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18746), 5);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18756), 6);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18764), 7);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18772), 8);
-                options.Add(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18778), 9);
+                options.Add(StringTable.GetText(18688), 0);
+                options.Add(StringTable.GetText(18700), 1);
+                options.Add(StringTable.GetText(18712), 2);
+                options.Add(StringTable.GetText(18724), 3);
+                options.Add(StringTable.GetText(18736), 4);
+                options.Add(StringTable.GetText(18746), 5);
+                options.Add(StringTable.GetText(18756), 6);
+                options.Add(StringTable.GetText(18764), 7);
+                options.Add(StringTable.GetText(18772), 8);
+                options.Add(StringTable.GetText(18778), 9);
                 zoomOptions = options;
             }
 
@@ -107,9 +107,9 @@ namespace MELNEMEX.EDNMS.UI
         {
             try
             {
-                double zoom = Convert.ToDouble(zoomText.Replace(QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18792), ""));
+                double zoom = Convert.ToDouble(zoomText.Replace(StringTable.GetText(18792), ""));
                 VisWindow.Zoom = zoom / 100d;
-                JVdpqNue1R.Text = zoom + QHHRDAOZcYfWlxUGJv.fXkhfEVqs99LPvsL07.ykDKtidCIP(18798);
+                JVdpqNue1R.Text = zoom + StringTable.GetText(18798);
             }
             catch
             {

@@ -5,7 +5,6 @@ using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.EDNMS.UI;
 using MELNEMEX.Security.UI;
 using Microsoft.Practices.EnterpriseLibrary.Data;
-using QHHRDAOZcYfWlxUGJv;
 using Xunit;
 
 namespace EDNMS.Tests
@@ -53,7 +52,7 @@ namespace EDNMS.Tests
             }
             foreach (int id in new int[] { 25634, 25664, 25700, 25736, 25794 })
             {
-                Assert.True(gc.HasAuthorized(fXkhfEVqs99LPvsL07.ykDKtidCIP(id)), id.ToString());
+                Assert.True(gc.HasAuthorized(StringTable.GetText(id)), id.ToString());
             }
             Assert.True(gc.HasAuthorized("Visio/Save"));
             Assert.True(gc.HasAuthorized("unreadable_18616"));

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 
-namespace QHHRDAOZcYfWlxUGJv
+namespace MELNEMEX.EDNMS.UI
 {
     /// <summary>
     /// 字符串表: 界面文字、提示信息和功能编号, 按编号取出
     /// </summary>
-    public class fXkhfEVqs99LPvsL07
+    public class StringTable
     {
         private static readonly Dictionary<int, string> texts = new Dictionary<int, string>
         {
@@ -125,7 +125,7 @@ namespace QHHRDAOZcYfWlxUGJv
         /// 取出编号对应的文字
         /// </summary>
         /// <param name="id">编号</param>
-        public static string ykDKtidCIP(int id)
+        public static string GetText(int id)
         {
             return texts[id];
         }
