@@ -1,7 +1,5 @@
 using System;
 
-using System.Windows.Forms;
-
 namespace MELNEMEX.EDNMS.UI
 {
     public delegate bool QueryCancelEventHandler(object sender, EventArgs e);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.Business;
@@ -44,8 +43,8 @@ namespace MELNEMEX.EDNMS.UI
             cbx_ClassType.Items.Clear();
 
             //load field types property
-            List<string> stencils = BLLProperty.GetPropertyFieldTypes();
-            cbx_ClassType.Items.AddRange(stencils.ToArray());
+            List<string> fieldTypes = BLLProperty.GetPropertyFieldTypes();
+            cbx_ClassType.Items.AddRange(fieldTypes.ToArray());
             if (cbx_ClassType.Items.Count > 0)
             {
                 cbx_ClassType.SelectedIndex = 0;
@@ -64,20 +63,18 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            string group = (string)this.cmbStencil.Text;
+            string group = this.cmbStencil.Text;
 
             fileName = BllStencil.GetFileNameByGroupName(Portal.gc.gVisioImage.Stencils, group);
-            Documents docs = this.VisApplication.Documents;
-            Document doc = docs[fileName];
+            Document doc = this.VisApplication.Documents[fileName];
 
-            Masters os = doc.Masters;
-            foreach (Master o in os)
+            foreach (Master master in doc.Masters)
             {
-                if (BllStencil.IsExcludeItem(o.Name))
+                if (BllStencil.IsExcludeItem(master.Name))
                 {
                     continue;
                 }
-                lstProperty.Items.Add(o.Name);
+                lstProperty.Items.Add(master.Name);
             }
         }
 
@@ -188,13 +185,13 @@ namespace MELNEMEX.EDNMS.UI
 
             info = GetPropertyInfo();
 
-            fileName = BllStencil.GetFileNameByGroupName(Portal.gc.gVisioImage.Stencils, (string)this.cmbStencil.Text);
+            fileName = BllStencil.GetFileNameByGroupName(Portal.gc.gVisioImage.Stencils, this.cmbStencil.Text);
 
             path = System.IO.Path.Combine(Portal.gc.gStencileFileBasePath, fileName);
 
             foreach (ListViewItem item in lstModel.Items)
             {
-                msg = msg + BLLProperty.AddProperty(this.VisApplication, item.Text, (string)this.cmbStencil.Text, fileName, info, path) + "\r\n";
+                msg = msg + BLLProperty.AddProperty(this.VisApplication, item.Text, this.cmbStencil.Text, fileName, info, path) + "\r\n";
             }
 
             //refresh the property of the shapes in the drawing
@@ -206,7 +203,7 @@ namespace MELNEMEX.EDNMS.UI
                     modelLs.Add(item.Text.Trim());
                 }
 
-                BLLProperty.RefreshProperty(this.VisApplication, (string)this.cmbStencil.Text, Portal.gc.gVisioImage.Stencils, modelLs);
+                BLLProperty.RefreshProperty(this.VisApplication, this.cmbStencil.Text, Portal.gc.gVisioImage.Stencils, modelLs);
             }
 
             MessageUtil.ShowTips(msg);

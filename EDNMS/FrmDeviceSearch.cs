@@ -41,7 +41,7 @@ namespace MELNEMEX.EDNMS.UI
                         short rows = shape.get_RowCount((short)VisSectionIndices.visSectionProp);
                         for (short row = 0; row < rows; row++)
                         {
-                            names.Add(shape.get_CellsSRC((short)VisSectionIndices.visSectionProp, row, 0).Name.Substring(PROP.Length));
+                            names.Add(shape.get_CellsSRC((short)VisSectionIndices.visSectionProp, row, (short)VisCellIndices.visCustPropsValue).Name.Substring(PROP.Length));
                         }
                     }
                 }

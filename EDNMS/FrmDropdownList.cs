@@ -1,7 +1,3 @@
-#undef DEBUG
-
-#pragma warning disable 1591
-
 namespace MELNEMEX.EDNMS.UI
 {
   using System;

@@ -73,13 +73,13 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            foreach (Master o in this.VisApplication.Documents[FileName].Masters)
+            foreach (Master master in this.VisApplication.Documents[FileName].Masters)
             {
-                if (BllStencil.IsExcludeItem(o.Name))
+                if (BllStencil.IsExcludeItem(master.Name))
                 {
                     continue;
                 }
-                lstMaster.Items.Add(o.Name);
+                lstMaster.Items.Add(master.Name);
             }
         }
 

@@ -490,7 +490,7 @@ namespace MELNEMEX.EDNMS.UI
                 }
 
                 RefreshTreeView();
-                Portal.gc.MainDialog.kaFdKUo5Gt.RefreshSubstations();
+                Portal.gc.MainDialog.frmSubstation.RefreshSubstations();
             }
             else if (nodeType == NodeType.VISIO || nodeType == NodeType.REGION)
             {

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MELNEMEX.Framework.Commons;
-using Application = System.Windows.Forms.Application;
-using MessageBox = System.Windows.Forms.MessageBox;
 using ListViewItem = System.Windows.Forms.ListViewItem;
 using MELNEMEX.EDNMS.Business;
 using MELNEMEX.EDNMS.Entity;
-using ListView = System.Windows.Forms.ListView;
 using MELNEMEX.Framework.ControlUtil;
 namespace MELNEMEX.EDNMS.UI
 {
@@ -18,28 +15,28 @@ namespace MELNEMEX.EDNMS.UI
     {
         private void btnCalculate_Click(object sender, EventArgs e)
         {
-            ma63xq4D9y = CheckInput();
-            if (!(ma63xq4D9y || T4p3s9Tk0I))
+            isInputComplete = CheckInput();
+            if (!(isInputComplete || isLineResistanceSet))
             {
                 MessageUtil.ShowTips("请选择配电线!");
                 return;
             }
-            if (!vI13KiWRSL)
+            if (!isTransformerLossSet)
             {
                 MessageUtil.ShowTips("请先初始化当前配电线的信息!");
                 return;
             }
-            if (!T4p3s9Tk0I)
+            if (!isLineResistanceSet)
             {
                 MessageUtil.ShowTips("请先设置线损参数!");
                 return;
             }
-            if (!(Xpi3G0TXXj || IsPJDL))
+            if (!(isElectDegreeSet || IsPJDL))
             {
                 MessageUtil.ShowTips("当前配电线不支持线损计算!");
                 return;
             }
-            if (!ma63xq4D9y)
+            if (!isInputComplete)
             {
                 MessageUtil.ShowTips("请输入完整的线损参数!");
                 return;
@@ -52,26 +49,26 @@ namespace MELNEMEX.EDNMS.UI
             List<decimal> loss;
             if (IsPJDL)
             {
-                p1 = H0m4g7cEHv.Text.TrimToDecimal();
-                p2 = mny4KXNWeV.Text.TrimToDecimal();
-                p3 = Vea4ncLSFE.Text.TrimToDecimal();
-                decimal length = Iel4volffA.Text.TrimToDecimal();
-                decimal maxLength = qWn4miKaUl.Text.TrimToDecimal();
-                decimal powerFactor = QQ94FvkbBZ.Text.TrimToDecimal();
+                p1 = txtAverageVoltage.Text.TrimToDecimal();
+                p2 = txtDailyElectDegree.Text.TrimToDecimal();
+                p3 = txtDailyNoElectDegree.Text.TrimToDecimal();
+                decimal minCurrent = txtMinCurrent.Text.TrimToDecimal();
+                decimal maxCurrent = txtMaxCurrent.Text.TrimToDecimal();
+                decimal averageCurrent = txtAverageCurrent.Text.TrimToDecimal();
 
-                lineLossParameterBLL.SavePJOtherParameters(visioName, p1, p2, p3, maxLength, length, powerFactor);
+                lineLossParameterBLL.SavePJOtherParameters(visioName, p1, p2, p3, maxCurrent, minCurrent, averageCurrent);
 
                 history += "选择配电线:" + Portal.gc.gVisioImage.VisioName;
-                history += string.Format("P1:{0}, P2:{1},P3:{2},最大线损:{3},导线长度:{4},功率因素倒小电力:{5}", p1, p2, p3, maxLength, length, powerFactor);
+                history += string.Format("P1:{0}, P2:{1},P3:{2},最大线损:{3},导线长度:{4},功率因素倒小电力:{5}", p1, p2, p3, maxCurrent, minCurrent, averageCurrent);
                 LogTextHelper.Info(history);
 
-                loss = lineLossBLL.GetLineLoss_PJDL(p1, p2, p3, length, maxLength, powerFactor);
+                loss = lineLossBLL.GetLineLoss_PJDL(p1, p2, p3, minCurrent, maxCurrent, averageCurrent);
             }
             else
             {
-                p1 = B6Q4iShmYY.Text.TrimToDecimal();
-                p2 = d8C4ME691L.Text.TrimToDecimal();
-                p3 = AhJ4aYeiU9.Text.TrimToDecimal();
+                p1 = txtJfgAverageVoltage.Text.TrimToDecimal();
+                p2 = txtJfgDailyElectDegree.Text.TrimToDecimal();
+                p3 = txtJfgDailyNoElectDegree.Text.TrimToDecimal();
                 decimal jfg = lineLossParameterBLL.GetIrms(p1, visioName);
 
                 lineLossParameterBLL.SaveJGFOtherParameters(visioName, p1, p2, p3);
@@ -130,13 +127,13 @@ namespace MELNEMEX.EDNMS.UI
             FillGridHistory();
         }
 
-        private void BindEvent(object sender,EventArgs e)
+        private void btnDelete_Click(object sender,EventArgs e)
         {
-            if (xd63TG7Vcl.SelectedItems.Count > 0)
+            if (lvHistory.SelectedItems.Count > 0)
             {
                 if (MessageUtil.ShowYesNoAndTips("确认要删除选中的线损记录？") == DialogResult.Yes)
                 {
-                    foreach (var item in xd63TG7Vcl.SelectedItems)
+                    foreach (var item in lvHistory.SelectedItems)
                     {
                         ListViewItem vi = (ListViewItem)item;
                         lossHistoryBLL.DeleteByID(vi.Tag.ToString());
@@ -153,18 +150,18 @@ namespace MELNEMEX.EDNMS.UI
 
         private void btnUpdateData_Click(object sender, EventArgs e)
         {
-            RhLc8MKClY();
+            ReloadData();
         }
 
         private void btnHistory_Click(object sender, EventArgs e)
         {
-            WmxcJqhBT5();
+            ShowAllHistory();
         }
 
         /// <summary>
         /// 重新读取变压器、导线、电量、参数和历史
         /// </summary>
-        private void RhLc8MKClY()
+        private void ReloadData()
         {
             FillGridTransformer();
             FillGridLine();
@@ -176,7 +173,7 @@ namespace MELNEMEX.EDNMS.UI
         /// <summary>
         /// 打开所有图纸的线损历史
         /// </summary>
-        private void WmxcJqhBT5()
+        private void ShowAllHistory()
         {
             FrmLineLossHistory history = new FrmLineLossHistory();
             history.Show();

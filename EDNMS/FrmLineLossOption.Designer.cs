@@ -10,49 +10,49 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void InitializeComponent()
         {
-            this.ofH4knMZSx = new System.Windows.Forms.TabControl();
-            this.z8x4Lg6bRN = new System.Windows.Forms.TabPage();
+            this.tabControl = new System.Windows.Forms.TabControl();
+            this.tabPagePJDL = new System.Windows.Forms.TabPage();
             this.lblUav = new System.Windows.Forms.Label();
-            this.H0m4g7cEHv = new System.Windows.Forms.NumEdit();
+            this.txtAverageVoltage = new System.Windows.Forms.NumEdit();
             this.lblAp = new System.Windows.Forms.Label();
-            this.mny4KXNWeV = new System.Windows.Forms.NumEdit();
+            this.txtDailyElectDegree = new System.Windows.Forms.NumEdit();
             this.lblAr = new System.Windows.Forms.Label();
-            this.Vea4ncLSFE = new System.Windows.Forms.NumEdit();
+            this.txtDailyNoElectDegree = new System.Windows.Forms.NumEdit();
             this.btnCalc = new System.Windows.Forms.Button();
             this.lblIav = new System.Windows.Forms.Label();
-            this.QQ94FvkbBZ = new System.Windows.Forms.NumEdit();
+            this.txtAverageCurrent = new System.Windows.Forms.NumEdit();
             this.lblImax = new System.Windows.Forms.Label();
-            this.qWn4miKaUl = new System.Windows.Forms.NumEdit();
+            this.txtMaxCurrent = new System.Windows.Forms.NumEdit();
             this.lblImin = new System.Windows.Forms.Label();
-            this.Iel4volffA = new System.Windows.Forms.NumEdit();
-            this.Llg47IPuXB = new System.Windows.Forms.TabPage();
+            this.txtMinCurrent = new System.Windows.Forms.NumEdit();
+            this.tabPageJFG = new System.Windows.Forms.TabPage();
             this.lblJfgUav = new System.Windows.Forms.Label();
-            this.B6Q4iShmYY = new System.Windows.Forms.NumEdit();
+            this.txtJfgAverageVoltage = new System.Windows.Forms.NumEdit();
             this.lblJfgAp = new System.Windows.Forms.Label();
-            this.d8C4ME691L = new System.Windows.Forms.NumEdit();
+            this.txtJfgDailyElectDegree = new System.Windows.Forms.NumEdit();
             this.lblJfgAr = new System.Windows.Forms.Label();
-            this.AhJ4aYeiU9 = new System.Windows.Forms.NumEdit();
-            this.y6J4N8sIOL = new System.Windows.Forms.ListView();
+            this.txtJfgDailyNoElectDegree = new System.Windows.Forms.NumEdit();
+            this.lvElectDegree = new System.Windows.Forms.ListView();
             this.colHour = new System.Windows.Forms.ColumnHeader();
             this.colElectDegree = new System.Windows.Forms.ColumnHeader();
             this.colNoElectDegree = new System.Windows.Forms.ColumnHeader();
             this.btnEditBusyElectDegree = new System.Windows.Forms.Button();
             this.tabPageTransformer = new System.Windows.Forms.TabPage();
-            this.yJn4Z8eXc6 = new System.Windows.Forms.ListView();
+            this.lvTransformer = new System.Windows.Forms.ListView();
             this.colTransformerModel = new System.Windows.Forms.ColumnHeader();
             this.colTieLoss = new System.Windows.Forms.ColumnHeader();
             this.colTongLoss = new System.Windows.Forms.ColumnHeader();
             this.btnEditMeticTransformModel = new System.Windows.Forms.Button();
             this.tabPageLine = new System.Windows.Forms.TabPage();
-            this.WYP4zW81e3 = new System.Windows.Forms.ListView();
+            this.lvLine = new System.Windows.Forms.ListView();
             this.colLineModel = new System.Windows.Forms.ColumnHeader();
             this.colResistance = new System.Windows.Forms.ColumnHeader();
             this.btnEditWireModel = new System.Windows.Forms.Button();
             this.btnSet = new System.Windows.Forms.Button();
             this.tabPageHistory = new System.Windows.Forms.TabPage();
             this.lblHistoryVisio = new System.Windows.Forms.Label();
-            this.hpB3YWXokN = new System.Windows.Forms.Label();
-            this.xd63TG7Vcl = new System.Windows.Forms.ListView();
+            this.lblVisioName = new System.Windows.Forms.Label();
+            this.lvHistory = new System.Windows.Forms.ListView();
             this.colAddTime = new System.Windows.Forms.ColumnHeader();
             this.colLineLoss = new System.Windows.Forms.ColumnHeader();
             this.colLossRate = new System.Windows.Forms.ColumnHeader();
@@ -60,56 +60,56 @@ namespace MELNEMEX.EDNMS.UI
             this.colOperator = new System.Windows.Forms.ColumnHeader();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
-            this.oy033XxPQW = new System.Windows.Forms.Button();
+            this.btnExport = new System.Windows.Forms.Button();
             this.btnHistory = new System.Windows.Forms.Button();
-            this.aTr3jSNCMb = new System.Windows.Forms.ProgressBar();
+            this.progressExport = new System.Windows.Forms.ProgressBar();
             this.btnUpdateData = new System.Windows.Forms.Button();
             this.btnCalculate = new System.Windows.Forms.Button();
             this.btnExit = new System.Windows.Forms.Button();
-            this.ofH4knMZSx.SuspendLayout();
-            this.z8x4Lg6bRN.SuspendLayout();
-            this.Llg47IPuXB.SuspendLayout();
+            this.tabControl.SuspendLayout();
+            this.tabPagePJDL.SuspendLayout();
+            this.tabPageJFG.SuspendLayout();
             this.tabPageTransformer.SuspendLayout();
             this.tabPageLine.SuspendLayout();
             this.tabPageHistory.SuspendLayout();
             this.SuspendLayout();
             // 
-            // ofH4knMZSx
+            // tabControl
             // 
-            this.ofH4knMZSx.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.ofH4knMZSx.Controls.Add(this.tabPageTransformer);
-            this.ofH4knMZSx.Controls.Add(this.tabPageLine);
-            this.ofH4knMZSx.Controls.Add(this.z8x4Lg6bRN);
-            this.ofH4knMZSx.Controls.Add(this.Llg47IPuXB);
-            this.ofH4knMZSx.Controls.Add(this.tabPageHistory);
-            this.ofH4knMZSx.Location = new System.Drawing.Point(8, 8);
-            this.ofH4knMZSx.Name = "ofH4knMZSx";
-            this.ofH4knMZSx.SelectedIndex = 0;
-            this.ofH4knMZSx.Size = new System.Drawing.Size(584, 400);
-            this.ofH4knMZSx.TabIndex = 0;
+            this.tabControl.Controls.Add(this.tabPageTransformer);
+            this.tabControl.Controls.Add(this.tabPageLine);
+            this.tabControl.Controls.Add(this.tabPagePJDL);
+            this.tabControl.Controls.Add(this.tabPageJFG);
+            this.tabControl.Controls.Add(this.tabPageHistory);
+            this.tabControl.Location = new System.Drawing.Point(8, 8);
+            this.tabControl.Name = "tabControl";
+            this.tabControl.SelectedIndex = 0;
+            this.tabControl.Size = new System.Drawing.Size(584, 400);
+            this.tabControl.TabIndex = 0;
             // 
-            // z8x4Lg6bRN
+            // tabPagePJDL
             // 
-            this.z8x4Lg6bRN.Controls.Add(this.lblUav);
-            this.z8x4Lg6bRN.Controls.Add(this.H0m4g7cEHv);
-            this.z8x4Lg6bRN.Controls.Add(this.lblAp);
-            this.z8x4Lg6bRN.Controls.Add(this.mny4KXNWeV);
-            this.z8x4Lg6bRN.Controls.Add(this.lblAr);
-            this.z8x4Lg6bRN.Controls.Add(this.Vea4ncLSFE);
-            this.z8x4Lg6bRN.Controls.Add(this.btnCalc);
-            this.z8x4Lg6bRN.Controls.Add(this.lblIav);
-            this.z8x4Lg6bRN.Controls.Add(this.QQ94FvkbBZ);
-            this.z8x4Lg6bRN.Controls.Add(this.lblImax);
-            this.z8x4Lg6bRN.Controls.Add(this.qWn4miKaUl);
-            this.z8x4Lg6bRN.Controls.Add(this.lblImin);
-            this.z8x4Lg6bRN.Controls.Add(this.Iel4volffA);
-            this.z8x4Lg6bRN.Location = new System.Drawing.Point(4, 22);
-            this.z8x4Lg6bRN.Name = "z8x4Lg6bRN";
-            this.z8x4Lg6bRN.Size = new System.Drawing.Size(576, 374);
-            this.z8x4Lg6bRN.TabIndex = 2;
-            this.z8x4Lg6bRN.Text = "平均电流法参数";
+            this.tabPagePJDL.Controls.Add(this.lblUav);
+            this.tabPagePJDL.Controls.Add(this.txtAverageVoltage);
+            this.tabPagePJDL.Controls.Add(this.lblAp);
+            this.tabPagePJDL.Controls.Add(this.txtDailyElectDegree);
+            this.tabPagePJDL.Controls.Add(this.lblAr);
+            this.tabPagePJDL.Controls.Add(this.txtDailyNoElectDegree);
+            this.tabPagePJDL.Controls.Add(this.btnCalc);
+            this.tabPagePJDL.Controls.Add(this.lblIav);
+            this.tabPagePJDL.Controls.Add(this.txtAverageCurrent);
+            this.tabPagePJDL.Controls.Add(this.lblImax);
+            this.tabPagePJDL.Controls.Add(this.txtMaxCurrent);
+            this.tabPagePJDL.Controls.Add(this.lblImin);
+            this.tabPagePJDL.Controls.Add(this.txtMinCurrent);
+            this.tabPagePJDL.Location = new System.Drawing.Point(4, 22);
+            this.tabPagePJDL.Name = "tabPagePJDL";
+            this.tabPagePJDL.Size = new System.Drawing.Size(576, 374);
+            this.tabPagePJDL.TabIndex = 2;
+            this.tabPagePJDL.Text = "平均电流法参数";
             // 
             // lblUav
             // 
@@ -118,13 +118,13 @@ namespace MELNEMEX.EDNMS.UI
             this.lblUav.Name = "lblUav";
             this.lblUav.Text = "平均电压Uav(kV):";
             // 
-            // H0m4g7cEHv
+            // txtAverageVoltage
             // 
-            this.H0m4g7cEHv.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.H0m4g7cEHv.Location = new System.Drawing.Point(170, 20);
-            this.H0m4g7cEHv.Name = "H0m4g7cEHv";
-            this.H0m4g7cEHv.Size = new System.Drawing.Size(150, 21);
-            this.H0m4g7cEHv.TabIndex = 0;
+            this.txtAverageVoltage.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtAverageVoltage.Location = new System.Drawing.Point(170, 20);
+            this.txtAverageVoltage.Name = "txtAverageVoltage";
+            this.txtAverageVoltage.Size = new System.Drawing.Size(150, 21);
+            this.txtAverageVoltage.TabIndex = 0;
             // 
             // lblAp
             // 
@@ -133,13 +133,13 @@ namespace MELNEMEX.EDNMS.UI
             this.lblAp.Name = "lblAp";
             this.lblAp.Text = "日有功电量Ap(kWh):";
             // 
-            // mny4KXNWeV
+            // txtDailyElectDegree
             // 
-            this.mny4KXNWeV.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.mny4KXNWeV.Location = new System.Drawing.Point(170, 52);
-            this.mny4KXNWeV.Name = "mny4KXNWeV";
-            this.mny4KXNWeV.Size = new System.Drawing.Size(150, 21);
-            this.mny4KXNWeV.TabIndex = 1;
+            this.txtDailyElectDegree.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtDailyElectDegree.Location = new System.Drawing.Point(170, 52);
+            this.txtDailyElectDegree.Name = "txtDailyElectDegree";
+            this.txtDailyElectDegree.Size = new System.Drawing.Size(150, 21);
+            this.txtDailyElectDegree.TabIndex = 1;
             // 
             // lblAr
             // 
@@ -148,13 +148,13 @@ namespace MELNEMEX.EDNMS.UI
             this.lblAr.Name = "lblAr";
             this.lblAr.Text = "日无功电量Ar(kvarh):";
             // 
-            // Vea4ncLSFE
+            // txtDailyNoElectDegree
             // 
-            this.Vea4ncLSFE.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.Vea4ncLSFE.Location = new System.Drawing.Point(170, 84);
-            this.Vea4ncLSFE.Name = "Vea4ncLSFE";
-            this.Vea4ncLSFE.Size = new System.Drawing.Size(150, 21);
-            this.Vea4ncLSFE.TabIndex = 2;
+            this.txtDailyNoElectDegree.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtDailyNoElectDegree.Location = new System.Drawing.Point(170, 84);
+            this.txtDailyNoElectDegree.Name = "txtDailyNoElectDegree";
+            this.txtDailyNoElectDegree.Size = new System.Drawing.Size(150, 21);
+            this.txtDailyNoElectDegree.TabIndex = 2;
             // 
             // btnCalc
             // 
@@ -173,13 +173,13 @@ namespace MELNEMEX.EDNMS.UI
             this.lblIav.Name = "lblIav";
             this.lblIav.Text = "平均电流Iav(A):";
             // 
-            // QQ94FvkbBZ
+            // txtAverageCurrent
             // 
-            this.QQ94FvkbBZ.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.QQ94FvkbBZ.Location = new System.Drawing.Point(170, 116);
-            this.QQ94FvkbBZ.Name = "QQ94FvkbBZ";
-            this.QQ94FvkbBZ.Size = new System.Drawing.Size(150, 21);
-            this.QQ94FvkbBZ.TabIndex = 4;
+            this.txtAverageCurrent.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtAverageCurrent.Location = new System.Drawing.Point(170, 116);
+            this.txtAverageCurrent.Name = "txtAverageCurrent";
+            this.txtAverageCurrent.Size = new System.Drawing.Size(150, 21);
+            this.txtAverageCurrent.TabIndex = 4;
             // 
             // lblImax
             // 
@@ -188,13 +188,13 @@ namespace MELNEMEX.EDNMS.UI
             this.lblImax.Name = "lblImax";
             this.lblImax.Text = "最大负荷电流Imax(A):";
             // 
-            // qWn4miKaUl
+            // txtMaxCurrent
             // 
-            this.qWn4miKaUl.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.qWn4miKaUl.Location = new System.Drawing.Point(170, 148);
-            this.qWn4miKaUl.Name = "qWn4miKaUl";
-            this.qWn4miKaUl.Size = new System.Drawing.Size(150, 21);
-            this.qWn4miKaUl.TabIndex = 5;
+            this.txtMaxCurrent.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtMaxCurrent.Location = new System.Drawing.Point(170, 148);
+            this.txtMaxCurrent.Name = "txtMaxCurrent";
+            this.txtMaxCurrent.Size = new System.Drawing.Size(150, 21);
+            this.txtMaxCurrent.TabIndex = 5;
             // 
             // lblImin
             // 
@@ -203,29 +203,29 @@ namespace MELNEMEX.EDNMS.UI
             this.lblImin.Name = "lblImin";
             this.lblImin.Text = "最小负荷电流Imin(A):";
             // 
-            // Iel4volffA
+            // txtMinCurrent
             // 
-            this.Iel4volffA.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.Iel4volffA.Location = new System.Drawing.Point(170, 180);
-            this.Iel4volffA.Name = "Iel4volffA";
-            this.Iel4volffA.Size = new System.Drawing.Size(150, 21);
-            this.Iel4volffA.TabIndex = 6;
+            this.txtMinCurrent.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtMinCurrent.Location = new System.Drawing.Point(170, 180);
+            this.txtMinCurrent.Name = "txtMinCurrent";
+            this.txtMinCurrent.Size = new System.Drawing.Size(150, 21);
+            this.txtMinCurrent.TabIndex = 6;
             // 
-            // Llg47IPuXB
+            // tabPageJFG
             // 
-            this.Llg47IPuXB.Controls.Add(this.lblJfgUav);
-            this.Llg47IPuXB.Controls.Add(this.B6Q4iShmYY);
-            this.Llg47IPuXB.Controls.Add(this.lblJfgAp);
-            this.Llg47IPuXB.Controls.Add(this.d8C4ME691L);
-            this.Llg47IPuXB.Controls.Add(this.lblJfgAr);
-            this.Llg47IPuXB.Controls.Add(this.AhJ4aYeiU9);
-            this.Llg47IPuXB.Controls.Add(this.y6J4N8sIOL);
-            this.Llg47IPuXB.Controls.Add(this.btnEditBusyElectDegree);
-            this.Llg47IPuXB.Location = new System.Drawing.Point(4, 22);
-            this.Llg47IPuXB.Name = "Llg47IPuXB";
-            this.Llg47IPuXB.Size = new System.Drawing.Size(576, 374);
-            this.Llg47IPuXB.TabIndex = 3;
-            this.Llg47IPuXB.Text = "均方根电流法参数";
+            this.tabPageJFG.Controls.Add(this.lblJfgUav);
+            this.tabPageJFG.Controls.Add(this.txtJfgAverageVoltage);
+            this.tabPageJFG.Controls.Add(this.lblJfgAp);
+            this.tabPageJFG.Controls.Add(this.txtJfgDailyElectDegree);
+            this.tabPageJFG.Controls.Add(this.lblJfgAr);
+            this.tabPageJFG.Controls.Add(this.txtJfgDailyNoElectDegree);
+            this.tabPageJFG.Controls.Add(this.lvElectDegree);
+            this.tabPageJFG.Controls.Add(this.btnEditBusyElectDegree);
+            this.tabPageJFG.Location = new System.Drawing.Point(4, 22);
+            this.tabPageJFG.Name = "tabPageJFG";
+            this.tabPageJFG.Size = new System.Drawing.Size(576, 374);
+            this.tabPageJFG.TabIndex = 3;
+            this.tabPageJFG.Text = "均方根电流法参数";
             // 
             // lblJfgUav
             // 
@@ -234,13 +234,13 @@ namespace MELNEMEX.EDNMS.UI
             this.lblJfgUav.Name = "lblJfgUav";
             this.lblJfgUav.Text = "平均电压Uav(kV):";
             // 
-            // B6Q4iShmYY
+            // txtJfgAverageVoltage
             // 
-            this.B6Q4iShmYY.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.B6Q4iShmYY.Location = new System.Drawing.Point(170, 12);
-            this.B6Q4iShmYY.Name = "B6Q4iShmYY";
-            this.B6Q4iShmYY.Size = new System.Drawing.Size(150, 21);
-            this.B6Q4iShmYY.TabIndex = 0;
+            this.txtJfgAverageVoltage.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtJfgAverageVoltage.Location = new System.Drawing.Point(170, 12);
+            this.txtJfgAverageVoltage.Name = "txtJfgAverageVoltage";
+            this.txtJfgAverageVoltage.Size = new System.Drawing.Size(150, 21);
+            this.txtJfgAverageVoltage.TabIndex = 0;
             // 
             // lblJfgAp
             // 
@@ -249,13 +249,13 @@ namespace MELNEMEX.EDNMS.UI
             this.lblJfgAp.Name = "lblJfgAp";
             this.lblJfgAp.Text = "日有功电量Ap(kWh):";
             // 
-            // d8C4ME691L
+            // txtJfgDailyElectDegree
             // 
-            this.d8C4ME691L.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.d8C4ME691L.Location = new System.Drawing.Point(170, 40);
-            this.d8C4ME691L.Name = "d8C4ME691L";
-            this.d8C4ME691L.Size = new System.Drawing.Size(150, 21);
-            this.d8C4ME691L.TabIndex = 1;
+            this.txtJfgDailyElectDegree.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtJfgDailyElectDegree.Location = new System.Drawing.Point(170, 40);
+            this.txtJfgDailyElectDegree.Name = "txtJfgDailyElectDegree";
+            this.txtJfgDailyElectDegree.Size = new System.Drawing.Size(150, 21);
+            this.txtJfgDailyElectDegree.TabIndex = 1;
             // 
             // lblJfgAr
             // 
@@ -264,33 +264,33 @@ namespace MELNEMEX.EDNMS.UI
             this.lblJfgAr.Name = "lblJfgAr";
             this.lblJfgAr.Text = "日无功电量Ar(kvarh):";
             // 
-            // AhJ4aYeiU9
+            // txtJfgDailyNoElectDegree
             // 
-            this.AhJ4aYeiU9.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
-            this.AhJ4aYeiU9.Location = new System.Drawing.Point(170, 68);
-            this.AhJ4aYeiU9.Name = "AhJ4aYeiU9";
-            this.AhJ4aYeiU9.Size = new System.Drawing.Size(150, 21);
-            this.AhJ4aYeiU9.TabIndex = 2;
+            this.txtJfgDailyNoElectDegree.InputType = System.Windows.Forms.NumEdit.NumEditType.Double;
+            this.txtJfgDailyNoElectDegree.Location = new System.Drawing.Point(170, 68);
+            this.txtJfgDailyNoElectDegree.Name = "txtJfgDailyNoElectDegree";
+            this.txtJfgDailyNoElectDegree.Size = new System.Drawing.Size(150, 21);
+            this.txtJfgDailyNoElectDegree.TabIndex = 2;
             // 
-            // y6J4N8sIOL
+            // lvElectDegree
             // 
-            this.y6J4N8sIOL.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lvElectDegree.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.y6J4N8sIOL.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvElectDegree.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.colHour,
             this.colElectDegree,
             this.colNoElectDegree});
-            this.y6J4N8sIOL.FullRowSelect = true;
-            this.y6J4N8sIOL.GridLines = true;
-            this.y6J4N8sIOL.HideSelection = false;
-            this.y6J4N8sIOL.Location = new System.Drawing.Point(20, 100);
-            this.y6J4N8sIOL.MultiSelect = false;
-            this.y6J4N8sIOL.Name = "y6J4N8sIOL";
-            this.y6J4N8sIOL.Size = new System.Drawing.Size(440, 264);
-            this.y6J4N8sIOL.TabIndex = 3;
-            this.y6J4N8sIOL.UseCompatibleStateImageBehavior = false;
-            this.y6J4N8sIOL.View = System.Windows.Forms.View.Details;
-            this.y6J4N8sIOL.DoubleClick += new System.EventHandler(this.lvElectDegree_DoubleClick);
+            this.lvElectDegree.FullRowSelect = true;
+            this.lvElectDegree.GridLines = true;
+            this.lvElectDegree.HideSelection = false;
+            this.lvElectDegree.Location = new System.Drawing.Point(20, 100);
+            this.lvElectDegree.MultiSelect = false;
+            this.lvElectDegree.Name = "lvElectDegree";
+            this.lvElectDegree.Size = new System.Drawing.Size(440, 264);
+            this.lvElectDegree.TabIndex = 3;
+            this.lvElectDegree.UseCompatibleStateImageBehavior = false;
+            this.lvElectDegree.View = System.Windows.Forms.View.Details;
+            this.lvElectDegree.DoubleClick += new System.EventHandler(this.lvElectDegree_DoubleClick);
             // 
             // colHour
             // 
@@ -319,7 +319,7 @@ namespace MELNEMEX.EDNMS.UI
             // 
             // tabPageTransformer
             // 
-            this.tabPageTransformer.Controls.Add(this.yJn4Z8eXc6);
+            this.tabPageTransformer.Controls.Add(this.lvTransformer);
             this.tabPageTransformer.Controls.Add(this.btnEditMeticTransformModel);
             this.tabPageTransformer.Location = new System.Drawing.Point(4, 22);
             this.tabPageTransformer.Name = "tabPageTransformer";
@@ -327,25 +327,25 @@ namespace MELNEMEX.EDNMS.UI
             this.tabPageTransformer.TabIndex = 0;
             this.tabPageTransformer.Text = "变压器";
             // 
-            // yJn4Z8eXc6
+            // lvTransformer
             // 
-            this.yJn4Z8eXc6.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lvTransformer.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.yJn4Z8eXc6.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvTransformer.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.colTransformerModel,
             this.colTieLoss,
             this.colTongLoss});
-            this.yJn4Z8eXc6.FullRowSelect = true;
-            this.yJn4Z8eXc6.GridLines = true;
-            this.yJn4Z8eXc6.HideSelection = false;
-            this.yJn4Z8eXc6.Location = new System.Drawing.Point(8, 8);
-            this.yJn4Z8eXc6.MultiSelect = false;
-            this.yJn4Z8eXc6.Name = "yJn4Z8eXc6";
-            this.yJn4Z8eXc6.Size = new System.Drawing.Size(452, 356);
-            this.yJn4Z8eXc6.TabIndex = 0;
-            this.yJn4Z8eXc6.UseCompatibleStateImageBehavior = false;
-            this.yJn4Z8eXc6.View = System.Windows.Forms.View.Details;
-            this.yJn4Z8eXc6.DoubleClick += new System.EventHandler(this.lvTransformer_DoubleClick);
+            this.lvTransformer.FullRowSelect = true;
+            this.lvTransformer.GridLines = true;
+            this.lvTransformer.HideSelection = false;
+            this.lvTransformer.Location = new System.Drawing.Point(8, 8);
+            this.lvTransformer.MultiSelect = false;
+            this.lvTransformer.Name = "lvTransformer";
+            this.lvTransformer.Size = new System.Drawing.Size(452, 356);
+            this.lvTransformer.TabIndex = 0;
+            this.lvTransformer.UseCompatibleStateImageBehavior = false;
+            this.lvTransformer.View = System.Windows.Forms.View.Details;
+            this.lvTransformer.DoubleClick += new System.EventHandler(this.lvTransformer_DoubleClick);
             // 
             // colTransformerModel
             // 
@@ -374,7 +374,7 @@ namespace MELNEMEX.EDNMS.UI
             // 
             // tabPageLine
             // 
-            this.tabPageLine.Controls.Add(this.WYP4zW81e3);
+            this.tabPageLine.Controls.Add(this.lvLine);
             this.tabPageLine.Controls.Add(this.btnEditWireModel);
             this.tabPageLine.Controls.Add(this.btnSet);
             this.tabPageLine.Location = new System.Drawing.Point(4, 22);
@@ -383,24 +383,24 @@ namespace MELNEMEX.EDNMS.UI
             this.tabPageLine.TabIndex = 1;
             this.tabPageLine.Text = "导线";
             // 
-            // WYP4zW81e3
+            // lvLine
             // 
-            this.WYP4zW81e3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lvLine.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.WYP4zW81e3.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvLine.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.colLineModel,
             this.colResistance});
-            this.WYP4zW81e3.FullRowSelect = true;
-            this.WYP4zW81e3.GridLines = true;
-            this.WYP4zW81e3.HideSelection = false;
-            this.WYP4zW81e3.Location = new System.Drawing.Point(8, 8);
-            this.WYP4zW81e3.MultiSelect = false;
-            this.WYP4zW81e3.Name = "WYP4zW81e3";
-            this.WYP4zW81e3.Size = new System.Drawing.Size(452, 356);
-            this.WYP4zW81e3.TabIndex = 0;
-            this.WYP4zW81e3.UseCompatibleStateImageBehavior = false;
-            this.WYP4zW81e3.View = System.Windows.Forms.View.Details;
-            this.WYP4zW81e3.DoubleClick += new System.EventHandler(this.lvLine_DoubleClick);
+            this.lvLine.FullRowSelect = true;
+            this.lvLine.GridLines = true;
+            this.lvLine.HideSelection = false;
+            this.lvLine.Location = new System.Drawing.Point(8, 8);
+            this.lvLine.MultiSelect = false;
+            this.lvLine.Name = "lvLine";
+            this.lvLine.Size = new System.Drawing.Size(452, 356);
+            this.lvLine.TabIndex = 0;
+            this.lvLine.UseCompatibleStateImageBehavior = false;
+            this.lvLine.View = System.Windows.Forms.View.Details;
+            this.lvLine.DoubleClick += new System.EventHandler(this.lvLine_DoubleClick);
             // 
             // colLineModel
             // 
@@ -435,13 +435,13 @@ namespace MELNEMEX.EDNMS.UI
             // tabPageHistory
             // 
             this.tabPageHistory.Controls.Add(this.lblHistoryVisio);
-            this.tabPageHistory.Controls.Add(this.hpB3YWXokN);
-            this.tabPageHistory.Controls.Add(this.xd63TG7Vcl);
+            this.tabPageHistory.Controls.Add(this.lblVisioName);
+            this.tabPageHistory.Controls.Add(this.lvHistory);
             this.tabPageHistory.Controls.Add(this.btnRefresh);
             this.tabPageHistory.Controls.Add(this.btnDelete);
-            this.tabPageHistory.Controls.Add(this.oy033XxPQW);
+            this.tabPageHistory.Controls.Add(this.btnExport);
             this.tabPageHistory.Controls.Add(this.btnHistory);
-            this.tabPageHistory.Controls.Add(this.aTr3jSNCMb);
+            this.tabPageHistory.Controls.Add(this.progressExport);
             this.tabPageHistory.Location = new System.Drawing.Point(4, 22);
             this.tabPageHistory.Name = "tabPageHistory";
             this.tabPageHistory.Size = new System.Drawing.Size(576, 374);
@@ -455,31 +455,31 @@ namespace MELNEMEX.EDNMS.UI
             this.lblHistoryVisio.Name = "lblHistoryVisio";
             this.lblHistoryVisio.Text = "图纸:";
             // 
-            // hpB3YWXokN
+            // lblVisioName
             // 
-            this.hpB3YWXokN.AutoSize = true;
-            this.hpB3YWXokN.Location = new System.Drawing.Point(56, 12);
-            this.hpB3YWXokN.Name = "hpB3YWXokN";
+            this.lblVisioName.AutoSize = true;
+            this.lblVisioName.Location = new System.Drawing.Point(56, 12);
+            this.lblVisioName.Name = "lblVisioName";
             // 
-            // xd63TG7Vcl
+            // lvHistory
             // 
-            this.xd63TG7Vcl.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.lvHistory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.xd63TG7Vcl.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.lvHistory.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.colAddTime,
             this.colLineLoss,
             this.colLossRate,
             this.colCalculateType,
             this.colOperator});
-            this.xd63TG7Vcl.FullRowSelect = true;
-            this.xd63TG7Vcl.GridLines = true;
-            this.xd63TG7Vcl.HideSelection = false;
-            this.xd63TG7Vcl.Location = new System.Drawing.Point(8, 36);
-            this.xd63TG7Vcl.Name = "xd63TG7Vcl";
-            this.xd63TG7Vcl.Size = new System.Drawing.Size(452, 328);
-            this.xd63TG7Vcl.TabIndex = 0;
-            this.xd63TG7Vcl.UseCompatibleStateImageBehavior = false;
-            this.xd63TG7Vcl.View = System.Windows.Forms.View.Details;
+            this.lvHistory.FullRowSelect = true;
+            this.lvHistory.GridLines = true;
+            this.lvHistory.HideSelection = false;
+            this.lvHistory.Location = new System.Drawing.Point(8, 36);
+            this.lvHistory.Name = "lvHistory";
+            this.lvHistory.Size = new System.Drawing.Size(452, 328);
+            this.lvHistory.TabIndex = 0;
+            this.lvHistory.UseCompatibleStateImageBehavior = false;
+            this.lvHistory.View = System.Windows.Forms.View.Details;
             // 
             // colAddTime
             // 
@@ -524,17 +524,17 @@ namespace MELNEMEX.EDNMS.UI
             this.btnDelete.TabIndex = 2;
             this.btnDelete.Text = "删除";
             this.btnDelete.UseVisualStyleBackColor = true;
-            this.btnDelete.Click += new System.EventHandler(this.BindEvent);
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
-            // oy033XxPQW
+            // btnExport
             // 
-            this.oy033XxPQW.Location = new System.Drawing.Point(470, 100);
-            this.oy033XxPQW.Name = "oy033XxPQW";
-            this.oy033XxPQW.Size = new System.Drawing.Size(96, 23);
-            this.oy033XxPQW.TabIndex = 3;
-            this.oy033XxPQW.Text = "导出到Excel";
-            this.oy033XxPQW.UseVisualStyleBackColor = true;
-            this.oy033XxPQW.Click += new System.EventHandler(this.btnExport_Click);
+            this.btnExport.Location = new System.Drawing.Point(470, 100);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(96, 23);
+            this.btnExport.TabIndex = 3;
+            this.btnExport.Text = "导出到Excel";
+            this.btnExport.UseVisualStyleBackColor = true;
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // btnHistory
             // 
@@ -546,14 +546,14 @@ namespace MELNEMEX.EDNMS.UI
             this.btnHistory.UseVisualStyleBackColor = true;
             this.btnHistory.Click += new System.EventHandler(this.btnHistory_Click);
             // 
-            // aTr3jSNCMb
+            // progressExport
             // 
-            this.aTr3jSNCMb.Location = new System.Drawing.Point(470, 168);
-            this.aTr3jSNCMb.Name = "aTr3jSNCMb";
-            this.aTr3jSNCMb.Size = new System.Drawing.Size(96, 16);
-            this.aTr3jSNCMb.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
-            this.aTr3jSNCMb.TabIndex = 5;
-            this.aTr3jSNCMb.Visible = false;
+            this.progressExport.Location = new System.Drawing.Point(470, 168);
+            this.progressExport.Name = "progressExport";
+            this.progressExport.Size = new System.Drawing.Size(96, 16);
+            this.progressExport.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
+            this.progressExport.TabIndex = 5;
+            this.progressExport.Visible = false;
             // 
             // btnUpdateData
             // 
@@ -593,7 +593,7 @@ namespace MELNEMEX.EDNMS.UI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(600, 456);
-            this.Controls.Add(this.ofH4knMZSx);
+            this.Controls.Add(this.tabControl);
             this.Controls.Add(this.btnUpdateData);
             this.Controls.Add(this.btnCalculate);
             this.Controls.Add(this.btnExit);
@@ -602,11 +602,11 @@ namespace MELNEMEX.EDNMS.UI
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "线损参数配置";
             this.Load += new System.EventHandler(this.FrmLineLossOption_Load);
-            this.ofH4knMZSx.ResumeLayout(false);
-            this.z8x4Lg6bRN.ResumeLayout(false);
-            this.z8x4Lg6bRN.PerformLayout();
-            this.Llg47IPuXB.ResumeLayout(false);
-            this.Llg47IPuXB.PerformLayout();
+            this.tabControl.ResumeLayout(false);
+            this.tabPagePJDL.ResumeLayout(false);
+            this.tabPagePJDL.PerformLayout();
+            this.tabPageJFG.ResumeLayout(false);
+            this.tabPageJFG.PerformLayout();
             this.tabPageTransformer.ResumeLayout(false);
             this.tabPageLine.ResumeLayout(false);
             this.tabPageHistory.ResumeLayout(false);
@@ -616,49 +616,49 @@ namespace MELNEMEX.EDNMS.UI
 
         #endregion
 
-        private System.Windows.Forms.TabControl ofH4knMZSx;
-        private System.Windows.Forms.TabPage z8x4Lg6bRN;
+        private System.Windows.Forms.TabControl tabControl;
+        private System.Windows.Forms.TabPage tabPagePJDL;
         private System.Windows.Forms.Label lblUav;
-        private System.Windows.Forms.NumEdit H0m4g7cEHv;
+        private System.Windows.Forms.NumEdit txtAverageVoltage;
         private System.Windows.Forms.Label lblAp;
-        private System.Windows.Forms.NumEdit mny4KXNWeV;
+        private System.Windows.Forms.NumEdit txtDailyElectDegree;
         private System.Windows.Forms.Label lblAr;
-        private System.Windows.Forms.NumEdit Vea4ncLSFE;
+        private System.Windows.Forms.NumEdit txtDailyNoElectDegree;
         private System.Windows.Forms.Button btnCalc;
         private System.Windows.Forms.Label lblIav;
-        private System.Windows.Forms.NumEdit QQ94FvkbBZ;
+        private System.Windows.Forms.NumEdit txtAverageCurrent;
         private System.Windows.Forms.Label lblImax;
-        private System.Windows.Forms.NumEdit qWn4miKaUl;
+        private System.Windows.Forms.NumEdit txtMaxCurrent;
         private System.Windows.Forms.Label lblImin;
-        private System.Windows.Forms.NumEdit Iel4volffA;
-        private System.Windows.Forms.TabPage Llg47IPuXB;
+        private System.Windows.Forms.NumEdit txtMinCurrent;
+        private System.Windows.Forms.TabPage tabPageJFG;
         private System.Windows.Forms.Label lblJfgUav;
-        private System.Windows.Forms.NumEdit B6Q4iShmYY;
+        private System.Windows.Forms.NumEdit txtJfgAverageVoltage;
         private System.Windows.Forms.Label lblJfgAp;
-        private System.Windows.Forms.NumEdit d8C4ME691L;
+        private System.Windows.Forms.NumEdit txtJfgDailyElectDegree;
         private System.Windows.Forms.Label lblJfgAr;
-        private System.Windows.Forms.NumEdit AhJ4aYeiU9;
-        private System.Windows.Forms.ListView y6J4N8sIOL;
+        private System.Windows.Forms.NumEdit txtJfgDailyNoElectDegree;
+        private System.Windows.Forms.ListView lvElectDegree;
         private System.Windows.Forms.ColumnHeader colHour;
         private System.Windows.Forms.ColumnHeader colElectDegree;
         private System.Windows.Forms.ColumnHeader colNoElectDegree;
         private System.Windows.Forms.Button btnEditBusyElectDegree;
         private System.Windows.Forms.TabPage tabPageTransformer;
-        private System.Windows.Forms.ListView yJn4Z8eXc6;
+        private System.Windows.Forms.ListView lvTransformer;
         private System.Windows.Forms.ColumnHeader colTransformerModel;
         private System.Windows.Forms.ColumnHeader colTieLoss;
         private System.Windows.Forms.ColumnHeader colTongLoss;
         private System.Windows.Forms.Button btnEditMeticTransformModel;
         private System.Windows.Forms.TabPage tabPageLine;
-        private System.Windows.Forms.ListView WYP4zW81e3;
+        private System.Windows.Forms.ListView lvLine;
         private System.Windows.Forms.ColumnHeader colLineModel;
         private System.Windows.Forms.ColumnHeader colResistance;
         private System.Windows.Forms.Button btnEditWireModel;
         private System.Windows.Forms.Button btnSet;
         private System.Windows.Forms.TabPage tabPageHistory;
         private System.Windows.Forms.Label lblHistoryVisio;
-        private System.Windows.Forms.Label hpB3YWXokN;
-        private System.Windows.Forms.ListView xd63TG7Vcl;
+        private System.Windows.Forms.Label lblVisioName;
+        private System.Windows.Forms.ListView lvHistory;
         private System.Windows.Forms.ColumnHeader colAddTime;
         private System.Windows.Forms.ColumnHeader colLineLoss;
         private System.Windows.Forms.ColumnHeader colLossRate;
@@ -666,9 +666,9 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ColumnHeader colOperator;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnDelete;
-        private System.Windows.Forms.Button oy033XxPQW;
+        private System.Windows.Forms.Button btnExport;
         private System.Windows.Forms.Button btnHistory;
-        private System.Windows.Forms.ProgressBar aTr3jSNCMb;
+        private System.Windows.Forms.ProgressBar progressExport;
         private System.Windows.Forms.Button btnUpdateData;
         private System.Windows.Forms.Button btnCalculate;
         private System.Windows.Forms.Button btnExit;

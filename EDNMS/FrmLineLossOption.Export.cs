@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.IO;
 using System.Windows.Forms;
-using MELNEMEX.EDNMS.Business;
-using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.Framework.ControlUtil;
 
 namespace MELNEMEX.EDNMS.UI
@@ -30,17 +27,17 @@ namespace MELNEMEX.EDNMS.UI
                     MessageBox.Show(StringTable.GetText(52610));
                     return;
                 }
-                HXh3FMlTvT = saveXls.FileName;
-                pXt35KcdpH = new List<DataView>();
-                pXt35KcdpH.Add(Helper.GetDataViewByListView(xd63TG7Vcl));
+                exportFileName = saveXls.FileName;
+                exportViews = new List<DataView>();
+                exportViews.Add(Helper.GetDataViewByListView(lvHistory));
                 targetXls = new System.IO.FileInfo(saveXls.FileName);
                 if (targetXls.Extension != StringTable.GetText(52580))
                 {
                     MessageBox.Show(StringTable.GetText(52592));
                     return;
                 }
-                oy033XxPQW.Enabled = false;
-                aTr3jSNCMb.Visible = true;
+                btnExport.Enabled = false;
+                progressExport.Visible = true;
                 BackgroundWorker _exportWorker = new BackgroundWorker();
                 _exportWorker.DoWork += new DoWorkEventHandler(OnExport);
                 _exportWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(OnExportComplete);
@@ -50,7 +47,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void OnExport(object sender, DoWorkEventArgs e)
         {
-            DataTable dt = (DataTable)pXt35KcdpH[0].Table;
+            DataTable dt = exportViews[0].Table;
             string strError = "";
             AsposeExcelTools.DataTableToExcel2(dt, (string)e.Argument, out strError);
             e.Result = strError;
@@ -58,8 +55,8 @@ namespace MELNEMEX.EDNMS.UI
 
         private void OnExportComplete(object sender, RunWorkerCompletedEventArgs e)
         {
-            oy033XxPQW.Enabled = true;
-            aTr3jSNCMb.Visible = false;
+            btnExport.Enabled = true;
+            progressExport.Visible = false;
             if (e.Error != null || !string.IsNullOrEmpty((string)e.Result))
             {
                 MessageBox.Show(e.Error != null ? e.Error.Message : (string)e.Result);
@@ -67,7 +64,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             if (MessageBox.Show(StringTable.GetText(52640), string.Empty, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
             {
-                System.Diagnostics.Process.Start(HXh3FMlTvT);
+                System.Diagnostics.Process.Start(exportFileName);
             }
         }
         #endregion

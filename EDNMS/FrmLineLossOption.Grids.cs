@@ -22,17 +22,17 @@ namespace MELNEMEX.EDNMS.UI
         private void FillGridTransformer()
         {
             List<TransformerInfo> __list = lineLossParameterBLL.GetAffectedFormer();
-            vI13KiWRSL = true;
-            yJn4Z8eXc6.Items.Clear();
+            isTransformerLossSet = true;
+            lvTransformer.Items.Clear();
             foreach (TransformerInfo info in __list)
             {
                 ListViewItem item = new ListViewItem(info.Model);
                 item.SubItems.Add(info.TieLoss.ToString());
                 item.SubItems.Add(info.TongLoss.ToString());
-                yJn4Z8eXc6.Items.Add(item);
+                lvTransformer.Items.Add(item);
                 if (info.TieLoss == 0 || info.TongLoss == 0)
                 {
-                    vI13KiWRSL = false;
+                    isTransformerLossSet = false;
                 }
             }
         }
@@ -43,16 +43,16 @@ namespace MELNEMEX.EDNMS.UI
         public void FillGridLine()
         {
             List<LineInfo> __list = lineLossParameterBLL.GetAffectedLine();
-            T4p3s9Tk0I = true;
-            WYP4zW81e3.Items.Clear();
+            isLineResistanceSet = true;
+            lvLine.Items.Clear();
             foreach (LineInfo info in __list)
             {
                 ListViewItem item = new ListViewItem(info.Model);
                 item.SubItems.Add(info.Resistance.ToString());
-                WYP4zW81e3.Items.Add(item);
+                lvLine.Items.Add(item);
                 if (info.Resistance == 0)
                 {
-                    T4p3s9Tk0I = false;
+                    isLineResistanceSet = false;
                 }
             }
         }
@@ -64,8 +64,8 @@ namespace MELNEMEX.EDNMS.UI
         {
             string __visioFile = Portal.gc.gVisioImage.VisioID;
             var __list = lineLossParameterBLL.GetElectDegree(__visioFile);
-            y6J4N8sIOL.Items.Clear();
-            this.Xpi3G0TXXj = true;
+            lvElectDegree.Items.Clear();
+            this.isElectDegreeSet = true;
             for (int __index = 1; __index <= 24; __index++)
             {
                 ListViewItem __lvi = new ListViewItem(__index.ToString());
@@ -80,14 +80,14 @@ namespace MELNEMEX.EDNMS.UI
                     __lvi.SubItems.Add(info.NoElectDegree.ToString());
                     if (info.ElectDegree == 0 || info.NoElectDegree == 0)
                     {
-                        this.Xpi3G0TXXj = false;
+                        this.isElectDegreeSet = false;
                     }
                 }
                 if (__lvi.SubItems.Count == 1)
                 {
-                    this.Xpi3G0TXXj = false;
+                    this.isElectDegreeSet = false;
                 }
-                this.y6J4N8sIOL.Items.Add(__lvi);
+                this.lvElectDegree.Items.Add(__lvi);
             }
         }
 
@@ -97,25 +97,25 @@ namespace MELNEMEX.EDNMS.UI
         private void FillVarParameter()
         {
             string __visisFile = Portal.gc.gVisioImage.VisioID;
-            var __varParameter = (VarParameterInfo)lineLossParameterBLL.GetVarParameter(__visisFile);
+            var __varParameter = lineLossParameterBLL.GetVarParameter(__visisFile);
             if (__varParameter != null)
             {
-                this.d8C4ME691L.Text = __varParameter.DailyElectDegree.ToString();
-                this.AhJ4aYeiU9.Text = __varParameter.DailyNoElectDegree.ToString();
-                this.B6Q4iShmYY.Text = __varParameter.AverageVoltage.ToString();
-                this.mny4KXNWeV.Text = __varParameter.DailyElectDegree.ToString();
-                this.Vea4ncLSFE.Text = __varParameter.DailyNoElectDegree.ToString();
-                this.H0m4g7cEHv.Text = __varParameter.AverageVoltage.ToString();
-                this.QQ94FvkbBZ.Text = __varParameter.AverageCurrentValue.ToString();
-                this.qWn4miKaUl.Text = __varParameter.MaxCurrentValue.ToString();
-                this.Iel4volffA.Text = __varParameter.MinCurrentValue.ToString();
+                this.txtJfgDailyElectDegree.Text = __varParameter.DailyElectDegree.ToString();
+                this.txtJfgDailyNoElectDegree.Text = __varParameter.DailyNoElectDegree.ToString();
+                this.txtJfgAverageVoltage.Text = __varParameter.AverageVoltage.ToString();
+                this.txtDailyElectDegree.Text = __varParameter.DailyElectDegree.ToString();
+                this.txtDailyNoElectDegree.Text = __varParameter.DailyNoElectDegree.ToString();
+                this.txtAverageVoltage.Text = __varParameter.AverageVoltage.ToString();
+                this.txtAverageCurrent.Text = __varParameter.AverageCurrentValue.ToString();
+                this.txtMaxCurrent.Text = __varParameter.MaxCurrentValue.ToString();
+                this.txtMinCurrent.Text = __varParameter.MinCurrentValue.ToString();
             }
-            if (this.B6Q4iShmYY.Text.Trim() != "" && this.H0m4g7cEHv.Text.Trim() != "")
+            if (this.txtJfgAverageVoltage.Text.Trim() != "" && this.txtAverageVoltage.Text.Trim() != "")
             {
                 return;
             }
-            this.B6Q4iShmYY.Text = "0";
-            this.H0m4g7cEHv.Text = "0";
+            this.txtJfgAverageVoltage.Text = "0";
+            this.txtAverageVoltage.Text = "0";
         }
 
         /// <summary>
@@ -125,14 +125,14 @@ namespace MELNEMEX.EDNMS.UI
         {
             if (!IsPJDL)
             {
-                if (this.d8C4ME691L.Text.Trim() != "" && this.AhJ4aYeiU9.Text.Trim() != "" && this.B6Q4iShmYY.Text.Trim() != "")
+                if (this.txtJfgDailyElectDegree.Text.Trim() != "" && this.txtJfgDailyNoElectDegree.Text.Trim() != "" && this.txtJfgAverageVoltage.Text.Trim() != "")
                 {
                     return true;
                 }
                 return false;
             }
-            if (this.mny4KXNWeV.Text.Trim() != "" && this.Vea4ncLSFE.Text.Trim() != "" && this.H0m4g7cEHv.Text.Trim() != ""
-                && this.QQ94FvkbBZ.Text.Trim() != "" && this.qWn4miKaUl.Text.Trim() != "" && this.Iel4volffA.Text.Trim() != "")
+            if (this.txtDailyElectDegree.Text.Trim() != "" && this.txtDailyNoElectDegree.Text.Trim() != "" && this.txtAverageVoltage.Text.Trim() != ""
+                && this.txtAverageCurrent.Text.Trim() != "" && this.txtMaxCurrent.Text.Trim() != "" && this.txtMinCurrent.Text.Trim() != "")
             {
                 return true;
             }
@@ -146,13 +146,13 @@ namespace MELNEMEX.EDNMS.UI
         private void FillGridHistory()
         {
             string __VisioName = Portal.gc.gVisioImage.VisioID;
-            hpB3YWXokN.Text = Portal.gc.gVisioImage.VisioName;
+            lblVisioName.Text = Portal.gc.gVisioImage.VisioName;
             if (string.IsNullOrEmpty(__VisioName))
             {
                 return;
             }
             List<LossHistoryInfo> __lossHistoryInfoList = lossHistoryBLL.GetAllByVisio(__VisioName);
-            xd63TG7Vcl.Items.Clear();
+            lvHistory.Items.Clear();
             foreach (LossHistoryInfo __info in __lossHistoryInfoList)
             {
                 ListViewItem __lvi = new ListViewItem(__info.AddTime.ToString());
@@ -161,7 +161,7 @@ namespace MELNEMEX.EDNMS.UI
                 __lvi.SubItems.Add(__info.LossRate);
                 __lvi.SubItems.Add(__info.CalculateType);
                 __lvi.SubItems.Add(__info.Operator);
-                xd63TG7Vcl.Items.Add(__lvi);
+                lvHistory.Items.Add(__lvi);
             }
         }
         #endregion
@@ -179,12 +179,12 @@ namespace MELNEMEX.EDNMS.UI
             if (!IsPJDL)
             {
                 this.Text = "Tag2 " + this.Text;
-                ofH4knMZSx.TabPages.Remove(z8x4Lg6bRN);
+                tabControl.TabPages.Remove(tabPagePJDL);
             }
             else
             {
                 this.Text = "Tag3 " + this.Text;
-                ofH4knMZSx.TabPages.Remove(Llg47IPuXB);
+                tabControl.TabPages.Remove(tabPageJFG);
             }
         }
         #endregion

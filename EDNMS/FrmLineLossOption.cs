@@ -2,14 +2,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
-using System.Net.NetworkInformation;
-using System.Data.Common;
 using MELNEMEX.EDNMS.Business;
-using System.Net.Sockets;
 using MELNEMEX.EDNMS.Common;
-using MELNEMEX.Framework.Commons;
-using MELNEMEX.Framework.ControlUtil;
-using Microsoft.Office.Interop.Visio;
 
 namespace MELNEMEX.EDNMS.UI
 {
@@ -60,12 +54,12 @@ namespace MELNEMEX.EDNMS.UI
         /// <summary>
         /// 线损参数输入完整, 导线电阻、变压器损耗、24小时电量已设置
         /// </summary>
-        private bool ma63xq4D9y, T4p3s9Tk0I, vI13KiWRSL, Xpi3G0TXXj;
+        private bool isInputComplete, isLineResistanceSet, isTransformerLossSet, isElectDegreeSet;
         /// <summary>
         /// 导出的文件名及数据
         /// </summary>
-        private string HXh3FMlTvT;
-        private List<DataView> pXt35KcdpH;
+        private string exportFileName;
+        private List<DataView> exportViews;
         #endregion
 
         #region 设计器变量

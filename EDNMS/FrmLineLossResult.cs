@@ -325,7 +325,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             saveFileName = dialog.FileName;
             dataViews = new List<DataView>();
-            dataViews.Add((System.Data.DataView)Helper.GetDataViewByListView(lvResult));
+            dataViews.Add(Helper.GetDataViewByListView(lvResult));
             fileInfo = new System.IO.FileInfo(dialog.FileName);
             if (fileInfo.Extension.Equals(".xls"))
             {

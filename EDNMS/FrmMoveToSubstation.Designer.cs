@@ -152,7 +152,7 @@ namespace MELNEMEX.EDNMS.UI
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "图纸换站";
-            this.Load += new System.EventHandler(this.FrmPositionSymbol_Load);
+            this.Load += new System.EventHandler(this.FrmMoveToSubstation_Load);
             this.groFormPanel.ResumeLayout(false);
             this.groFormPanel.PerformLayout();
             this.ResumeLayout(false);

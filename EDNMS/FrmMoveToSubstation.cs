@@ -39,7 +39,7 @@ namespace MELNEMEX.EDNMS.UI
         /// <summary>
         /// 窗体加载事件
         /// </summary>
-        private void FrmPositionSymbol_Load(object e, EventArgs n)
+        private void FrmMoveToSubstation_Load(object sender, EventArgs e)
         {
             if (String.IsNullOrEmpty(currentVisioID)
                 || String.IsNullOrEmpty(currentVisioName)
@@ -60,7 +60,7 @@ namespace MELNEMEX.EDNMS.UI
         /// <summary>
         /// 设置设备位置事件
         /// </summary>
-        private void btnPositionSymbol_Click(object e, EventArgs n)
+        private void btnPositionSymbol_Click(object sender, EventArgs e)
         {
             if (cmbNewSubstation.Text.Length == 0)
             {

@@ -5,7 +5,6 @@ namespace MELNEMEX.EDNMS.UI
     using System.Data;
     using System.Drawing;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using System.Diagnostics;
     using System.Windows.Forms;
     using System.Collections.Generic;
@@ -45,14 +44,12 @@ namespace MELNEMEX.EDNMS.UI
         private StatusStrip statusStrip1;
         public ToolStripProgressBar tsProgressBar;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FrmPowerUser()
         {
             this.InitializeComponent();
             this.bll = new PowerUserBLL();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void FrmPowerUser_Load(object sender, EventArgs e)
         {
             this.groupBox1.Text = this.groupBox1.Text + StringTable.GetText(25350) + this.DeviceName;
@@ -60,7 +57,6 @@ namespace MELNEMEX.EDNMS.UI
             this.InitAuthorizedFunction();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnAdd_Click(object sender, EventArgs e)
         {
             FrmEditPowerUser dlg = new FrmEditPowerUser();
@@ -71,7 +67,6 @@ namespace MELNEMEX.EDNMS.UI
             this.BindData();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnEdit_Click(object sender, EventArgs e)
         {
             string userId = string.Empty;
@@ -99,7 +94,6 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDelete_Click(object sender, EventArgs e)
         {
             string userId = string.Empty;
@@ -134,7 +128,6 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnLink_Click(object sender, EventArgs e)
         {
             FrmLinkPowerUser dlg = new FrmLinkPowerUser();
@@ -143,7 +136,6 @@ namespace MELNEMEX.EDNMS.UI
             this.BindData();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnUnlink_Click(object sender, EventArgs e)
         {
             string userId = string.Empty;
@@ -166,13 +158,11 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnClose_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void BindData()
         {
             this.listView1.Items.Clear();
@@ -194,13 +184,11 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void listView1_DoubleClick(object sender, EventArgs e)
         {
             btnEdit_Click(null, null);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnExport_Click(object sender, EventArgs e)
         {
             SaveFileDialog dialog = new SaveFileDialog();
@@ -218,7 +206,7 @@ namespace MELNEMEX.EDNMS.UI
 
             this.exportFileName = dialog.FileName;
             this.dataViews = new List<DataView>();
-            this.dataViews.Add((DataView)Helper.GetDataViewByListView(this.listView1));
+            this.dataViews.Add(Helper.GetDataViewByListView(this.listView1));
 
             FileInfo fileInfo = new FileInfo(dialog.FileName);
             if (!fileInfo.Extension.Equals(StringTable.GetText(25532)))
@@ -235,16 +223,14 @@ namespace MELNEMEX.EDNMS.UI
             worker.RunWorkerAsync(dialog.FileName);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
             string error = "";
-            DataTable dtMaster = (DataTable)this.dataViews[0].ToTable();
+            DataTable dtMaster = this.dataViews[0].ToTable();
             AsposeExcelTools.DataTableToExcel2(dtMaster, (string)e.Argument, out error);
             e.Result = error;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.btnExport.Enabled = true;
@@ -261,7 +247,6 @@ namespace MELNEMEX.EDNMS.UI
             Process.Start(this.exportFileName);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitAuthorizedFunction()
         {
             this.btnAdd.Enabled = Portal.gc.HasAuthorized(StringTable.GetText(25634));
@@ -271,7 +256,6 @@ namespace MELNEMEX.EDNMS.UI
             this.btnUnlink.Enabled = Portal.gc.HasAuthorized(StringTable.GetText(25794));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -281,7 +265,6 @@ namespace MELNEMEX.EDNMS.UI
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FrmPowerUser));

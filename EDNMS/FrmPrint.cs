@@ -73,7 +73,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             this.leftstep = 0;
             this.topstep = 0;
-            this.bitmapImage = (Image)VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
+            this.bitmapImage = VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
             this.previewPictureBox.Paint -= this.pictureBox_Paint;
             this.previewPictureBox.Paint += this.pictureBox_Paint;
             this.previewPictureBox.Refresh();
@@ -81,7 +81,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void rbtnTopRight_Click(object sender, EventArgs e)
         {
-            this.bitmapImage = (Image)VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
+            this.bitmapImage = VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
             this.leftstep = this.bitmapImage.Width / 2;
             this.topstep = 0;
             this.previewPictureBox.Paint -= this.pictureBox_Paint;
@@ -91,7 +91,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void rbtnBottomLeft_Click(object sender, EventArgs e)
         {
-            this.bitmapImage = (Image)VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
+            this.bitmapImage = VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
             this.topstep = this.bitmapImage.Height / 2;
             this.leftstep = 0;
             this.previewPictureBox.Paint -= this.pictureBox_Paint;
@@ -101,7 +101,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void rbtnBottomRight_Click(object sender, EventArgs e)
         {
-            this.bitmapImage = (Image)VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
+            this.bitmapImage = VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
             this.leftstep = this.bitmapImage.Width / 2;
             this.topstep = this.bitmapImage.Height / 2;
             this.previewPictureBox.Paint -= this.pictureBox_Paint;
@@ -113,7 +113,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             this.previewPictureBox.Paint -= this.pictureBox_Paint;
             //获取bitmap类型的图片
-            this.bitmapImage = (Image)VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
+            this.bitmapImage = VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
             this.previewPictureBox.Image = this.bitmapImage;
             this.previewPictureBox.Refresh();
         }
@@ -121,7 +121,7 @@ namespace MELNEMEX.EDNMS.UI
         private void rbtnAll_Click(object sender, EventArgs e)
         {
             this.previewPictureBox.Paint -= this.pictureBox_Paint;
-            this.previewPictureBox.Image = (Image)VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
+            this.previewPictureBox.Image = VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Picture);
             this.previewPictureBox.Refresh();
         }
 
@@ -136,7 +136,7 @@ namespace MELNEMEX.EDNMS.UI
             else
             {
                 this.previewPictureBox.Paint -= this.pictureBox_Paint;
-                this.bitmapImage = (Image)VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Document.Application.ActiveWindow.Selection.Picture);
+                this.bitmapImage = VisioLibrary.VisioUtility.PictureDispToImage(this._visPage.Document.Application.ActiveWindow.Selection.Picture);
                 this.previewPictureBox.Image = this.bitmapImage;
                 this.previewPictureBox.Refresh();
             }
@@ -204,8 +204,8 @@ namespace MELNEMEX.EDNMS.UI
             }
             else if (this.rbtnSelection.Checked)
             {
-                int w = this._visPage.Document.Application.ActiveWindow.Selection.Count;
-                if (w <= 0)
+                int selectionCount = this._visPage.Document.Application.ActiveWindow.Selection.Count;
+                if (selectionCount <= 0)
                 {
                     return;
                 }

@@ -97,7 +97,7 @@ namespace MELNEMEX.EDNMS.UI
             }
 
             string masName = string.Empty;
-            List<Shape> sss = new List<Shape>();
+            List<Shape> matchedShapes = new List<Shape>();
 
             this.VisApplication.ActiveWindow.SelectAll();
             foreach (Shape oneShape in this.VisApplication.ActiveWindow.Selection)
@@ -107,15 +107,15 @@ namespace MELNEMEX.EDNMS.UI
                     masName = VisioUtility.GetShapeCellValue(oneShape, "Prop.Type");
                     if (masName == lviInUsed.Text)
                     {
-                        sss.Add(oneShape);
+                        matchedShapes.Add(oneShape);
                         break;
                     }
                 }
             }
             this.VisApplication.ActiveWindow.DeselectAll();
-            foreach (Shape ss in sss)
+            foreach (Shape shape in matchedShapes)
             {
-                this.VisApplication.ActiveWindow.Select(ss, (short)VisSelectArgs.visSelect);
+                this.VisApplication.ActiveWindow.Select(shape, (short)VisSelectArgs.visSelect);
             }
         }
 

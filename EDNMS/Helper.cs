@@ -3,7 +3,6 @@ using System.Data;
 using VisioLibrary;
 using Microsoft.Office.Interop.Visio;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 using MELNEMEX.EDNMS.UI.Properties;
 
 namespace MELNEMEX.EDNMS.UI
@@ -45,11 +44,11 @@ namespace MELNEMEX.EDNMS.UI
             }
             else
             {
-                bool IsOpen = (page.PageSheet.get_CellExists(Resources.StrKeoOpen, 0) != 0);
+                bool IsOpen = (page.PageSheet.get_CellExists(Resources.StrKeoOpen, (short)VisExistsFlags.visExistsAnywhere) != 0);
                 if (IsOpen)
                 {
                     Microsoft.Office.Interop.Visio.Cell cell = page.PageSheet.get_Cells(Resources.StrKeyVersion);
-                    txtReturn = (string)cell.get_ResultStr((int)Microsoft.Office.Interop.Visio.VisUnitCodes.visNoCast);
+                    txtReturn = cell.get_ResultStr((int)Microsoft.Office.Interop.Visio.VisUnitCodes.visNoCast);
                 }
                 else
                     txtReturn = string.Empty;

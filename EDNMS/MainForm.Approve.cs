@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI.Docking;
-using MELNEMEX.EDNMS.Business;
-using log4net;
 using MELNEMEX.EDNMS.Entity;
 using MELNEMEX.Framework.Commons;
 using Microsoft.Office.Interop.Visio;
@@ -20,7 +17,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             bool bAuto = false;
             string PageName = "签审标识";
-            MtbdsbIWg6.SetVisioQSY(VisDocument, bAuto, PageName);
+            visioImageBLL.SetVisioQSY(VisDocument, bAuto, PageName);
             string strAction = bAuto ? "取消" : "设置";
             MessageUtil.ShowTips(string.Format("{0}【{1}】完成", strAction, PageName));
         }
@@ -33,7 +30,7 @@ namespace MELNEMEX.EDNMS.UI
             }
             bool bAuto = true;
             string PageName = "签审标识";
-            MtbdsbIWg6.SetVisioQSY(VisDocument, bAuto, PageName);
+            visioImageBLL.SetVisioQSY(VisDocument, bAuto, PageName);
             string strAction = bAuto ? "取消" : "设置";
             MessageUtil.ShowTips(string.Format("{0}【{1}】完成", strAction, PageName));
         }
@@ -43,15 +40,15 @@ namespace MELNEMEX.EDNMS.UI
             Page page = VisioLibrary.VisioUtility.GetPage(VisDocument, "审核");
             if (page != null && page.Shapes.Count > 0)
             {
-                if (ksuTk8BU63.Text != "进入审核")
+                if (tsmEnterApprove.Text != "进入审核")
                 {
                     ResetApproveMenu(true);
                 }
                 else
                 {
-                    aSDdEPx8Qg = "审核";
+                    modeName = "审核";
                     ShowApprovePage(VisWindow);
-                    ksuTk8BU63.Text = "退出审核";
+                    tsmEnterApprove.Text = "退出审核";
                 }
             }
             else
@@ -65,9 +62,9 @@ namespace MELNEMEX.EDNMS.UI
             Page page = VisioLibrary.VisioUtility.GetPage(VisDocument, "审核");
             if (page != null && page.Shapes.Count > 0)
             {
-                aSDdEPx8Qg = "审核";
+                modeName = "审核";
                 ShowApprovePage(VisWindow);
-                ksuTk8BU63.Text = "退出审核";
+                tsmEnterApprove.Text = "退出审核";
             }
             else
             {
@@ -81,8 +78,8 @@ namespace MELNEMEX.EDNMS.UI
             {
                 RestorePageWindow(VisWindow);
             }
-            aSDdEPx8Qg = "";
-            ksuTk8BU63.Text = "进入审核";
+            modeName = "";
+            tsmEnterApprove.Text = "进入审核";
         }
 
         /// <summary>
@@ -160,22 +157,22 @@ namespace MELNEMEX.EDNMS.UI
                 approveInfo.VisioID = Portal.gc.gVisioImage.VisioID;
                 approveInfo.Approver = Portal.gc.gLoginUser.UserName;
                 strLocalPath = Portal.gc.gVisioTemplateFilePath;
-                strClient = S9GdRkJbum.CheckApprove(approveInfo);
+                strClient = approveBLL.CheckApprove(approveInfo);
                 if (strClient != string.Empty)
                 {
                     MessageUtil.ShowError(strClient);
                 }
                 else
                 {
-                    MtbdsbIWg6.SignVisioImage(approveType, VisDocument, Portal.gc.gLoginUser.UserName);
-                    Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageProperties(VisDocument);
+                    visioImageBLL.SignVisioImage(approveType, VisDocument, Portal.gc.gLoginUser.UserName);
+                    Portal.gc.gVisioPageInfo = visioImageBLL.GetVisioPageProperties(VisDocument);
                     try
                     {
                         if (approveType == ApproveType.发布)
                         {
-                            if (MtbdsbIWg6.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, strLocalPath, Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, approveType))
+                            if (visioImageBLL.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, strLocalPath, Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, approveType))
                             {
-                                bPass = MtbdsbIWg6.ReleaseVisioImage(VisDocument, VisWindow, approveInfo);
+                                bPass = visioImageBLL.ReleaseVisioImage(VisDocument, VisWindow, approveInfo);
                                 if (bPass)
                                 {
                                     Portal.gc.gVisioImage.IsPublished = bPass;
@@ -190,9 +187,9 @@ namespace MELNEMEX.EDNMS.UI
                         }
                         else
                         {
-                            if (MtbdsbIWg6.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, strLocalPath, Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, approveType))
+                            if (visioImageBLL.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, strLocalPath, Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, approveType))
                             {
-                                S9GdRkJbum.Approve(approveInfo, Portal.gc.gVisioImage);
+                                approveBLL.Approve(approveInfo, Portal.gc.gVisioImage);
                                 MessageUtil.ShowTips(frmApprove.DoType + "成功！");
                             }
                         }
@@ -204,7 +201,7 @@ namespace MELNEMEX.EDNMS.UI
                         return;
                     }
                 }
-                jFudnSc6QK.RefreshTreeView();
+                frmImageManage.RefreshTreeView();
             }
         }
 
@@ -216,7 +213,7 @@ namespace MELNEMEX.EDNMS.UI
 
         private void 编辑日志ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string strColor = aYjd2qaVLf.AppConfigGet("ApproveColor");
+            string strColor = appConfig.AppConfigGet("ApproveColor");
             if (!Portal.gc.gVisioImage.IsPublished)
             {
                 return;
@@ -226,10 +223,10 @@ namespace MELNEMEX.EDNMS.UI
                 QSYChange();
                 return;
             }
-            cAUdcLjeHb.Text = "隐藏编辑日志";
+            tsmEmendLog.Text = "隐藏编辑日志";
             try
             {
-                NkddmSdOTb.DisplayEmendColor(Portal.gc.gVisioImage.VisioID, VisApplication, strColor);
+                emendLogBLL.DisplayEmendColor(Portal.gc.gVisioImage.VisioID, VisApplication, strColor);
                 Portal.gc.gIsShowEmendColor = true;
             }
             catch (Exception ex)
@@ -238,8 +235,7 @@ namespace MELNEMEX.EDNMS.UI
                 MessageUtil.ShowError(ex.Message);
                 return;
             }
-            bool bResult = NkddmSdOTb.CheckDeleteEmendLogExist(Portal.gc.gVisioImage.VisioID);
-            if (bResult)
+            if (emendLogBLL.CheckDeleteEmendLogExist(Portal.gc.gVisioImage.VisioID))
             {
                 FrmEmendLog frmEmendLog = new FrmEmendLog();
                 frmEmendLog.ShowDialog();
@@ -248,13 +244,13 @@ namespace MELNEMEX.EDNMS.UI
 
         private void QSYChange()
         {
-            cAUdcLjeHb.Text = "显示编辑日志";
-            ksuTk8BU63.Text = "进入审核";
-            aSDdEPx8Qg = "";
-            cAUdcLjeHb.Enabled = Portal.gc.gVisioImage.IsPublished;
+            tsmEmendLog.Text = "显示编辑日志";
+            tsmEnterApprove.Text = "进入审核";
+            modeName = "";
+            tsmEmendLog.Enabled = Portal.gc.gVisioImage.IsPublished;
             try
             {
-                NkddmSdOTb.HideEmendColor(Portal.gc.gVisioImage.VisioID, VisApplication);
+                emendLogBLL.HideEmendColor(Portal.gc.gVisioImage.VisioID, VisApplication);
                 Portal.gc.gIsShowEmendColor = false;
             }
             catch (Exception ex)

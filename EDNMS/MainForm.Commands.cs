@@ -50,52 +50,52 @@ namespace MELNEMEX.EDNMS.UI
             switch (index)
             {
                 case 0:
-                    RunVisioCommand((VisUICmds)1280);
+                    RunVisioCommand(VisUICmds.visCmdView400);
                     ClearZoomChecks();
-                    JTyDEAg8Qn.Checked = true;
+                    tsmZoom400.Checked = true;
                     break;
                 case 1:
-                    RunVisioCommand((VisUICmds)1037);
+                    RunVisioCommand(VisUICmds.visCmdView200);
                     ClearZoomChecks();
-                    DnLDrHB7nL.Checked = true;
+                    tsmZoom200.Checked = true;
                     break;
                 case 2:
-                    RunVisioCommand((VisUICmds)1036);
+                    RunVisioCommand(VisUICmds.visCmdView150);
                     ClearZoomChecks();
-                    TSZDIE4KmG.Checked = true;
+                    tsmZoom150.Checked = true;
                     break;
                 case 3:
-                    RunVisioCommand((VisUICmds)1035);
+                    RunVisioCommand(VisUICmds.visCmdView100);
                     ClearZoomChecks();
-                    NWJDfoZCIc.Checked = true;
+                    tsmZoom100.Checked = true;
                     break;
                 case 4:
-                    RunVisioCommand((VisUICmds)1034);
+                    RunVisioCommand(VisUICmds.visCmdView75);
                     ClearZoomChecks();
-                    YTnDaEj8kp.Checked = true;
+                    tsmZoom75.Checked = true;
                     break;
                 case 5:
-                    RunVisioCommand((VisUICmds)1279);
+                    RunVisioCommand(VisUICmds.visCmdView50);
                     ClearZoomChecks();
-                    CEtDMHPPXK.Checked = true;
+                    tsmZoom50.Checked = true;
                     break;
                 case 6:
-                    RunVisioCommand((VisUICmds)1495);
+                    RunVisioCommand(VisUICmds.visCmdZoomLast);
                     ClearZoomChecks();
-                    sdiDidSVTK.Checked = true;
+                    tsmZoomLast.Checked = true;
                     break;
                 case 7:
-                    RunVisioCommand((VisUICmds)1512);
+                    RunVisioCommand(VisUICmds.visCmdZoomSingleTile);
                     ClearZoomChecks();
-                    DA9D9q9ocP.Checked = true;
+                    tsmZoomWholePage.Checked = true;
                     break;
                 case 8:
-                    RunVisioCommand((VisUICmds)1496);
+                    RunVisioCommand(VisUICmds.visCmdZoomPageWidth);
                     ClearZoomChecks();
-                    a4jDBr3BV4.Checked = true;
+                    tsmZoomPageWidth.Checked = true;
                     break;
                 case 9:
-                    RunVisioCommand((VisUICmds)1038);
+                    RunVisioCommand(VisUICmds.visCmdViewCustom);
                     break;
                 default:
                     ApplyCustomZoom(zoomText);
@@ -109,7 +109,7 @@ namespace MELNEMEX.EDNMS.UI
             {
                 double zoom = Convert.ToDouble(zoomText.Replace(StringTable.GetText(18792), ""));
                 VisWindow.Zoom = zoom / 100d;
-                JVdpqNue1R.Text = zoom + StringTable.GetText(18798);
+                cmbScale.Text = zoom + StringTable.GetText(18798);
             }
             catch
             {
@@ -118,15 +118,15 @@ namespace MELNEMEX.EDNMS.UI
 
         private void ClearZoomChecks()
         {
-            JTyDEAg8Qn.Checked = false;
-            DnLDrHB7nL.Checked = false;
-            TSZDIE4KmG.Checked = false;
-            NWJDfoZCIc.Checked = false;
-            YTnDaEj8kp.Checked = false;
-            CEtDMHPPXK.Checked = false;
-            sdiDidSVTK.Checked = false;
-            DA9D9q9ocP.Checked = false;
-            a4jDBr3BV4.Checked = false;
+            tsmZoom400.Checked = false;
+            tsmZoom200.Checked = false;
+            tsmZoom150.Checked = false;
+            tsmZoom100.Checked = false;
+            tsmZoom75.Checked = false;
+            tsmZoom50.Checked = false;
+            tsmZoomLast.Checked = false;
+            tsmZoomWholePage.Checked = false;
+            tsmZoomPageWidth.Checked = false;
         }
 
         #endregion
@@ -234,38 +234,38 @@ namespace MELNEMEX.EDNMS.UI
 
         private void ToggleToolStrip1_Click(object sender, EventArgs e)
         {
-            c85pbIahVt.Checked = !c85pbIahVt.Checked;
-            kGlYutVEus.Visible = c85pbIahVt.Checked;
+            tsmStandardToolbar.Checked = !tsmStandardToolbar.Checked;
+            standardToolStrip.Visible = tsmStandardToolbar.Checked;
         }
 
         private void ToggleToolStrip2_Click(object sender, EventArgs e)
         {
-            K5xpCbIAXW.Checked = !K5xpCbIAXW.Checked;
-            pUGpnwCgdJ.Visible = K5xpCbIAXW.Checked;
+            tsmViewToolbar.Checked = !tsmViewToolbar.Checked;
+            viewToolStrip.Visible = tsmViewToolbar.Checked;
         }
 
         private void ToggleToolStrip3_Click(object sender, EventArgs e)
         {
-            Ol9p1OZgsi.Checked = !Ol9p1OZgsi.Checked;
-            UeYY4a2jy6.Visible = Ol9p1OZgsi.Checked;
+            tsmTextFormatToolbar.Checked = !tsmTextFormatToolbar.Checked;
+            textFormatToolStrip.Visible = tsmTextFormatToolbar.Checked;
         }
 
         private void ToggleToolStrip4_Click(object sender, EventArgs e)
         {
-            Yy6pJPZCeG.Checked = !Yy6pJPZCeG.Checked;
-            kqipVgR0hB.Visible = Yy6pJPZCeG.Checked;
+            tsmToolsToolbar.Checked = !tsmToolsToolbar.Checked;
+            toolsToolStrip.Visible = tsmToolsToolbar.Checked;
         }
 
         private void ToggleToolStrip5_Click(object sender, EventArgs e)
         {
-            Ja3pN2I9Nq.Checked = !Ja3pN2I9Nq.Checked;
-            meEYHKfJWH.Visible = Ja3pN2I9Nq.Checked;
+            tsmShapeToolbar.Checked = !tsmShapeToolbar.Checked;
+            shapeToolStrip.Visible = tsmShapeToolbar.Checked;
         }
 
         private void ToggleToolStrip6_Click(object sender, EventArgs e)
         {
-            sa8p8qmmM1.Checked = !sa8p8qmmM1.Checked;
-            OUapfurTSj.Visible = sa8p8qmmM1.Checked;
+            tsmPowerCutToolbar.Checked = !tsmPowerCutToolbar.Checked;
+            powerCutToolStrip.Visible = tsmPowerCutToolbar.Checked;
         }
 
         #endregion

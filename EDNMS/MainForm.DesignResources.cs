@@ -11,7 +11,7 @@ namespace MELNEMEX.EDNMS.UI
 {
     public partial class MainForm : Form
     {
-        private void New_Click(object e, System.EventArgs n)
+        private void New_Click(object sender, System.EventArgs e)
         {
             bool canSave = Portal.gc.HasAuthorized("Visio/Save");
             if (!VisDocument.Saved && canSave)
@@ -30,10 +30,10 @@ namespace MELNEMEX.EDNMS.UI
 
             if (!Portal.gc.gIsLocked)
             {
-                MtbdsbIWg6.UnLockImage(Portal.gc.gVisioImage.VisioID);
+                visioImageBLL.UnLockImage(Portal.gc.gVisioImage.VisioID);
             }
 
-            ToolStripMenuItem m = e as ToolStripMenuItem;
+            ToolStripMenuItem m = sender as ToolStripMenuItem;
             if (m == null || m.Tag == null)
             {
                 CreateNewDocument(string.Empty);
@@ -63,9 +63,9 @@ namespace MELNEMEX.EDNMS.UI
             sta.Dispose();
             try
             {
-                EJndxmbyPq.CreateSubstation(staName);
-                jFudnSc6QK.RefreshTreeView();
-                kaFdKUo5Gt.RefreshSubstations();
+                substationBLL.CreateSubstation(staName);
+                frmImageManage.RefreshTreeView();
+                frmSubstation.RefreshSubstations();
             }
             catch (Exception ex)
             {
@@ -105,7 +105,7 @@ namespace MELNEMEX.EDNMS.UI
                 string dataSource = VisioUtility.GetShapeProperty(shape, "DataSource");
                 if (!string.IsNullOrEmpty(dataSource))
                 {
-                    aHwdvKcMhd.UpdateDropdownListValue(shape);
+                    dropdownListBLL.UpdateDropdownListValue(shape);
                 }
             }
             VisWindow.DeselectAll();
@@ -146,7 +146,7 @@ namespace MELNEMEX.EDNMS.UI
 
             try
             {
-                Page page = (Page)VisDocument.Pages["Mashframe"];
+                Page page = VisDocument.Pages["Mashframe"];
 
                 if (page != null)
                 {
@@ -192,9 +192,9 @@ namespace MELNEMEX.EDNMS.UI
 
             try
             {
-                Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageProperties(VisDocument);
+                Portal.gc.gVisioPageInfo = visioImageBLL.GetVisioPageProperties(VisDocument);
 
-                Page page = (Page)VisDocument.Pages["Wmonitor"];
+                Page page = VisDocument.Pages["Wmonitor"];
                 if (page != null)
                 {
                     VisWindow.Page = page;
@@ -247,7 +247,7 @@ namespace MELNEMEX.EDNMS.UI
                 string dataName = "Mashframe";
                 try
                 {
-                    MtbdsbIWg6.SaveAssetsData(VisDocument, modified, dataName);
+                    visioImageBLL.SaveAssetsData(VisDocument, modified, dataName);
                 }
                 catch (Exception ex)
                 {
@@ -272,7 +272,7 @@ namespace MELNEMEX.EDNMS.UI
                 string dataName = "Wmonitor";
                 try
                 {
-                    MtbdsbIWg6.SaveAssetsData(VisDocument, modified, dataName);
+                    visioImageBLL.SaveAssetsData(VisDocument, modified, dataName);
                 }
                 catch (Exception ex)
                 {

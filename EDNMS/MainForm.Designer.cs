@@ -12,15 +12,15 @@ namespace MELNEMEX.EDNMS.UI
         /// 设计器支持所需的方法 - 不要修改
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
-        private void LmiNBOo2u()
+        private void InitializeComponent()
         {
-            this.sjVY7fQnRC = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.toolBarPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
-            this.dDqTfCjeUl = new WeifenLuo.WinFormsUI.Docking.DockPanel();
+            this.dockPanel = new WeifenLuo.WinFormsUI.Docking.DockPanel();
             this.文件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.uQpDYEmKSj = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmNew = new System.Windows.Forms.ToolStripMenuItem();
             this.默认模板ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rightItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.保存ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,34 +52,34 @@ namespace MELNEMEX.EDNMS.UI
             this.视图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmRulers = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmGrid = new System.Windows.Forms.ToolStripMenuItem();
-            this.QJCDFKyQJv = new System.Windows.Forms.ToolStripMenuItem();
-            this.Y79Dv9Cng2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.oLxDmxeGSb = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmGuides = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmConnections = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmPageBreaks = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.显示比例ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.JTyDEAg8Qn = new System.Windows.Forms.ToolStripMenuItem();
-            this.DnLDrHB7nL = new System.Windows.Forms.ToolStripMenuItem();
-            this.TSZDIE4KmG = new System.Windows.Forms.ToolStripMenuItem();
-            this.NWJDfoZCIc = new System.Windows.Forms.ToolStripMenuItem();
-            this.YTnDaEj8kp = new System.Windows.Forms.ToolStripMenuItem();
-            this.CEtDMHPPXK = new System.Windows.Forms.ToolStripMenuItem();
-            this.sdiDidSVTK = new System.Windows.Forms.ToolStripMenuItem();
-            this.DA9D9q9ocP = new System.Windows.Forms.ToolStripMenuItem();
-            this.a4jDBr3BV4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoom400 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoom200 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoom150 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoom100 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoom75 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoom50 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoomLast = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoomWholePage = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmZoomPageWidth = new System.Windows.Forms.ToolStripMenuItem();
             this.其他ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.WVrDshvmge = new System.Windows.Forms.ToolStripMenuItem();
-            this.xJDDGeKorx = new System.Windows.Forms.ToolStripMenuItem();
-            this.kHVDxtHjvJ = new System.Windows.Forms.ToolStripMenuItem();
-            this.YjmDH60p5F = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmShapesWindow = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmPanZoomWindow = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmCustomPropertiesWindow = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmSizePositionWindow = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.工具栏ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.c85pbIahVt = new System.Windows.Forms.ToolStripMenuItem();
-            this.K5xpCbIAXW = new System.Windows.Forms.ToolStripMenuItem();
-            this.Ol9p1OZgsi = new System.Windows.Forms.ToolStripMenuItem();
-            this.Yy6pJPZCeG = new System.Windows.Forms.ToolStripMenuItem();
-            this.Ja3pN2I9Nq = new System.Windows.Forms.ToolStripMenuItem();
-            this.sa8p8qmmM1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmStandardToolbar = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmViewToolbar = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmTextFormatToolbar = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmToolsToolbar = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmShapeToolbar = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmPowerCutToolbar = new System.Windows.Forms.ToolStripMenuItem();
             this.图纸管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.变电站ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.格式ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -154,9 +154,9 @@ namespace MELNEMEX.EDNMS.UI
             this.复位工具栏ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
             this.rightItem14 = new System.Windows.Forms.ToolStripMenuItem();
-            this.yiSdYIHVWX = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmStencils = new System.Windows.Forms.ToolStripMenuItem();
             this.rightItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.ksuTk8BU63 = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmEnterApprove = new System.Windows.Forms.ToolStripMenuItem();
             this.审核页ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator17 = new System.Windows.Forms.ToolStripSeparator();
             this.审核ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -169,7 +169,7 @@ namespace MELNEMEX.EDNMS.UI
             this.启封审核ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.锁定审核ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator19 = new System.Windows.Forms.ToolStripSeparator();
-            this.cAUdcLjeHb = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmEmendLog = new System.Windows.Forms.ToolStripMenuItem();
             this.设置编辑颜色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rightItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.停电ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -183,7 +183,7 @@ namespace MELNEMEX.EDNMS.UI
             this.帮助主题ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.注册ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.关于ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.kGlYutVEus = new System.Windows.Forms.ToolStrip();
+            this.standardToolStrip = new System.Windows.Forms.ToolStrip();
             this.新建ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.保存ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.打印ToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -198,20 +198,20 @@ namespace MELNEMEX.EDNMS.UI
             this.图纸管理ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.变电站ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator23 = new System.Windows.Forms.ToolStripSeparator();
-            this.JVdpqNue1R = new System.Windows.Forms.ToolStripComboBox();
+            this.cmbScale = new System.Windows.Forms.ToolStripComboBox();
             this.退出系统ToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.pUGpnwCgdJ = new System.Windows.Forms.ToolStrip();
+            this.viewToolStrip = new System.Windows.Forms.ToolStrip();
             this.tsbRulers = new System.Windows.Forms.ToolStripButton();
             this.tsbGrid = new System.Windows.Forms.ToolStripButton();
-            this.X6mYgq74Qq = new System.Windows.Forms.ToolStripButton();
-            this.aj8YoO2HMy = new System.Windows.Forms.ToolStripButton();
-            this.aaYYnOmcoH = new System.Windows.Forms.ToolStripButton();
+            this.tsbGuides = new System.Windows.Forms.ToolStripButton();
+            this.tsbConnections = new System.Windows.Forms.ToolStripButton();
+            this.tsbPageBreaks = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator24 = new System.Windows.Forms.ToolStripSeparator();
-            this.HnfYKRDqHb = new System.Windows.Forms.ToolStripButton();
-            this.qVpYsY1rod = new System.Windows.Forms.ToolStripButton();
-            this.pL5YGcQjZU = new System.Windows.Forms.ToolStripButton();
-            this.i6oYxlVQpR = new System.Windows.Forms.ToolStripButton();
-            this.UeYY4a2jy6 = new System.Windows.Forms.ToolStrip();
+            this.tsbShapesWindow = new System.Windows.Forms.ToolStripButton();
+            this.tsbPanZoomWindow = new System.Windows.Forms.ToolStripButton();
+            this.tsbCustomPropertiesWindow = new System.Windows.Forms.ToolStripButton();
+            this.tsbSizePositionWindow = new System.Windows.Forms.ToolStripButton();
+            this.textFormatToolStrip = new System.Windows.Forms.ToolStrip();
             this.tsbCheckButton1 = new System.Windows.Forms.ToolStripButton();
             this.tsbCheckButton2 = new System.Windows.Forms.ToolStripButton();
             this.tsbCheckButton3 = new System.Windows.Forms.ToolStripButton();
@@ -222,21 +222,21 @@ namespace MELNEMEX.EDNMS.UI
             this.左对齐ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.居中ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.右对齐ToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.kqipVgR0hB = new System.Windows.Forms.ToolStrip();
+            this.toolsToolStrip = new System.Windows.Forms.ToolStrip();
             this.tsbMode4 = new System.Windows.Forms.ToolStripButton();
             this.tsbMode3 = new System.Windows.Forms.ToolStripButton();
             this.tsbMode1 = new System.Windows.Forms.ToolStripButton();
             this.tsbMode2 = new System.Windows.Forms.ToolStripButton();
-            this.meEYHKfJWH = new System.Windows.Forms.ToolStrip();
+            this.shapeToolStrip = new System.Windows.Forms.ToolStrip();
             this.置于顶层ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.置于底层ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.水平翻转ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.垂直翻转ToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.向右旋转ToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.OUapfurTSj = new System.Windows.Forms.ToolStrip();
-            this.sGjTZV7HZN = new System.Windows.Forms.ToolStripButton();
+            this.powerCutToolStrip = new System.Windows.Forms.ToolStrip();
+            this.tsbPowerCut = new System.Windows.Forms.ToolStripButton();
             this.lblStatus = new System.Windows.Forms.ToolStripStatusLabel();
-            this.shapeActionMenu = new System.Windows.Forms.ContextMenuStrip(this.sjVY7fQnRC);
+            this.shapeActionMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.用电用户ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.计划步骤ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.停电分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -246,12 +246,12 @@ namespace MELNEMEX.EDNMS.UI
             this.toolStripSeparatorShapeAction = new System.Windows.Forms.ToolStripSeparator();
             this.操作日志ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip.SuspendLayout();
-            this.kGlYutVEus.SuspendLayout();
-            this.pUGpnwCgdJ.SuspendLayout();
-            this.UeYY4a2jy6.SuspendLayout();
-            this.kqipVgR0hB.SuspendLayout();
-            this.meEYHKfJWH.SuspendLayout();
-            this.OUapfurTSj.SuspendLayout();
+            this.standardToolStrip.SuspendLayout();
+            this.viewToolStrip.SuspendLayout();
+            this.textFormatToolStrip.SuspendLayout();
+            this.toolsToolStrip.SuspendLayout();
+            this.shapeToolStrip.SuspendLayout();
+            this.powerCutToolStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.shapeActionMenu.SuspendLayout();
             this.SuspendLayout();
@@ -265,7 +265,7 @@ namespace MELNEMEX.EDNMS.UI
             this.格式ToolStripMenuItem,
             this.形状ToolStripMenuItem,
             this.工具ToolStripMenuItem,
-            this.yiSdYIHVWX,
+            this.tsmStencils,
             this.rightItem2,
             this.rightItem3,
             this.帮助ToolStripMenuItem});
@@ -277,7 +277,7 @@ namespace MELNEMEX.EDNMS.UI
             // 文件ToolStripMenuItem
             // 
             this.文件ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.uQpDYEmKSj,
+            this.tsmNew,
             this.rightItem1,
             this.保存ToolStripMenuItem,
             this.toolStripSeparator1,
@@ -295,12 +295,12 @@ namespace MELNEMEX.EDNMS.UI
             this.文件ToolStripMenuItem.Text = "文件(&F)";
             this.文件ToolStripMenuItem.Click += new System.EventHandler(this.NoAction1_Click);
             // 
-            // uQpDYEmKSj
+            // tsmNew
             // 
-            this.uQpDYEmKSj.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmNew.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.默认模板ToolStripMenuItem});
-            this.uQpDYEmKSj.Name = "uQpDYEmKSj";
-            this.uQpDYEmKSj.Text = "新建(&N)";
+            this.tsmNew.Name = "tsmNew";
+            this.tsmNew.Text = "新建(&N)";
             // 
             // 默认模板ToolStripMenuItem
             // 
@@ -479,16 +479,16 @@ namespace MELNEMEX.EDNMS.UI
             this.视图ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmRulers,
             this.tsmGrid,
-            this.QJCDFKyQJv,
-            this.Y79Dv9Cng2,
-            this.oLxDmxeGSb,
+            this.tsmGuides,
+            this.tsmConnections,
+            this.tsmPageBreaks,
             this.toolStripSeparator7,
             this.显示比例ToolStripMenuItem,
             this.toolStripSeparator8,
-            this.WVrDshvmge,
-            this.xJDDGeKorx,
-            this.kHVDxtHjvJ,
-            this.YjmDH60p5F,
+            this.tsmShapesWindow,
+            this.tsmPanZoomWindow,
+            this.tsmCustomPropertiesWindow,
+            this.tsmSizePositionWindow,
             this.toolStripSeparator9,
             this.工具栏ToolStripMenuItem,
             this.图纸管理ToolStripMenuItem,
@@ -509,23 +509,23 @@ namespace MELNEMEX.EDNMS.UI
             this.tsmGrid.Text = "网格(&G)";
             this.tsmGrid.Click += new System.EventHandler(this.GridButton_Click);
             // 
-            // QJCDFKyQJv
+            // tsmGuides
             // 
-            this.QJCDFKyQJv.Name = "QJCDFKyQJv";
-            this.QJCDFKyQJv.Text = "参考线(&U)";
-            this.QJCDFKyQJv.Click += new System.EventHandler(this.ViewRulers_Click);
+            this.tsmGuides.Name = "tsmGuides";
+            this.tsmGuides.Text = "参考线(&U)";
+            this.tsmGuides.Click += new System.EventHandler(this.ViewGuides_Click);
             // 
-            // Y79Dv9Cng2
+            // tsmConnections
             // 
-            this.Y79Dv9Cng2.Name = "Y79Dv9Cng2";
-            this.Y79Dv9Cng2.Text = "连接点(&N)";
-            this.Y79Dv9Cng2.Click += new System.EventHandler(this.ViewGrid_Click);
+            this.tsmConnections.Name = "tsmConnections";
+            this.tsmConnections.Text = "连接点(&N)";
+            this.tsmConnections.Click += new System.EventHandler(this.ViewConnections_Click);
             // 
-            // oLxDmxeGSb
+            // tsmPageBreaks
             // 
-            this.oLxDmxeGSb.Name = "oLxDmxeGSb";
-            this.oLxDmxeGSb.Text = "分页符(&B)";
-            this.oLxDmxeGSb.Click += new System.EventHandler(this.ViewPageBreaks_Click);
+            this.tsmPageBreaks.Name = "tsmPageBreaks";
+            this.tsmPageBreaks.Text = "分页符(&B)";
+            this.tsmPageBreaks.Click += new System.EventHandler(this.ViewPageBreaks_Click);
             // 
             // toolStripSeparator7
             // 
@@ -534,72 +534,72 @@ namespace MELNEMEX.EDNMS.UI
             // 显示比例ToolStripMenuItem
             // 
             this.显示比例ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.JTyDEAg8Qn,
-            this.DnLDrHB7nL,
-            this.TSZDIE4KmG,
-            this.NWJDfoZCIc,
-            this.YTnDaEj8kp,
-            this.CEtDMHPPXK,
-            this.sdiDidSVTK,
-            this.DA9D9q9ocP,
-            this.a4jDBr3BV4,
+            this.tsmZoom400,
+            this.tsmZoom200,
+            this.tsmZoom150,
+            this.tsmZoom100,
+            this.tsmZoom75,
+            this.tsmZoom50,
+            this.tsmZoomLast,
+            this.tsmZoomWholePage,
+            this.tsmZoomPageWidth,
             this.其他ToolStripMenuItem});
             this.显示比例ToolStripMenuItem.Name = "显示比例ToolStripMenuItem";
             this.显示比例ToolStripMenuItem.Text = "显示比例(&Z)";
             // 
-            // JTyDEAg8Qn
+            // tsmZoom400
             // 
-            this.JTyDEAg8Qn.Name = "JTyDEAg8Qn";
-            this.JTyDEAg8Qn.Text = "400%";
-            this.JTyDEAg8Qn.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoom400.Name = "tsmZoom400";
+            this.tsmZoom400.Text = "400%";
+            this.tsmZoom400.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // DnLDrHB7nL
+            // tsmZoom200
             // 
-            this.DnLDrHB7nL.Name = "DnLDrHB7nL";
-            this.DnLDrHB7nL.Text = "200%";
-            this.DnLDrHB7nL.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoom200.Name = "tsmZoom200";
+            this.tsmZoom200.Text = "200%";
+            this.tsmZoom200.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // TSZDIE4KmG
+            // tsmZoom150
             // 
-            this.TSZDIE4KmG.Name = "TSZDIE4KmG";
-            this.TSZDIE4KmG.Text = "150%";
-            this.TSZDIE4KmG.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoom150.Name = "tsmZoom150";
+            this.tsmZoom150.Text = "150%";
+            this.tsmZoom150.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // NWJDfoZCIc
+            // tsmZoom100
             // 
-            this.NWJDfoZCIc.Name = "NWJDfoZCIc";
-            this.NWJDfoZCIc.Text = "100%";
-            this.NWJDfoZCIc.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoom100.Name = "tsmZoom100";
+            this.tsmZoom100.Text = "100%";
+            this.tsmZoom100.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // YTnDaEj8kp
+            // tsmZoom75
             // 
-            this.YTnDaEj8kp.Name = "YTnDaEj8kp";
-            this.YTnDaEj8kp.Text = "75%";
-            this.YTnDaEj8kp.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoom75.Name = "tsmZoom75";
+            this.tsmZoom75.Text = "75%";
+            this.tsmZoom75.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // CEtDMHPPXK
+            // tsmZoom50
             // 
-            this.CEtDMHPPXK.Name = "CEtDMHPPXK";
-            this.CEtDMHPPXK.Text = "50%";
-            this.CEtDMHPPXK.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoom50.Name = "tsmZoom50";
+            this.tsmZoom50.Text = "50%";
+            this.tsmZoom50.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // sdiDidSVTK
+            // tsmZoomLast
             // 
-            this.sdiDidSVTK.Name = "sdiDidSVTK";
-            this.sdiDidSVTK.Text = "上次";
-            this.sdiDidSVTK.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoomLast.Name = "tsmZoomLast";
+            this.tsmZoomLast.Text = "上次";
+            this.tsmZoomLast.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // DA9D9q9ocP
+            // tsmZoomWholePage
             // 
-            this.DA9D9q9ocP.Name = "DA9D9q9ocP";
-            this.DA9D9q9ocP.Text = "整页";
-            this.DA9D9q9ocP.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoomWholePage.Name = "tsmZoomWholePage";
+            this.tsmZoomWholePage.Text = "整页";
+            this.tsmZoomWholePage.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
-            // a4jDBr3BV4
+            // tsmZoomPageWidth
             // 
-            this.a4jDBr3BV4.Name = "a4jDBr3BV4";
-            this.a4jDBr3BV4.Text = "页宽";
-            this.a4jDBr3BV4.Click += new System.EventHandler(this.ScaleMenuItem_Click);
+            this.tsmZoomPageWidth.Name = "tsmZoomPageWidth";
+            this.tsmZoomPageWidth.Text = "页宽";
+            this.tsmZoomPageWidth.Click += new System.EventHandler(this.ScaleMenuItem_Click);
             // 
             // 其他ToolStripMenuItem
             // 
@@ -611,29 +611,29 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             // 
-            // WVrDshvmge
+            // tsmShapesWindow
             // 
-            this.WVrDshvmge.Name = "WVrDshvmge";
-            this.WVrDshvmge.Text = "形状窗口";
-            this.WVrDshvmge.Click += new System.EventHandler(this.ToggleCommand1669_Click);
+            this.tsmShapesWindow.Name = "tsmShapesWindow";
+            this.tsmShapesWindow.Text = "形状窗口";
+            this.tsmShapesWindow.Click += new System.EventHandler(this.ToggleCommand1669_Click);
             // 
-            // xJDDGeKorx
+            // tsmPanZoomWindow
             // 
-            this.xJDDGeKorx.Name = "xJDDGeKorx";
-            this.xJDDGeKorx.Text = "扫视和缩放窗口";
-            this.xJDDGeKorx.Click += new System.EventHandler(this.ToggleCommand1653_Click);
+            this.tsmPanZoomWindow.Name = "tsmPanZoomWindow";
+            this.tsmPanZoomWindow.Text = "扫视和缩放窗口";
+            this.tsmPanZoomWindow.Click += new System.EventHandler(this.ToggleCommand1653_Click);
             // 
-            // kHVDxtHjvJ
+            // tsmCustomPropertiesWindow
             // 
-            this.kHVDxtHjvJ.Name = "kHVDxtHjvJ";
-            this.kHVDxtHjvJ.Text = "自定义属性窗口";
-            this.kHVDxtHjvJ.Click += new System.EventHandler(this.ToggleCommand1658_Click);
+            this.tsmCustomPropertiesWindow.Name = "tsmCustomPropertiesWindow";
+            this.tsmCustomPropertiesWindow.Text = "自定义属性窗口";
+            this.tsmCustomPropertiesWindow.Click += new System.EventHandler(this.ToggleCommand1658_Click);
             // 
-            // YjmDH60p5F
+            // tsmSizePositionWindow
             // 
-            this.YjmDH60p5F.Name = "YjmDH60p5F";
-            this.YjmDH60p5F.Text = "大小和位置窗口";
-            this.YjmDH60p5F.Click += new System.EventHandler(this.ToggleCommand1670_Click);
+            this.tsmSizePositionWindow.Name = "tsmSizePositionWindow";
+            this.tsmSizePositionWindow.Text = "大小和位置窗口";
+            this.tsmSizePositionWindow.Click += new System.EventHandler(this.ToggleCommand1670_Click);
             // 
             // toolStripSeparator9
             // 
@@ -642,56 +642,56 @@ namespace MELNEMEX.EDNMS.UI
             // 工具栏ToolStripMenuItem
             // 
             this.工具栏ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.c85pbIahVt,
-            this.K5xpCbIAXW,
-            this.Ol9p1OZgsi,
-            this.Yy6pJPZCeG,
-            this.Ja3pN2I9Nq,
-            this.sa8p8qmmM1});
+            this.tsmStandardToolbar,
+            this.tsmViewToolbar,
+            this.tsmTextFormatToolbar,
+            this.tsmToolsToolbar,
+            this.tsmShapeToolbar,
+            this.tsmPowerCutToolbar});
             this.工具栏ToolStripMenuItem.Name = "工具栏ToolStripMenuItem";
             this.工具栏ToolStripMenuItem.Text = "工具栏(&T)";
             // 
-            // c85pbIahVt
+            // tsmStandardToolbar
             // 
-            this.c85pbIahVt.Checked = true;
-            this.c85pbIahVt.Name = "c85pbIahVt";
-            this.c85pbIahVt.Text = "常用";
-            this.c85pbIahVt.Click += new System.EventHandler(this.ToggleToolStrip1_Click);
+            this.tsmStandardToolbar.Checked = true;
+            this.tsmStandardToolbar.Name = "tsmStandardToolbar";
+            this.tsmStandardToolbar.Text = "常用";
+            this.tsmStandardToolbar.Click += new System.EventHandler(this.ToggleToolStrip1_Click);
             // 
-            // K5xpCbIAXW
+            // tsmViewToolbar
             // 
-            this.K5xpCbIAXW.Checked = true;
-            this.K5xpCbIAXW.Name = "K5xpCbIAXW";
-            this.K5xpCbIAXW.Text = "视图";
-            this.K5xpCbIAXW.Click += new System.EventHandler(this.ToggleToolStrip2_Click);
+            this.tsmViewToolbar.Checked = true;
+            this.tsmViewToolbar.Name = "tsmViewToolbar";
+            this.tsmViewToolbar.Text = "视图";
+            this.tsmViewToolbar.Click += new System.EventHandler(this.ToggleToolStrip2_Click);
             // 
-            // Ol9p1OZgsi
+            // tsmTextFormatToolbar
             // 
-            this.Ol9p1OZgsi.Checked = true;
-            this.Ol9p1OZgsi.Name = "Ol9p1OZgsi";
-            this.Ol9p1OZgsi.Text = "文本格式";
-            this.Ol9p1OZgsi.Click += new System.EventHandler(this.ToggleToolStrip3_Click);
+            this.tsmTextFormatToolbar.Checked = true;
+            this.tsmTextFormatToolbar.Name = "tsmTextFormatToolbar";
+            this.tsmTextFormatToolbar.Text = "文本格式";
+            this.tsmTextFormatToolbar.Click += new System.EventHandler(this.ToggleToolStrip3_Click);
             // 
-            // Yy6pJPZCeG
+            // tsmToolsToolbar
             // 
-            this.Yy6pJPZCeG.Checked = true;
-            this.Yy6pJPZCeG.Name = "Yy6pJPZCeG";
-            this.Yy6pJPZCeG.Text = "工具";
-            this.Yy6pJPZCeG.Click += new System.EventHandler(this.ToggleToolStrip4_Click);
+            this.tsmToolsToolbar.Checked = true;
+            this.tsmToolsToolbar.Name = "tsmToolsToolbar";
+            this.tsmToolsToolbar.Text = "工具";
+            this.tsmToolsToolbar.Click += new System.EventHandler(this.ToggleToolStrip4_Click);
             // 
-            // Ja3pN2I9Nq
+            // tsmShapeToolbar
             // 
-            this.Ja3pN2I9Nq.Checked = true;
-            this.Ja3pN2I9Nq.Name = "Ja3pN2I9Nq";
-            this.Ja3pN2I9Nq.Text = "形状";
-            this.Ja3pN2I9Nq.Click += new System.EventHandler(this.ToggleToolStrip5_Click);
+            this.tsmShapeToolbar.Checked = true;
+            this.tsmShapeToolbar.Name = "tsmShapeToolbar";
+            this.tsmShapeToolbar.Text = "形状";
+            this.tsmShapeToolbar.Click += new System.EventHandler(this.ToggleToolStrip5_Click);
             // 
-            // sa8p8qmmM1
+            // tsmPowerCutToolbar
             // 
-            this.sa8p8qmmM1.Checked = true;
-            this.sa8p8qmmM1.Name = "sa8p8qmmM1";
-            this.sa8p8qmmM1.Text = "停电与线损";
-            this.sa8p8qmmM1.Click += new System.EventHandler(this.ToggleToolStrip6_Click);
+            this.tsmPowerCutToolbar.Checked = true;
+            this.tsmPowerCutToolbar.Name = "tsmPowerCutToolbar";
+            this.tsmPowerCutToolbar.Text = "停电与线损";
+            this.tsmPowerCutToolbar.Click += new System.EventHandler(this.ToggleToolStrip6_Click);
             // 
             // 图纸管理ToolStripMenuItem
             // 
@@ -1192,15 +1192,15 @@ namespace MELNEMEX.EDNMS.UI
             this.rightItem14.Text = "设置库...";
             this.rightItem14.Click += new System.EventHandler(this.设置库ToolStripMenuItem_Click);
             // 
-            // yiSdYIHVWX
+            // tsmStencils
             // 
-            this.yiSdYIHVWX.Name = "yiSdYIHVWX";
-            this.yiSdYIHVWX.Text = "模具(&M)";
+            this.tsmStencils.Name = "tsmStencils";
+            this.tsmStencils.Text = "模具(&M)";
             // 
             // rightItem2
             // 
             this.rightItem2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ksuTk8BU63,
+            this.tsmEnterApprove,
             this.审核页ToolStripMenuItem,
             this.toolStripSeparator17,
             this.审核ToolStripMenuItem,
@@ -1213,16 +1213,16 @@ namespace MELNEMEX.EDNMS.UI
             this.启封审核ToolStripMenuItem,
             this.锁定审核ToolStripMenuItem,
             this.toolStripSeparator19,
-            this.cAUdcLjeHb,
+            this.tsmEmendLog,
             this.设置编辑颜色ToolStripMenuItem});
             this.rightItem2.Name = "rightItem2";
             this.rightItem2.Text = "审核(&A)";
             // 
-            // ksuTk8BU63
+            // tsmEnterApprove
             // 
-            this.ksuTk8BU63.Name = "ksuTk8BU63";
-            this.ksuTk8BU63.Text = "进入审核";
-            this.ksuTk8BU63.Click += new System.EventHandler(this.归档与文档保存ToolStripMenuItem_Click);
+            this.tsmEnterApprove.Name = "tsmEnterApprove";
+            this.tsmEnterApprove.Text = "进入审核";
+            this.tsmEnterApprove.Click += new System.EventHandler(this.归档与文档保存ToolStripMenuItem_Click);
             // 
             // 审核页ToolStripMenuItem
             // 
@@ -1290,11 +1290,11 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.toolStripSeparator19.Name = "toolStripSeparator19";
             // 
-            // cAUdcLjeHb
+            // tsmEmendLog
             // 
-            this.cAUdcLjeHb.Name = "cAUdcLjeHb";
-            this.cAUdcLjeHb.Text = "显示编辑日志";
-            this.cAUdcLjeHb.Click += new System.EventHandler(this.编辑日志ToolStripMenuItem_Click);
+            this.tsmEmendLog.Name = "tsmEmendLog";
+            this.tsmEmendLog.Text = "显示编辑日志";
+            this.tsmEmendLog.Click += new System.EventHandler(this.编辑日志ToolStripMenuItem_Click);
             // 
             // 设置编辑颜色ToolStripMenuItem
             // 
@@ -1383,10 +1383,10 @@ namespace MELNEMEX.EDNMS.UI
             this.关于ToolStripMenuItem.Text = "关于(&A)...";
             this.关于ToolStripMenuItem.Click += new System.EventHandler(this.PortalAction3_Click);
             // 
-            // kGlYutVEus
+            // standardToolStrip
             // 
-            this.kGlYutVEus.Dock = System.Windows.Forms.DockStyle.None;
-            this.kGlYutVEus.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.standardToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.standardToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.新建ToolStripButton,
             this.保存ToolStripButton,
             this.打印ToolStripButton,
@@ -1401,10 +1401,10 @@ namespace MELNEMEX.EDNMS.UI
             this.图纸管理ToolStripButton,
             this.变电站ToolStripButton,
             this.toolStripSeparator23,
-            this.JVdpqNue1R,
+            this.cmbScale,
             this.退出系统ToolStripButton});
-            this.kGlYutVEus.Name = "kGlYutVEus";
-            this.kGlYutVEus.Text = "常用";
+            this.standardToolStrip.Name = "standardToolStrip";
+            this.standardToolStrip.Text = "常用";
             // 
             // 新建ToolStripButton
             // 
@@ -1495,9 +1495,9 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.toolStripSeparator23.Name = "toolStripSeparator23";
             // 
-            // JVdpqNue1R
+            // cmbScale
             // 
-            this.JVdpqNue1R.Items.AddRange(new object[] {
+            this.cmbScale.Items.AddRange(new object[] {
             "400%",
             "200%",
             "150%",
@@ -1508,11 +1508,11 @@ namespace MELNEMEX.EDNMS.UI
             "整页",
             "页宽",
             "其他..."});
-            this.JVdpqNue1R.Name = "JVdpqNue1R";
-            this.JVdpqNue1R.Size = new System.Drawing.Size(80, 25);
-            this.JVdpqNue1R.Text = "整页";
-            this.JVdpqNue1R.SelectedIndexChanged += new System.EventHandler(this.cmbScale_SelectedIndexChanged);
-            this.JVdpqNue1R.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbScale_KeyDown);
+            this.cmbScale.Name = "cmbScale";
+            this.cmbScale.Size = new System.Drawing.Size(80, 25);
+            this.cmbScale.Text = "整页";
+            this.cmbScale.SelectedIndexChanged += new System.EventHandler(this.cmbScale_SelectedIndexChanged);
+            this.cmbScale.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cmbScale_KeyDown);
             // 
             // 退出系统ToolStripButton
             // 
@@ -1521,22 +1521,22 @@ namespace MELNEMEX.EDNMS.UI
             this.退出系统ToolStripButton.Text = "退出";
             this.退出系统ToolStripButton.Click += new System.EventHandler(this.PortalAction1_Click);
             // 
-            // pUGpnwCgdJ
+            // viewToolStrip
             // 
-            this.pUGpnwCgdJ.Dock = System.Windows.Forms.DockStyle.None;
-            this.pUGpnwCgdJ.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.viewToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.viewToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbRulers,
             this.tsbGrid,
-            this.X6mYgq74Qq,
-            this.aj8YoO2HMy,
-            this.aaYYnOmcoH,
+            this.tsbGuides,
+            this.tsbConnections,
+            this.tsbPageBreaks,
             this.toolStripSeparator24,
-            this.HnfYKRDqHb,
-            this.qVpYsY1rod,
-            this.pL5YGcQjZU,
-            this.i6oYxlVQpR});
-            this.pUGpnwCgdJ.Name = "pUGpnwCgdJ";
-            this.pUGpnwCgdJ.Text = "视图";
+            this.tsbShapesWindow,
+            this.tsbPanZoomWindow,
+            this.tsbCustomPropertiesWindow,
+            this.tsbSizePositionWindow});
+            this.viewToolStrip.Name = "viewToolStrip";
+            this.viewToolStrip.Text = "视图";
             // 
             // tsbRulers
             // 
@@ -1552,63 +1552,63 @@ namespace MELNEMEX.EDNMS.UI
             this.tsbGrid.Text = "网格";
             this.tsbGrid.Click += new System.EventHandler(this.GridButton_Click);
             // 
-            // X6mYgq74Qq
+            // tsbGuides
             // 
-            this.X6mYgq74Qq.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.X6mYgq74Qq.Name = "X6mYgq74Qq";
-            this.X6mYgq74Qq.Text = "参考线";
-            this.X6mYgq74Qq.Click += new System.EventHandler(this.ViewRulers_Click);
+            this.tsbGuides.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbGuides.Name = "tsbGuides";
+            this.tsbGuides.Text = "参考线";
+            this.tsbGuides.Click += new System.EventHandler(this.ViewGuides_Click);
             // 
-            // aj8YoO2HMy
+            // tsbConnections
             // 
-            this.aj8YoO2HMy.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.aj8YoO2HMy.Name = "aj8YoO2HMy";
-            this.aj8YoO2HMy.Text = "连接点";
-            this.aj8YoO2HMy.Click += new System.EventHandler(this.ViewGrid_Click);
+            this.tsbConnections.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbConnections.Name = "tsbConnections";
+            this.tsbConnections.Text = "连接点";
+            this.tsbConnections.Click += new System.EventHandler(this.ViewConnections_Click);
             // 
-            // aaYYnOmcoH
+            // tsbPageBreaks
             // 
-            this.aaYYnOmcoH.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.aaYYnOmcoH.Name = "aaYYnOmcoH";
-            this.aaYYnOmcoH.Text = "分页符";
-            this.aaYYnOmcoH.Click += new System.EventHandler(this.ViewPageBreaks_Click);
+            this.tsbPageBreaks.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbPageBreaks.Name = "tsbPageBreaks";
+            this.tsbPageBreaks.Text = "分页符";
+            this.tsbPageBreaks.Click += new System.EventHandler(this.ViewPageBreaks_Click);
             // 
             // toolStripSeparator24
             // 
             this.toolStripSeparator24.Name = "toolStripSeparator24";
             // 
-            // HnfYKRDqHb
+            // tsbShapesWindow
             // 
-            this.HnfYKRDqHb.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.HnfYKRDqHb.Name = "HnfYKRDqHb";
-            this.HnfYKRDqHb.Text = "形状";
-            this.HnfYKRDqHb.Click += new System.EventHandler(this.ToggleCommand1669_Click);
+            this.tsbShapesWindow.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbShapesWindow.Name = "tsbShapesWindow";
+            this.tsbShapesWindow.Text = "形状";
+            this.tsbShapesWindow.Click += new System.EventHandler(this.ToggleCommand1669_Click);
             // 
-            // qVpYsY1rod
+            // tsbPanZoomWindow
             // 
-            this.qVpYsY1rod.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.qVpYsY1rod.Name = "qVpYsY1rod";
-            this.qVpYsY1rod.Text = "扫视";
-            this.qVpYsY1rod.Click += new System.EventHandler(this.ToggleCommand1653_Click);
+            this.tsbPanZoomWindow.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbPanZoomWindow.Name = "tsbPanZoomWindow";
+            this.tsbPanZoomWindow.Text = "扫视";
+            this.tsbPanZoomWindow.Click += new System.EventHandler(this.ToggleCommand1653_Click);
             // 
-            // pL5YGcQjZU
+            // tsbCustomPropertiesWindow
             // 
-            this.pL5YGcQjZU.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.pL5YGcQjZU.Name = "pL5YGcQjZU";
-            this.pL5YGcQjZU.Text = "属性";
-            this.pL5YGcQjZU.Click += new System.EventHandler(this.ToggleCommand1658_Click);
+            this.tsbCustomPropertiesWindow.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbCustomPropertiesWindow.Name = "tsbCustomPropertiesWindow";
+            this.tsbCustomPropertiesWindow.Text = "属性";
+            this.tsbCustomPropertiesWindow.Click += new System.EventHandler(this.ToggleCommand1658_Click);
             // 
-            // i6oYxlVQpR
+            // tsbSizePositionWindow
             // 
-            this.i6oYxlVQpR.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.i6oYxlVQpR.Name = "i6oYxlVQpR";
-            this.i6oYxlVQpR.Text = "大小位置";
-            this.i6oYxlVQpR.Click += new System.EventHandler(this.ToggleCommand1670_Click);
+            this.tsbSizePositionWindow.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbSizePositionWindow.Name = "tsbSizePositionWindow";
+            this.tsbSizePositionWindow.Text = "大小位置";
+            this.tsbSizePositionWindow.Click += new System.EventHandler(this.ToggleCommand1670_Click);
             // 
-            // UeYY4a2jy6
+            // textFormatToolStrip
             // 
-            this.UeYY4a2jy6.Dock = System.Windows.Forms.DockStyle.None;
-            this.UeYY4a2jy6.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.textFormatToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.textFormatToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbCheckButton1,
             this.tsbCheckButton2,
             this.tsbCheckButton3,
@@ -1619,8 +1619,8 @@ namespace MELNEMEX.EDNMS.UI
             this.左对齐ToolStripButton,
             this.居中ToolStripButton,
             this.右对齐ToolStripButton});
-            this.UeYY4a2jy6.Name = "UeYY4a2jy6";
-            this.UeYY4a2jy6.Text = "文本格式";
+            this.textFormatToolStrip.Name = "textFormatToolStrip";
+            this.textFormatToolStrip.Text = "文本格式";
             // 
             // tsbCheckButton1
             // 
@@ -1689,16 +1689,16 @@ namespace MELNEMEX.EDNMS.UI
             this.右对齐ToolStripButton.Text = "右";
             this.右对齐ToolStripButton.Click += new System.EventHandler(this.Command1409_Click);
             // 
-            // kqipVgR0hB
+            // toolsToolStrip
             // 
-            this.kqipVgR0hB.Dock = System.Windows.Forms.DockStyle.None;
-            this.kqipVgR0hB.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolsToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.toolsToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsbMode4,
             this.tsbMode3,
             this.tsbMode1,
             this.tsbMode2});
-            this.kqipVgR0hB.Name = "kqipVgR0hB";
-            this.kqipVgR0hB.Text = "工具";
+            this.toolsToolStrip.Name = "toolsToolStrip";
+            this.toolsToolStrip.Text = "工具";
             // 
             // tsbMode4
             // 
@@ -1728,17 +1728,17 @@ namespace MELNEMEX.EDNMS.UI
             this.tsbMode2.Text = "文本块";
             this.tsbMode2.Click += new System.EventHandler(this.Command1451_Click);
             // 
-            // meEYHKfJWH
+            // shapeToolStrip
             // 
-            this.meEYHKfJWH.Dock = System.Windows.Forms.DockStyle.None;
-            this.meEYHKfJWH.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.shapeToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.shapeToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.置于顶层ToolStripButton,
             this.置于底层ToolStripButton,
             this.水平翻转ToolStripButton,
             this.垂直翻转ToolStripButton,
             this.向右旋转ToolStripButton});
-            this.meEYHKfJWH.Name = "meEYHKfJWH";
-            this.meEYHKfJWH.Text = "形状";
+            this.shapeToolStrip.Name = "shapeToolStrip";
+            this.shapeToolStrip.Text = "形状";
             // 
             // 置于顶层ToolStripButton
             // 
@@ -1775,20 +1775,20 @@ namespace MELNEMEX.EDNMS.UI
             this.向右旋转ToolStripButton.Text = "旋转";
             this.向右旋转ToolStripButton.Click += new System.EventHandler(this.Command1494_Click);
             // 
-            // OUapfurTSj
+            // powerCutToolStrip
             // 
-            this.OUapfurTSj.Dock = System.Windows.Forms.DockStyle.None;
-            this.OUapfurTSj.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.sGjTZV7HZN});
-            this.OUapfurTSj.Name = "OUapfurTSj";
-            this.OUapfurTSj.Text = "停电与线损";
+            this.powerCutToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.powerCutToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsbPowerCut});
+            this.powerCutToolStrip.Name = "powerCutToolStrip";
+            this.powerCutToolStrip.Text = "停电与线损";
             // 
-            // sGjTZV7HZN
+            // tsbPowerCut
             // 
-            this.sGjTZV7HZN.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.sGjTZV7HZN.Name = "sGjTZV7HZN";
-            this.sGjTZV7HZN.Text = "停电";
-            this.sGjTZV7HZN.Click += new System.EventHandler(this.Btn_Switch);
+            this.tsbPowerCut.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbPowerCut.Name = "tsbPowerCut";
+            this.tsbPowerCut.Text = "停电";
+            this.tsbPowerCut.Click += new System.EventHandler(this.Btn_Switch);
             // 
             // lblStatus
             // 
@@ -1800,12 +1800,12 @@ namespace MELNEMEX.EDNMS.UI
             // 
             this.toolBarPanel.AutoSize = true;
             this.toolBarPanel.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.kGlYutVEus,
-            this.meEYHKfJWH,
-            this.OUapfurTSj,
-            this.pUGpnwCgdJ,
-            this.UeYY4a2jy6,
-            this.kqipVgR0hB});
+            this.standardToolStrip,
+            this.shapeToolStrip,
+            this.powerCutToolStrip,
+            this.viewToolStrip,
+            this.textFormatToolStrip,
+            this.toolsToolStrip});
             this.toolBarPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.toolBarPanel.Name = "toolBarPanel";
             // 
@@ -1883,19 +1883,19 @@ namespace MELNEMEX.EDNMS.UI
             this.操作日志ToolStripMenuItem.Name = "操作日志ToolStripMenuItem";
             this.操作日志ToolStripMenuItem.Text = "记录操作日志";
             this.操作日志ToolStripMenuItem.Click += new System.EventHandler(this.ShapeOperationLogMenuItem_Click);
-            this.Ieddo8tn4q.ctrlDrawing.ContextMenuStrip = this.shapeActionMenu;
+            this.visioForm.ctrlDrawing.ContextMenuStrip = this.shapeActionMenu;
             // 
-            // dDqTfCjeUl
+            // dockPanel
             // 
-            this.dDqTfCjeUl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dDqTfCjeUl.Name = "dDqTfCjeUl";
+            this.dockPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dockPanel.Name = "dockPanel";
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1008, 730);
-            this.Controls.Add(this.dDqTfCjeUl);
+            this.Controls.Add(this.dockPanel);
             this.Controls.Add(this.toolBarPanel);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.menuStrip);
@@ -1907,18 +1907,18 @@ namespace MELNEMEX.EDNMS.UI
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
-            this.kGlYutVEus.ResumeLayout(false);
-            this.kGlYutVEus.PerformLayout();
-            this.pUGpnwCgdJ.ResumeLayout(false);
-            this.pUGpnwCgdJ.PerformLayout();
-            this.UeYY4a2jy6.ResumeLayout(false);
-            this.UeYY4a2jy6.PerformLayout();
-            this.kqipVgR0hB.ResumeLayout(false);
-            this.kqipVgR0hB.PerformLayout();
-            this.meEYHKfJWH.ResumeLayout(false);
-            this.meEYHKfJWH.PerformLayout();
-            this.OUapfurTSj.ResumeLayout(false);
-            this.OUapfurTSj.PerformLayout();
+            this.standardToolStrip.ResumeLayout(false);
+            this.standardToolStrip.PerformLayout();
+            this.viewToolStrip.ResumeLayout(false);
+            this.viewToolStrip.PerformLayout();
+            this.textFormatToolStrip.ResumeLayout(false);
+            this.textFormatToolStrip.PerformLayout();
+            this.toolsToolStrip.ResumeLayout(false);
+            this.toolsToolStrip.PerformLayout();
+            this.shapeToolStrip.ResumeLayout(false);
+            this.shapeToolStrip.PerformLayout();
+            this.powerCutToolStrip.ResumeLayout(false);
+            this.powerCutToolStrip.PerformLayout();
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             this.shapeActionMenu.ResumeLayout(false);
@@ -1929,13 +1929,13 @@ namespace MELNEMEX.EDNMS.UI
 
         #endregion
 
-        private System.ComponentModel.IContainer sjVY7fQnRC;
+        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.FlowLayoutPanel toolBarPanel;
         private System.Windows.Forms.StatusStrip statusStrip;
-        private WeifenLuo.WinFormsUI.Docking.DockPanel dDqTfCjeUl;
+        private WeifenLuo.WinFormsUI.Docking.DockPanel dockPanel;
         private System.Windows.Forms.ToolStripMenuItem 文件ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem uQpDYEmKSj;
+        private System.Windows.Forms.ToolStripMenuItem tsmNew;
         private System.Windows.Forms.ToolStripMenuItem 默认模板ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rightItem1;
         private System.Windows.Forms.ToolStripMenuItem 保存ToolStripMenuItem;
@@ -1967,34 +1967,34 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripMenuItem 视图ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tsmRulers;
         private System.Windows.Forms.ToolStripMenuItem tsmGrid;
-        private System.Windows.Forms.ToolStripMenuItem QJCDFKyQJv;
-        private System.Windows.Forms.ToolStripMenuItem Y79Dv9Cng2;
-        private System.Windows.Forms.ToolStripMenuItem oLxDmxeGSb;
+        private System.Windows.Forms.ToolStripMenuItem tsmGuides;
+        private System.Windows.Forms.ToolStripMenuItem tsmConnections;
+        private System.Windows.Forms.ToolStripMenuItem tsmPageBreaks;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
         private System.Windows.Forms.ToolStripMenuItem 显示比例ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem JTyDEAg8Qn;
-        private System.Windows.Forms.ToolStripMenuItem DnLDrHB7nL;
-        private System.Windows.Forms.ToolStripMenuItem TSZDIE4KmG;
-        private System.Windows.Forms.ToolStripMenuItem NWJDfoZCIc;
-        private System.Windows.Forms.ToolStripMenuItem YTnDaEj8kp;
-        private System.Windows.Forms.ToolStripMenuItem CEtDMHPPXK;
-        private System.Windows.Forms.ToolStripMenuItem sdiDidSVTK;
-        private System.Windows.Forms.ToolStripMenuItem DA9D9q9ocP;
-        private System.Windows.Forms.ToolStripMenuItem a4jDBr3BV4;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoom400;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoom200;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoom150;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoom100;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoom75;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoom50;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoomLast;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoomWholePage;
+        private System.Windows.Forms.ToolStripMenuItem tsmZoomPageWidth;
         private System.Windows.Forms.ToolStripMenuItem 其他ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
-        private System.Windows.Forms.ToolStripMenuItem WVrDshvmge;
-        private System.Windows.Forms.ToolStripMenuItem xJDDGeKorx;
-        private System.Windows.Forms.ToolStripMenuItem kHVDxtHjvJ;
-        private System.Windows.Forms.ToolStripMenuItem YjmDH60p5F;
+        private System.Windows.Forms.ToolStripMenuItem tsmShapesWindow;
+        private System.Windows.Forms.ToolStripMenuItem tsmPanZoomWindow;
+        private System.Windows.Forms.ToolStripMenuItem tsmCustomPropertiesWindow;
+        private System.Windows.Forms.ToolStripMenuItem tsmSizePositionWindow;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.ToolStripMenuItem 工具栏ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem c85pbIahVt;
-        private System.Windows.Forms.ToolStripMenuItem K5xpCbIAXW;
-        private System.Windows.Forms.ToolStripMenuItem Ol9p1OZgsi;
-        private System.Windows.Forms.ToolStripMenuItem Yy6pJPZCeG;
-        private System.Windows.Forms.ToolStripMenuItem Ja3pN2I9Nq;
-        private System.Windows.Forms.ToolStripMenuItem sa8p8qmmM1;
+        private System.Windows.Forms.ToolStripMenuItem tsmStandardToolbar;
+        private System.Windows.Forms.ToolStripMenuItem tsmViewToolbar;
+        private System.Windows.Forms.ToolStripMenuItem tsmTextFormatToolbar;
+        private System.Windows.Forms.ToolStripMenuItem tsmToolsToolbar;
+        private System.Windows.Forms.ToolStripMenuItem tsmShapeToolbar;
+        private System.Windows.Forms.ToolStripMenuItem tsmPowerCutToolbar;
         private System.Windows.Forms.ToolStripMenuItem 图纸管理ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 变电站ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 格式ToolStripMenuItem;
@@ -2069,9 +2069,9 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripMenuItem 复位工具栏ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator16;
         private System.Windows.Forms.ToolStripMenuItem rightItem14;
-        private System.Windows.Forms.ToolStripMenuItem yiSdYIHVWX;
+        private System.Windows.Forms.ToolStripMenuItem tsmStencils;
         private System.Windows.Forms.ToolStripMenuItem rightItem2;
-        private System.Windows.Forms.ToolStripMenuItem ksuTk8BU63;
+        private System.Windows.Forms.ToolStripMenuItem tsmEnterApprove;
         private System.Windows.Forms.ToolStripMenuItem 审核页ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator17;
         private System.Windows.Forms.ToolStripMenuItem 审核ToolStripMenuItem;
@@ -2084,7 +2084,7 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripMenuItem 启封审核ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 锁定审核ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator19;
-        private System.Windows.Forms.ToolStripMenuItem cAUdcLjeHb;
+        private System.Windows.Forms.ToolStripMenuItem tsmEmendLog;
         private System.Windows.Forms.ToolStripMenuItem 设置编辑颜色ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rightItem3;
         private System.Windows.Forms.ToolStripMenuItem 停电ToolStripMenuItem;
@@ -2098,7 +2098,7 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripMenuItem 帮助主题ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 注册ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 关于ToolStripMenuItem;
-        private System.Windows.Forms.ToolStrip kGlYutVEus;
+        private System.Windows.Forms.ToolStrip standardToolStrip;
         private System.Windows.Forms.ToolStripButton 新建ToolStripButton;
         private System.Windows.Forms.ToolStripButton 保存ToolStripButton;
         private System.Windows.Forms.ToolStripButton 打印ToolStripButton;
@@ -2113,20 +2113,20 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripButton 图纸管理ToolStripButton;
         private System.Windows.Forms.ToolStripButton 变电站ToolStripButton;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator23;
-        private System.Windows.Forms.ToolStripComboBox JVdpqNue1R;
+        private System.Windows.Forms.ToolStripComboBox cmbScale;
         private System.Windows.Forms.ToolStripButton 退出系统ToolStripButton;
-        private System.Windows.Forms.ToolStrip pUGpnwCgdJ;
+        private System.Windows.Forms.ToolStrip viewToolStrip;
         private System.Windows.Forms.ToolStripButton tsbRulers;
         private System.Windows.Forms.ToolStripButton tsbGrid;
-        private System.Windows.Forms.ToolStripButton X6mYgq74Qq;
-        private System.Windows.Forms.ToolStripButton aj8YoO2HMy;
-        private System.Windows.Forms.ToolStripButton aaYYnOmcoH;
+        private System.Windows.Forms.ToolStripButton tsbGuides;
+        private System.Windows.Forms.ToolStripButton tsbConnections;
+        private System.Windows.Forms.ToolStripButton tsbPageBreaks;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator24;
-        private System.Windows.Forms.ToolStripButton HnfYKRDqHb;
-        private System.Windows.Forms.ToolStripButton qVpYsY1rod;
-        private System.Windows.Forms.ToolStripButton pL5YGcQjZU;
-        private System.Windows.Forms.ToolStripButton i6oYxlVQpR;
-        private System.Windows.Forms.ToolStrip UeYY4a2jy6;
+        private System.Windows.Forms.ToolStripButton tsbShapesWindow;
+        private System.Windows.Forms.ToolStripButton tsbPanZoomWindow;
+        private System.Windows.Forms.ToolStripButton tsbCustomPropertiesWindow;
+        private System.Windows.Forms.ToolStripButton tsbSizePositionWindow;
+        private System.Windows.Forms.ToolStrip textFormatToolStrip;
         private System.Windows.Forms.ToolStripButton tsbCheckButton1;
         private System.Windows.Forms.ToolStripButton tsbCheckButton2;
         private System.Windows.Forms.ToolStripButton tsbCheckButton3;
@@ -2137,19 +2137,19 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripButton 左对齐ToolStripButton;
         private System.Windows.Forms.ToolStripButton 居中ToolStripButton;
         private System.Windows.Forms.ToolStripButton 右对齐ToolStripButton;
-        private System.Windows.Forms.ToolStrip kqipVgR0hB;
+        private System.Windows.Forms.ToolStrip toolsToolStrip;
         private System.Windows.Forms.ToolStripButton tsbMode4;
         private System.Windows.Forms.ToolStripButton tsbMode3;
         private System.Windows.Forms.ToolStripButton tsbMode1;
         private System.Windows.Forms.ToolStripButton tsbMode2;
-        private System.Windows.Forms.ToolStrip meEYHKfJWH;
+        private System.Windows.Forms.ToolStrip shapeToolStrip;
         private System.Windows.Forms.ToolStripButton 置于顶层ToolStripButton;
         private System.Windows.Forms.ToolStripButton 置于底层ToolStripButton;
         private System.Windows.Forms.ToolStripButton 水平翻转ToolStripButton;
         private System.Windows.Forms.ToolStripButton 垂直翻转ToolStripButton;
         private System.Windows.Forms.ToolStripButton 向右旋转ToolStripButton;
-        private System.Windows.Forms.ToolStrip OUapfurTSj;
-        private System.Windows.Forms.ToolStripButton sGjTZV7HZN;
+        private System.Windows.Forms.ToolStrip powerCutToolStrip;
+        private System.Windows.Forms.ToolStripButton tsbPowerCut;
         private System.Windows.Forms.ToolStripStatusLabel lblStatus;
         private System.Windows.Forms.ContextMenuStrip shapeActionMenu;
         private System.Windows.Forms.ToolStripMenuItem 用电用户ToolStripMenuItem;
@@ -2161,23 +2161,23 @@ namespace MELNEMEX.EDNMS.UI
         private System.Windows.Forms.ToolStripSeparator toolStripSeparatorShapeAction;
         private System.Windows.Forms.ToolStripMenuItem 操作日志ToolStripMenuItem;
 
-        private List<string> oJ8YLabNGS;
-        private VisioForm Ieddo8tn4q;
-        private FrmImageManage jFudnSc6QK;
-        internal FrmSubstation kaFdKUo5Gt;
-        private VisioImageBLL MtbdsbIWg6;
-        private StencilBLL FUxdGKIvUt;
-        private SubstationBLL EJndxmbyPq;
-        private AssetsConfigBLL FBwdHCfnaT;
-        private ApproveBLL S9GdRkJbum;
-        private PowerCutBLL gILdAxrM8d;
-        private LineLossBLL YFtd5XRgUI;
-        private PowerUserBLL Lv6dFUJHUQ;
-        private DropdownListBLL aHwdvKcMhd;
-        private EmendLogBLL NkddmSdOTb;
-        private MELNEMEX.Framework.Commons.AppConfig aYjd2qaVLf;
-        private string rKcd6iTGbC;
-        private string aSDdEPx8Qg;
+        private List<string> assetNames;
+        private VisioForm visioForm;
+        private FrmImageManage frmImageManage;
+        internal FrmSubstation frmSubstation;
+        private VisioImageBLL visioImageBLL;
+        private StencilBLL stencilBLL;
+        private SubstationBLL substationBLL;
+        private AssetsConfigBLL assetsConfigBLL;
+        private ApproveBLL approveBLL;
+        private PowerCutBLL powerCutBLL;
+        private LineLossBLL lineLossBLL;
+        private PowerUserBLL powerUserBLL;
+        private DropdownListBLL dropdownListBLL;
+        private EmendLogBLL emendLogBLL;
+        private MELNEMEX.Framework.Commons.AppConfig appConfig;
+        private string unusedText;
+        private string modeName;
         private VisioManager visioManager = new VisioManager();
 
         /// <summary>

@@ -54,14 +54,14 @@ namespace MELNEMEX.EDNMS.UI
 
         private void RefreshViewButtons()
         {
-            X6mYgq74Qq.Checked = ToBool(VisWindow.ShowGuides);
-            QJCDFKyQJv.Checked = ToBool(VisWindow.ShowGuides);
+            tsbGuides.Checked = ToBool(VisWindow.ShowGuides);
+            tsmGuides.Checked = ToBool(VisWindow.ShowGuides);
             tsbGrid.Checked = ToBool(VisWindow.ShowGrid);
             tsmGrid.Checked = ToBool(VisWindow.ShowGrid);
-            aj8YoO2HMy.Checked = ToBool(VisWindow.ShowConnectPoints);
-            Y79Dv9Cng2.Checked = ToBool(VisWindow.ShowConnectPoints);
-            aaYYnOmcoH.Checked = ToBool(VisWindow.ShowPageBreaks);
-            oLxDmxeGSb.Checked = ToBool(VisWindow.ShowPageBreaks);
+            tsbConnections.Checked = ToBool(VisWindow.ShowConnectPoints);
+            tsmConnections.Checked = ToBool(VisWindow.ShowConnectPoints);
+            tsbPageBreaks.Checked = ToBool(VisWindow.ShowPageBreaks);
+            tsmPageBreaks.Checked = ToBool(VisWindow.ShowPageBreaks);
             tsbRulers.Checked = ToBool(VisWindow.ShowRulers);
             tsmRulers.Checked = ToBool(VisWindow.ShowRulers);
 
@@ -162,7 +162,7 @@ namespace MELNEMEX.EDNMS.UI
 
             if (!Portal.gc.gIsLocked)
             {
-                MtbdsbIWg6.UnLockImage(Portal.gc.gVisioImage.VisioID);
+                visioImageBLL.UnLockImage(Portal.gc.gVisioImage.VisioID);
             }
 
             visioManager.Release(VisApplication);

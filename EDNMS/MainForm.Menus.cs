@@ -5,56 +5,56 @@ namespace MELNEMEX.EDNMS.UI
 {
     public partial class MainForm : Form
     {
-        private void ViewRulers_Click(object e, EventArgs n)
+        private void ViewGuides_Click(object e, EventArgs n)
         {
-            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1041);
+            RunVisioCommand(Microsoft.Office.Interop.Visio.VisUICmds.visCmdViewGuides);
             bool isChecked = ToBool(VisWindow.ShowGuides);
-            X6mYgq74Qq.Checked = isChecked;
-            QJCDFKyQJv.Checked = isChecked;
+            tsbGuides.Checked = isChecked;
+            tsmGuides.Checked = isChecked;
         }
 
-        private void ViewGrid_Click(object e, EventArgs n)
+        private void ViewConnections_Click(object e, EventArgs n)
         {
-            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1042);
+            RunVisioCommand(Microsoft.Office.Interop.Visio.VisUICmds.visCmdViewConnections);
             bool isChecked = ToBool(VisWindow.ShowConnectPoints);
-            aj8YoO2HMy.Checked = isChecked;
-            Y79Dv9Cng2.Checked = isChecked;
+            tsbConnections.Checked = isChecked;
+            tsmConnections.Checked = isChecked;
         }
 
         private void ViewPageBreaks_Click(object e, EventArgs n)
         {
-            RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1509);
+            RunVisioCommand(Microsoft.Office.Interop.Visio.VisUICmds.visCmdViewPageBreaks);
             bool isChecked = ToBool(VisWindow.ShowPageBreaks);
-            aaYYnOmcoH.Checked = isChecked;
-            oLxDmxeGSb.Checked = isChecked;
+            tsbPageBreaks.Checked = isChecked;
+            tsmPageBreaks.Checked = isChecked;
         }
 
         private void ToggleCommand1669_Click(object e, EventArgs n)
         {
             RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1669);
-            HnfYKRDqHb.Checked = !HnfYKRDqHb.Checked;
-            WVrDshvmge.Checked = !WVrDshvmge.Checked;
+            tsbShapesWindow.Checked = !tsbShapesWindow.Checked;
+            tsmShapesWindow.Checked = !tsmShapesWindow.Checked;
         }
 
         private void ToggleCommand1653_Click(object e, EventArgs n)
         {
             RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1653);
-            qVpYsY1rod.Checked = !qVpYsY1rod.Checked;
-            xJDDGeKorx.Checked = !xJDDGeKorx.Checked;
+            tsbPanZoomWindow.Checked = !tsbPanZoomWindow.Checked;
+            tsmPanZoomWindow.Checked = !tsmPanZoomWindow.Checked;
         }
 
         private void ToggleCommand1658_Click(object e, EventArgs n)
         {
             RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1658);
-            pL5YGcQjZU.Checked = !pL5YGcQjZU.Checked;
-            kHVDxtHjvJ.Checked = !kHVDxtHjvJ.Checked;
+            tsbCustomPropertiesWindow.Checked = !tsbCustomPropertiesWindow.Checked;
+            tsmCustomPropertiesWindow.Checked = !tsmCustomPropertiesWindow.Checked;
         }
 
         private void ToggleCommand1670_Click(object e, EventArgs n)
         {
             RunVisioCommand((Microsoft.Office.Interop.Visio.VisUICmds)1670);
-            i6oYxlVQpR.Checked = !i6oYxlVQpR.Checked;
-            YjmDH60p5F.Checked = !YjmDH60p5F.Checked;
+            tsbSizePositionWindow.Checked = !tsbSizePositionWindow.Checked;
+            tsmSizePositionWindow.Checked = !tsmSizePositionWindow.Checked;
         }
 
         private void menuImageManage_Click(object e, EventArgs n)
@@ -189,22 +189,22 @@ namespace MELNEMEX.EDNMS.UI
 
         private void btnImageManage_Click(object e, EventArgs n)
         {
-            if (!jFudnSc6QK.IsHidden)
+            if (!frmImageManage.IsHidden)
             {
-                jFudnSc6QK.Activate();
+                frmImageManage.Activate();
                 return;
             }
-            jFudnSc6QK.Show(dDqTfCjeUl);
+            frmImageManage.Show(dockPanel);
         }
 
         private void btnSubstation_Click(object e, EventArgs n)
         {
-            if (!kaFdKUo5Gt.IsHidden)
+            if (!frmSubstation.IsHidden)
             {
-                kaFdKUo5Gt.Activate();
+                frmSubstation.Activate();
                 return;
             }
-            kaFdKUo5Gt.Show(dDqTfCjeUl);
+            frmSubstation.Show(dockPanel);
         }
 
         private void SaveImage_Click(object e, EventArgs n)
@@ -315,20 +315,20 @@ namespace MELNEMEX.EDNMS.UI
 
         private void cmbScale_SelectedIndexChanged(object e, EventArgs n)
         {
-            SelectZoom(JVdpqNue1R.Text);
+            SelectZoom(cmbScale.Text);
         }
 
-        private void cmbScale_KeyDown(object e, KeyEventArgs n)
+        private void cmbScale_KeyDown(object sender, KeyEventArgs e)
         {
-            if (n.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
-                SelectZoom(JVdpqNue1R.Text);
+                SelectZoom(cmbScale.Text);
             }
         }
 
-        private void ScaleMenuItem_Click(object e, EventArgs n)
+        private void ScaleMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem menuItem = (ToolStripMenuItem)e;
+            ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
             SelectZoom(menuItem.Text);
         }
     }

@@ -29,7 +29,7 @@ namespace MELNEMEX.EDNMS.UI
 
             AddOperationLog(shape);
 
-            string strType = (string)CommonHelper.ShapeHelper.GetShapeProperty(shape, "DeviceType");
+            string strType = CommonHelper.ShapeHelper.GetShapeProperty(shape, "DeviceType");
             string strTitle = string.Empty;
 
             switch (strType)
@@ -75,9 +75,8 @@ namespace MELNEMEX.EDNMS.UI
         /// <param name="shape"></param>
         private void AddOperationLog(Shape shape)
         {
-            string shapeName = (string)CommonHelper.ShapeHelper.GetShapeProperty(shape, "Name");
-            bool result = string.IsNullOrEmpty(shapeName);
-            if (result)
+            string shapeName = CommonHelper.ShapeHelper.GetShapeProperty(shape, "Name");
+            if (string.IsNullOrEmpty(shapeName))
             {
                 return;
             }
@@ -96,7 +95,7 @@ namespace MELNEMEX.EDNMS.UI
                 CommonHelper.ShapeHelper.SetShapeProperty(shape, "ShapeKey", shapeLogInfo.ShapeGuid);
                 CommonHelper.ShapeHelper.SetShapeProperty(shape, "Creator", Portal.gc.gLoginUser.UserName);
                 CommonHelper.ShapeHelper.SetShapeProperty(shape, "CreateTime", DateTime.Now.ToString());
-                aHwdvKcMhd.UpdateDropdownListValue(shape);
+                dropdownListBLL.UpdateDropdownListValue(shape);
             }
             else
             {
@@ -122,9 +121,9 @@ namespace MELNEMEX.EDNMS.UI
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (sjVY7fQnRC != null))
+            if (disposing && (components != null))
             {
-                sjVY7fQnRC.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

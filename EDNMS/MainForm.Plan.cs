@@ -19,11 +19,11 @@ namespace MELNEMEX.EDNMS.UI
         private const string CommandShapeStatus = "ShapeStatus";
         private const string CommandSameTower = "SameTower";
 
-        private void MarketCommand_Click(object e, EventArgs n)
+        private void MarketCommand_Click(object sender, EventArgs e)
         {
             Application app = VisApplication;
-            Shape clickShape = (Shape)e;
-            MarketEventArgs evt = n as MarketEventArgs;
+            Shape clickShape = (Shape)sender;
+            MarketEventArgs evt = e as MarketEventArgs;
             string url = (string)evt.Id;
             string command = string.Empty;
             string devicename = string.Empty;
@@ -56,9 +56,9 @@ namespace MELNEMEX.EDNMS.UI
                     if (win.Selection.Count != 1)
                         return;
                     sh = win.Selection[1];
-                    devicename = (string)sh.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
-                    deviceid = (string)sh.get_Cells(DMSProperties.DeviceID).ResultStr[VisUnitCodes.visUnitsString];
-                    devType = (string)sh.get_Cells(DMSProperties.DeviceType).ResultStr[VisUnitCodes.visUnitsString];
+                    devicename = sh.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
+                    deviceid = sh.get_Cells(DMSProperties.DeviceID).ResultStr[VisUnitCodes.visUnitsString];
+                    devType = sh.get_Cells(DMSProperties.DeviceType).ResultStr[VisUnitCodes.visUnitsString];
                     if (string.IsNullOrEmpty(devicename))
                     {
                         MessageUtil.ShowWarning("设备名称不能为空！");
@@ -81,7 +81,7 @@ namespace MELNEMEX.EDNMS.UI
                     completed = false;
                     if (mode < 1)
                     {
-                        completed = gILdAxrM8d.IsProcessCompleted(app, sh);
+                        completed = powerCutBLL.IsProcessCompleted(app, sh);
                     }
                     else
                     {
@@ -96,12 +96,12 @@ namespace MELNEMEX.EDNMS.UI
                         {
                             PowerPlanStepInfo item = new PowerPlanStepInfo();
                             item.OperationTime = frm.Datetime;
-                            item.ShapeName = (string)clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
-                            item.ShapeGUID = (string)clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
-                            item.ShapeType = (string)clickShape.get_Cells(DMSProperties.DeviceAlias).ResultStr[VisUnitCodes.visUnitsString];
-                            item.OperationType = (string)clickShape.get_Cells(DMSProperties.SwitchStatus).ResultStr[VisUnitCodes.visUnitsString] == "1" ? "合" : "分";
+                            item.ShapeName = clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString];
+                            item.ShapeGUID = clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
+                            item.ShapeType = clickShape.get_Cells(DMSProperties.DeviceAlias).ResultStr[VisUnitCodes.visUnitsString];
+                            item.OperationType = clickShape.get_Cells(DMSProperties.SwitchStatus).ResultStr[VisUnitCodes.visUnitsString] == "1" ? "合" : "分";
                             Portal.gc.gSwithOperation.Add(item);
-                            completed = gILdAxrM8d.IsProcessCompleted(app, sh);
+                            completed = powerCutBLL.IsProcessCompleted(app, sh);
                         }
                     }
                     app.ShowChanges = true;
@@ -115,7 +115,7 @@ namespace MELNEMEX.EDNMS.UI
                     if (EdmsHelper.IsPlanWindow(VisWindow))
                     {
                         app.ShowChanges = false;
-                        completed = gILdAxrM8d.IsProcessCompleted(app, null);
+                        completed = powerCutBLL.IsProcessCompleted(app, null);
                         app.ShowChanges = true;
                         if (!completed)
                         {
@@ -141,15 +141,15 @@ namespace MELNEMEX.EDNMS.UI
                     if (app.ActiveWindow.Selection.Count < 1)
                         return;
                     sh = app.ActiveWindow.Selection[1];
-                    string towerName = (string)sh.get_Cells(DMSProperties.TowerName).ResultStr[VisUnitCodes.visUnitsString];
+                    string towerName = sh.get_Cells(DMSProperties.TowerName).ResultStr[VisUnitCodes.visUnitsString];
                     if (string.IsNullOrEmpty(towerName))
                     {
                         MessageUtil.ShowWarning("未设置杆塔信息！");
                         return;
                     }
                     FrmSameTower frmModel = new FrmSameTower();
-                    frmModel.ShapeGUID = (string)sh.get_Cells(MarketProperties.ShapeGUID).ResultStr[VisUnitCodes.visUnitsString];
-                    frmModel.ShapeDeviceType = (string)sh.get_Cells(DMSProperties.DeviceType).ResultStr[VisUnitCodes.visUnitsString];
+                    frmModel.ShapeGUID = sh.get_Cells(MarketProperties.ShapeGUID).ResultStr[VisUnitCodes.visUnitsString];
+                    frmModel.ShapeDeviceType = sh.get_Cells(DMSProperties.DeviceType).ResultStr[VisUnitCodes.visUnitsString];
                     frmModel.ShowDialog();
                     break;
 
@@ -186,19 +186,19 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
-        private void ShapeOperationLog_Click(object e, EventArgs n)
+        private void ShapeOperationLog_Click(object sender, EventArgs e)
         {
-            Shape clickShape = (Shape)e;
+            Shape clickShape = (Shape)sender;
             string shapeID = string.Empty;
             string value = string.Empty;
-            shapeID = (string)clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
-            value = (string)clickShape.get_Cells(DMSProperties.ExtensionProperty).ResultStr[VisUnitCodes.visUnitsString];
+            shapeID = clickShape.get_Cells(DMSProperties.ShapeID).ResultStr[VisUnitCodes.visUnitsString];
+            value = clickShape.get_Cells(DMSProperties.ExtensionProperty).ResultStr[VisUnitCodes.visUnitsString];
             if (!IsShapeLogEnabled(shapeID))
                 return;
 
             ShapeLogInfo shapelog = new ShapeLogInfo();
             shapelog.ShapeID = shapeID;
-            shapelog.ShapeGuid = (string)clickShape.get_Cells(DMSProperties.DeviceID).ResultStr[VisUnitCodes.visUnitsString];
+            shapelog.ShapeGuid = clickShape.get_Cells(DMSProperties.DeviceID).ResultStr[VisUnitCodes.visUnitsString];
             shapelog.ShapeType = EdmsHelper.GetOperationType(clickShape);
             shapelog.ShapeName = CommonUtil.ObjToStr(clickShape.get_Cells(DMSProperties.DeviceName).ResultStr[VisUnitCodes.visUnitsString]);
             if (string.IsNullOrEmpty(clickShape.Text))

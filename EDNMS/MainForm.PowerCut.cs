@@ -58,9 +58,9 @@ namespace MELNEMEX.EDNMS.UI
             }
 
             Shape pageSheet = VisDocument.Pages[1].PageSheet;
-            if (pageSheet.get_CellExistsU("User.PowerCutState", 0) == 0)
+            if (pageSheet.get_CellExistsU("User.PowerCutState", (short)VisExistsFlags.visExistsAnywhere) == 0)
             {
-                pageSheet.AddNamedRow((short)VisSectionIndices.visSectionUser, "PowerCutState", 0);
+                pageSheet.AddNamedRow((short)VisSectionIndices.visSectionUser, "PowerCutState", (short)VisRowTags.visTagDefault);
             }
             Cell cell = VisDocument.Pages[1].PageSheet.CellsU["User.PowerCutState"];
             int state = cell.ResultInt[(short)VisUnitCodes.visNumber, 0];
@@ -74,7 +74,7 @@ namespace MELNEMEX.EDNMS.UI
                 report.ShowDialog();
                 Portal.gc.gCutDateTime.Clear();
                 Portal.gc.gSwithOperation.Clear();
-                gILdAxrM8d.ClearPowerCutPlanData();
+                powerCutBLL.ClearPowerCutPlanData();
                 Lock(VisApplication, true);
             }
             else
@@ -95,11 +95,11 @@ namespace MELNEMEX.EDNMS.UI
                     cell.FormulaU = "1";
                     Portal.gc.gCutDateTime.Clear();
                     Portal.gc.gSwithOperation.Clear();
-                    gILdAxrM8d.ClearPowerCutPlanData();
+                    powerCutBLL.ClearPowerCutPlanData();
                     Portal.gc.gCutDateTime.Add(frm.InputTime);
-                    if (gILdAxrM8d.PowerCutAnalyzing(VisApplication))
+                    if (powerCutBLL.PowerCutAnalyzing(VisApplication))
                     {
-                        gILdAxrM8d.SavePowerCutEquipment();
+                        powerCutBLL.SavePowerCutEquipment();
                     }
                 }
                 else if (state == 1)
@@ -111,9 +111,9 @@ namespace MELNEMEX.EDNMS.UI
                 if (frm.IsResumePower)
                 {
                     Portal.gc.gEndPowerCutTime = frm.InputTime;
-                    if (gILdAxrM8d.PowerCutAnalyzing(VisApplication))
+                    if (powerCutBLL.PowerCutAnalyzing(VisApplication))
                     {
-                        gILdAxrM8d.SavePowerCutEquipment();
+                        powerCutBLL.SavePowerCutEquipment();
                     }
                 }
                 else
@@ -124,15 +124,15 @@ namespace MELNEMEX.EDNMS.UI
 
             if (state == 1)
             {
-                sGjTZV7HZN.Text = "停电报告";
+                tsbPowerCut.Text = "停电报告";
             }
             else if (state == 0)
             {
-                sGjTZV7HZN.Text = "恢复送电";
+                tsbPowerCut.Text = "恢复送电";
             }
             else
             {
-                sGjTZV7HZN.Text = "停电";
+                tsbPowerCut.Text = "停电";
             }
         }
 
@@ -147,8 +147,8 @@ namespace MELNEMEX.EDNMS.UI
             }
             foreach (Shape shape in window.Selection)
             {
-                if (shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.LineLossModel.EquipGuid, 0) == 0
-                    || shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.LineLossModel.EquipCode, 0) == 0)
+                if (shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.LineLossModel.EquipGuid, (short)VisExistsFlags.visExistsAnywhere) == 0
+                    || shape.get_CellExistsU(MELNEMEX.EDNMS.VOL.VisioHelper.LineLossModel.EquipCode, (short)VisExistsFlags.visExistsAnywhere) == 0)
                 {
                     return false;
                 }
@@ -200,12 +200,11 @@ namespace MELNEMEX.EDNMS.UI
             {
                 try
                 {
-                    bool obValue = gILdAxrM8d.PowerCutAnalyzing(VisApplication);
-                    if (!obValue)
+                    if (!powerCutBLL.PowerCutAnalyzing(VisApplication))
                     {
                         MessageDialog.ShowErrorMessage("初始化数据失败.");
                     }
-                    else if (YFtd5XRgUI.AnalyzeLineLoss(VisApplication))
+                    else if (lineLossBLL.AnalyzeLineLoss(VisApplication))
                     {
                         FrmLineLossOption opt = new FrmLineLossOption();
                         opt.IsPJDL = false;
@@ -234,12 +233,11 @@ namespace MELNEMEX.EDNMS.UI
             {
                 try
                 {
-                    bool obValue = gILdAxrM8d.PowerCutAnalyzing(VisApplication);
-                    if (!obValue)
+                    if (!powerCutBLL.PowerCutAnalyzing(VisApplication))
                     {
                         MessageDialog.ShowErrorMessage("初始化数据失败.");
                     }
-                    else if (YFtd5XRgUI.AnalyzeLineLoss(VisApplication))
+                    else if (lineLossBLL.AnalyzeLineLoss(VisApplication))
                     {
                         FrmLineLossOption opt = new FrmLineLossOption();
                         opt.IsPJDL = true;

@@ -36,7 +36,7 @@ namespace MELNEMEX.EDNMS.UI
                 }
 
                 string visioName = frmNew.txtVisioName.Text.Trim();
-                if (MtbdsbIWg6.ExistByName(visioName))
+                if (visioImageBLL.ExistByName(visioName))
                 {
                     return isTrue;
                 }
@@ -45,17 +45,17 @@ namespace MELNEMEX.EDNMS.UI
                 Portal.gc.gVisioImage.Substation.StationID = frmNew.cmbSubstation.SelectedValue.ToString();
             }
 
-            Portal.gc.gVisioPageInfo = MtbdsbIWg6.GetVisioPageProperties(VisDocument);
+            Portal.gc.gVisioPageInfo = visioImageBLL.GetVisioPageProperties(VisDocument);
             try
             {
                 QSYChange();
-                isTrue = this.MtbdsbIWg6.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, Portal.gc.gVisioTemplateFilePath,
+                isTrue = this.visioImageBLL.SaveDrawing(Portal.gc.gVisioImage, VisDocument, VisWindow, Portal.gc.gVisioTemplateFilePath,
                       Portal.gc.gVisioPageInfo, Portal.gc.gShapes, Portal.gc.gOperationLog.ShapeTypeCollection, Portal.gc.gLoginUser, ApproveType.未知);
                 if (isTrue == true)
                 {
                     Portal.gc.gVisioImage.VisioStatus = VisioStatus.Open;
                     MessageUtil.ShowTips("保存画面成功！");
-                    jFudnSc6QK.RefreshTreeView();
+                    frmImageManage.RefreshTreeView();
                 }
             }
             catch (Exception ex)
@@ -89,16 +89,16 @@ namespace MELNEMEX.EDNMS.UI
             UpdateMasterMenuItems();// 刷新模具菜单List集合
             QSYChange();
             RefreshSelectionButtons();
-            vvHuSt8ca(VisApplication, VisDocument);
+            AttachDocumentEvents(VisApplication, VisDocument);
             foreach (string fileName in Portal.gc.gVisioImage.StencilsFileNames)
-                FUxdGKIvUt.OpenStencileDocumentRead(VisApplication, Portal.gc.gStencileFileBasePath, fileName);
+                stencilBLL.OpenStencileDocumentRead(VisApplication, Portal.gc.gStencileFileBasePath, fileName);
             VisDocument.Saved = true;
         }
 
         public void UpdateMasterMenuItems()
         {
             ToolStripMenuItem stencilItem;
-            this.yiSdYIHVWX.DropDownItems.Clear();
+            this.tsmStencils.DropDownItems.Clear();
             stencilItem = null;
             foreach (StencilInfo msm in Portal.gc.gVisioImage.Stencils)//更新模具菜单List
             {
@@ -107,7 +107,7 @@ namespace MELNEMEX.EDNMS.UI
                 stencilItem.Text = msm.DisplayName;
                 stencilItem.Checked = true;
                 stencilItem.Click += new EventHandler(this.StencilMenuItem_Click);
-                this.yiSdYIHVWX.DropDownItems.Add(stencilItem);
+                this.tsmStencils.DropDownItems.Add(stencilItem);
             }
         }
 
@@ -122,25 +122,25 @@ namespace MELNEMEX.EDNMS.UI
             if (VisioLibrary.VisioUtility.IsStencilOpened(this.VisApplication, stencilItem.Tag.ToString()) == false)
             {
                 stencilItem.Checked = true;
-                this.FUxdGKIvUt.OpenStencileDocumentRead(this.VisApplication, Portal.gc.gStencileFileBasePath, stencilItem.Tag.ToString());
+                this.stencilBLL.OpenStencileDocumentRead(this.VisApplication, Portal.gc.gStencileFileBasePath, stencilItem.Tag.ToString());
             }
             else
             {
                 stencilItem.Checked = false;
-                this.FUxdGKIvUt.CloseStencileDocument(this.VisApplication, stencilItem.Tag.ToString());
+                this.stencilBLL.CloseStencileDocument(this.VisApplication, stencilItem.Tag.ToString());
             }
         }
 
         public void CreateNewTemplateItem()
         {
-            List<TemplateInfo> listTpl = this.MtbdsbIWg6.GetAllTemplates();
+            List<TemplateInfo> listTpl = this.visioImageBLL.GetAllTemplates();
             ToolStripMenuItem menuItemRoot = null;
             foreach (TemplateInfo tplInfo in listTpl)
             {
                 menuItemRoot = new ToolStripMenuItem(tplInfo.TemplateName, null, new EventHandler(this.New_Click));
                 menuItemRoot.Tag = tplInfo.TemplateID;
                 menuItemRoot.Name = tplInfo.TemplateID.ToString();
-                this.uQpDYEmKSj.DropDownItems.Add(menuItemRoot);
+                this.tsmNew.DropDownItems.Add(menuItemRoot);
             }
         }
     }

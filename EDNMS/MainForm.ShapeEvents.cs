@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using MELNEMEX.EDNMS.UI.Visio;
-using WeifenLuo.WinFormsUI.Docking;
-using log4net;
 using Microsoft.Office.Interop.Visio;
 using VisLibrary = Microsoft.Office.Interop.Visio;
 using MELNEMEX.EDNMS.Entity;
@@ -16,7 +14,7 @@ namespace MELNEMEX.EDNMS.UI
         /// <summary>
         /// 挂接图纸的图元事件: 单元格修改写图元操作日志, 文字修改填图元名称, 删除图元写删除日志
         /// </summary>
-        private void vvHuSt8ca(VisLibrary.Application visApp, VisLibrary.Document visDocument)
+        private void AttachDocumentEvents(VisLibrary.Application visApp, VisLibrary.Document visDocument)
         {
             visDocument.CellChanged += delegate (VisLibrary.Cell cell) { Shape_Change(cell, EventArgs.Empty); };
             visDocument.TextChanged += delegate (VisLibrary.Shape shape) { Shape_AfterTextChange(shape, EventArgs.Empty); };
@@ -28,8 +26,8 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private void Shape_BeforeDelete(VisLibrary.Shape pShape)
         {
-            string strGuid = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.EquipGuid");
-            string masterName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Type");
+            string strGuid = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.EquipGuid");
+            string masterName = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Type");
             if (!Guid.TryParse(strGuid, out Guid guid) || string.IsNullOrEmpty(masterName))
             {
                 return;
@@ -38,7 +36,7 @@ namespace MELNEMEX.EDNMS.UI
             ShapeLogInfo log = new ShapeLogInfo();
             log.ShapeGuid = strGuid;
             log.ShapeID = pShape.ID.ToString();
-            log.ShapeName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Name");
+            log.ShapeName = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Name");
             log.ShapeType = masterName;
             log.ShapeStatus = ShapeStatus.DeleteShape;
             Portal.gc.gOperationLog.AddLog(log);
@@ -61,15 +59,15 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            pShape = (VisLibrary.Shape)cell.Shape;
+            pShape = cell.Shape;
 
-            strGuid = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.EquipGuid");
+            strGuid = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.EquipGuid");
             if (!Guid.TryParse(strGuid, out Guid guid))
             {
                 return;
             }
 
-            masterName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Type");
+            masterName = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Type");
             if (string.IsNullOrEmpty(masterName))
             {
                 return;
@@ -78,7 +76,7 @@ namespace MELNEMEX.EDNMS.UI
             log = new ShapeLogInfo();
             log.ShapeGuid = strGuid;
             log.ShapeID = pShape.ID.ToString();
-            log.ShapeName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Name");
+            log.ShapeName = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "Prop.Name");
 
             if (string.IsNullOrWhiteSpace(pShape.Text))
             {
@@ -105,8 +103,8 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            value1 = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_COMPARE_1");
-            value2 = (string)VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_COMPARE_2");
+            value1 = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_COMPARE_1");
+            value2 = VisioLibrary.VisioUtility.GetShapeCellValue(pShape, "CELL_COMPARE_2");
             if (value1 == Portal.gc.gVisioImage.VisioName.Trim() && value2 == Portal.gc.gVisioImage.VisioName.ToUpper())
             {
                 return;

@@ -26,7 +26,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             get
             {
-                return (Microsoft.Office.Interop.Visio.Application)this.Ieddo8tn4q.ctrlDrawing.Document.Application;
+                return this.visioForm.ctrlDrawing.Document.Application;
             }
         }
 
@@ -36,7 +36,7 @@ namespace MELNEMEX.EDNMS.UI
         [System.CLSCompliant(false)]
         public Microsoft.Office.Interop.Visio.Window VisWindow
         {
-            get { return (Microsoft.Office.Interop.Visio.Window)this.Ieddo8tn4q.ctrlDrawing.Document.Application.ActiveWindow; }
+            get { return this.visioForm.ctrlDrawing.Document.Application.ActiveWindow; }
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace MELNEMEX.EDNMS.UI
         {
             get
             {
-                return (Microsoft.Office.Interop.Visio.Document)this.Ieddo8tn4q.ctrlDrawing.Document.Application.ActiveDocument;
+                return this.visioForm.ctrlDrawing.Document.Application.ActiveDocument;
             }
         }
         /// <summary>
@@ -58,13 +58,13 @@ namespace MELNEMEX.EDNMS.UI
         [System.CLSCompliant(false)]
         public AxDrawingControl CtrlDrawing
         {
-            get { return this.Ieddo8tn4q.ctrlDrawing; }
+            get { return this.visioForm.ctrlDrawing; }
         }
         #endregion
         #region constructor
         public MainForm()
         {
-            this.oJ8YLabNGS = new List<string>(new string[]
+            this.assetNames = new List<string>(new string[]
             {
                 "门",
                 "窗",
@@ -103,30 +103,30 @@ namespace MELNEMEX.EDNMS.UI
                 "配线柜",
                 "总机柜"
             });
-            this.sjVY7fQnRC = null;
-            this.Ieddo8tn4q = new VisioForm();
-            this.jFudnSc6QK = new FrmImageManage();
-            this.kaFdKUo5Gt = new FrmSubstation();
-            MtbdsbIWg6 = new VisioImageBLL();
-            FUxdGKIvUt = new StencilBLL();
-            EJndxmbyPq = new SubstationBLL();
-            FBwdHCfnaT = new AssetsConfigBLL();
-            S9GdRkJbum = new ApproveBLL();
-            gILdAxrM8d = new PowerCutBLL();
-            YFtd5XRgUI = new LineLossBLL();
-            Lv6dFUJHUQ = new PowerUserBLL();
-            aHwdvKcMhd = new DropdownListBLL();
-            NkddmSdOTb = new EmendLogBLL();
-            aYjd2qaVLf = new MELNEMEX.Framework.Commons.AppConfig();
-            rKcd6iTGbC = string.Empty;
-            aSDdEPx8Qg = string.Empty;
+            this.components = null;
+            this.visioForm = new VisioForm();
+            this.frmImageManage = new FrmImageManage();
+            this.frmSubstation = new FrmSubstation();
+            visioImageBLL = new VisioImageBLL();
+            stencilBLL = new StencilBLL();
+            substationBLL = new SubstationBLL();
+            assetsConfigBLL = new AssetsConfigBLL();
+            approveBLL = new ApproveBLL();
+            powerCutBLL = new PowerCutBLL();
+            lineLossBLL = new LineLossBLL();
+            powerUserBLL = new PowerUserBLL();
+            dropdownListBLL = new DropdownListBLL();
+            emendLogBLL = new EmendLogBLL();
+            appConfig = new MELNEMEX.Framework.Commons.AppConfig();
+            unusedText = string.Empty;
+            modeName = string.Empty;
             this.PrintDocument = new PrintDocument();
 
-            LmiNBOo2u();
-            this.dDqTfCjeUl.DocumentStyle = DocumentStyle.DockingWindow;
-            this.Ieddo8tn4q.Show(this.dDqTfCjeUl);
-            this.kaFdKUo5Gt.Show(this.dDqTfCjeUl);
-            this.jFudnSc6QK.Show(this.dDqTfCjeUl);
+            InitializeComponent();
+            this.dockPanel.DocumentStyle = DocumentStyle.DockingWindow;
+            this.visioForm.Show(this.dockPanel);
+            this.frmSubstation.Show(this.dockPanel);
+            this.frmImageManage.Show(this.dockPanel);
 
             Splasher.Status = "Loading document...";
             System.Threading.Thread.Sleep(100);
@@ -145,7 +145,7 @@ namespace MELNEMEX.EDNMS.UI
             Portal.gc.gAppMsgboxTitle = config.AppMsgboxTitle;
             Portal.gc.gAppUnit = config.AppUnit;
 
-            Portal.gc.gShapes = FBwdHCfnaT.GetSumConfig();
+            Portal.gc.gShapes = assetsConfigBLL.GetSumConfig();
 
             InitCheckButtons();
             ApplyPermissions();
@@ -180,13 +180,13 @@ namespace MELNEMEX.EDNMS.UI
 
         private void ctrlDrawing_SelectionChanged(object sender, AxMicrosoft.Office.Interop.VisOcx.EVisOcx_SelectionChangedEvent e) {
             RefreshSelectionButtons();
-            string customName = this.aSDdEPx8Qg;
+            string customName = this.modeName;
             bool p_noShape;
             if (customName == Portal.gc.gBlackLineLabName || customName == Portal.gc.gBlackFrameLabName) {
                 p_noShape = VisWindow.Selection.Count <= 0;
                 if (!p_noShape) {
-                    this.MtbdsbIWg6.SaveSearchResult(Portal.gc.gLoginUser.LoginIP, VisWindow);
-                    ResetApproveMenu(this.aSDdEPx8Qg == Portal.gc.gBlack_SwitchLabName);
+                    this.visioImageBLL.SaveSearchResult(Portal.gc.gLoginUser.LoginIP, VisWindow);
+                    ResetApproveMenu(this.modeName == Portal.gc.gBlack_SwitchLabName);
                     FrmSearchResult frm = new FrmSearchResult();
                     frm.ShowDialog();
                 }
@@ -197,10 +197,10 @@ namespace MELNEMEX.EDNMS.UI
                 return;
             }
 
-            Microsoft.Office.Interop.Visio.Shape shape = (Microsoft.Office.Interop.Visio.Shape)VisWindow.Selection[1];
-            aHwdvKcMhd.UpdateDropdownListValue(shape);
+            Microsoft.Office.Interop.Visio.Shape shape = VisWindow.Selection[1];
+            dropdownListBLL.UpdateDropdownListValue(shape);
 
-            customName = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "Prop.Label.Prompt");
+            customName = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "Prop.Label.Prompt");
 
             switch (customName) {
                 case "Type01":
@@ -213,9 +213,9 @@ namespace MELNEMEX.EDNMS.UI
                 case "Type08":
                 case "Type09":
                 case "Type10":
-                    string labelVoltage = (string)VisioLibrary.VisioUtility.GetShapeCellValue(shape, "Prop.LabelVoltage");
+                    string labelVoltage = VisioLibrary.VisioUtility.GetShapeCellValue(shape, "Prop.LabelVoltage");
                     string menuText = labelVoltage == "0" ? "StateB" : "StateA";
-                    menuText = (string)VisioLibrary.VisioUtility.StringToFormulaForString("Menu" + menuText);
+                    menuText = VisioLibrary.VisioUtility.StringToFormulaForString("Menu" + menuText);
                     shape.get_CellsSRC((short)VisSectionIndices.visSectionAction, 0, (short)VisCellIndices.visActionMenu).FormulaU = menuText;
                     break;
             }
@@ -225,16 +225,16 @@ namespace MELNEMEX.EDNMS.UI
         /// 黑线/黑框搜索: 下一次选中的图元存为本客户端的搜索结果(ctrlDrawing_SelectionChanged)
         /// </summary>
         private void SearchModeMenuItem_Click(object sender, EventArgs e) {
-            this.aSDdEPx8Qg = ((System.Windows.Forms.ToolStripItem)sender).Text;
+            this.modeName = ((System.Windows.Forms.ToolStripItem)sender).Text;
         }
 
         public void CreateNewDocument(string templateID) {
-            this.FUxdGKIvUt.CloseAllStencileDocument(this.VisApplication);
+            this.stencilBLL.CloseAllStencileDocument(this.VisApplication);
             bool keepCurrent = Portal.gc.gIsLocked || string.IsNullOrEmpty(Portal.gc.gVisioImage.VisioID);
             if (!keepCurrent) {
-                MtbdsbIWg6.UnLockImage(Portal.gc.gVisioImage.VisioID);
+                visioImageBLL.UnLockImage(Portal.gc.gVisioImage.VisioID);
             }
-            Portal.gc.gVisioImage = MtbdsbIWg6.DownloadNewDocument(templateID, Portal.gc.gVisioTemplateFilePath, Portal.gc.gStencileFileBasePath, Portal.gc.gOverwriteStencilFile);
+            Portal.gc.gVisioImage = visioImageBLL.DownloadNewDocument(templateID, Portal.gc.gVisioTemplateFilePath, Portal.gc.gStencileFileBasePath, Portal.gc.gOverwriteStencilFile);
             Portal.gc.gVisioImage.LockPerson = Portal.gc.gLoginUser.LoginName;
             this.RefreshVisioMembers();
         }

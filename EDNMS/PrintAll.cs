@@ -41,7 +41,7 @@ namespace MELNEMEX.EDNMS.UI
             this.substationBLL = new MELNEMEX.EDNMS.Business.SubstationBLL();
         }
 
-		private void btnSelectOne_Click(object sender, System.EventArgs e)
+		private void btnSelectAll_Click(object sender, System.EventArgs e)
 		{
 			if (this.lstSubstation.SelectedItem == null)
 			{
@@ -57,7 +57,7 @@ namespace MELNEMEX.EDNMS.UI
 				}
 			}
 		}
-        private void btnSelectAll_Click(object sender, System.EventArgs e)
+        private void btnSelectOne_Click(object sender, System.EventArgs e)
         {
             foreach (CListItem i in this.lstVisio.SelectedItems)
             {
@@ -149,7 +149,7 @@ namespace MELNEMEX.EDNMS.UI
 
             ctrlDrawing.Document.Saved = true;
 
-            Microsoft.Office.Interop.Visio.Page pg = (Microsoft.Office.Interop.Visio.Page)ctrlDrawing.Document.Pages[1];
+            Microsoft.Office.Interop.Visio.Page pg = ctrlDrawing.Document.Pages[1];
 
             PrintDetail pd = new PrintDetail(pg);
             pd.PrintFirst();
@@ -310,7 +310,7 @@ namespace MELNEMEX.EDNMS.UI
 			this.btnSelectOne.TabIndex = 3;
 			this.btnSelectOne.Text = "单次选择 >";
 			this.btnSelectOne.UseVisualStyleBackColor = true;
-			this.btnSelectOne.Click += new System.EventHandler(this.btnSelectAll_Click);
+			this.btnSelectOne.Click += new System.EventHandler(this.btnSelectOne_Click);
 			// 
 			// btnSelectAll
 			// 
@@ -320,7 +320,7 @@ namespace MELNEMEX.EDNMS.UI
 			this.btnSelectAll.TabIndex = 3;
 			this.btnSelectAll.Text = "全部选择 >>";
 			this.btnSelectAll.UseVisualStyleBackColor = true;
-			this.btnSelectAll.Click += new System.EventHandler(this.btnSelectOne_Click);
+			this.btnSelectAll.Click += new System.EventHandler(this.btnSelectAll_Click);
 			// 
 			// btnRemoveOne
 			// 

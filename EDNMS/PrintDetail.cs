@@ -51,12 +51,12 @@ namespace MELNEMEX.EDNMS.UI
         /// <summary>
         /// 打印
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="n"></param>
-        private void pd_PrintPage(Object e, PrintPageEventArgs n)
+        private void pd_PrintPage(Object sender, PrintPageEventArgs e)
         {
             System.Drawing.Image myImage = VisioUtility.PictureDispToImage(this.m_visPage.Picture);
-            n.Graphics.DrawImage(myImage, n.MarginBounds);
+            e.Graphics.DrawImage(myImage, e.MarginBounds);
             Form1 f = new Form1();
             f.pictureBox1.Image = myImage;
             f.pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;

@@ -42,7 +42,7 @@ namespace MELNEMEX.EDNMS.UI
             axDrawingControl1.Src = "";
             axDrawingControl1.Src = System.Windows.Forms.Application.StartupPath + @"\编辑图形.vsd";
             axDrawingControl1.Document.Saved = true;
-            Page page = (Page)VisioUtility.GetPage(axDrawingControl1.Document, "PrintPage");
+            Page page = VisioUtility.GetPage(axDrawingControl1.Document, "PrintPage");
             PrintDetail print = new PrintDetail(page);
             print.PrintFirst();
         }

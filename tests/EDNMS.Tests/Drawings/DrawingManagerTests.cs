@@ -55,7 +55,7 @@ namespace EDNMS.Tests
                 }
 
                 // the stencil menu closes and opens a stencil by its file name
-                ToolStripItem stencil = UiTest.Field<ToolStripMenuItem>(main, "yiSdYIHVWX").DropDownItems.Cast<ToolStripItem>().Single(i => "配网设备.vss".Equals(i.Tag));
+                ToolStripItem stencil = UiTest.Field<ToolStripMenuItem>(main, "tsmStencils").DropDownItems.Cast<ToolStripItem>().Single(i => "配网设备.vss".Equals(i.Tag));
                 stencil.PerformClick();
                 Assert.False(VisioUtility.IsStencilOpened(app, "配网设备.vss"));
                 stencil.PerformClick();
@@ -95,7 +95,7 @@ namespace EDNMS.Tests
                 VisioImageInfo saved = bll.SelectVisioById(image.VisioID);
                 Assert.Equal(name, saved.VisioName);
                 Assert.Equal(stationId, saved.StationID);
-                Assert.NotNull(UiTest.Field<TreeView>(UiTest.Field<FrmImageManage>(main, "jFudnSc6QK"), "tv_Main").Nodes[stationId].Nodes[image.VisioID]);
+                Assert.NotNull(UiTest.Field<TreeView>(UiTest.Field<FrmImageManage>(main, "frmImageManage"), "tv_Main").Nodes[stationId].Nodes[image.VisioID]);
                 Assert.Equal(VisioUtility.GetShapeCellValue(transformer, "Prop.EquipGuid"),
                     DrawingHelpers.Scalar("SELECT ID FROM {0} WHERE VisioID='{1}' AND Name='1#主变'", DrawingHelpers.Table("变压器"), image.VisioID));
                 Assert.Equal("120", DrawingHelpers.Scalar("SELECT Length FROM {0} WHERE VisioID='{1}'", DrawingHelpers.Table("导线"), image.VisioID));

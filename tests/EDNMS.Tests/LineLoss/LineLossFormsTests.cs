@@ -97,15 +97,15 @@ namespace EDNMS.Tests
         {
             using (FrmLineLossOption jfg = Open(false))
             {
-                TabControl tabs = UiTest.Field<TabControl>(jfg, "ofH4knMZSx");
-                Assert.DoesNotContain(UiTest.Field<TabPage>(jfg, "z8x4Lg6bRN"), tabs.TabPages.Cast<TabPage>());
-                Set(jfg, "B6Q4iShmYY", "10", "d8C4ME691L", "2880", "AhJ4aYeiU9", "2160");
+                TabControl tabs = UiTest.Field<TabControl>(jfg, "tabControl");
+                Assert.DoesNotContain(UiTest.Field<TabPage>(jfg, "tabPagePJDL"), tabs.TabPages.Cast<TabPage>());
+                Set(jfg, "txtJfgAverageVoltage", "10", "txtJfgDailyElectDegree", "2880", "txtJfgDailyNoElectDegree", "2160");
                 // Irms² = 24·(120² + 90²) / (3·24·10²) = 75: 3·75·0.9·24/1000 + (0.2 + 1.5·3·10²·75/400²)·24 = 4.86 + 9.8625
                 Assert.Equal(new[] { "14.7225", (14.7225m * 100 / 2880).ToString("0.####"), "线损图" }, Calculate(jfg));
             }
             using (FrmLineLossOption pjdl = Open(true))
             {
-                Set(pjdl, "H0m4g7cEHv", "10", "mny4KXNWeV", "2880", "Vea4ncLSFE", "2160", "QQ94FvkbBZ", "10", "qWn4miKaUl", "16", "Iel4volffA", "4");
+                Set(pjdl, "txtAverageVoltage", "10", "txtDailyElectDegree", "2880", "txtDailyNoElectDegree", "2160", "txtAverageCurrent", "10", "txtMaxCurrent", "16", "txtMinCurrent", "4");
                 // K² = 1.12 (α 0.25, f 0.625): 3·1.12·10²·0.9·24/1000 + (0.2 + 1.5·1.12·0.1875)·24 = 7.2576 + 12.36
                 Assert.Equal("19.6176", Calculate(pjdl)[0]);
                 Assert.Equal(16m, parameters.GetVarParameter(visioID).MaxCurrentValue);
@@ -120,7 +120,7 @@ namespace EDNMS.Tests
         {
             using (FrmLineLossOption form = Open(false))
             {
-                ListView lines = UiTest.Field<ListView>(form, "WYP4zW81e3"), formers = UiTest.Field<ListView>(form, "yJn4Z8eXc6"), degrees = UiTest.Field<ListView>(form, "y6J4N8sIOL");
+                ListView lines = UiTest.Field<ListView>(form, "lvLine"), formers = UiTest.Field<ListView>(form, "lvTransformer"), degrees = UiTest.Field<ListView>(form, "lvElectDegree");
                 Pick(lines, i => i.Text == lineModel);
                 // an empty resistance is refused and the dialog stays open until a number is given
                 var messages = UiTest.Modal(() => UiTest.Call(form, "btnEditWireModel_Click"), f =>
@@ -162,15 +162,15 @@ namespace EDNMS.Tests
             string file = Path.Combine(Path.GetTempPath(), visioID + ".xls");
             using (FrmLineLossOption form = Open(false))
             {
-                ListView list = UiTest.Field<ListView>(form, "xd63TG7Vcl");
-                Assert.Equal("线损图", UiTest.Field<Label>(form, "hpB3YWXokN").Text);
+                ListView list = UiTest.Field<ListView>(form, "lvHistory");
+                Assert.Equal("线损图", UiTest.Field<Label>(form, "lblVisioName").Text);
                 Pick(list, i => i.SubItems[1].Text == "12.5");
-                var asked = UiTest.Modal(() => UiTest.Call(form, "BindEvent"), answer: DialogResult.Yes);
+                var asked = UiTest.Modal(() => UiTest.Call(form, "btnDelete_Click"), answer: DialogResult.Yes);
                 Assert.Equal(new[] { "确认要删除选中的线损记录？" }, asked);
                 Assert.Equal(8, Assert.Single(history.GetAllByVisio(visioID)).LineLoss);
                 Assert.Equal("8", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems[1].Text);
 
-                Button export = UiTest.Field<Button>(form, "oy033XxPQW");
+                Button export = UiTest.Field<Button>(form, "btnExport");
                 var done = UiTest.Modal(() => LineLossHelpers.Pump(() => UiTest.Call(form, "btnExport_Click"), () => export.Enabled),
                                          f => LineLossHelpers.SaveAs(f, file), DialogResult.No);
                 Assert.Equal(new[] { "数据导出成功！是否打开Excel文件？" }, done);
@@ -204,11 +204,11 @@ namespace EDNMS.Tests
         {
             using (FrmLineLossOption form = Open(true))
             {
-                Set(form, "H0m4g7cEHv", "10", "mny4KXNWeV", "", "Vea4ncLSFE", "2160", "QQ94FvkbBZ", "10", "qWn4miKaUl", "16", "Iel4volffA", "4");
+                Set(form, "txtAverageVoltage", "10", "txtDailyElectDegree", "", "txtDailyNoElectDegree", "2160", "txtAverageCurrent", "10", "txtMaxCurrent", "16", "txtMinCurrent", "4");
                 var messages = UiTest.Modal(() => UiTest.Call(form, "btnCalculate_Click"));
                 Assert.Equal(new[] { "请输入完整的线损参数!" }, messages);
                 // the average current's calculation takes only numbers: a lone decimal point (still being typed) is refused
-                Set(form, "mny4KXNWeV", ".");
+                Set(form, "txtDailyElectDegree", ".");
                 Assert.Equal(new[] { "请输入正确的数值." }, UiTest.Modal(() => UiTest.Call(form, "btnCalc_Click")));
                 Assert.Null(parameters.GetVarParameter(visioID));
                 Assert.Empty(history.GetAllByVisio(visioID));

@@ -62,7 +62,7 @@ namespace EDNMS.Tests
 
             Call(form, "归档与文档保存ToolStripMenuItem_Click");
             Assert.Same(approve, form.VisWindow.Page);
-            Assert.Equal("退出审核", Field<ToolStripItem>(form, "ksuTk8BU63").Text);
+            Assert.Equal("退出审核", Field<ToolStripItem>(form, "tsmEnterApprove").Text);
             Assert.Equal(new[] { "设置【签审标识】完成" }, Modal(() => Call(form, "审核ToolStripMenuItem_Click")));
             Page marks = VisioUtility.GetPage(form.VisDocument, "签审标识");
             Assert.Equal("QSY", VisioUtility.GetShapeCellValue(marks.Shapes[1], "User.Type"));
@@ -71,12 +71,12 @@ namespace EDNMS.Tests
 
             Call(form, "归档与文档保存ToolStripMenuItem_Click");
             Assert.Same(Page1, form.VisWindow.Page);
-            Assert.Equal("进入审核", Field<ToolStripItem>(form, "ksuTk8BU63").Text);
+            Assert.Equal("进入审核", Field<ToolStripItem>(form, "tsmEnterApprove").Text);
             Assert.Equal(new[] { "当前页面不能执行此操作！" }, Modal(() => Call(form, "审核ToolStripMenuItem_Click")));
 
             Call(form, "审核页ToolStripMenuItem_Click");
             Assert.Same(approve, form.VisWindow.Page);
-            Assert.Equal("退出审核", Field<ToolStripItem>(form, "ksuTk8BU63").Text);
+            Assert.Equal("退出审核", Field<ToolStripItem>(form, "tsmEnterApprove").Text);
         }
 
         [Fact]
@@ -88,7 +88,7 @@ namespace EDNMS.Tests
             Glue(m2, "EndX", k2);
             Glue(m3, "BeginX", k2);
             PowerCutBLL bll = new PowerCutBLL();
-            ToolStripItem button = Field<ToolStripItem>(form, "sGjTZV7HZN");
+            ToolStripItem button = Field<ToolStripItem>(form, "tsbPowerCut");
             DateTime cut = new DateTime(2024, 5, 1, 8, 0, 0), restore = new DateTime(2024, 5, 1, 10, 30, 0);
             try
             {
@@ -168,8 +168,8 @@ namespace EDNMS.Tests
                 Assert.Empty(Modal(() => Call(form, "LineLossManage_Click")));
                 using (FrmLineLossOption option = Application.OpenForms.OfType<FrmLineLossOption>().Single())
                 {
-                    Assert.Equal("LGJ-" + model, Field<ListView>(option, "WYP4zW81e3").Items[0].Text);
-                    Assert.Equal("S11-" + model, Field<ListView>(option, "yJn4Z8eXc6").Items[0].Text);
+                    Assert.Equal("LGJ-" + model, Field<ListView>(option, "lvLine").Items[0].Text);
+                    Assert.Equal("S11-" + model, Field<ListView>(option, "lvTransformer").Items[0].Text);
                 }
             }
             finally
@@ -297,7 +297,7 @@ namespace EDNMS.Tests
             Assert.Equal(new[] { "未设置杆塔信息！" }, Modal(() => ActionMenu("同杆塔...")));
 
             // a new drawing of the plan template (File > New): its steps ask their times and are listed
-            ToolStripItem plan = Field<ToolStripMenuItem>(form, "uQpDYEmKSj").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "停电计划模板");
+            ToolStripItem plan = Field<ToolStripMenuItem>(form, "tsmNew").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "停电计划模板");
             Modal(() => plan.PerformClick(), null, DialogResult.No);   // the changed drawing is not saved
             k1 = DrawingHelpers.Drop(form.VisDocument, "配网设备.vss", "开关", 2, "Name", "K1");
             form.VisWindow.Select(k1, (short)VisSelectArgs.visSelect);
@@ -391,9 +391,9 @@ namespace EDNMS.Tests
         public void ANewSubstationFromTheMenuIsListedInTheTreeAndTheSubstationPaneUntilItIsDeleted()
         {
             string name = "站" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            FrmImageManage manager = Field<FrmImageManage>(form, "jFudnSc6QK");
+            FrmImageManage manager = Field<FrmImageManage>(form, "frmImageManage");
             TreeView tree = Field<TreeView>(manager, "tv_Main");
-            ListView stations = Field<ListView>(Field<FrmSubstation>(form, "kaFdKUo5Gt"), "lv_Substation");
+            ListView stations = Field<ListView>(Field<FrmSubstation>(form, "frmSubstation"), "lv_Substation");
             try
             {
                 Modal(() => Call(form, "OnCreateSubstation"), f => { ((FrmNewSubstation)f).txtSubstation.Text = name; Call(f, "reOk_Click"); });

@@ -68,8 +68,8 @@ namespace EDNMS.Tests
         {
             ShowMainForm();
 
-            DockPanel panel = (DockPanel)form.Controls.Find("dDqTfCjeUl", false).Single();
-            DockContent drawing = Field<DockContent>("Ieddo8tn4q"), manager = Field<DockContent>("jFudnSc6QK"), substations = Field<DockContent>("kaFdKUo5Gt");
+            DockPanel panel = (DockPanel)form.Controls.Find("dockPanel", false).Single();
+            DockContent drawing = Field<DockContent>("visioForm"), manager = Field<DockContent>("frmImageManage"), substations = Field<DockContent>("frmSubstation");
             Assert.Equal(new[] { DockState.Document, DockState.DockRight, DockState.DockLeft },
                 new[] { drawing, manager, substations }.Select(pane => pane.DockPanel == panel ? pane.DockState : DockState.Unknown).ToArray());
 
@@ -102,18 +102,18 @@ namespace EDNMS.Tests
             bool pageBreaks = window.ShowPageBreaks != 0;
             Invoke("ViewPageBreaks_Click", null, EventArgs.Empty);
             Assert.Equal(!pageBreaks, window.ShowPageBreaks != 0);
-            Assert.Equal(!pageBreaks, ((ToolStripMenuItem)Item("oLxDmxeGSb")).Checked);
-            Assert.Equal(!pageBreaks, ((ToolStripButton)Item("aaYYnOmcoH")).Checked);
+            Assert.Equal(!pageBreaks, ((ToolStripMenuItem)Item("tsmPageBreaks")).Checked);
+            Assert.Equal(!pageBreaks, ((ToolStripButton)Item("tsbPageBreaks")).Checked);
 
-            ToolStripComboBox scale = (ToolStripComboBox)Item("JVdpqNue1R");
+            ToolStripComboBox scale = (ToolStripComboBox)Item("cmbScale");
             scale.Text = "200%";
             Invoke("cmbScale_KeyDown", scale, new KeyEventArgs(Keys.Return));
             Assert.Equal(2, window.Zoom);
 
-            Invoke("ScaleMenuItem_Click", Item("CEtDMHPPXK"), EventArgs.Empty);
+            Invoke("ScaleMenuItem_Click", Item("tsmZoom50"), EventArgs.Empty);
             Assert.Equal(0.5, window.Zoom);
-            Assert.True(((ToolStripMenuItem)Item("CEtDMHPPXK")).Checked);
-            Assert.False(((ToolStripMenuItem)Item("DnLDrHB7nL")).Checked);
+            Assert.True(((ToolStripMenuItem)Item("tsmZoom50")).Checked);
+            Assert.False(((ToolStripMenuItem)Item("tsmZoom200")).Checked);
 
             scale.Text = "80";
             Invoke("cmbScale_KeyDown", scale, new KeyEventArgs(Keys.Return));
