@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using log4net;
 using MELNEMEX.EDNMS.Business;
@@ -23,220 +22,165 @@ namespace MELNEMEX.EDNMS.UI
     /// </summary>
     public partial class FrmLineLossOption : BaseForm
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DateTime GetAddTime(object info) => ((LossHistoryInfo)info).AddTime;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetHistoryId(object info) => ((LossHistoryInfo)info).ID;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetItemTag(object item, object tag) => ((ListViewItem)item).Tag = tag;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetLineLoss(object info) => ((LossHistoryInfo)info).LineLoss;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double RoundDouble(double value, int digits)
         {
             return Math.Round(value, digits);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetLossRate(object info) => ((LossHistoryInfo)info).LossRate;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCalculateType(object info) => ((LossHistoryInfo)info).CalculateType;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetOperator(object info) => ((LossHistoryInfo)info).Operator;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ConcatText(object first, object second)
         {
             return string.Concat((string)first, (string)second);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetTabPages(object tabControl) => ((TabControl)tabControl).TabPages;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RemoveTabPage(object pages, object page) => ((TabControl.TabPageCollection)pages).Remove((TabPage)page);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DialogResult ShowTips(object message)
         {
             return MessageUtil.ShowTips((string)message);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static decimal ToDecimal(object text)
         {
             return Convert.ToDecimal((string)text);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static decimal GetIav(object bll, decimal first, decimal second, decimal third) => ((LineLossParameterBLL)bll).GetIav(first, second, third);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSelectedItems(object listView) => ((ListView)listView).SelectedItems;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetSelectedCount(object items) => ((ListView.SelectedListViewItemCollection)items).Count;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSelectedItem(object items, int index) => ((ListView.SelectedListViewItemCollection)items)[index];
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSubItem(object subItems, int index) => ((ListViewItem.ListViewSubItemCollection)subItems)[index];
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSubItemText(object subItem) => ((ListViewItem.ListViewSubItem)subItem).Text;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ToInt32(object text)
         {
             return Convert.ToInt32((string)text);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DialogResult ShowFormDialog(object form) => ((Form)form).ShowDialog();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTransformerModelId(object form, object modelId) => ((FrmTransformer)form).ModelID = (string)modelId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetLineModelId(object form, object modelId) => ((FrmLine)form).ModelID = (string)modelId;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SavePJOtherParameters(object bll, object modelId, decimal p1, decimal p2, decimal p3, decimal p4, decimal p5, decimal p6) => ((LineLossParameterBLL)bll).SavePJOtherParameters((string)modelId, p1, p2, p3, p4, p5, p6);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FormatOne(object format, object arg)
         {
             return string.Format((string)format, arg);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FormatMany(object format, object args)
         {
             return string.Format((string)format, (object[])args);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogDebug(object message)
         {
             LogHelper.Debug((string)message);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsGreater(decimal left, decimal right)
         {
             return left > right;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DialogResult ShowWarning(object message)
         {
             return MessageUtil.ShowWarning((string)message);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static decimal Divide(decimal dividend, decimal divisor)
         {
             return dividend / divisor;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static decimal RoundDecimal(decimal value, int digits)
         {
             return Math.Round(value, digits);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object FormatTwo(object format, object arg0, object arg1)
         {
             return string.Format((string)format, arg0, arg1);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static decimal GetIrms(object bll, decimal value, object type) => ((LineLossParameterBLL)bll).GetIrms(value, (string)type);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveJGFOtherParameters(object bll, object modelId, decimal p1, decimal p2, decimal p3) => ((LineLossParameterBLL)bll).SaveJGFOtherParameters((string)modelId, p1, p2, p3);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CloseForm(object form) => ((Form)form).Close();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DialogResult ShowYesNoAndTips(object message)
         {
             return MessageUtil.ShowYesNoAndTips((string)message);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSelectedEnumerator(object items) => ((ListView.SelectedListViewItemCollection)items).GetEnumerator();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCurrent(object enumerator) => ((IEnumerator)enumerator).Current;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetItemTag(object item) => ((ListViewItem)item).Tag;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool DeleteHistoryById(object bll, object id) => ((LossHistoryBLL)bll).DeleteByID((string)id);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool MoveNext(object enumerator) => ((IEnumerator)enumerator).MoveNext();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetDialogFilter(object dialog, object filter) => ((FileDialog)dialog).Filter = (string)filter;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DialogResult ShowCommonDialog(object dialog) => ((CommonDialog)dialog).ShowDialog();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDialogFileName(object dialog) => ((FileDialog)dialog).FileName;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDataViewByListView(object listView)
         {
             return Helper.GetDataViewByListView((ListView)listView);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetExtension(object fileInfo) => ((FileSystemInfo)fileInfo).Extension;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool TextEquals(object left, object right) => ((string)left).Equals((string)right);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetEnabled(object control, bool enabled) => ((Control)control).Enabled = enabled;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddDoWork(object worker, object handler) => ((BackgroundWorker)worker).DoWork += (DoWorkEventHandler)handler;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AddRunWorkerCompleted(object worker, object handler) => ((BackgroundWorker)worker).RunWorkerCompleted += (RunWorkerCompletedEventHandler)handler;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RunWorkerAsync(object worker, object argument) => ((BackgroundWorker)worker).RunWorkerAsync(argument);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static DialogResult ShowMessage(object message)
         {
             return MessageBox.Show((string)message);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ViewToTable(object view) => ((DataView)view).ToTable();
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetWorkArgument(object args) => ((DoWorkEventArgs)args).Argument;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object StartProcess(object fileName)
         {
             return Process.Start((string)fileName);
         }
-    };
+    }
 }

@@ -1,6 +1,5 @@
 using System.Text;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Visio;
 using MELNEMEX.Security.UI;
@@ -17,175 +16,146 @@ namespace MELNEMEX.EDNMS.UI
     /// </summary>
     public partial class MainForm : Form
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetLoginUserName(object loginUser)
         {
             return ((LoginUser)loginUser).UserName;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetApprover(object processInfo, object approver)
         {
             ((ApproveProcessInfo)processInfo).Approver = (string)approver;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetApproveType(object processInfo, ApproveType approveType)
         {
             ((ApproveProcessInfo)processInfo).ApproveType = approveType;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetIsPass(object processInfo, bool isPass)
         {
             ((ApproveProcessInfo)processInfo).IsPass = isPass;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetNotes(object processInfo, object notes)
         {
             ((ApproveProcessInfo)processInfo).Notes = (string)notes;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CallCheckApprove(object approveBll, object processInfo)
         {
             return ((ApproveBLL)approveBll).CheckApprove((ApproveProcessInfo)processInfo);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallSignVisioImage(object visioImageBll, ApproveType approveType, object document, object signer)
         {
             ((VisioImageBLL)visioImageBll).SignVisioImage(approveType, (Microsoft.Office.Interop.Visio.Document)document, (string)signer);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CallReleaseVisioImage(object visioImageBll, object document, object window, object processInfo)
         {
             return ((VisioImageBLL)visioImageBll).ReleaseVisioImage((Microsoft.Office.Interop.Visio.Document)document, (Microsoft.Office.Interop.Visio.Window)window, (ApproveProcessInfo)processInfo);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetIsPublished(object visioImage, bool isPublished)
         {
             ((VisioImage)visioImage).IsPublished = isPublished;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CallApprove(object approveBll, object processInfo, object visioImage)
         {
             return ((ApproveBLL)approveBll).Approve((ApproveProcessInfo)processInfo, (VisioImage)visioImage);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetIsPublished(object visioImage)
         {
             return ((VisioImage)visioImage).IsPublished;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CallAppConfigGet(object appConfig, object key)
         {
             return ((AppConfig)appConfig).AppConfigGet((string)key);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallDisplayEmendColor(object emendLogBll, object imageId, object visioApp, object color)
         {
             ((EmendLogBLL)emendLogBll).DisplayEmendColor((string)imageId, (Microsoft.Office.Interop.Visio.Application)visioApp, (string)color);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CallCheckDeleteEmendLogExist(object emendLogBll, object imageId)
         {
             return ((EmendLogBLL)emendLogBll).CheckDeleteEmendLogExist((string)imageId);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallHideEmendColor(object emendLogBll, object imageId, object visioApp)
         {
             ((EmendLogBLL)emendLogBll).HideEmendColor((string)imageId, (Microsoft.Office.Interop.Visio.Application)visioApp);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCommandBars(object visioApp)
         {
             return ((IVApplication)visioApp).CommandBars;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCommandBar(object commandBars, object index)
         {
             return ((_CommandBars)commandBars)[index];
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCommandBarControls(object commandBar)
         {
             return ((CommandBar)commandBar).Controls;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetControlsEnumerator(object controls)
         {
             return ((CommandBarControls)controls).GetEnumerator();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ExecuteButton(object button)
         {
             ((_CommandBarButton)button).Execute();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCommandBarsEnumerator(object commandBars)
         {
             return ((_CommandBars)commandBars).GetEnumerator();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCommandBarName(object commandBar)
         {
             return ((CommandBar)commandBar).Name;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object AppendText(object builder, object text)
         {
             return ((StringBuilder)builder).Append((string)text);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetButtonCaption(object button)
         {
             return ((_CommandBarButton)button).Caption;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallClearPowerCutPlanData(object powerCutBll)
         {
             ((PowerCutBLL)powerCutBll).ClearPowerCutPlanData();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallSavePowerCutEquipment(object powerCutBll)
         {
             ((PowerCutBLL)powerCutBll).SavePowerCutEquipment();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallStartLogin()
         {
             Portal.StartLogin();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CallAnalyzeLineLoss(object lineLossBll, object visioApp)
         {
             return ((LineLossBLL)lineLossBll).AnalyzeLineLoss((Microsoft.Office.Interop.Visio.Application)visioApp);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void CallShowRegDlg(object globalControl)
         {
             ((GlobalControl)globalControl).ShowRegDlg();

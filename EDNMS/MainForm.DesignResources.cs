@@ -173,7 +173,7 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
-        private void OnRefreshMonitor(object e, System.EventArgs n)
+        private void OnRefreshMonitor(object sender, System.EventArgs e)
         {
             //先检查当前是否处于类型编辑状态
             if (this.CheckResourcitChange(VisWindow))

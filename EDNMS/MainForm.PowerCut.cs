@@ -17,7 +17,7 @@ namespace MELNEMEX.EDNMS.UI
     {
         #region 停电相关事件
 
-        private void SelectShape_Click(object e, EventArgs n)
+        private void SelectShape_Click(object sender, EventArgs e)
         {
             Microsoft.Office.Core.CommandBars bars = (Microsoft.Office.Core.CommandBars)VisApplication.CommandBars;
             foreach (Microsoft.Office.Core.CommandBarControl control in bars["Standard"].Controls)
@@ -173,24 +173,24 @@ namespace MELNEMEX.EDNMS.UI
         /// </summary>
         private bool lockLifted;
 
-        private void PrintAll_Click(object e, EventArgs n)
+        private void PrintAll_Click(object sender, EventArgs e)
         {
             PrintAll frm = new PrintAll();
             frm.Show();
         }
 
-        private void Exit_Click(object e, EventArgs n)
+        private void Exit_Click(object sender, EventArgs e)
         {
             this.Close();
         }
 
-        private void ChangePassword_Click(object e, EventArgs n)
+        private void ChangePassword_Click(object sender, EventArgs e)
         {
             FrmPassword dlg = new FrmPassword();
             dlg.ShowDialog();
         }
 
-        private void LineLossManage_Click(object e, EventArgs n)
+        private void LineLossManage_Click(object sender, EventArgs e)
         {
             if (!CanSelectLine(VisWindow))
             {
@@ -256,25 +256,25 @@ namespace MELNEMEX.EDNMS.UI
             }
         }
 
-        private void LineManage_Click(object e, EventArgs n)
+        private void LineManage_Click(object sender, EventArgs e)
         {
             FrmLineManager frm = new FrmLineManager();
             frm.ShowDialog();
         }
 
-        private void FormerManage_Click(object e, EventArgs n)
+        private void FormerManage_Click(object sender, EventArgs e)
         {
             FrmFormerManager frm = new FrmFormerManager();
             frm.ShowDialog();
         }
 
-        private void LineLossHistory_Click(object e, EventArgs n)
+        private void LineLossHistory_Click(object sender, EventArgs e)
         {
             FrmLineLossHistory opt = new FrmLineLossHistory();
             opt.Show();
         }
 
-        private void btnLineLossAnalysisFever_Click(object e, EventArgs n)
+        private void btnLineLossAnalysisFever_Click(object sender, EventArgs e)
         {
             CallShowRegDlg(Portal.gc);
         }
